@@ -1,0 +1,93 @@
+using System;
+using RobotOM;
+
+namespace REX.NTC2008SecondaryElements.Main.NTC2008
+{
+	class SecondaryColumn
+	{
+		private int elementIndex;
+		private RobotApplication robotAppl;
+
+		//Properties
+
+		public int ElementIndex
+		{
+			get { return this.elementIndex; }
+		}
+
+		//Constructor
+
+		public SecondaryColumn(RobotApplication robot, int elementId)
+		{
+			this.robotAppl = robot;
+			this.elementIndex = elementId;
+		}
+		/// <summary>
+		/// The copy shares the same Robot application reference.
+		/// </summary>
+		public SecondaryColumn(SecondaryColumn secondaryColumn)
+		{
+			this.elementIndex = secondaryColumn.elementIndex;
+			this.robotAppl = secondaryColumn.robotAppl;
+		}
+
+		//Methods
+
+		public double Shear (double storeyLevel, int loadCaseId)
+		{
+			// Returns the magnitude of the bar's FZ and FY forces at the given height for the load
+			// case.
+			IRobotCase loadCase = robotAppl.Project.Structure.Cases.GetAll().Get(loadCaseId);
+
+			RobotBarForceServer robotBarForces = (RobotBarForceServer) robotAppl.Project.Structure.Results.Bars.Forces;
+
+			// Calcolo del `valore del rapporto (aNodo - pila) / (aNodo-aAsta) che definisce il punto sull'asta dove si sta misurando lo sforzo
+			IRobotBar bar = (IRobotBar) robotAppl.Project.Structure.Bars.Get(elementIndex);
+
+			int nodeStartIndex = bar.StartNode;
+			int nodeEndIndex = bar.EndNode;
+
+			IRobotNode nodeStart = (IRobotNode) robotAppl.Project.Structure.Nodes.Get(nodeStartIndex);
+			IRobotNode nodeEnd = (IRobotNode) robotAppl.Project.Structure.Nodes.Get(nodeEndIndex);
+
+			double zStart = nodeStart.Z;
+			double zEnd = nodeEnd.Z;
+
+			// The ratio is the fraction of the height span measured from the lower node. For
+			// example, with nodes at 0 and 3 and a level of 1.5, the ratio is 0.5. A level equal
+			// to the upper node gives 1.
+			double ratio = 0;
+
+			// Levels outside the bar's height span, and levels on or below a horizontal bar, fall
+			// back to ratio 0.
+			if (storeyLevel <= zStart && storeyLevel <= zEnd) 
+			{
+				ratio = 0;
+			}
+			else if (storeyLevel > zStart && storeyLevel > zEnd)
+			{
+				ratio = 0;
+			}
+			else if (zStart < zEnd) 
+			{
+				ratio = Math.Abs((storeyLevel - zStart) / (zEnd - zStart));
+			}
+			else if (zStart != zEnd)
+			{
+				ratio = Math.Abs((storeyLevel - zEnd) / (zStart - zEnd));
+			}
+
+			// calcolo del valore degli sforzi nel punto precedentemente elaborato
+
+			IRobotBarForceData barForce = (IRobotBarForceData) robotBarForces.Value(elementIndex, loadCaseId, ratio);
+
+			RobotBar secondaryColumn = (RobotBar) robotAppl.Project.Structure.Bars.Get(this.elementIndex);
+
+			//caso di pilastro quasi verticale
+
+			return (new Force(barForce.FZ, barForce.FY)).Module;
+
+		}
+
+	}
+}

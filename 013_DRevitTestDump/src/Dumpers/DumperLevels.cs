@@ -1,0 +1,57 @@
+using Autodesk.Revit.DB;
+
+namespace DRevitTestDump.Dumpers
+{
+    /// <summary>
+    /// Writes each level, tagged by its name with spaces turned into underscores.
+    /// </summary>
+    class DumperLevels : DumperBase
+    {
+        internal override void Dump()
+        {
+            FilteredElementCollector collector = GetElements();
+            foreach (Element element in collector)
+            {
+                if (element is Level)
+                {
+                    Level level = element as Level;
+                    // Only spaces are replaced here, unlike the other dumpers that escape names;
+                    // "Level 1" becomes "Level_1".
+                    _writer.WriteStartElement("Level_" + element.Name.Replace(" ", "_"));
+                    try
+                    {
+                        // Unstable mode writes only the unstable parameters instead of the full
+                        // element data.
+                        if (_dumpQuery.UnstableValues)
+                        {
+                            DumpUnstableParameters(element);
+                        }
+                        else
+                        {
+                            DumpElementData(element);
+                            DumpLevelData(level);
+                            DumpParameters(element, "");
+                        }
+                    }
+                    finally
+                    {
+                        // Closing in finally keeps the XML balanced if a read throws.
+                        _writer.WriteEndElement();
+                    }
+                }
+            }
+        }
+
+        /// <summary>
+        /// Dump level-specific data.
+        /// </summary>
+        /// <param name="level">The level to dump.</param>
+        private void DumpLevelData(Level level)
+        {
+            // Both values are written with ToString, so their text follows the current culture's
+            // number format.
+            _writer.WriteElementString("Elevation", level.Elevation.ToString());
+            _writer.WriteElementString("ProjectElevation", level.ProjectElevation.ToString());
+        }
+    }
+}

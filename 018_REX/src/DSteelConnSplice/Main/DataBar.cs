@@ -1,0 +1,12 @@
+namespace REX.DSteelConnSplice.Main
+{
+    /// <summary>
+    /// Extension object tied to its owning extension; it declares no members of its own.
+    /// </summary>
+    public class DataBar : Common.REXExtensionObject
+    {
+        public DataBar(Common.REXExtension Ext) : base(Ext)
+        {
+        }
+    }
+}

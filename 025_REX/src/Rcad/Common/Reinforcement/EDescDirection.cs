@@ -1,0 +1,9 @@
+namespace Rcad.Common.Reinforcement
+{
+    public enum EDescDirection
+    {
+        HORIZONTAL,
+        VERTICAL,
+        PERPENDICULAR
+    }
+}
