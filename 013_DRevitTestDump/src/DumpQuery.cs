@@ -39,7 +39,7 @@ namespace DRevitTestDump
 		public DumpKind Kind { get {return kind;} set {kind = value;} }
         /// <summary>
         /// Used by DumperBarReleases to choose elements by their "RM User Number"; ParseXmlQuery
-        /// never fills it, so it stays empty.
+        /// fills it from the query's barsNumbers attribute ("1 2 5").
         /// </summary>
         public List<int> BarsNumbers { get { return barsNumbers; } set { barsNumbers = value; } }
 		public bool UnstableValues { get {return unstableValues;} set {unstableValues = value;} }

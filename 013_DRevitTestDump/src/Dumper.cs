@@ -87,7 +87,7 @@ namespace DRevitTestDump
 			DumpQuery dumpQuery = new DumpQuery();
 			using(XmlReader reader = XmlReader.Create(xmlQueryPath))
 			{
-				reader.Read();
+				reader.MoveToContent();
 				// The root element name must match a DumpKind member exactly, case included;
 				// otherwise Enum.Parse throws and the query is skipped.
 				dumpQuery.Kind = (DumpQuery.DumpKind)Enum.Parse(typeof(DumpQuery.DumpKind), reader.Name);
@@ -101,11 +101,16 @@ namespace DRevitTestDump
                 string runMomentAttribute = reader.GetAttribute("runMoment");
                 if (runMomentAttribute != null)
                     dumpQuery.RunMoment = runMomentAttribute;
+
+                string barsNumbersAttribute = reader.GetAttribute("barsNumbers");
+                if (barsNumbersAttribute != null)
+                    foreach (string number in barsNumbersAttribute.Split(new char[] { ' ', ',', ';' }, StringSplitOptions.RemoveEmptyEntries))
+                        dumpQuery.BarsNumbers.Add(int.Parse(number));
             }
 
 			using(XmlReader reader = XmlReader.Create(xmlQueryPath))
 			{
-				reader.Read();
+				reader.MoveToContent();
 				queryXmlTagString = reader.ReadOuterXml();
 			}
 

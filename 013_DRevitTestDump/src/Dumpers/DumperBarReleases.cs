@@ -46,7 +46,7 @@ namespace DRevitTestDump.Dumpers
             // An error element is written when nothing matches, so an empty result cannot be
             // mistaken for a passing dump.
             if(foundElementsCount == 0)
-                _writer.WriteElementString("error", "no elements found with Robot User Number in set {" + _dumpQuery.BarsNumbers.ToString() + "}");
+                _writer.WriteElementString("error", "no elements found with Robot User Number in set {" + string.Join(", ", _dumpQuery.BarsNumbers) + "}");
         }
 
 		private void DumpReleases(XmlWriter writer, Autodesk.Revit.DB.Element element)

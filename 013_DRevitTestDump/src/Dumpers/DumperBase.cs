@@ -58,8 +58,8 @@ namespace DRevitTestDump.Dumpers
 						? ((string)definition.Name.Clone()).Replace(" ", "_").Replace("/", "_").Replace("\\", "_").Replace("&", "_").Replace("(", "_").Replace(")", "_")
 						: definition.BuiltInParameter.ToString();
 				}
-				else if(parameter.StorageType == DB.StorageType.String && parameter.AsString() != null)
-					return parameter.AsString();
+				else if(parameter.Definition != null && parameter.Definition.Name != null)
+					return parameter.Definition.Name.Replace(" ", "_").Replace("/", "_").Replace("\\", "_").Replace("&", "_").Replace("(", "_").Replace(")", "_");
 
 				return "error!";
 			};

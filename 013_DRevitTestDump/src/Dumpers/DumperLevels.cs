@@ -9,7 +9,7 @@ namespace DRevitTestDump.Dumpers
     {
         internal override void Dump()
         {
-            FilteredElementCollector collector = GetElements();
+            var collector = GetElements();
             foreach (Element element in collector)
             {
                 if (element is Level)

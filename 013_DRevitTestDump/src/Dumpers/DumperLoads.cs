@@ -10,16 +10,14 @@ namespace DRevitTestDump.Dumpers
     {
         internal override void Dump()
         {
-            FilteredElementCollector collector = GetElements();
+            var collector = GetElements();
 
             foreach (Element element in collector)
             {
                 if (element is LoadBase)
                 {
                     LoadBase load = element as LoadBase;
-                    // Load elements share the "Level_" prefix with levels; the id suffix tells
-                    // them apart.
-                    _writer.WriteStartElement("Level_" + GetElementIdSuffix(element));
+                    _writer.WriteStartElement("Load_" + GetElementIdSuffix(element));
                     try
                     {
                         if (_dumpQuery.UnstableValues)

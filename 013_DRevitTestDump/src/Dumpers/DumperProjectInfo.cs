@@ -19,7 +19,7 @@ namespace DRevitTestDump.Dumpers
                     element,
                     (param) => { return true; },
                     defaultParameterNameProvider,
-                    null
+                    ""
                 );
                 DumpParameterBindings();
             }

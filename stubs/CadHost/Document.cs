@@ -1,0 +1,65 @@
+// Stand-in for the CAD host's document (Autodesk.Revit.DB): an in-memory list of elements and
+// parameter bindings. The host program itself does not run here.
+using System.Collections.Generic;
+using System.Linq;
+
+namespace Autodesk.Revit.DB
+{
+	public class Document
+	{
+		private readonly Dictionary<int, Element> elements = new Dictionary<int, Element>();
+		private int nextId = 1;
+
+		public Document()
+		{
+			ParameterBindings = new BindingMap();
+		}
+
+		public string Title { get; set; }
+		public ProjectInfo ProjectInformation { get { return elements.Values.OfType<ProjectInfo>().FirstOrDefault(); } }
+		public BindingMap ParameterBindings { get; private set; }
+
+		public IEnumerable<Element> Elements { get { return elements.Values; } }
+
+		/// <summary>Adds the element under its own id, or under the next free id when it has none.</summary>
+		public T Add<T>(T element) where T : Element
+		{
+			if (element.Id == null || element.Id.IntegerValue <= 0)
+				element.Id = new ElementId(nextId);
+			if (element.Id.IntegerValue >= nextId)
+				nextId = element.Id.IntegerValue + 1;
+			element.Document = this;
+			elements[element.Id.IntegerValue] = element;
+			return element;
+		}
+
+		public bool Remove(ElementId id)
+		{
+			return id != null && elements.Remove(id.IntegerValue);
+		}
+
+		public Element GetElement(ElementId id)
+		{
+			Element element;
+			return id != null && elements.TryGetValue(id.IntegerValue, out element) ? element : null;
+		}
+	}
+
+	public class ElementId
+	{
+		public static readonly ElementId InvalidElementId = new ElementId(-1);
+
+		public ElementId(int id) { IntegerValue = id; }
+
+		public int IntegerValue { get; private set; }
+
+		public override bool Equals(object obj)
+		{
+			ElementId other = obj as ElementId;
+			return other != null && other.IntegerValue == IntegerValue;
+		}
+
+		public override int GetHashCode() { return IntegerValue; }
+		public override string ToString() { return IntegerValue.ToString(); }
+	}
+}

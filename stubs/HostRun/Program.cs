@@ -1,0 +1,53 @@
+// HostRun plays the host's part and no more: it builds the host stand-in's model from a model file,
+// calls the module's start as the host would, and prints what came of it.
+//   HostRun cad <module> <model file> [module arguments]
+using System;
+using System.Collections.Generic;
+using System.IO;
+
+namespace HostRun
+{
+	public static class Program
+	{
+		private static readonly Dictionary<string, Func<CadModel, string[], int>> cadStarts = new Dictionary<string, Func<CadModel, string[], int>>
+		{
+			{ "DRevitTestDump", RunDump },
+		};
+
+		[STAThread]
+		public static int Main(string[] args)
+		{
+			if (args.Length < 3 || args[0] != "cad" || !cadStarts.ContainsKey(args[1]))
+			{
+				Console.Error.WriteLine("usage: HostRun cad <" + string.Join("|", cadStarts.Keys) + "> <model file> [arguments]");
+				return 2;
+			}
+			CadModel model = CadModel.Load(args[2]);
+			string[] rest = new string[args.Length - 3];
+			Array.Copy(args, 3, rest, 0, rest.Length);
+			return cadStarts[args[1]](model, rest);
+		}
+
+		/// <summary>The dump's start: a public call the host makes with the open document.
+		/// Arguments: the dispatcher file (its folder holds the *_query.xml files) and the dump moment.</summary>
+		private static int RunDump(CadModel model, string[] args)
+		{
+			if (args.Length < 1)
+			{
+				Console.Error.WriteLine("usage: HostRun cad DRevitTestDump <model file> <dispatcher file> [moment]");
+				return 2;
+			}
+			string moment = args.Length > 1 ? args[1] : "BeforeUpdate";
+			new DRevitTestDump.Dumper().Dump(model.Document, moment, Path.GetFullPath(args[0]));
+			string folder = Path.GetDirectoryName(Path.GetFullPath(args[0]));
+			foreach (string result in Directory.GetFiles(folder, "*_result.xml"))
+			{
+				Console.WriteLine("== " + Path.GetFileName(result));
+				Console.WriteLine(File.ReadAllText(result));
+			}
+			Console.WriteLine("== log_" + moment + ".txt");
+			Console.WriteLine(File.ReadAllText(Path.Combine(folder, "log_" + moment + ".txt")));
+			return 0;
+		}
+	}
+}
