@@ -591,7 +591,7 @@ namespace REX.DSteelConnColumnB
 
 			// This reads RobotFactory whatever the host is; the cast in RobotFactory fails if the
 			// current factory is not a RobotColumnBFactory.
-			if (RobotFactory.JointType == RobotColumnBFactory.EJointType.Pinned)
+			if (RobotFactory.JointType == RobotColumnBFactory.ColumnBTypes.Pinned)
 				m_FormRef.Text = Texts.ROBOT_ColumnB_Pinned;
 			else
 				m_FormRef.Text = Texts.ROBOT_ColumnB_Fixed;

@@ -138,10 +138,10 @@ namespace REX.DSteelConnColumnB
             base.ThisMainExtension.ThisData.AdditionalParameters = Connection;
             if (1 == bases.Count)
             {
-                // Base data is read in the COMPLEX/GENERAL context. The column to use then comes
+                // Base data is read in the COMPLEX context (connection and additional blocks). The column to use then comes
                 // from the stored ColumnId, which replaces any columns that were selected.
                 Connection.SerialContext = ConnectionColumnB.ESerialContextColumnB.COMPLEX;
-                base.ThisMainExtension.ThisData.SerializeContext = Data.ESerializeContext.GENERAL;
+                base.ThisMainExtension.ThisData.SerializeContext = Data.ESerializeContext.CONNECTION | Data.ESerializeContext.ADDITIONAL;
                 if (LoadFromHost(bases[0], base.ThisMainExtension))
                 {
                     Connection.Serialized = true;
@@ -190,7 +190,7 @@ namespace REX.DSteelConnColumnB
                         if (fi != null)
                         {
                             Connection.SerialContext = ConnectionColumnB.ESerialContextColumnB.COMPLEX;
-                            base.ThisMainExtension.ThisData.SerializeContext = Data.ESerializeContext.GENERAL;
+                            base.ThisMainExtension.ThisData.SerializeContext = Data.ESerializeContext.CONNECTION | Data.ESerializeContext.ADDITIONAL;
                             // Serialized here reflects whether the base referred to by the column
                             // actually loaded.
                             Connection.Serialized = LoadFromHost(fi, base.ThisMainExtension);
@@ -377,10 +377,10 @@ namespace REX.DSteelConnColumnB
             if (false == Connection.Serialized)
             {
                 // The base type comes from the analytical model. If either parameter reads 1 the
-                // base is PINNED, otherwise it is HINGED, and a missing parameter counts as 0. It
+                // base is PINNED, otherwise it is FIXED, and a missing parameter counts as 0. It
                 // is written only for a connection that was not loaded from stored data, so a
                 // stored choice is kept.
-                temp.Global.columnBaseType = ((1 != sectionType) && (1 != structType)) ? Data.ColumnBaseType.HINGED : Data.ColumnBaseType.PINNED;
+                temp.Global.columnBaseType = ((1 != sectionType) && (1 != structType)) ? Data.ColumnBaseType.FIXED : Data.ColumnBaseType.PINNED;
             }
           
             // A PINNED base is not allowed on a round-tube (R) section. SetParameters repeats this
@@ -490,7 +490,7 @@ namespace REX.DSteelConnColumnB
 
             if (false == Connection.Serialized)
             {
-                temp.Global.columnBaseType = ((1 != sectionType) && (1 != structType)) ? Data.ColumnBaseType.HINGED : Data.ColumnBaseType.PINNED;
+                temp.Global.columnBaseType = ((1 != sectionType) && (1 != structType)) ? Data.ColumnBaseType.FIXED : Data.ColumnBaseType.PINNED;
             }
             
             if ((temp.Global.columnBaseType == Data.ColumnBaseType.PINNED) && (temp.SectionShapeType.sectionShapeType == Data.SectionShapeTypeParams.SectionShapeType.R))
@@ -765,12 +765,12 @@ namespace REX.DSteelConnColumnB
             if (toDelete.Count > 0)
             {
                 Connection.SerialContext = ConnectionColumnB.ESerialContextColumnB.COMPLEX;
-                base.ThisMainExtension.ThisData.SerializeContext = Data.ESerializeContext.GENERAL;
+                base.ThisMainExtension.ThisData.SerializeContext = Data.ESerializeContext.CONNECTION | Data.ESerializeContext.ADDITIONAL;
                 base.ThisMainExtension.ThisData.AdditionalParameters = Connection;
 
                 List<int> deleted = new List<int>();
                 List<int> children = new List<int>();
-                Autodesk.REX.Framework.IREXProgress pg = ThisExtension.System.SystemBase.Tools.Prograss;
+                Autodesk.REX.Framework.IREXProgress pg = ThisExtension.System.SystemBase.Tools.Progress;
                 pg.Show(base.ThisExtension.GetWindowForParent());
                 // The step count is one more than the number of connections, so the bar never
                 // reaches its end inside the loop.
@@ -947,9 +947,9 @@ namespace REX.DSteelConnColumnB
 
         private bool CanCreateBearing()
         {
-            // HINGED never gets a bearing. PINNED gets one only when Bearing.Exists is set and the
+            // FIXED never gets a bearing. PINNED gets one only when Bearing.Exists is set and the
             // complement is not angles. Any other base type returns true.
-            if (base.ThisData.Global.columnBaseType == Data.ColumnBaseType.HINGED)
+            if (base.ThisData.Global.columnBaseType == Data.ColumnBaseType.FIXED)
             {
                 return false;
             }
@@ -980,7 +980,7 @@ namespace REX.DSteelConnColumnB
         private bool CanCreateStiffener()
         {
             Connection.Stiffener.Exists = true;
-            if (base.ThisData.Global.columnBaseType == Data.ColumnBaseType.HINGED)
+            if (base.ThisData.Global.columnBaseType == Data.ColumnBaseType.FIXED)
             {
                 // Integer casts compare the enum values numerically.
                 Connection.Stiffener.Exists = ((int)base.ThisData.BaseStiffTypes.stiffType != (int)Data.BaseStiffTypesParams.StiffTypes.none);

@@ -72,7 +72,7 @@ namespace REX.DSteelConnColumnB.Revit
             // In this base type the spacings vary per gap, and the first entry is the gap across
             // the axis, so the first bolt sits at half of it.
             if (Connection.Data.Global.columnBaseType ==
-                REX.DSteelConnColumnB.Data.GlobalParams.ColumnBaseTypes.visoider)
+                REX.DSteelConnColumnB.Data.ColumnBaseType.FIXED)
             {
                 x0 = 0.5 * Parameters.Bolts.vecSpacingH[0];
                 y0 = 0.5 * Parameters.Bolts.vecSpacingV[0];
@@ -164,7 +164,7 @@ namespace REX.DSteelConnColumnB.Revit
                         }
                     }
                     if (Connection.Data.Global.columnBaseType ==
-                        REX.DSteelConnColumnB.Data.GlobalParams.ColumnBaseTypes.visoider)
+                        REX.DSteelConnColumnB.Data.ColumnBaseType.FIXED)
                     {
                         // Picks the next gap from the list by how many pairs are placed; with an
                         // even count entry 0 was already used for the start, so the index moves up
@@ -183,7 +183,7 @@ namespace REX.DSteelConnColumnB.Revit
                 if (simmetricY)
                     i++;
                 if (Connection.Data.Global.columnBaseType ==
-                    REX.DSteelConnColumnB.Data.GlobalParams.ColumnBaseTypes.visoider)
+                    REX.DSteelConnColumnB.Data.ColumnBaseType.FIXED)
                 {
                     // Same gap lookup for rows, based on the row index after mirrored rows are
                     // counted.

@@ -4,7 +4,7 @@ namespace REX.DSteelConnColumnB.Revit
 	using Common.Geometry;
 	using ContentGenerator.Families;
 	using ContentGenerator.Geometry;
-	using Data;
+	using static Data;
 
 	/// <summary>
 	/// Class of connect element that represent an angle welded

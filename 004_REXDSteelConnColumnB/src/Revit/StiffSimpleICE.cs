@@ -209,43 +209,43 @@ namespace REX.DSteelConnColumnB.Revit
         public REX.Common.Geometry.REXSolid GetSolid()
         {
             REX.Common.Geometry.REXCompoundSolid solid = new REX.Common.Geometry.REXCompoundSolid();
-            switch (Connection.Data.Global.columnBaseType == REX.DSteelConnColumnB.Data.GlobalParams.ColumnBaseTypes.visoider ? 
+            switch (Connection.Data.Global.columnBaseType == REX.DSteelConnColumnB.Data.ColumnBaseType.FIXED ? 
                     (Data.BaseStiffTypesParams.PinnComplStiffTypes)Parameters.subType : Connection.Data.BaseStiffTypes.pinnComplStiffType)
             {
-                case Data.BaseStiffTypesParams.PinnComplStiffTypes.jfst_0:
+                case (Data.BaseStiffTypesParams.PinnComplStiffTypes)Data.StiffParams.SubTypes.jfst_0:
                     {
                         solid.AddSolid(jfst_0());
                         break;
                     }
-                case Data.BaseStiffTypesParams.PinnComplStiffTypes.jfst_1:
+                case (Data.BaseStiffTypesParams.PinnComplStiffTypes)Data.StiffParams.SubTypes.jfst_1:
                     {
                         solid.AddSolid(jfst_1());
                         break;
                     }
-                case Data.BaseStiffTypesParams.PinnComplStiffTypes.jfst_2:
+                case (Data.BaseStiffTypesParams.PinnComplStiffTypes)Data.StiffParams.SubTypes.jfst_2:
                     {
                         solid.AddSolid(jfst_2());
                         break;
                     }
-                case Data.BaseStiffTypesParams.PinnComplStiffTypes.jfst_01:
+                case (Data.BaseStiffTypesParams.PinnComplStiffTypes)Data.StiffParams.SubTypes.jfst_3:
                     {
                         solid.AddSolid(jfst_0());
                         solid.AddSolid(jfst_1());
                         break;
                     }
-                case Data.BaseStiffTypesParams.PinnComplStiffTypes.jfst_02:
+                case (Data.BaseStiffTypesParams.PinnComplStiffTypes)Data.StiffParams.SubTypes.jfst_4:
                     {
                         solid.AddSolid(jfst_0());
                         solid.AddSolid(jfst_2());
                         break;
                     }
-                case Data.BaseStiffTypesParams.PinnComplStiffTypes.jfst_12:
+                case (Data.BaseStiffTypesParams.PinnComplStiffTypes)Data.StiffParams.SubTypes.jfst_5:
                     {
                         solid.AddSolid(jfst_1());
                         solid.AddSolid(jfst_2());
                         break;
                     }
-                case Data.BaseStiffTypesParams.PinnComplStiffTypes.jfst_012:
+                case (Data.BaseStiffTypesParams.PinnComplStiffTypes)Data.StiffParams.SubTypes.jfst_6:
                     {
                         solid.AddSolid(jfst_0());
                         solid.AddSolid(jfst_1());

@@ -5,7 +5,6 @@ using REX.Common.Revit.Steel.Connections;
 
 using System;
 
-using GRAPHICS = REX.DSteelConnColumnB.Graphics;
 
 namespace REX.DSteelConnColumnB.Revit
 {
@@ -89,7 +88,7 @@ namespace REX.DSteelConnColumnB.Revit
 		{
 			// For a pinned base the layout comes from subType; otherwise the stored pinned complex
 			// type is used, with the same numbers.
-			switch((int)((Connection.Data.Global.columnBaseType == Data.GlobalParams.ColumnBaseType.Pinned) ? (Data.BaseStiffTypesParams.PinnComplStiffTypes)Parameters.subType : Connection.Data.BaseStiffTypes.pinnComplStiffType))
+			switch((int)((Connection.Data.Global.columnBaseType == Data.ColumnBaseType.FIXED) ? (Data.BaseStiffTypesParams.PinnComplStiffTypes)Parameters.subType : Connection.Data.BaseStiffTypes.pinnComplStiffType))
 			{
 				case 0:
 					return GetSolid ( 0, 2 );

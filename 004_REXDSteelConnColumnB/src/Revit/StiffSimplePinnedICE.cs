@@ -205,34 +205,34 @@ namespace REX.DSteelConnColumnB.Revit
 
             switch (Connection.Data.BaseStiffTypes.pinnComplStiffType)
             {
-                case Data.BaseStiffTypesParams.PinnComplStiffTypes.pinn_up_01:
+                case Data.BaseStiffTypesParams.PinnComplStiffTypes.LRdiag:
                     {
                         solid.AddSolid(RDiag());
                         solid.AddSolid(LDiag());
                         break;
                     }
-                case Data.BaseStiffTypesParams.PinnComplStiffTypes.pinn_up_02:
+                case Data.BaseStiffTypesParams.PinnComplStiffTypes.Rdiag:
                     {
                         solid.AddSolid(RDiag());
                         break;
                     }
-                case Data.BaseStiffTypesParams.PinnComplStiffTypes.pinn_up_12:
+                case Data.BaseStiffTypesParams.PinnComplStiffTypes.Ldiag:
                     {
                         solid.AddSolid(LDiag());
                         break;
                     }
-                case Data.BaseStiffTypesParams.PinnComplStiffTypes.pinn_side_01:
+                case Data.BaseStiffTypesParams.PinnComplStiffTypes.LRI:
                     {
                         solid.AddSolid(LI());
                         solid.AddSolid(RI());
                         break;
                     }
-                case Data.BaseStiffTypesParams.PinnComplStiffTypes.pinn_side_02:
+                case Data.BaseStiffTypesParams.PinnComplStiffTypes.RI:
                     {
                         solid.AddSolid(RI());
                         break;
                     }
-                case Data.BaseStiffTypesParams.PinnComplStiffTypes.pinn_side_12:
+                case Data.BaseStiffTypesParams.PinnComplStiffTypes.LI:
                     {
                         solid.AddSolid(LI());
                         break;

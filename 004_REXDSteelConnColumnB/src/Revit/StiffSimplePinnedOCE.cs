@@ -2,11 +2,10 @@ using Autodesk.Revit.DB;
 
 using REX.Common.Revit.Steel;
 using REX.Common.Revit.Steel.Connections;
-using REX.DSteelConnColumnB.Data;
+using static REX.DSteelConnColumnB.Data;
 
 using System;
 
-using GRAPHICS = REX.DSteelConnColumnB.Graphics;
 
 namespace REX.DSteelConnColumnB.Revit
 {

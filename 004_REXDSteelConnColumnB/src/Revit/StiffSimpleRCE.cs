@@ -5,7 +5,6 @@ using REX.Common.Revit.Steel.Connections;
 
 using System;
 
-using GRAPHICS = REX.DSteelConnColumnB.Graphics;
 
 namespace REX.DSteelConnColumnB.Revit
 {

@@ -3,7 +3,6 @@ using Autodesk.Revit.DB;
 using REX.Common.Revit.Steel.Connections;
 
 
-using GRAPHICS = REX.DSteelConnColumnB.Graphics;
 
 namespace REX.DSteelConnColumnB.Revit
 {

@@ -1,8 +1,6 @@
 using Autodesk.Revit.DB;
-using REX.DSteelConnColumnB.Data;
-using REX.DSteelConnColumnB.Graphics;
+using static REX.DSteelConnColumnB.Data;
 
-using GRAPHICS = REX.DSteelConnColumnB.Graphics;
 
 namespace REX.DSteelConnColumnB.Revit
 {

@@ -8,7 +8,7 @@ using REX.Common;
 using REX.Common.Engine.Controls;
 using REX.Controls.Common;
 using REX.Controls.Forms;
-using REX.DSteelConnColumnB.Data;
+using static REX.DSteelConnColumnB.Data;
 using REX.DSteelConnColumnB.Properties;
 using REX.DSteelConnColumnB.Resources.Strings;
 using REX.Geometry.Structure;

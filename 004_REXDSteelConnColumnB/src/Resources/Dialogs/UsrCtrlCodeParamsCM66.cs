@@ -34,7 +34,7 @@ namespace REX.DSteelConnColumnB.Resources.Dialogs
 		public void SetLayout()
         {
             // Punching methods can be chosen only when the active code is CM66.
-            CoeffPunchingGroupBox.Enabled = (m_Data.Global.code == CodeList.CM66);
+            CoeffPunchingGroupBox.Enabled = (m_Data.Global.code == JointCodeNumber.CM66);
         }
 
         public void SetDialog()

@@ -10,7 +10,7 @@ using REX.Common.Forms;
 using REX.Common.Engine;
 using REX.Common.Engine.Controls;
 using REX.DSteelConnColumnB;
-using REX.DSteelConnColumnB.Data;
+using static REX.DSteelConnColumnB.Data;
 using RobotOM;
 
 

@@ -1,7 +1,7 @@
 using REX.Common;
-using REX.DSteelConnColumnB.Resources.BaseData;
+using REX.DSteelConnColumnB;
 using System.Windows.Forms;
-using static REX.DSteelConnColumnB.Resources.Dialogs.Data;
+using static REX.DSteelConnColumnB.Data;
 
 namespace REX.DSteelConnColumnB.Resources.Dialogs
 {
@@ -61,7 +61,7 @@ namespace REX.DSteelConnColumnB.Resources.Dialogs
 
       // Only anchor-plate bases offer a model choice; for other types the hidden buttons are left
       // as they were.
-      if (m_Data.Global.columnBaseType == ColumnBaseTypes.twoOrOneAnchorPlate)
+      if (m_Data.Global.columnBaseType == ColumnBaseType.FIXED)
       {
         ModelCalcGroupBox.Visible = true;
         switch (m_Data.PN90Params.calcModel)
@@ -110,7 +110,7 @@ namespace REX.DSteelConnColumnB.Resources.Dialogs
       }
       // The calculation model is saved only for anchor-plate bases; for other base types the
       // stored value stays untouched while the group is hidden.
-      if (m_Data.Global.columnBaseType == ColumnBaseTypes.twoOrOneAnchorPlate)
+      if (m_Data.Global.columnBaseType == ColumnBaseType.FIXED)
       {
         if (ElasticRadioButton.Checked == true)
         {

@@ -13,7 +13,7 @@ using REX.DSteelConnColumnB.Resources.Dialogs.Revit;
 #endregion
 
 #region USINGS
-using REX.DSteelConnColumnB.Data;
+using static REX.DSteelConnColumnB.Data;
 using RobotOM;
 #endregion
 
@@ -240,7 +240,7 @@ namespace REX.DSteelConnColumnB.Resources.Dialogs
                     // Under CM66 and CM66LS, a pinned joint with simple stiffeners gets its own
                     // sketch. The break leaves the whole case, so the upper-plate flag and the
                     // section shape are not consulted.
-                    if (this.ThisData.Global.code == CodeTable.CM66 || this.ThisData.Global.code == CodeTable.CM66LS)
+                    if (this.ThisData.Global.code == JointCodeNumber.CM66 || this.ThisData.Global.code == JointCodeNumber.CM66LS)
                     {
                         if (this.ThisExtension.RobotFactory.JointType == RobotColumnBFactory.ColumnBTypes.Pinned)
                         {

@@ -6,7 +6,7 @@ using REX.Common.Engine.Controls;
 using REX.Controls.Common;
 using REX.Controls.Forms;
 using REX.Common.Steel.Connections;
-using REX.DSteelConnColumnB.Data;
+using static REX.DSteelConnColumnB.Data;
 using REX.Common;
 
 namespace REX.DSteelConnColumnB.Resources.Dialogs

@@ -12,9 +12,8 @@ using REX.Common.Robot.Tools;
 using REX.Controls;
 using REX.Controls.Common;
 using REX.Controls.Forms;
-using REX.DSteelConnColumnB.Data;
+using static REX.DSteelConnColumnB.Data;
 using REX.DSteelConnColumnB.Resources.Dialogs.Revit;
-using REX.DSteelConnColumnB.Resources.Functros;
 using ColumnBResources = REX.DSteelConnColumnB.Properties.Resources;
 
 namespace REX.DSteelConnColumnB.Resources.Dialogs

@@ -4,8 +4,8 @@ using REX.Common;
 using REX.Common.Robot;
 using REX.Controls.Forms;
 using REX.Common.Engine.Controls;
-using TP = REX.DSteelConnColumnB.Resources.Strings.Tooltips;
-using TA = REX.DSteelConnColumnB.Resources.Texts.All;
+using TP = REX.DSteelConnColumnB.Resources.Strings.Texts;
+using TA = REX.DSteelConnColumnB.Resources.Strings.Texts;
 using TT = REX.DSteelConnColumnB.Resources.Strings.Texts;
 
 namespace REX.DSteelConnColumnB.Resources.Dialogs.Revit
