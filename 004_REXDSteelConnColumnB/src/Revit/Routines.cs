@@ -837,7 +837,7 @@ namespace REX.DSteelConnColumnB.Revit
                 tubePlate.Circle(0.5*Parameters.length);
                 ret=tubePlate;
             }
-            else if(Data.AnchorPlateParams.AnchorPlateType.plate==Parameters.type)
+            else if(Data.AnchorPlateParams.AnchorPlateType.rect==Parameters.type)
             {
                 lower.x-=0.5*Parameters.length;
                 lower.y-=0.5*Parameters.width;
