@@ -86,7 +86,7 @@ namespace REX.DSteelConnColumnB.Revit
 
 		public REX.Common.Geometry.REXSolid GetSolid ()
 		{
-			// For a pinned base the layout comes from subType; otherwise the stored pinned complex
+			// For a fixed base the layout comes from subType; otherwise the stored pinned complex
 			// type is used, with the same numbers.
 			switch((int)((Connection.Data.Global.columnBaseType == Data.ColumnBaseType.FIXED) ? (Data.BaseStiffTypesParams.PinnComplStiffTypes)Parameters.subType : Connection.Data.BaseStiffTypes.pinnComplStiffType))
 			{
