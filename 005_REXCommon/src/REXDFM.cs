@@ -1,6 +1,5 @@
 using Autodesk.REX.Framework;
 using REX.Controls.Common;
-using REX.Foundation;
 using System;
 using System.Collections.Generic;
 using System.Windows;
@@ -1865,9 +1864,6 @@ namespace REX.Common
                 }
                 if (uo.DataType != EControlType.NoData)
                 {
-                    // The guard flag is set here, but no event-raising write follows, because
-                    // ValidateValue only checks the value.
-                    m_ObjectInit = true;
                     if (IsDisplayDef(fcd))
                     {
                         // The value is converted to the display scale first, because the control

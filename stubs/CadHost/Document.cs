@@ -38,6 +38,49 @@ namespace Autodesk.Revit.DB
 			return id != null && elements.Remove(id.IntegerValue);
 		}
 
+		/// <summary>The unit system the document shows values in.</summary>
+		public DisplayUnit DisplayUnitSystem { get; set; }
+
+		/// <summary>The ids the user selected (shared by the document's UIDocuments).</summary>
+		internal List<ElementId> SelectedIds { get; } = new List<ElementId>();
+
+		/// <summary>Deletes the element; returns the ids deleted (none when there is no such element).</summary>
+		public ICollection<ElementId> Delete(ElementId id)
+		{
+			List<ElementId> deleted = new List<ElementId>();
+			if (Remove(id))
+				deleted.Add(id);
+			return deleted;
+		}
+
+		/// <summary>What a transaction restores on rollback: the elements and their parameter values.</summary>
+		internal class State
+		{
+			public Dictionary<int, Element> Elements;
+			public Dictionary<Parameter, object> Values;
+			public int NextId;
+		}
+
+		internal State Record()
+		{
+			return new State
+			{
+				Elements = new Dictionary<int, Element>(elements),
+				Values = elements.Values.SelectMany(e => e.Parameters.Cast<Parameter>()).ToDictionary(p => p, p => p.Value),
+				NextId = nextId,
+			};
+		}
+
+		internal void Restore(State state)
+		{
+			elements.Clear();
+			foreach (KeyValuePair<int, Element> pair in state.Elements)
+				elements.Add(pair.Key, pair.Value);
+			foreach (KeyValuePair<Parameter, object> pair in state.Values)
+				pair.Key.Value = pair.Value;
+			nextId = state.NextId;
+		}
+
 		public Element GetElement(ElementId id)
 		{
 			Element element;

@@ -64,6 +64,9 @@ namespace Autodesk.Revit.DB
 		public StorageType StorageType { get; private set; }
 		public bool IsReadOnly { get; set; }
 
+		/// <summary>The stored value, for transactions.</summary>
+		internal object Value { get { return value; } set { this.value = value; } }
+
 		public string AsString() { return value as string; }
 		public double AsDouble() { return value is double ? (double)value : 0.0; }
 		public int AsInteger() { return value is int ? (int)value : 0; }

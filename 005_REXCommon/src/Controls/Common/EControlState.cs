@@ -1,0 +1,17 @@
+namespace REX.Controls.Common
+{
+    /// <summary>
+    /// The state of a unit control's text: right (CS_OK), edited and right (CS_TextChanged), or
+    /// why it is wrong.
+    /// </summary>
+    public enum EControlState
+    {
+        CS_OK = 0,
+        CS_TextChanged = 1,
+        CS_Empty = 2,
+        CS_Format = 3,
+        CS_RangeMax = 4,
+        CS_RangeMin = 5,
+        CS_UserValidation = 6
+    }
+}

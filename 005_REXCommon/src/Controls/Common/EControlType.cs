@@ -1,0 +1,26 @@
+namespace REX.Controls.Common
+{
+    /// <summary>
+    /// What a unit control holds. Spellings that mean the same share one value.
+    /// </summary>
+    public enum EControlType
+    {
+        /// <summary>
+        /// Text only; no number.
+        /// </summary>
+        NoData = 0,
+        Float_Data = 1,
+        Double = Float_Data,
+        ctDouble = Float_Data,
+        FT_Double = Float_Data,
+        DoubleControlType = Float_Data,
+        standard = Float_Data,
+        ectiNumeric = Float_Data,
+        Fraction_Data = 2,
+        DMS_Data = 3,
+        /// <summary>
+        /// A number not below zero.
+        /// </summary>
+        NumberPositive = 4
+    }
+}

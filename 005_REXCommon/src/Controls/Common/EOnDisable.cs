@@ -1,0 +1,41 @@
+namespace REX.Controls.Common
+{
+    /// <summary>
+    /// What a unit control shows while it is disabled. Spellings that mean the same share one
+    /// value.
+    /// </summary>
+    public enum EOnDisable
+    {
+        /// <summary>
+        /// The value stays shown.
+        /// </summary>
+        None = 0,
+        none = None,
+        Standard = None,
+        eSTANDARD = None,
+        Default = None,
+        odWork = None,
+        autoDisable = None,
+        /// <summary>
+        /// The text is hidden and comes back when the control is enabled.
+        /// </summary>
+        Clear = 1,
+        odaClear = Clear,
+        odEmpty = Clear,
+        eHIDE_FOREGROUND = Clear,
+        /// <summary>
+        /// The text is hidden and the value is dropped.
+        /// </summary>
+        Reset = 2,
+        /// <summary>
+        /// The value stays shown and is kept while disabled.
+        /// </summary>
+        Remember = 3,
+        odaMemory = Remember,
+        /// <summary>
+        /// The value stays shown, read-only.
+        /// </summary>
+        TransparentReadOnly = 4,
+        eVISIBLE = TransparentReadOnly
+    }
+}

@@ -1,0 +1,25 @@
+namespace REX.Common
+{
+    /// <summary>
+    /// The run settings of REXExtensionContext.
+    /// </summary>
+    public class REXExtensionControlContext
+    {
+        public REXExtensionControlContext()
+        {
+            RunContext = "";
+            ShowErrorsDialog = true;
+        }
+
+        public REXExtensionContext.REXStandardRunContext StandardRunContext { get; set; }
+
+        /// <summary>
+        /// The host's named run ("" for a normal run).
+        /// </summary>
+        public string RunContext { get; set; }
+
+        public bool ShowErrorsDialog { get; set; }
+
+        public bool RegionalSettingsSupport { get; set; }
+    }
+}

@@ -1,0 +1,30 @@
+namespace REX.Common
+{
+    /// <summary>
+    /// The analysis host as an extension sees it: the application object the host started the
+    /// module with, and the module's parameters stored in the host.
+    /// </summary>
+    public class REXRobot : REXExtensionObject
+    {
+        public REXRobot(REXExtension Ext)
+            : base(Ext)
+        {
+        }
+
+        public object RobotApplication
+        {
+            get
+            {
+                object application;
+                if (ThisExtension.Context != null && ThisExtension.Context.Product.Objects.TryGetValue("RobotApplication", out application))
+                    return application;
+                return null;
+            }
+        }
+
+        /// <summary>
+        /// The module's parameters in the host; set by the module.
+        /// </summary>
+        public object Parameters { get; set; }
+    }
+}

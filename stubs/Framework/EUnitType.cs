@@ -1,0 +1,45 @@
+// Stand-in for the extension framework's unit kinds (Autodesk.REX.Framework.EUnitType). Each kind is
+// one unit category of REXUnits; spellings that mean the same share one value.
+namespace Autodesk.REX.Framework
+{
+	public enum EUnitType
+	{
+		UT_Undefined = 0,
+		FT_NONE = UT_Undefined,
+		UT_Text = UT_Undefined,
+
+		/// <summary>Lengths of the structure (UC_Length).</summary>
+		UT_Length = 1,
+		utLength = UT_Length,
+		length = UT_Length,
+		mLength = UT_Length,
+		UT_LENGTH = UT_Length,
+		Length = UT_Length,
+		UT_Distance = UT_Length,
+		UT_GEN_L_LARGE = UT_Length,
+
+		/// <summary>Dimensions of sections, plates and bolts (UC_SectionDim).</summary>
+		UT_SectionDim = 2,
+		I_UT_GEOMETRY_SMALL_STEEL = UT_SectionDim,
+		euLengthMill = UT_SectionDim,
+
+		UT_Angle = 3,
+		UT_Force = 4,
+		UT_Moment = 5,
+		UT_Stress = 6,
+		stress = UT_Stress,
+
+		/// <summary>Plain numbers with no unit (UC_Number).</summary>
+		UT_Number = 7,
+		UT_Unitless = UT_Number,
+		I_UT_NO = UT_Number,
+
+		/// <summary>Coefficients and factors (UC_Coefficient).</summary>
+		UT_Coefficient = 8,
+		criticalValue = UT_Coefficient,
+		utEC3ps = UT_Coefficient,
+
+		UT_SectionArea = 9,
+		UT_Mass = 10,
+	}
+}

@@ -1,0 +1,64 @@
+// Stand-in for the extension framework's run context (Autodesk.REX.Framework.REXContext): what the
+// host hands a module (product, objects, unit system, parent window) and what it gets back (result).
+using System.Collections.Generic;
+using System.Windows.Forms;
+
+namespace Autodesk.REX.Framework
+{
+	public class REXContext
+	{
+		public REXContext()
+		{
+			Control = new REXControlContext();
+			Product = new REXProductContext();
+			Extension = new REXExtensionResult();
+			Name = "";
+		}
+
+		/// <summary>The module's name, as the framework knows it.</summary>
+		public string Name { get; set; }
+		public REXControlContext Control { get; private set; }
+		public REXProductContext Product { get; private set; }
+		public REXExtensionResult Extension { get; private set; }
+		/// <summary>Set by REXEnvironment.LoadEngine.</summary>
+		public REXEngine Engine { get; set; }
+	}
+
+	public class REXControlContext
+	{
+		public REXMode Mode { get; set; }
+		public REXControlMode ControlMode { get; set; }
+		public REXUnitsSystemType UnitsSystem { get; set; }
+		public IWin32Window Parent { get; set; }
+	}
+
+	public class REXProductContext
+	{
+		public REXProductContext()
+		{
+			Objects = new Dictionary<string, object>();
+			Data = new Dictionary<string, object>();
+		}
+
+		public REXInterfaceType Type { get; set; }
+		/// <summary>Host objects by name ("ExternalCommandData", "Elements", "RobotApplication" …).</summary>
+		public Dictionary<string, object> Objects { get; private set; }
+		public Dictionary<string, object> Data { get; private set; }
+	}
+
+	public class REXExtensionResult
+	{
+		public REXResultType Result { get; set; }
+	}
+
+	/// <summary>The loaded engine: its unit settings.</summary>
+	public class REXEngine
+	{
+		public REXEngine(REXUnitsSystemType system)
+		{
+			Units = new REXUnits(system);
+		}
+
+		public REXUnits Units { get; private set; }
+	}
+}

@@ -1,0 +1,39 @@
+// Stand-in for the extension framework's enums (Autodesk.REX.Framework). The framework itself does
+// not run here; the members are the ones the modules call. Spellings that mean the same share one value.
+namespace Autodesk.REX.Framework
+{
+	/// <summary>The host product a module runs in.</summary>
+	public enum REXInterfaceType
+	{
+		Undefined = 0,
+		RevitNative = 1,
+		IT_Revit = RevitNative,
+		mcTimes = RevitNative,
+		Robot = 2,
+		I_RPT_ROBOT = Robot,
+		ASD = 3,
+		IT_LandDeskTop = 4,
+		Standalone = 5,
+	}
+
+	public enum REXResultType { UNDEFINED = 0, OK = 1, CANCEL = 2, ERROR = 3 }
+
+	public enum REXMode { RT = 0, Standalone = 1 }
+
+	public enum REXControlMode { Full = 0, Silent = 1 }
+
+	public enum REXUnitsSystemType { METRIC = 0, IMPERIAL = 1 }
+
+	public enum REXVersionType { Beta01, Beta02, Beta03, Final, Update01, Update02 }
+
+	public enum REXCommandType { COM_MSG = 0, I_RCT_EXTENSION_STATUS = 1, I_RCT_INTERFACE = 2 }
+
+	/// <summary>Why the framework asks a module whether it may close.</summary>
+	public enum REXCanCloseType { DEFAULT = 0, OK = 1, CANCEL = 2, LOAD = 3 }
+
+	public enum REXErrorLevel { INFO = 0, WARNING = 1, ERROR = 2, CRITICAL = 3 }
+
+	/// <summary>How a unit category is shown: decimal, feet-inches, fraction, degrees-minutes-seconds,
+	/// or as text only.</summary>
+	public enum REXUnitsDisplayTypes { PT_Decimal = 0, PT_FT_IN = 1, PT_Fract = 2, PT_DMS = 3, PT_Display = 4 }
+}

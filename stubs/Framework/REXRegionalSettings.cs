@@ -1,0 +1,70 @@
+// Stand-in for the extension framework's regional settings and catalogues
+// (Autodesk.REX.Framework.IREXRegionalSettings, REXCatalogues, REXDatabase): named databases (section
+// profiles, design kits) per region. Empty until a host registers databases.
+using System.Collections.Generic;
+using System.Linq;
+
+namespace Autodesk.REX.Framework
+{
+	public interface IREXRegionalSettings
+	{
+		/// <summary>The selected region ("Europe", "United States" …).</summary>
+		string Selected { get; set; }
+		REXCatalogues Catalogues { get; }
+	}
+
+	public class REXRegionalSettings : IREXRegionalSettings
+	{
+		public REXRegionalSettings()
+		{
+			Selected = "";
+			Catalogues = new REXCatalogues();
+		}
+
+		public string Selected { get; set; }
+		public REXCatalogues Catalogues { get; private set; }
+	}
+
+	public class REXCatalogues
+	{
+		public enum KnownNames { SteelProfiles, SteelDesignCompKit, Materials, Bolts }
+
+		private readonly Dictionary<KnownNames, REXCatalogue> catalogues = new Dictionary<KnownNames, REXCatalogue>();
+
+		public REXCatalogue GetOne(KnownNames name)
+		{
+			REXCatalogue catalogue;
+			if (!catalogues.TryGetValue(name, out catalogue))
+				catalogues[name] = catalogue = new REXCatalogue();
+			return catalogue;
+		}
+	}
+
+	public class REXCatalogue
+	{
+		public REXCatalogue() { Databases = new REXDatabases(); }
+
+		public REXDatabases Databases { get; private set; }
+	}
+
+	public class REXDatabases : List<REXDatabase>
+	{
+		/// <summary>The first database of the region, else the first one.</summary>
+		public REXDatabase GetSelectedByRegionOne(string region)
+		{
+			return this.FirstOrDefault(d => d.Region == region) ?? this.FirstOrDefault();
+		}
+
+		public REXDatabase GetByNameOne(string name)
+		{
+			return this.FirstOrDefault(d => d.Name == name);
+		}
+	}
+
+	public class REXDatabase
+	{
+		public string Name { get; set; }
+		public string Region { get; set; }
+		public string FullPath { get; set; }
+	}
+}
