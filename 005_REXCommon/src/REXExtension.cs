@@ -43,16 +43,16 @@ namespace REX.Common
         }
 
         /// <summary>
-        /// The engine's units; a default metric set until the framework loads the engine.
+        /// Unit conversions over the engine's unit settings (the context's unit system until the
+        /// framework loads the engine).
         /// </summary>
         public REXUnits Units
         {
             get
             {
-                if (Context != null && Context.Engine != null)
-                    return Context.Engine.Units;
-                if (m_Units == null)
-                    m_Units = new REXUnits(Context != null ? Context.Control.UnitsSystem : REXUnitsSystemType.METRIC);
+                REXEngineUnits engine = Context != null && Context.Engine != null ? Context.Engine.Units : null;
+                if (m_Units == null || (engine != null && m_Units.Engine != engine))
+                    m_Units = new REXUnits(engine ?? new REXEngineUnits(Context != null ? Context.Control.UnitsSystem : REXUnitsSystemType.METRIC));
                 return m_Units;
             }
         }

@@ -56,9 +56,9 @@ namespace Autodesk.REX.Framework
 	{
 		public REXEngine(REXUnitsSystemType system)
 		{
-			Units = new REXUnits(system);
+			Units = new REXEngineUnits(system);
 		}
 
-		public REXUnits Units { get; private set; }
+		public REXEngineUnits Units { get; private set; }
 	}
 }

@@ -33,7 +33,7 @@ namespace Autodesk.REX.Framework
 
 	public enum REXErrorLevel { INFO = 0, WARNING = 1, ERROR = 2, CRITICAL = 3 }
 
-	/// <summary>How a unit category is shown: decimal, feet-inches, fraction, degrees-minutes-seconds,
-	/// or as text only.</summary>
-	public enum REXUnitsDisplayTypes { PT_Decimal = 0, PT_FT_IN = 1, PT_Fract = 2, PT_DMS = 3, PT_Display = 4 }
+	/// <summary>How a unit category is shown: a number (PT_FT_IN, which the unit controls take as a
+	/// float), a fraction, degrees-minutes-seconds, or as text only.</summary>
+	public enum REXUnitsDisplayTypes { PT_FT_IN = 0, PT_Fract = 1, PT_DMS = 2, PT_Display = 3 }
 }

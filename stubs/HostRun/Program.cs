@@ -1,6 +1,7 @@
 // HostRun plays the host's part and no more: it builds the host stand-in's model from a model file,
 // calls the module's start as the host would, and prints what came of it.
 //   HostRun cad <module> <model file> [module arguments]
+// A module with an IExternalCommand start is registered through Command<T> (see CommandRun).
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -13,6 +14,12 @@ namespace HostRun
 		{
 			{ "DRevitTestDump", RunDump },
 		};
+
+		/// <summary>The start of a module whose start is an IExternalCommand.</summary>
+		private static int Command<T>(CadModel model, string[] args) where T : Autodesk.Revit.UI.IExternalCommand, new()
+		{
+			return CommandRun.Run(model, new T(), Console.Out) == Autodesk.Revit.UI.Result.Succeeded ? 0 : 1;
+		}
 
 		[STAThread]
 		public static int Main(string[] args)

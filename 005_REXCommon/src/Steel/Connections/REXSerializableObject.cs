@@ -1,6 +1,6 @@
 using System.IO;
 
-namespace REX.Common
+namespace REX.Common.Steel.Connections
 {
     /// <summary>
     /// Something that writes itself to and reads itself from a binary stream, by version.

@@ -4,7 +4,7 @@ using System.Collections.Generic;
 using System.IO;
 using System.Reflection;
 
-namespace REX.Common
+namespace REX.Common.Steel.Connections
 {
     /// <summary>
     /// A block of data saved member by member: GetMembersStringList names the members, in order;

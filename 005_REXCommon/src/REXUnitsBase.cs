@@ -1,0 +1,31 @@
+using Autodesk.REX.Framework;
+
+namespace REX.Common
+{
+    /// <summary>The display settings of each category in the current unit system.</summary>
+    public class REXUnitsBase
+    {
+        private readonly REXUnits owner;
+
+        internal REXUnitsBase(REXUnits owner)
+        {
+            this.owner = owner;
+        }
+
+        /// <summary>
+        /// The decimal separator values are shown with (the engine's).
+        /// </summary>
+        public string DecimalSeparatorDisplay { get { return owner.Engine.DecimalSeparator; } set { owner.Engine.DecimalSeparator = value; } }
+
+        public REXUnitsDisplayTypes DisplayType(string unitName) { return REXUnits.GetCategory(unitName).DisplayType; }
+
+        /// <summary>The rounding increment in display units.</summary>
+        public double Precision(string unitName, double power)
+        {
+            REXUnits.Category category = REXUnits.GetCategory(unitName);
+            return owner.System == REXUnitsSystemType.IMPERIAL ? category.ImperialPrecision : category.MetricPrecision;
+        }
+
+        public bool Exponential(string unitName) { return false; }
+    }
+}
