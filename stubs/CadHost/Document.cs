@@ -20,6 +20,7 @@ namespace Autodesk.Revit.DB
 		public BindingMap ParameterBindings { get; private set; }
 
 		public IEnumerable<Element> Elements { get { return elements.Values; } }
+		public Autodesk.Revit.Creation.Document Create { get { return new Autodesk.Revit.Creation.Document(this); } }
 
 		/// <summary>Adds the element under its own id, or under the next free id when it has none.</summary>
 		public T Add<T>(T element) where T : Element

@@ -84,6 +84,7 @@ namespace Autodesk.Revit.DB
 		public string CurtainPanelTilePattern { get; set; }
 		public bool IsConceptualMassFamily { get; set; }
 		public bool IsInPlace { get; set; }
+		public List<GeometryObject> Geometry { get; } = new List<GeometryObject>();
 	}
 
 	public class FamilySymbol : ElementType
@@ -98,6 +99,7 @@ namespace Autodesk.Revit.DB
 		public StructuralMaterialType StructuralMaterialType { get; set; }
 		public StructuralInstanceUsage StructuralUsage { get; set; }
 		public bool IsSlantedColumn { get; set; }
+		public Transform Transform { get; set; }
 	}
 
 	public class FloorType : ElementType
@@ -141,6 +143,7 @@ namespace Autodesk.Revit.DB
 	{
 		public Color Color { get; set; }
 		public int Transparency { get; set; }
+		public StructuralAssetClass StructuralAssetClass { get; set; }
 	}
 
 	public enum ViewType { Undefined = 0, FloorPlan = 1, CeilingPlan = 2, Elevation = 3, ThreeD = 4, Section = 117 }

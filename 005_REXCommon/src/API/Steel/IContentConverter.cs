@@ -1,0 +1,21 @@
+using REX.Common.Steel.Connections;
+
+namespace REX.API.Steel
+{
+	/// <summary>
+	/// Maps catalogue content names between the general form stored with a connection and the
+	/// form one host uses.
+	/// </summary>
+	public interface IContentConverter
+	{
+		/// <summary>
+		/// The host's name for the general name; dbName gets the catalogue database it comes from.
+		/// </summary>
+		string ConvertGeneralToContext(ESteelConnectionContext context, EContentType type, string general, out string dbName);
+
+		/// <summary>
+		/// The general name for the host's name.
+		/// </summary>
+		string ConvertContextToGeneral(ESteelConnectionContext context, EContentType type, string name);
+	}
+}

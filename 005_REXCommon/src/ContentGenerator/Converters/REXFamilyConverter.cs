@@ -1,0 +1,145 @@
+using System;
+using System.Collections.Generic;
+using System.Globalization;
+using System.IO;
+using System.Linq;
+using System.Xml.Linq;
+using REX.Common.Geometry;
+using REX.ContentGenerator.Families;
+
+namespace REX.ContentGenerator.Converters
+{
+	/// <summary>
+	/// Reads family types from catalogue databases. A database is an XML file whose root holds
+	/// one element per type, lengths in metres:
+	///   &lt;Section Name="HEA 200" Family="HEA" Shape="16" h="0.19" b="0.2" bf="0.2" tw="0.0065" tf="0.01" r="0.018"/&gt;
+	///   &lt;Bolt Symbol="M20" Diameter="0.02" HeadDiag="0.0346" HeadHeight="0.0125"/&gt;
+	///   &lt;BoltClass Symbol="8.8"/&gt;
+	/// The database's name (DBName) is its file name without extension. A file that does not
+	/// exist holds nothing.
+	/// </summary>
+	public class REXFamilyConverter
+	{
+		/// <summary>
+		/// All types of the category in the database file.
+		/// </summary>
+		public List<REXFamilyType> GetFamilies(string path, ECategoryType category)
+		{
+			List<REXFamilyType> list = new List<REXFamilyType>();
+			if (string.IsNullOrEmpty(path) || !File.Exists(path))
+				return list;
+			XElement root = XDocument.Load(path).Root;
+			string dbName = Path.GetFileNameWithoutExtension(path);
+			switch (category)
+			{
+				case ECategoryType.STEEL_SECTION:
+					foreach (XElement e in root.Elements("Section"))
+						list.Add(ToSection(ToDescription(e, dbName)));
+					break;
+				case ECategoryType.STEEL_COMPONENT_BOLT:
+					foreach (XElement e in root.Elements("Bolt"))
+					{
+						REXFamilyType_Bolt bolt = new REXFamilyType_Bolt { FamilyName = dbName };
+						bolt.Parameters.Symbol = Text(e, "Symbol");
+						bolt.Parameters.Diameter = Number(e, "Diameter");
+						bolt.Parameters.HeadDiag = Number(e, "HeadDiag");
+						bolt.Parameters.HeadHeight = Number(e, "HeadHeight");
+						list.Add(bolt);
+					}
+					break;
+				case ECategoryType.STEEL_COMPONENT_BOLT_CLASS:
+					foreach (XElement e in root.Elements("BoltClass"))
+					{
+						REXFamilyType_BoltClass boltClass = new REXFamilyType_BoltClass { FamilyName = dbName };
+						boltClass.Parameters.Symbol = Text(e, "Symbol");
+						list.Add(boltClass);
+					}
+					break;
+			}
+			return list;
+		}
+
+		/// <summary>
+		/// A section type known only by its name, with no database and no dimensions: the alias a
+		/// stored connection names. Null for categories other than sections.
+		/// </summary>
+		public REXFamilyType GetEmptyFamilyOfAlias(EElementType elementType, string name, ECategoryType category)
+		{
+			if (category != ECategoryType.STEEL_SECTION || string.IsNullOrEmpty(name))
+				return null;
+			REXFamilyType_DBSection section = new REXFamilyType_DBSection();
+			section.Parameters.Description.Name = name;
+			return section;
+		}
+
+		/// <summary>
+		/// The descriptions of the database dbName in the directory whose name is the family's
+		/// type name.
+		/// </summary>
+		public List<REXDBDescription> GetDBList(REXFamilyType family, string dbName, string directory, ECategoryType category)
+		{
+			List<REXDBDescription> list = new List<REXDBDescription>();
+			if (category != ECategoryType.STEEL_SECTION || family == null || string.IsNullOrEmpty(dbName) || string.IsNullOrEmpty(directory))
+				return list;
+			string path = Path.Combine(directory, Path.HasExtension(dbName) ? dbName : dbName + ".xml");
+			if (!File.Exists(path))
+				return list;
+			string name = family.GetTypeName();
+			foreach (XElement e in XDocument.Load(path).Root.Elements("Section"))
+			{
+				if (Text(e, "Name") == name)
+					list.Add(ToDescription(e, Path.GetFileNameWithoutExtension(path)));
+			}
+			return list;
+		}
+
+		/// <summary>
+		/// The section type a description gives.
+		/// </summary>
+		public REXFamilyType GetFamily(REXDBDescription description, EElementType elementType, EMaterial material, ECategoryType category)
+		{
+			if (category != ECategoryType.STEEL_SECTION || description == null)
+				return null;
+			return ToSection(description);
+		}
+
+		private static REXFamilyType_DBSection ToSection(REXDBDescription description)
+		{
+			REXFamilyType_DBSection section = new REXFamilyType_DBSection { FamilyName = description.FamilyName };
+			section.Parameters.Description = description;
+			return section;
+		}
+
+		private static REXDBDescription ToDescription(XElement e, string dbName)
+		{
+			REXDBDescription description = new REXDBDescription();
+			description.Name = Text(e, "Name");
+			description.DBName = dbName;
+			description.FamilyName = e.Attribute("Family") != null ? Text(e, "Family") : dbName;
+			description.SHAPE_TYPE = (int)Number(e, "Shape");
+			REXSectionDimens d = description.Dimensions;
+			d.h = Number(e, "h");
+			d.b = Number(e, "b");
+			d.bf = e.Attribute("bf") != null ? Number(e, "bf") : d.b;
+			d.bf2 = e.Attribute("bf2") != null ? Number(e, "bf2") : d.bf;
+			d.tw = Number(e, "tw");
+			d.tf = Number(e, "tf");
+			d.tf2 = e.Attribute("tf2") != null ? Number(e, "tf2") : d.tf;
+			d.r = Number(e, "r");
+			d.r2 = Number(e, "r2");
+			return description;
+		}
+
+		private static string Text(XElement e, string name)
+		{
+			XAttribute attribute = e.Attribute(name);
+			return attribute != null ? attribute.Value : "";
+		}
+
+		private static double Number(XElement e, string name)
+		{
+			XAttribute attribute = e.Attribute(name);
+			return attribute != null ? double.Parse(attribute.Value, CultureInfo.InvariantCulture) : 0.0;
+		}
+	}
+}

@@ -1,0 +1,57 @@
+using Autodesk.Revit.DB;
+using REX.Common.Geometry;
+using REX.Common.Revit.Geometry;
+using REX.ContentGenerator.Families;
+
+namespace REX.ContentGenerator.Converters
+{
+	/// <summary>
+	/// Reads the family type of a host element. A column's section comes from its type's
+	/// parameters "Section Shape" (as REXAnalyseElement reads it) and "Tapered" (integer, 1 for a
+	/// section that changes along the member).
+	/// </summary>
+	public class RVTFamilyConverter
+	{
+		private readonly Document document;
+		private readonly bool loadGeometry;
+
+		public RVTFamilyConverter(Document document, bool loadGeometry)
+		{
+			this.document = document;
+			this.loadGeometry = loadGeometry;
+		}
+
+		/// <summary>
+		/// The section type of the instance's family; null for other categories or an instance
+		/// without a type.
+		/// </summary>
+		public REXFamilyType GetFamily(FamilyInstance instance, ECategoryType category)
+		{
+			if (category != ECategoryType.Columns || instance.Symbol == null)
+				return null;
+			FamilySymbol symbol = instance.Symbol;
+			REXFamilyType_ParamSection section = new REXFamilyType_ParamSection();
+			section.FamilyName = symbol.Family != null ? symbol.Family.Name : "";
+			section.TypeName = symbol.Name;
+			Parameter shape = symbol.LookupParameter("Section Shape");
+			switch (REXAnalyseElement.ToSectionType(shape != null ? shape.AsString() : null))
+			{
+				case REXSectionType.scI:
+					section.Parameters.SectionType = ESectionType.I;
+					break;
+				case REXSectionType.scU:
+					section.Parameters.SectionType = ESectionType.U;
+					break;
+				case REXSectionType.scCUSTOM:
+					section.Parameters.SectionType = ESectionType.Custom;
+					break;
+				default:
+					section.Parameters.SectionType = ESectionType.Other;
+					break;
+			}
+			Parameter tapered = symbol.LookupParameter("Tapered");
+			section.Parameters.Tapered = tapered != null && tapered.AsInteger() == 1;
+			return section;
+		}
+	}
+}

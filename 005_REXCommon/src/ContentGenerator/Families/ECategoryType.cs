@@ -1,0 +1,13 @@
+namespace REX.ContentGenerator.Families
+{
+	/// <summary>
+	/// Kind of family: catalogue steel sections, bolts and bolt classes, or host column families.
+	/// </summary>
+	public enum ECategoryType
+	{
+		STEEL_SECTION = 0,
+		STEEL_COMPONENT_BOLT = 1,
+		STEEL_COMPONENT_BOLT_CLASS = 2,
+		Columns = 3,
+	}
+}

@@ -1,0 +1,10 @@
+namespace REX.ContentGenerator.Families
+{
+	/// <summary>
+	/// The kind of member a family is used for.
+	/// </summary>
+	public enum EElementType
+	{
+		BEAM = 0,
+	}
+}

@@ -1,0 +1,10 @@
+namespace REX.ContentGenerator.Families
+{
+	/// <summary>
+	/// Material a family is asked for; NONE takes the one the catalogue gives.
+	/// </summary>
+	public enum EMaterial
+	{
+		NONE = 0,
+	}
+}

@@ -1,0 +1,14 @@
+namespace REX.ContentGenerator.Families
+{
+	/// <summary>
+	/// A bolt size: its symbol (e.g. M20), shank diameter, head size across corners and head
+	/// height, in metres.
+	/// </summary>
+	public class REXBoltParameters
+	{
+		public string Symbol = "";
+		public double Diameter;
+		public double HeadDiag;
+		public double HeadHeight;
+	}
+}

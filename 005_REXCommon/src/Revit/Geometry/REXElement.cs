@@ -1,0 +1,21 @@
+using REX.Common.Geometry;
+
+namespace REX.Common.Revit.Geometry
+{
+	/// <summary>
+	/// A linear member read from the host: its section, its local axes (X along the section's
+	/// height h, Y along its width, Z along the member) with the origin at the member's start, and
+	/// the section box dblBox = { xmin, ymin, zmin, xmax, ymax, zmax } in those axes. Host length
+	/// unit throughout.
+	/// </summary>
+	public class REXElement
+	{
+		public REXSectionBase sectionBase = new REXSectionBase();
+		public double[] dblBox = new double[6];
+		public REXxyz Origin = new REXxyz();
+		public REXxyz AxisX = new REXxyz(1, 0, 0);
+		public REXxyz AxisY = new REXxyz(0, 1, 0);
+		public REXxyz AxisZ = new REXxyz(0, 0, 1);
+		public double Length;
+	}
+}

@@ -1,0 +1,13 @@
+using REX.Common.Geometry;
+
+namespace REX.Common.Revit.Geometry
+{
+	/// <summary>
+	/// Shape and dimensions of a member's cross-section, in the host's length unit.
+	/// </summary>
+	public class REXSectionBase
+	{
+		public REXSectionType type = REXSectionType.scNOSHAPE;
+		public REXSectionDimens Dimens = new REXSectionDimens();
+	}
+}
