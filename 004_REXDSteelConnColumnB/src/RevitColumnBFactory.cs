@@ -1037,6 +1037,48 @@ namespace REX.DSteelConnColumnB
             CreateWedgeSolid(ref solids);
             return solids;
         }
+        /// <summary>
+        /// Builds the base's solids into a new connection family and places one instance of it in
+        /// the connection's axes on the column. A base the column had before is deleted first, with
+        /// its family when no other instance uses it. Both ends of the link are stored: the base
+        /// keeps the column id, the column the base id.
+        /// </summary>
+        private FamilyInstance CreateConnection()
+        {
+            List<REXSolid> solids = CreateSolids();
+            REXFamilyFactory cfac = new REXFamilyFactory(m_ActiveDocument);
+            Autodesk.REX.Framework.IREXProgress pg = CreateProgress(cfac, solids);
+            try
+            {
+                if (Connection.Instance != null)
+                {
+                    FamilySymbol oldSymbol = Connection.Instance.Symbol;
+                    m_ActiveDocument.Delete(Connection.Instance.Id);
+                    if ((oldSymbol != null) && (oldSymbol.Family != null) && (GetFamilyInstanceOfSymbol(oldSymbol).Count == 0))
+                    {
+                        m_ActiveDocument.Delete(oldSymbol.Family.Id);
+                    }
+                }
+                FamilySymbol symbol = cfac.CreateFamily(CreateFamilyName(), solids, () => pg.Step());
+                FamilyInstance fi = cfac.CreateInstance(symbol, ConnectionAnalyzer.ConnectionOrigin, ConnectionAnalyzer.ConnectionX, ConnectionAnalyzer.ConnectionY, ConnectionAnalyzer.ConnectionZ);
+                SetMaterials(fi);
+                Connection.Instance = fi;
+                Connection.ConnectionId = fi.Id.IntegerValue;
+                Connection.ColumnId = Connection.Column.Instance.Id.IntegerValue;
+                base.ThisMainExtension.ThisData.AdditionalParameters = Connection;
+                Connection.SerialContext = ConnectionColumnB.ESerialContextColumnB.COMPLEX;
+                base.ThisMainExtension.ThisData.SerializeContext = Data.ESerializeContext.GENERAL;
+                SaveToHost(fi, base.ThisMainExtension);
+                Connection.SerialContext = ConnectionColumnB.ESerialContextColumnB.COLUMN;
+                base.ThisMainExtension.ThisData.SerializeContext = Data.ESerializeContext.ADDITIONAL;
+                SaveToHost(Connection.Column.Instance, base.ThisMainExtension);
+                return fi;
+            }
+            finally
+            {
+                pg.Hide();
+            }
+        }
         private void CreateFundationSolid(ref List<REXSolid> solids)
         {
             if (CanCreateFundation())

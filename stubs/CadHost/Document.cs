@@ -39,6 +39,20 @@ namespace Autodesk.Revit.DB
 			return id != null && elements.Remove(id.IntegerValue);
 		}
 
+		/// <summary>Deletes the element and what rests on it (a family's types, a type's instances).</summary>
+		public ICollection<ElementId> Delete(ElementId id)
+		{
+			Element element = GetElement(id);
+			List<ElementId> deleted = new List<ElementId>();
+			if (element == null)
+				return deleted;
+			elements.Remove(id.IntegerValue);
+			deleted.Add(id);
+			foreach (Element dependent in elements.Values.Where(e => (e is FamilySymbol && ((FamilySymbol)e).Family == element) || (e is FamilyInstance && ((FamilyInstance)e).Symbol == element)).ToList())
+				deleted.AddRange(Delete(dependent.Id));
+			return deleted;
+		}
+
 		public Element GetElement(ElementId id)
 		{
 			Element element;

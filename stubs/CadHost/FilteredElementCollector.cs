@@ -41,6 +41,7 @@ namespace Autodesk.Revit.DB
 		}
 
 		public IList<Element> ToElements() { return elements.ToList(); }
+		public FilteredElementIterator GetElementIterator() { return new FilteredElementIterator(elements.ToList()); }
 
 		public IEnumerator<Element> GetEnumerator() { return elements.GetEnumerator(); }
 		IEnumerator IEnumerable.GetEnumerator() { return GetEnumerator(); }

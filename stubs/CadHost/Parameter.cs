@@ -14,6 +14,8 @@ namespace Autodesk.Revit.DB
 		STRUCTURAL_BEAM_END1_HING = -1004,
 		ALL_MODEL_INSTANCE_COMMENTS = -1010,
 		ELEM_TYPE_PARAM = -1011,
+		SLANTED_COLUMN_TYPE_PARAM = -1020,
+		FLOOR_PARAM_IS_STRUCTURAL = -1021,
 	}
 
 	public enum BuiltInParameterGroup { INVALID = -1, PG_DATA = 1, PG_STRUCTURAL = 2, PG_IDENTITY_DATA = 3, PG_CONSTRAINTS = 4 }
@@ -73,6 +75,22 @@ namespace Autodesk.Revit.DB
 		public bool Set(double newValue) { return Store(StorageType.Double, newValue); }
 		public bool Set(int newValue) { return Store(StorageType.Integer, newValue); }
 		public bool Set(ElementId newValue) { return Store(StorageType.ElementId, newValue); }
+
+		/// <summary>Sets the value from its text; an id parameter given a text that is no id (such
+		/// as "&lt;By Category&gt;") is set to no element.</summary>
+		public bool SetValueString(string text)
+		{
+			double d;
+			int i;
+			switch (StorageType)
+			{
+				case StorageType.String: return Set(text);
+				case StorageType.Double: return double.TryParse(text, System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out d) && Set(d);
+				case StorageType.Integer: return int.TryParse(text, out i) && Set(i);
+				case StorageType.ElementId: return Set(int.TryParse(text, out i) ? new ElementId(i) : ElementId.InvalidElementId);
+				default: return false;
+			}
+		}
 
 		private bool Store(StorageType type, object newValue)
 		{
