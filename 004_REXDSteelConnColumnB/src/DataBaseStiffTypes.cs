@@ -21,7 +21,7 @@ namespace REX.DSteelConnColumnB
             /// The CM66 variants follow the plain ones, so values 0 to 6 are plain and 7 to 13 are
             /// CM66.
             /// </summary>
-            public enum PinnComplStiffTypes { LRdiag, Ldiag, Rdiag, LRI, RI, LI, none, LRdiagCM66, LdiagCM66, RdiagCM66, LRICM66, RICM66, LICM66, noneCM66 };
+            public enum PinnComplStiffTypes { LRdiag, Ldiag, Rdiag, LRI, RI, LI, none, LRdiagCM66, LdiagCM66, RdiagCM66, LRICM66, RICM66, LICM66, noneCM66, Single0, Double0, Single45, Double45, Double0_0_45, Double45_0_45 };
             public PinnComplStiffTypes pinnComplStiffType;
 
             public bool isUpperPlate;

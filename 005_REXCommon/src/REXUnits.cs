@@ -162,6 +162,9 @@ namespace REX.Common
         public double CalculateToBase(double value, double power, string unitDefinition) { return value * Power(U(unitDefinition), power); }
         public double CalculateFromBase(double value, double power, string unitDefinition) { return value / Power(U(unitDefinition), power); }
 
+        /// <summary>The display unit's symbol ("mm").</summary>
+        public string DisplayName(string unitName) { return DisplayName(unitName, 1); }
+
         /// <summary>The display unit's symbol, with the power after it ("mm2").</summary>
         public string DisplayName(string unitName, double power)
         {

@@ -26,8 +26,8 @@ namespace REX.DSteelConnColumnB.Resources.Dialogs
             m_dfm = ((Extension)ThisExtension).DFM;            
             // Both boxes are registered with m_dfm so that SetDataBase and GetDataBase can be used
             // on them.
-            m_dfm.AddUnitObject(this.nCoeffEditBox, pstype);
-            m_dfm.AddUnitObject(this.KEditBox, pstype);
+            m_dfm.AddUnitObject(this.nCoeffEditBox, pstype, 1);
+            m_dfm.AddUnitObject(this.KEditBox, pstype, 1);
         }
 
 

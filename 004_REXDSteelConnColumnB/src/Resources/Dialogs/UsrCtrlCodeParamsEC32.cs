@@ -6,7 +6,6 @@ using Autodesk.REX.Framework;
 using REX.Controls.Common;
 using REX.Controls.Forms;
 using REX.Common;
-using REX.Common.Forms;
 using REX.Common.Engine;
 using REX.Common.Engine.Controls;
 using REX.DSteelConnColumnB;
@@ -62,10 +61,10 @@ namespace REX.DSteelConnColumnB.Resources.Dialogs
             InitializeComponent();
             // Unit types are registered here, before any SetDataBase or GetDataBase call uses
             // these boxes.
-            DFM.AddUnitObject(LcEditBox, EUnitType.length);
-            DFM.AddUnitObject(fckgEditBox, EUnitType.stress);
-            DFM.AddUnitObject(CfdEditBox, EUnitType.criticalValue);
-            DFM.AddUnitObject(betaEditBox, EUnitType.criticalValue);
+            DFM.AddUnitObject(LcEditBox, EUnitType.length, 1);
+            DFM.AddUnitObject(fckgEditBox, EUnitType.stress, 1);
+            DFM.AddUnitObject(CfdEditBox, EUnitType.criticalValue, 1);
+            DFM.AddUnitObject(betaEditBox, EUnitType.criticalValue, 1);
         }
 
         protected override void SetLayout_Common() { return; }

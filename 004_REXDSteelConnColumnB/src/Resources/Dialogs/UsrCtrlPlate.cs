@@ -85,7 +85,7 @@ namespace REX.DSteelConnColumnB.Resources.Dialogs
         {
             // Set no member.
             this.m_Type = Type;
-            this.ThisExtension = Ext;
+            this.ThisExtension = (Extension)Ext;
             // The type must be set before initialization, because the labels, data binding and
             // layout all switch on it. Until this runs, m_Type holds UpPlate, the enum's default
             // value.
@@ -98,9 +98,9 @@ namespace REX.DSteelConnColumnB.Resources.Dialogs
             EUnitType lengthType = EUnitType.euLengthMill;
 
             // All three dimensions are entered and shown in millimetres.
-            this.DFM.AddUnitObject(this.lpEditBox, lengthType);
-            this.DFM.AddUnitObject(this.wpEditBox, lengthType);
-            this.DFM.AddUnitObject(this.tpEditBox, lengthType);
+            this.DFM.AddUnitObject(this.lpEditBox, lengthType, 1);
+            this.DFM.AddUnitObject(this.wpEditBox, lengthType, 1);
+            this.DFM.AddUnitObject(this.tpEditBox, lengthType, 1);
         }
         #endregion
 
