@@ -12,7 +12,7 @@ namespace REX.DSteelConnColumnB
         /// </summary>
         public class AnchorParams : REXSerializableContent
         {
-            public enum AnchorType { pin, plate, rod, simple };
+            public enum AnchorType { pin, plate, rod, simple, NONE };
             public AnchorType Type;
             public AnchorPlateParams AnchorPlate = new AnchorPlateParams();
             public WashersParams Washer = new WashersParams();

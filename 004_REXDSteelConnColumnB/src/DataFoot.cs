@@ -31,7 +31,7 @@ namespace REX.DSteelConnColumnB
 
         public class StiffParams : REXSerializableContent
         {
-            public enum SubTypes { jfst_0, jfst_1, jfst_2, jfst_3, jfst_4, jfst_5, jfst_6, jfst_7, jfst_8 };
+            public enum SubTypes { jfst_0, jfst_1, jfst_2, jfst_3, jfst_4, jfst_5, jfst_6, jfst_7, jfst_8, NONE };
             public SubTypes subType;
             public double height;
             public double length;

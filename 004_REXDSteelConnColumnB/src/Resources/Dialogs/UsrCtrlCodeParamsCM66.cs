@@ -2,6 +2,7 @@ using System;
 using System.Windows.Forms;
 using Autodesk.REX.Framework;
 using REX.Common;
+using REX.Common.Steel.Connections;
 using REX.Controls.Common;
 
 namespace REX.DSteelConnColumnB.Resources.Dialogs

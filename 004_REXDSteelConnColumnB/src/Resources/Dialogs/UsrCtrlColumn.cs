@@ -5,6 +5,7 @@ using System.Windows.Forms;
 #region REX USINGS
 using Autodesk.REX.Framework;
 using REX.Common;
+using REX.Common.Steel.Connections;
 using REX.Common.Engine.Controls;
 using REX.Common.Robot.Components;
 using REX.Controls.Common;

@@ -8,7 +8,6 @@ using REX.Common.Engine.Controls;
 using REX.Common.Steel.Connections;
 using REX.Controls.Common;
 using REX.Controls.Forms;
-using REX.Robot.Support.UI.UserControls;
 
 namespace REX.DSteelConnColumnB.Resources.Dialogs
 {

@@ -1237,7 +1237,7 @@ public void SetLayout()
 						case (Int32)BaseStiffTypesParams.PinnComplStiffTypes.LI:
 							pictureBox.Image = global::REX.DSteelConnColumnB.Properties.Resources.BMP_Stiff_I_simple_3;
 						break;
-						case (Int32)BaseStiffTypesParams.PinnComplStiffTypes.NoneCM66:
+						case (Int32)BaseStiffTypesParams.PinnComplStiffTypes.noneCM66:
 							pictureBox.Image = global::REX.DSteelConnColumnB.Properties.Resources.BMP_Stiff_CM66_none;
 						break;
 						default:

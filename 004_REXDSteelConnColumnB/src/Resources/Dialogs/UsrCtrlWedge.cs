@@ -37,7 +37,7 @@ namespace REX.DSteelConnColumnB.Resources.Dialogs
 
     //controls
     private UserCtrlProfileWithLabels usrCtrlProfile = null;
-    private UserCtrlProfile revitCtrlProfile = null;
+    private Revit.UserCtrlProfile revitCtrlProfile = null;
 
     private IContainer components = null;
     private ComponentResourceManager resources = null;
@@ -77,7 +77,7 @@ namespace REX.DSteelConnColumnB.Resources.Dialogs
     protected override void InitializeControl_CodeIndependent()
     {
       InitializeControl_Common();
-        revitCtrlProfile = new UserCtrlProfile(ThisMainExtension);
+        revitCtrlProfile = new Revit.UserCtrlProfile(ThisMainExtension);
         sectionPanel.Controls.Add(revitCtrlProfile);
         
         revitCtrlProfile.Dock = DockStyle.Fill;
