@@ -2,6 +2,7 @@ using System;
 using System.Windows.Forms;
 using Autodesk.REX.Framework;
 using REX.Common;
+using REX.Common.Steel.Connections;
 using REX.Controls.Common;
 
 namespace REX.DSteelConnColumnB.Resources.Dialogs
@@ -26,8 +27,8 @@ namespace REX.DSteelConnColumnB.Resources.Dialogs
             m_dfm = ((Extension)ThisExtension).DFM;            
             // Both boxes are registered with m_dfm so that SetDataBase and GetDataBase can be used
             // on them.
-            m_dfm.AddUnitObject(this.nCoeffEditBox, pstype);
-            m_dfm.AddUnitObject(this.KEditBox, pstype);
+            m_dfm.AddUnitObject(this.nCoeffEditBox, pstype, 1);
+            m_dfm.AddUnitObject(this.KEditBox, pstype, 1);
         }
 
 
