@@ -38,7 +38,9 @@ namespace RobotOM
         I_JCMT_COLUMN_C = 7,
         I_JCMT_COLUMN_B_MAIN = 8,
         I_JCMT_COLUMN_B_WEDGE = 9,
+        I_wedge = 9,
         I_JCMT_COLUMN_B_ANGLE = 10,
+        I_JCT_PINNED_COLUMN_BASE = 10,
         I_JCMT_BEAM_SEATS_T = 11,
         I_JCMT_SPLICE = 12,
         I_JCMT_TIE = 13
@@ -52,7 +54,11 @@ namespace RobotOM
         /// structure or as a standalone connection.
         /// </summary>
         I_JCDT_IN_STRUCTURE = 0,
-        I_JCDT_STANDALONE = 1
+        I_JCDT_AUTO = 0,
+        I_JCDT_STANDALONE = 1,
+        I_JCDT_USER = 1,
+        I_JCDT_AUTOMATIC_CALC = 1,
+        I_JD_COLUMN = 1
     }
 
     [TypeIdentifier("F3A37BD0-AA2D-11D2-9844-0080C86BE4DF", "RobotOM.IRJointConnectionType")]
@@ -63,7 +69,9 @@ namespace RobotOM
         I_JCT_ANGLE = 2,
         I_JCT_TRNS = 3,
         I_JCT_COL_PINNED = 5,
+        I_CT_COLUMN_BASE_PINNED = 5,
         I_JCT_COL_FIXED = 6,
+        I_CT_COLUMN_BASE_FIXED = 6,
         I_JCT_COL_CONCR = 7,
         I_JCT_TUBE = 8,
         /// <summary>
@@ -72,6 +80,7 @@ namespace RobotOM
         /// the negative value.
         /// </summary>
         I_JCT_UNKNOWN = -1,
+        I_JCT_CALC = -1,
         I_JCT_GUSSET_SIMPLE = 9,
         I_JCT_GUSSET_CROSS = 10,
         I_JCT_GUSSET_FLANGE = 11,

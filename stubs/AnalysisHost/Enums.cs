@@ -1,0 +1,74 @@
+// Stand-in for the analysis host (RobotOM): the enums its callers use that part 018's RobotOM.cs
+// does not hold. Members are the ones the callers name; spellings that mean the same share one value.
+namespace RobotOM
+{
+	public enum IRJointWedgeType { I_JWT_NONE = 0, I_JWT_ITYPE = 1, I_JWT_LTYPE = 2, I_JWT_TTYPE = 3, I_JWT_XTYPE = 4 }
+
+	public enum IRJointFootPlateType { I_JFPT_NONE = 0, I_JFPT_WELD = 1, I_JFPT_ANGLE = 2 }
+
+	public enum IRJointAnchorType { I_JAT_PIN = 0, I_JAT_ROD = 1, I_JAT_SIMPLE = 2, I_JAT_PLATE = 3 }
+
+	public enum IRJointAnchorPlateType { I_JAPT_RECTANGLE = 0, I_JAPT_TUBE = 1 }
+
+	public enum IRJointFootBoltsArrangement { I_JFBA_2HOR = 0, I_JFBA_2VERT = 1, I_JFBA_4COMB = 2 }
+
+	/// <summary>Stiffener sub-type; callers convert it to and from their own numbering (sub-type + 1).</summary>
+	public enum IRJointFootStiffType { }
+
+	public enum IRJointFixedColumnBaseStiffType { I_CFBST_NONE = 0, I_CFBST_SIMPLE = 1, I_CFBST_COMPLEX = 2, I_CFBST_TYPE_EC3 = 3 }
+
+	public enum IRJointPinnedColumnBaseStiffType
+	{
+		I_JPBST_NONE = 0,
+		I_JPBST_SIMPLE = 1,
+		I_JPBST_TYPE_EC3 = 2,
+		I_JPBST_LDIAG = 3,
+		I_JPBST_LI = 4,
+		I_JPBST_LRDIAG = 5,
+		I_JPBST_LRI = 6,
+		I_JPBST_RDIAG = 7,
+		I_JPBST_RI = 8,
+	}
+
+	public enum IRJointPinnedColumnType { I_PCT_SQUARE = 0 }
+
+	public enum IRJointColumnBaseCEBFailureType
+	{
+		I_CBCEBFT_BENDING = 0,
+		I_CBCEBFT_PUNCHING = 1,
+		I_CBCEBFT_SHEAR = 2,
+		I_CBCEBFT_WELD_COLUMN = 3,
+		I_CBCEBFT_WELD_WEDGE = 4,
+		I_CBCEBFT_WELD_STIFFENERS = 5,
+		I_CBCEBFT_WELD_PLATES = 6,
+		I_CBCEBFT_ANCHOR = 7,
+	}
+
+	public enum IRJointCalcTypeCoeffK { I_CTCK_1_5 = 0, I_CTCK_AUTO = 1, I_CTCK_MANUAL = 2 }
+
+	public enum RJointCoeffPunchingMethodType { I_CPMT_LESCOUARCH = 0, I_CPMT_B_A_E_L = 1 }
+
+	public enum IRJointColumnBaseCalcModelType { I_CBCMT_ELASTIC = 0, I_CBCMT_PLASTIC = 1 }
+
+	/// <summary>The column-base elements that carry their own material name.</summary>
+	public enum IRJointColumnBElementType { I_CBET_BASE = 0, I_CBET_FOOTPLATE = 1, I_CBET_UPPERPLATE = 2 }
+
+	public enum IRobotCodeType { I_CDT_JOINT = 0 }
+
+	public enum IRobotLabelType { I_LT_NODE_SUPPORT = 0, I_LT_BAR_SECTION = 1, I_LT_BAR_MATERIAL = 2 }
+
+	public enum IRobotMaterialType { I_MT_OTHER = 0, I_MT_STEEL = 1, I_MT_CONCRETE = 2 }
+
+	public enum IRobotNodeSupportFixingDirection { I_NSFD_UX = 0, I_NSFD_UY = 1, I_NSFD_UZ = 2, I_NSFD_RX = 3, I_NSFD_RY = 4, I_NSFD_RZ = 5 }
+
+	public enum IRobotParamValueType { I_PVT_INTEGER = 0, I_PVT_INT = 0 }
+
+	/// <summary>Kinds of units in the project preferences, looked up by name from the framework's unit categories.</summary>
+	public enum IRobotUnitType { I_UT_LENGTH = 0, I_UT_SECTION_DIMENSION = 1, I_UT_FORCE = 2, I_UT_MOMENT = 3, I_UT_STRESS = 4, I_UT_ANGLE = 5 }
+
+	/// <summary>Kind of bar section; a plain section is 0.</summary>
+	public enum IRobotBarSectionType { I_BST_COMPLEX = 1 }
+
+	/// <summary>The section's shape code (a number of the host's section database).</summary>
+	public enum IRobotBarSectionShapeType { }
+}

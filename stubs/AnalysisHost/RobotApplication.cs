@@ -1,0 +1,32 @@
+// Stand-in for the analysis host's application and open project (RobotOM): the structure, the
+// joints (connections) and the preferences. The host program itself does not run here.
+namespace RobotOM
+{
+	public class RobotApplication
+	{
+		public RobotApplication()
+		{
+			Project = new RobotProject();
+			Interactive = 1;
+		}
+
+		public RobotProject Project { get; private set; }
+
+		/// <summary>1 while the host redraws and answers the user, 0 while a caller works on the model.</summary>
+		public int Interactive { get; set; }
+	}
+
+	public class RobotProject
+	{
+		public RobotProject()
+		{
+			Structure = new RobotStructure();
+			Connections = new RJointConnectionServer(Structure);
+			Preferences = new RobotPreferences();
+		}
+
+		public RobotStructure Structure { get; private set; }
+		public RJointConnectionServer Connections { get; private set; }
+		public RobotPreferences Preferences { get; private set; }
+	}
+}
