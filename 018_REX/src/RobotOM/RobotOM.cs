@@ -5,12 +5,11 @@ using System.Runtime.InteropServices;
 namespace RobotOM
 {
     /// <summary>
-    /// These enums are embedded interop types tied to the named COM type library by the
-    /// TypeIdentifier. Their numeric values cross the COM boundary unchanged, so every value must
+    /// These enums mirror the types of the analysis program's COM type library (built here with
+    /// its stand-in). Their numeric values cross the COM boundary unchanged, so every value must
     /// match the library exactly; renumbering members silently changes what the analysis program
     /// receives.
     /// </summary>
-    [TypeIdentifier("F3A37BD0-AA2D-11D2-9844-0080C86BE4DF", "RobotOM.IRJointBoltShearPortion")]
     public enum IRJointBoltShearPortion
     {
         /// <summary>
@@ -21,7 +20,6 @@ namespace RobotOM
         I_JBSP_UNTHREADED = 1
     }
 
-    [TypeIdentifier("F3A37BD0-AA2D-11D2-9844-0080C86BE4DF", "RobotOM.IRJointComponentType")]
     public enum IRJointComponentType
     {
         /// <summary>
@@ -46,7 +44,6 @@ namespace RobotOM
         I_JCMT_TIE = 13
     }
 
-    [TypeIdentifier("F3A37BD0-AA2D-11D2-9844-0080C86BE4DF", "RobotOM.IRJointConnectionDefType")]
     public enum IRJointConnectionDefType
     {
         /// <summary>
@@ -61,7 +58,6 @@ namespace RobotOM
         I_JD_COLUMN = 1
     }
 
-    [TypeIdentifier("F3A37BD0-AA2D-11D2-9844-0080C86BE4DF", "RobotOM.IRJointConnectionType")]
     public enum IRJointConnectionType
     {
         I_JCT_KNEE_BOLTED = 0,
@@ -97,7 +93,6 @@ namespace RobotOM
     /// </summary>
     [ComImport]
     [Guid("C6532B1F-10FE-4A23-B479-2B095BF230DF")]
-    [TypeIdentifier]
     public interface IRJointSplice : IRJointConnection
     {
         /// <summary>
@@ -309,7 +304,6 @@ namespace RobotOM
         }
     }
 
-    [TypeIdentifier("F3A37BD0-AA2D-11D2-9844-0080C86BE4DF", "RobotOM.IRJointSpliceBoltsConnectionCategory")]
     public enum IRJointSpliceBoltsConnectionCategory
     {
         /// <summary>
@@ -325,7 +319,6 @@ namespace RobotOM
     /// as secondary and then primary. Code that maps a bolt set to its plate set by equal numeric
     /// value depends on the two enums keeping the same order.
     /// </summary>
-    [TypeIdentifier("F3A37BD0-AA2D-11D2-9844-0080C86BE4DF", "RobotOM.IRJointSpliceBoltsSetType")]
     public enum IRJointSpliceBoltsSetType
     {
         I_JSBST_BOLTS_WEB_SECONDARY = 0,
@@ -336,7 +329,6 @@ namespace RobotOM
         I_JSBST_BOLTS_LOWER_FLANGE_PRIMARY = 5
     }
 
-    [TypeIdentifier("F3A37BD0-AA2D-11D2-9844-0080C86BE4DF", "RobotOM.IRJointSplicePlateJointType")]
     public enum IRJointSplicePlateJointType
     {
         /// <summary>
@@ -352,7 +344,6 @@ namespace RobotOM
     /// plates here are split into external and internal, and the web has one entry, so the two
     /// enums are not interchangeable.
     /// </summary>
-    [TypeIdentifier("F3A37BD0-AA2D-11D2-9844-0080C86BE4DF", "RobotOM.IRJointSplicePlateType")]
     public enum IRJointSplicePlateType
     {
         I_JSPT_PLATE_WEB = 0,
@@ -365,7 +356,6 @@ namespace RobotOM
     /// <summary>
     /// These values line up one to one with IRJointSpliceBoltsSetType.
     /// </summary>
-    [TypeIdentifier("F3A37BD0-AA2D-11D2-9844-0080C86BE4DF", "RobotOM.IRJointSplicePlatesSetType")]
     public enum IRJointSplicePlatesSetType
     {
         I_JSPST_PLATES_WEB_SECONDARY = 0,
@@ -376,7 +366,6 @@ namespace RobotOM
         I_JSPST_PLATES_LOWER_FLANGE_PRIMARY = 5
     }
 
-    [TypeIdentifier("F3A37BD0-AA2D-11D2-9844-0080C86BE4DF", "RobotOM.IRJointSpliceType")]
     public enum IRJointSpliceType
     {
         I_JST_SPLICE_B2B = 0,
@@ -385,7 +374,6 @@ namespace RobotOM
 
     [ComImport]
     [Guid("695FA1C7-DA42-4B93-829B-D84FA214173E")]
-    [TypeIdentifier]
     public interface IRobotBarSectionComplexData
     {
         [DispId(1610743808)]
@@ -413,7 +401,6 @@ namespace RobotOM
     /// UNDEFINED is 0 although it is listed last, so a default-initialised value of this enum reads
     /// as UNDEFINED.
     /// </summary>
-    [TypeIdentifier("F3A37BD0-AA2D-11D2-9844-0080C86BE4DF", "RobotOM.IRobotBarSectionComponentShape")]
     public enum IRobotBarSectionComponentShape
     {
         I_BSCS_C = 1,
@@ -424,7 +411,6 @@ namespace RobotOM
 
     [ComImport]
     [Guid("FECA9F20-06B4-11D3-98B9-0080C86BE4DF")]
-    [TypeIdentifier]
     public interface IRobotBarSectionData
     {
         [DispId(1610743808)]
@@ -494,7 +480,6 @@ namespace RobotOM
         }
     }
 
-    [TypeIdentifier("F3A37BD0-AA2D-11D2-9844-0080C86BE4DF", "RobotOM.IRobotBarSectionDataValue")]
     public enum IRobotBarSectionDataValue
     {
         I_BSDV_AX = 0,
@@ -542,7 +527,6 @@ namespace RobotOM
 
     [ComImport]
     [Guid("37B08340-127C-11D3-98C6-0080C86BE4DF")]
-    [TypeIdentifier]
     public interface IRobotBarSectionNonstdData
     {
         [DispId(1610743808)]
@@ -562,7 +546,6 @@ namespace RobotOM
         double GetValue([In] IRobotBarSectionNonstdDataValue _attribute);
     }
 
-    [TypeIdentifier("F3A37BD0-AA2D-11D2-9844-0080C86BE4DF", "RobotOM.IRobotBarSectionNonstdDataValue")]
     public enum IRobotBarSectionNonstdDataValue
     {
         /// <summary>
