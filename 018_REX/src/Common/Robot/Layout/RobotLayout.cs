@@ -27,12 +27,12 @@ namespace REX.Common.Robot.Layout
 				{
 					schema = ps.Schemas.Create(schemaName);
 
-					RobotParamDef par = (RobotParamDef)Activator.CreateInstance(Marshal.GetTypeFromCLSID(new Guid("4F52F758-5E2D-48E7-A4BF-5F2B78930705")));
+					RobotParamDef par = new RobotParamDefClass();
 					par.ValueType = IRobotParamValueType.I_PVT_INTEGER;
 					par.Name = "LocationX";
 					schema.Def.AddParam(par);
 
-					RobotParamDef par2 = (RobotParamDef)Activator.CreateInstance(Marshal.GetTypeFromCLSID(new Guid("4F52F758-5E2D-48E7-A4BF-5F2B78930705")));
+					RobotParamDef par2 = new RobotParamDefClass();
 					par2.ValueType = IRobotParamValueType.I_PVT_INTEGER;
 					par2.Name = "LocationY";
 					schema.Def.AddParam(par2);
