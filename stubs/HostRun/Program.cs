@@ -1,6 +1,7 @@
 // HostRun plays the host's part and no more: it builds the host stand-in's model from a model file,
 // calls the module's start as the host would, and prints what came of it.
 //   HostRun cad <module> <model file> [module arguments]
+//   HostRun analysis <module> <model file> [module arguments]    (analysis host: RobotModel)
 // A module with an IExternalCommand start is registered through Command<T> (see CommandRun).
 using System;
 using System.Collections.Generic;
@@ -15,6 +16,12 @@ namespace HostRun
 			{ "DRevitTestDump", RunDump },
 		};
 
+		/// <summary>Starts in the analysis host: each gets the project read from the model file
+		/// (RobotModel.Application) and prints, when done, what it wrote (RobotModel.Print).</summary>
+		private static readonly Dictionary<string, Func<RobotModel, string[], int>> analysisStarts = new Dictionary<string, Func<RobotModel, string[], int>>
+		{
+		};
+
 		/// <summary>The start of a module whose start is an IExternalCommand.</summary>
 		private static int Command<T>(CadModel model, string[] args) where T : Autodesk.Revit.UI.IExternalCommand, new()
 		{
@@ -24,14 +31,17 @@ namespace HostRun
 		[STAThread]
 		public static int Main(string[] args)
 		{
+			string[] rest = new string[Math.Max(args.Length - 3, 0)];
+			Array.Copy(args, Math.Min(3, args.Length), rest, 0, rest.Length);
+			if (args.Length >= 3 && args[0] == "analysis" && analysisStarts.ContainsKey(args[1]))
+				return analysisStarts[args[1]](RobotModel.Load(args[2]), rest);
 			if (args.Length < 3 || args[0] != "cad" || !cadStarts.ContainsKey(args[1]))
 			{
 				Console.Error.WriteLine("usage: HostRun cad <" + string.Join("|", cadStarts.Keys) + "> <model file> [arguments]");
+				Console.Error.WriteLine("       HostRun analysis <" + string.Join("|", analysisStarts.Keys) + "> <model file> [arguments]");
 				return 2;
 			}
 			CadModel model = CadModel.Load(args[2]);
-			string[] rest = new string[args.Length - 3];
-			Array.Copy(args, 3, rest, 0, rest.Length);
 			return cadStarts[args[1]](model, rest);
 		}
 

@@ -55,18 +55,29 @@ namespace HostRun
 			return model;
 		}
 
-		/// <summary>Prints the joints the host holds, as model lines; a line that differs from the model file
-		/// as it was loaded is marked "# changed" or "# new".</summary>
-		public void Print(TextWriter output)
+		/// <summary>Prints the joints the host holds, as model lines. A line that differs from the model file as
+		/// it was loaded is marked "# changed", a joint that was not in it "# new"; changedOnly leaves out the rest.</summary>
+		public void Print(TextWriter output, bool changedOnly = false)
 		{
 			List<string> lines = Describe();
+			HashSet<string> newJoints = new HashSet<string>();
 			foreach (string line in lines)
 			{
 				string before;
-				if (!loaded.TryGetValue(Key(line), out before))
+				string[] words = line.Split(' ');
+				if (words[0] == "joint" && !loaded.ContainsKey(Key(line)))
+				{
+					newJoints.Add(words[1]);
 					output.WriteLine(line + "   # new");
-				else
-					output.WriteLine(before == line ? line : line + "   # changed, was: " + before);
+				}
+				else if (words[0] == "set" && newJoints.Contains(words[1]))
+					output.WriteLine(line);
+				else if (!loaded.TryGetValue(Key(line), out before))
+					output.WriteLine(line + "   # new");
+				else if (before != line)
+					output.WriteLine(line + "   # changed, was: " + before);
+				else if (!changedOnly)
+					output.WriteLine(line);
 			}
 			foreach (string key in loaded.Keys.Where(k => !lines.Any(l => Key(l) == k)))
 				output.WriteLine("# removed: " + loaded[key]);
