@@ -10,7 +10,7 @@ namespace REX.Common.Robot.Components
     /// Lets the user pick or type the number and name of the current joint connection. Any change
     /// marks the connection type as unknown.
     /// </summary>
-    public class UserControlJointNoName : Tools.REXExtensionControl
+    public class UserControlJointNoName : REXExtensionControl
     {
         private REXExtension m_Ext;
         RobotApplication m_RobotApp;

@@ -9,7 +9,7 @@ namespace REX.Common.Robot.Units
     /// Copies the unit settings of the open Robot project into the REX unit categories. The copying
     /// happens inside a category event that fires while SetCategories runs.
     /// </summary>
-    internal class REXUnitsControl : Tools.REXExtensionObject
+    internal class REXUnitsControl : REXExtensionObject
     {
         /// <summary>
         /// Holds the project only for the duration of SetCategories. The handler returns at once
