@@ -1,3 +1,6 @@
+using REX.Common.Parameters;
+using RobotOM;
+
 namespace REX.Common
 {
     /// <summary>
@@ -9,6 +12,7 @@ namespace REX.Common
         public REXRobot(REXExtension Ext)
             : base(Ext)
         {
+            Parameters = new REXRobotParameters(Ext);
         }
 
         public object RobotApplication
@@ -23,8 +27,8 @@ namespace REX.Common
         }
 
         /// <summary>
-        /// The module's parameters in the host; set by the module.
+        /// The module's data stored with the host's joints and elements.
         /// </summary>
-        public object Parameters { get; set; }
+        public REXParametersControl<RobotApplication, int> Parameters { get; private set; }
     }
 }

@@ -61,7 +61,7 @@ namespace RobotOM
 
 	public enum IRobotNodeSupportFixingDirection { I_NSFD_UX = 0, I_NSFD_UY = 1, I_NSFD_UZ = 2, I_NSFD_RX = 3, I_NSFD_RY = 4, I_NSFD_RZ = 5 }
 
-	public enum IRobotParamValueType { I_PVT_INTEGER = 0, I_PVT_INT = 0 }
+	public enum IRobotParamValueType { I_PVT_INTEGER = 0, I_PVT_INT = 0, I_PVT_STRING = 1 }
 
 	/// <summary>Kinds of units in the project preferences, looked up by name from the framework's unit categories.</summary>
 	public enum IRobotUnitType { I_UT_LENGTH = 0, I_UT_SECTION_DIMENSION = 1, I_UT_FORCE = 2, I_UT_MOMENT = 3, I_UT_STRESS = 4, I_UT_ANGLE = 5 }
