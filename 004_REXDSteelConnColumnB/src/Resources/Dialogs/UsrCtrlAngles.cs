@@ -184,9 +184,9 @@ namespace REX.DSteelConnColumnB.Resources.Dialogs
             DFM.SetDataBase(ehEditBox, ThisData.Angles.a);
             DFM.SetDataBase(pEditBox, ThisData.Angles.e);
 
-            // The profile is read only for a square pinned joint in the Robot context, because the
+            // The profile is read only for a pinned joint (its angles are the square) in the Robot context, as the
             // casts below rely on that joint type.
-            if (ThisMainExtension.IsRobotContext && ((Extension)ThisExtension).RobotFactory.JointType == IRJointPinnedColumnType.I_PCT_SQUARE)
+            if (ThisMainExtension.IsRobotContext && ((Extension)ThisExtension).RobotFactory.JointType == RobotColumnBFactory.ColumnBTypes.Pinned)
             {
                 m_CtrlRobotElement.SetDialog(((IRJointColumnSquare)((IRJointPinnedColumnBase)((Extension)ThisExtension).RobotFactory.JointPinnedColumn).Square).Profile, ((Extension)ThisExtension).RobotFactory.JointInfo);
             }

@@ -173,7 +173,7 @@ namespace REX.DSteelConnColumnB.Resources.Dialogs
           TypeComboBoxImage.SelectedIndex = 0;
           // The section is refilled by reference from the Robot joint profile first, so the h, b
           // and tf copied below belong to the profile shown.
-          RobotDataManagers.ReadSectionData(robFactory.WedgeProfile as RobotOM.IRJointProfile, ref ThisData.Wedge.section, robFactory.RobotApp, ThisExtension.Units, robFactory.JointInfo.DefType);
+          RobotDataManagers.ReadSectionData(robFactory.WedgeProfile, ref ThisData.Wedge.section, robFactory.RobotApp, ThisExtension.Units, robFactory.JointInfo.DefType);
           ThisData.Wedge.height = ThisData.Wedge.section.Dimens.h;
           ThisData.Wedge.width  = ThisData.Wedge.section.Dimens.b;
           ThisData.Wedge.thick  = ThisData.Wedge.section.Dimens.tf;
