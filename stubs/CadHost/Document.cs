@@ -20,6 +20,7 @@ namespace Autodesk.Revit.DB
 		public BindingMap ParameterBindings { get; private set; }
 
 		public IEnumerable<Element> Elements { get { return elements.Values; } }
+		public Autodesk.Revit.Creation.Document Create { get { return new Autodesk.Revit.Creation.Document(this); } }
 
 		/// <summary>Adds the element under its own id, or under the next free id when it has none.</summary>
 		public T Add<T>(T element) where T : Element
@@ -43,15 +44,6 @@ namespace Autodesk.Revit.DB
 
 		/// <summary>The ids the user selected (shared by the document's UIDocuments).</summary>
 		internal List<ElementId> SelectedIds { get; } = new List<ElementId>();
-
-		/// <summary>Deletes the element; returns the ids deleted (none when there is no such element).</summary>
-		public ICollection<ElementId> Delete(ElementId id)
-		{
-			List<ElementId> deleted = new List<ElementId>();
-			if (Remove(id))
-				deleted.Add(id);
-			return deleted;
-		}
 
 		/// <summary>What a transaction restores on rollback: the elements and their parameter values.</summary>
 		internal class State
@@ -79,6 +71,20 @@ namespace Autodesk.Revit.DB
 			foreach (KeyValuePair<Parameter, object> pair in state.Values)
 				pair.Key.Value = pair.Value;
 			nextId = state.NextId;
+		}
+
+		/// <summary>Deletes the element and what rests on it (a family's types, a type's instances).</summary>
+		public ICollection<ElementId> Delete(ElementId id)
+		{
+			Element element = GetElement(id);
+			List<ElementId> deleted = new List<ElementId>();
+			if (element == null)
+				return deleted;
+			elements.Remove(id.IntegerValue);
+			deleted.Add(id);
+			foreach (Element dependent in elements.Values.Where(e => (e is FamilySymbol && ((FamilySymbol)e).Family == element) || (e is FamilyInstance && ((FamilyInstance)e).Symbol == element)).ToList())
+				deleted.AddRange(Delete(dependent.Id));
+			return deleted;
 		}
 
 		public Element GetElement(ElementId id)
