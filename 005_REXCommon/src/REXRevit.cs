@@ -1,5 +1,6 @@
 using Autodesk.Revit.DB;
 using Autodesk.Revit.UI;
+using REX.Common.Revit.Parameters;
 
 namespace REX.Common
 {
@@ -12,7 +13,13 @@ namespace REX.Common
         public REXRevit(REXExtension Ext)
             : base(Ext)
         {
+            Parameters = new REXRevitParameters(Ext);
         }
+
+        /// <summary>
+        /// The extension's data kept with the host's elements.
+        /// </summary>
+        public REXRevitParameters Parameters { get; private set; }
 
         public ExternalCommandData CommandData()
         {

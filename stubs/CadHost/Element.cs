@@ -7,7 +7,7 @@ using Autodesk.Revit.DB.Structure;
 
 namespace Autodesk.Revit.DB
 {
-	public class Element
+	public partial class Element
 	{
 		private readonly List<Parameter> parameters = new List<Parameter>();
 
