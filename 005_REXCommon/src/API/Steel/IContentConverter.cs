@@ -9,13 +9,14 @@ namespace REX.API.Steel
 	public interface IContentConverter
 	{
 		/// <summary>
-		/// The host's name for the general name; dbName gets the catalogue database it comes from.
+		/// The host's name for the general name (as a data's ContentList holds it); dbName gets the
+		/// catalogue database it comes from.
 		/// </summary>
-		string ConvertGeneralToContext(ESteelConnectionContext context, EContentType type, string general, out string dbName);
+		string ConvertGeneralToContext(ESteelConnectionContext context, EContentType type, object general, out string dbName);
 
 		/// <summary>
 		/// The general name for the host's name.
 		/// </summary>
-		string ConvertContextToGeneral(ESteelConnectionContext context, EContentType type, string name);
+		object ConvertContextToGeneral(ESteelConnectionContext context, EContentType type, string name);
 	}
 }

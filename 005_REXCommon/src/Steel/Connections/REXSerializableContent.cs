@@ -74,6 +74,29 @@ namespace REX.Common.Steel.Connections
             return res;
         }
 
+        /// <summary>
+        /// Reads a list of numbers written by SaveDblList: its count, then the numbers.
+        /// </summary>
+        protected static List<double> LoadDblList(ref BinaryReader Data)
+        {
+            int count = Data.ReadInt32();
+            List<double> list = new List<double>(count);
+            for (int i = 0; i < count; i++)
+                list.Add(Data.ReadDouble());
+            return list;
+        }
+
+        /// <summary>
+        /// Writes a list of numbers (none for a missing list): its count, then the numbers.
+        /// </summary>
+        protected static void SaveDblList(List<double> List, ref BinaryWriter Data)
+        {
+            Data.Write(List == null ? 0 : List.Count);
+            if (List != null)
+                foreach (double d in List)
+                    Data.Write(d);
+        }
+
         private MemberInfo FindMember(string name)
         {
             const BindingFlags flags = BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic;
