@@ -557,7 +557,7 @@ namespace REX.DSteelConnColumnB
             this.EC32Params = m_DataRef.EC32Params;
             this.Plates = m_DataRef.Plates;
             this.PN90Params = m_DataRef.PN90Params;
-            this.CM66Params = m_DataRef.CM66Params;
+            this.Foot = m_DataRef.Foot;
             this.EC32Params = m_DataRef.EC32Params;
             this.Stiffeners = m_DataRef.Stiffeners;
             this.Wedge = m_DataRef.Wedge;
@@ -680,7 +680,7 @@ namespace REX.DSteelConnColumnB
             TryToGet(Global.availableMaterials, ref Bearing.materialName);
             TryToGet(Global.availableMaterials, ref Bearing.Plate.materialName);
             TryToGet(Global.availableMaterials, ref Column.materialName);
-            TryToGet(Global.availableMaterials, ref Foot.materialName);
+            TryToGet(Global.availableConcrets, ref Foot.materialName);
             TryToGet(Global.availableMaterials, ref Foot.section.materialName);
             TryToGet(Global.availableMaterials, ref Global.defComponentMaterialName);
             TryToGet(Global.availableMaterials, ref Plates.Base.materialName);
@@ -688,8 +688,8 @@ namespace REX.DSteelConnColumnB
             TryToGet(Global.availableMaterials, ref Plates.Up.materialName);
             TryToGet(Global.availableMaterials, ref Wedge.section.materialName);
 
-            TryToGet(Global.availableBoltDiameters, ref Anchors.Bolts.diameterName);
-            TryToGet(Global.availableBoltsClasses, ref Anchors.Bolts.className);
+            TryToGet(Global.availableAnchorBoltDiameters, ref Anchors.Bolts.diameterName);
+            TryToGet(Global.availableAnchorBoltsClasses, ref Anchors.Bolts.className);
             TryToGet(Global.availableBoltDiameters, ref Angles.diam);
             TryToGet(Global.availableBoltsClasses, ref Angles.className);
         }

@@ -24,15 +24,11 @@ namespace REX.DSteelConnColumnB
                 return res;
             }
 
-            /// <summary>
-            /// Member names are not passed on to the base, so the base KEY_MATERIAL_NAME entry is
-            /// not read or written here.
-            /// </summary>
             protected override bool LoadSpecialMember(string member, ref BinaryReader Data, long Version)
             {
                 if (!member.Equals("type"))
                 {
-                    return false;
+                    return base.LoadSpecialMember(member, ref Data, Version);
                 }
                 type = (AnchorPlateType)Data.ReadInt16();
                 return true;
@@ -42,7 +38,7 @@ namespace REX.DSteelConnColumnB
             {
                 if (!member.Equals("type"))
                 {
-                    return false;
+                    return base.SaveSpecialMember(member, ref Data, Version);
                 }
                 Data.Write((Int16)type);
                 return true;

@@ -908,8 +908,8 @@ namespace REX.DSteelConnColumnB
                 m_JointPinnedColumn.Square.DiameterName = par.diam;
                 m_JointPinnedColumn.Square.ClassName = par.className;
                 m_JointPinnedColumn.Square.Number = par.n;
-                m_JointPinnedColumn.Square.Distance = par.a;
-                m_JointPinnedColumn.Square.Spacing = par.e;
+                m_JointPinnedColumn.Square.Distance = units.Interface(par.a, enumUnits, 1, Autodesk.REX.Framework.REXInterfaceType.I_RPT_ROBOT);
+                m_JointPinnedColumn.Square.Spacing = units.Interface(par.e, enumUnits, 1, Autodesk.REX.Framework.REXInterfaceType.I_RPT_ROBOT);
             }
         }
 
@@ -1489,8 +1489,8 @@ namespace REX.DSteelConnColumnB
                 par.diam = m_JointPinnedColumn.Square.DiameterName;
                 par.className = m_JointPinnedColumn.Square.ClassName;
                 par.n = m_JointPinnedColumn.Square.Number;
-                par.a = m_JointPinnedColumn.Square.Distance;
-                par.e = m_JointPinnedColumn.Square.Spacing;
+                par.a = units.Base(m_JointPinnedColumn.Square.Distance, enumUnits, Autodesk.REX.Framework.REXInterfaceType.I_RPT_ROBOT);
+                par.e = units.Base(m_JointPinnedColumn.Square.Spacing, enumUnits, Autodesk.REX.Framework.REXInterfaceType.I_RPT_ROBOT);
             }
         }
 
