@@ -1,7 +1,10 @@
 // Stand-in for the extension framework's regional settings and catalogues
 // (Autodesk.REX.Framework.IREXRegionalSettings, REXCatalogues, REXDatabase): named databases (section
-// profiles, design kits) per region. Empty until a host registers databases.
+// profiles, design kits) per region. The databases are the catalogue files installed beside the
+// framework (Catalogues/<KnownName>.xml).
+using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
 
 namespace Autodesk.REX.Framework
@@ -19,6 +22,13 @@ namespace Autodesk.REX.Framework
 		{
 			Selected = "";
 			Catalogues = new REXCatalogues();
+			string folder = Path.Combine(Path.GetDirectoryName(typeof(REXRegionalSettings).Assembly.Location), "Catalogues");
+			foreach (REXCatalogues.KnownNames name in Enum.GetValues(typeof(REXCatalogues.KnownNames)))
+			{
+				string path = Path.Combine(folder, name + ".xml");
+				if (File.Exists(path))
+					Catalogues.GetOne(name).Databases.Add(new REXDatabase { Name = name.ToString(), Region = Selected, FullPath = path });
+			}
 		}
 
 		public string Selected { get; set; }
