@@ -14,18 +14,12 @@ namespace REX.Common.Parameters
         }
 
         /// <summary>
-        /// The id this extension stores its data under: the module's name as the framework knows it,
-        /// else the extension's namespace without "REX." (REX.DSteelConnColumnB: DSteelConnColumnB).
+        /// The id this extension stores its data under, as in the CAD host (REX.DSteelConnColumnB:
+        /// DSteelConnColumnB).
         /// </summary>
         public string ExtensionId
         {
-            get
-            {
-                if (ThisContext != null && !string.IsNullOrEmpty(ThisContext.Name))
-                    return ThisContext.Name;
-                string name = ThisExtension.GetType().Namespace ?? "";
-                return name.StartsWith("REX.") ? name.Substring(4) : name;
-            }
+            get { return REX.Common.Revit.Parameters.REXRevitParameters.ExtensionId(ThisExtension); }
         }
 
         /// <summary>
