@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using REX.Common.Steel.Connections;
-using REX.Common.Steel.Connections.Drawing;
 using REX.API.Steel;
 using REX.Common.Robot.Tools;
 using System.IO;

@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using REX.Common.Steel.Connections;
 using System.IO;
-using REX.Common.Steel.Connections.Drawing;
 
 namespace REX.DSteelConnColumnB
 {

@@ -1067,7 +1067,7 @@ namespace REX.DSteelConnColumnB
                 Connection.ColumnId = Connection.Column.Instance.Id.IntegerValue;
                 base.ThisMainExtension.ThisData.AdditionalParameters = Connection;
                 Connection.SerialContext = ConnectionColumnB.ESerialContextColumnB.COMPLEX;
-                base.ThisMainExtension.ThisData.SerializeContext = Data.ESerializeContext.GENERAL;
+                base.ThisMainExtension.ThisData.SerializeContext = Data.ESerializeContext.CONNECTION | Data.ESerializeContext.ADDITIONAL;
                 SaveToHost(fi, base.ThisMainExtension);
                 Connection.SerialContext = ConnectionColumnB.ESerialContextColumnB.COLUMN;
                 base.ThisMainExtension.ThisData.SerializeContext = Data.ESerializeContext.ADDITIONAL;

@@ -20,7 +20,7 @@ namespace REX.Common
             get { return errors; }
         }
 
-        public void AddError(string Name, string Text, object Source, REXErrorLevel Level)
+        public void AddError(string Name, string Text, object Source, REXErrorLevel Level = REXErrorLevel.ERROR)
         {
             errors.Add(new REXError(Name, Text, Source, Level));
         }

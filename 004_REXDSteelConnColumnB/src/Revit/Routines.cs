@@ -1,5 +1,4 @@
 using REX.Common;
-using REX.Common.Database;
 using REX.Common.Revit.Parameters;
 using REX.Common.Revit.Geometry;
 using REX.Common.Revit.Steel.Connections;

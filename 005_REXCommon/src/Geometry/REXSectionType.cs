@@ -1,18 +1,19 @@
 namespace REX.Common.Geometry
 {
 	/// <summary>
-	/// Shape of a member's cross-section as read from the host.
+	/// Shape of a member's cross-section as read from the host; plain numbers, because section
+	/// parameters keep the shape as an int.
 	/// </summary>
-	public enum REXSectionType
+	public static class REXSectionType
 	{
-		scNOSHAPE = 0,
-		scI = 1,
-		scU = 2,
-		scL = 3,
-		scTUB_box = 4,
-		scTUB_round = 5,
-		scROUND = 6,
-		scRECT = 7,
-		scCUSTOM = 8,
+		public const int scNOSHAPE = 0;
+		public const int scI = 1;
+		public const int scU = 2;
+		public const int scL = 3;
+		public const int scTUB_box = 4;
+		public const int scTUB_round = 5;
+		public const int scROUND = 6;
+		public const int scRECT = 7;
+		public const int scCUSTOM = 8;
 	}
 }

@@ -11,7 +11,6 @@ using REX.Controls.Forms;
 using static REX.DSteelConnColumnB.Data;
 using REX.DSteelConnColumnB.Properties;
 using REX.DSteelConnColumnB.Resources.Strings;
-using REX.Geometry.Structure;
 
 namespace REX.DSteelConnColumnB.Resources.Dialogs
 {

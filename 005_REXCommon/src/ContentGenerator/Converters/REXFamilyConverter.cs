@@ -11,7 +11,8 @@ namespace REX.ContentGenerator.Converters
 {
 	/// <summary>
 	/// Reads family types from catalogue databases. A database is an XML file whose root holds
-	/// one element per type, lengths in metres:
+	/// one element per type, lengths in metres (vpy/vy, vpz/vz: centroid to edges, half the size
+	/// when left out):
 	///   &lt;Section Name="HEA 200" Family="HEA" Shape="16" h="0.19" b="0.2" bf="0.2" tw="0.0065" tf="0.01" r="0.018"/&gt;
 	///   &lt;Bolt Symbol="M20" Diameter="0.02" HeadDiag="0.0346" HeadHeight="0.0125"/&gt;
 	///   &lt;BoltClass Symbol="8.8"/&gt;
@@ -127,6 +128,10 @@ namespace REX.ContentGenerator.Converters
 			d.tf2 = e.Attribute("tf2") != null ? Number(e, "tf2") : d.tf;
 			d.r = Number(e, "r");
 			d.r2 = Number(e, "r2");
+			d.VPY = e.Attribute("vpy") != null ? Number(e, "vpy") : d.b / 2;
+			d.VY = e.Attribute("vy") != null ? Number(e, "vy") : d.b - d.VPY;
+			d.VPZ = e.Attribute("vpz") != null ? Number(e, "vpz") : d.h / 2;
+			d.VZ = e.Attribute("vz") != null ? Number(e, "vz") : d.h - d.VPZ;
 			return description;
 		}
 

@@ -20,6 +20,10 @@ namespace REX.Common.Revit.Geometry
 			this.document = document;
 		}
 
+		public REXAnalyseElement(Autodesk.Revit.UI.ExternalCommandData commandData) : this(commandData.Application.ActiveUIDocument.Document)
+		{
+		}
+
 		/// <summary>
 		/// The member with its section and axes; null when the instance has no type or no
 		/// location.
@@ -83,7 +87,7 @@ namespace REX.Common.Revit.Geometry
 			d.rad = Length(symbol, "rad");
 		}
 
-		internal static REXSectionType ToSectionType(string shape)
+		internal static int ToSectionType(string shape)
 		{
 			switch (shape)
 			{

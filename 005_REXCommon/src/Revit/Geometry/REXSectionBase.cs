@@ -7,7 +7,7 @@ namespace REX.Common.Revit.Geometry
 	/// </summary>
 	public class REXSectionBase
 	{
-		public REXSectionType type = REXSectionType.scNOSHAPE;
+		public int type = REXSectionType.scNOSHAPE;
 		public REXSectionDimens Dimens = new REXSectionDimens();
 	}
 }

@@ -6,7 +6,6 @@ using System.ComponentModel;
 using REX.Common;
 using REX.Common.Robot;
 using REX.Common.Robot.Tools;
-using REX.Common.Data;
 
 namespace REX.DSteelConnColumnB.Resources.Dialogs.Revit
 {

@@ -8,14 +8,13 @@ namespace REX.Common.Revit.Steel.Connections
 	/// </summary>
 	public class RectanglePlate
 	{
-		private readonly REXxyz xAxis, yAxis, zAxis;
 		private readonly double length, width, thick;
 
 		public RectanglePlate(REXxyz x, REXxyz y, REXxyz z, REXxyz origin, double length, double width, double thick)
 		{
-			xAxis = new REXxyz(x);
-			yAxis = new REXxyz(y);
-			zAxis = new REXxyz(z);
+			X = new REXxyz(x);
+			Y = new REXxyz(y);
+			Z = new REXxyz(z);
 			Origin = new REXxyz(origin);
 			this.length = length;
 			this.width = width;
@@ -23,11 +22,14 @@ namespace REX.Common.Revit.Steel.Connections
 		}
 
 		public REXxyz Origin { get; set; }
+		public REXxyz X { get; set; }
+		public REXxyz Y { get; set; }
+		public REXxyz Z { get; set; }
 
 		public REXSolid GetSolid()
 		{
 			REXExtrusion plate = new REXExtrusion(thick, false);
-			plate.StartContour(Origin, new REXxyz(), xAxis, yAxis, zAxis);
+			plate.StartContour(Origin, new REXxyz(), X, Y, Z);
 			plate.LineToX(length);
 			plate.LineToY(width);
 			plate.LineToX(-length);
@@ -39,7 +41,7 @@ namespace REX.Common.Revit.Steel.Connections
 		/// </summary>
 		internal List<REXxyz> GetCorners()
 		{
-			return new List<REXxyz> { Origin, Origin + xAxis * length, Origin + xAxis * length + yAxis * width, Origin + yAxis * width };
+			return new List<REXxyz> { Origin, Origin + X * length, Origin + X * length + Y * width, Origin + Y * width };
 		}
 	}
 }

@@ -28,6 +28,10 @@ namespace REX.Common.Revit.Steel.Connections
 			SetConnectionLCS(new REXxyz(1, 0, 0), new REXxyz(0, 1, 0), new REXxyz(0, 0, 1), new REXxyz());
 		}
 
+		public RexRevitConnectionAnalyzer(Autodesk.Revit.UI.ExternalCommandData commandData) : this(commandData.Application.ActiveUIDocument.Document)
+		{
+		}
+
 		public REXxyz ConnectionOrigin { get; private set; }
 		public REXxyz ConnectionX { get; private set; }
 		public REXxyz ConnectionY { get; private set; }
