@@ -510,6 +510,10 @@ namespace REX.DSteelConnColumnB
 				case JointCodeNumber.IS800_LSD:
 				case JointCodeNumber.EN1993_1_8:
 				case JointCodeNumber.EN1993_1_8_NA:
+				case JointCodeNumber.GostR58278_2019:
+				case JointCodeNumber.GostR58431_1_2019:
+				case JointCodeNumber.GostR58431_2_2019:
+				case JointCodeNumber.GostR58431_3_2019:
 					{
 						if (m_CtrlCodeEC32 != null)
 						{
@@ -527,6 +531,8 @@ namespace REX.DSteelConnColumnB
 					}
 				case JointCodeNumber.CSA_S16_09:
 				case JointCodeNumber.CM66:
+				case JointCodeNumber.GostR34566_1_2013:
+				case JointCodeNumber.GostR34566_1_2013_CJSC:
 					{
 						if (m_CtrlCodeCM66 != null)
 						{
@@ -543,6 +549,7 @@ namespace REX.DSteelConnColumnB
 						break;
 					}
 				case JointCodeNumber.SIA_V263:
+				case JointCodeNumber.SNiP_II_23_81:
 					{
 						if (m_CtrlCodePN90 != null)
 						{
@@ -571,14 +578,21 @@ namespace REX.DSteelConnColumnB
 				case JointCodeNumber.IS800_LSD:
 				case JointCodeNumber.EN1993_1_8:
 				case JointCodeNumber.EN1993_1_8_NA:
+				case JointCodeNumber.GostR58278_2019:
+				case JointCodeNumber.GostR58431_1_2019:
+				case JointCodeNumber.GostR58431_2_2019:
+				case JointCodeNumber.GostR58431_3_2019:
 					m_CtrlCodeEC32 = new UsrCtrlCodeParamsEC32(this);
 					break;
 				case JointCodeNumber.CSA_S16_09:
 				case JointCodeNumber.CM66:
+				case JointCodeNumber.GostR34566_1_2013:
+				case JointCodeNumber.GostR34566_1_2013_CJSC:
 					m_CtrlCodeCM66 = new UsrCtrlCodeParamsCM66(this);
 					break;
 
 				case JointCodeNumber.SIA_V263:
+				case JointCodeNumber.SNiP_II_23_81:
 					m_CtrlCodePN90 = new UsrCtrlCodeParamsPN90(this);
 					break;
 			}
@@ -611,16 +625,23 @@ namespace REX.DSteelConnColumnB
 				case JointCodeNumber.IS800_LSD:
 				case JointCodeNumber.EN1993_1_8:
 				case JointCodeNumber.EN1993_1_8_NA:
+				case JointCodeNumber.GostR58278_2019:
+				case JointCodeNumber.GostR58431_1_2019:
+				case JointCodeNumber.GostR58431_2_2019:
+				case JointCodeNumber.GostR58431_3_2019:
 					if(m_CtrlCodeEC32 != null)
 						m_CtrlCodeEC32.SetDialog();
 					break;
 				case JointCodeNumber.CSA_S16_09:
 				case JointCodeNumber.CM66:
+				case JointCodeNumber.GostR34566_1_2013:
+				case JointCodeNumber.GostR34566_1_2013_CJSC:
 					if(m_CtrlCodeCM66 != null)
 						m_CtrlCodeCM66.SetDialog();
 					break;
 
 				case JointCodeNumber.SIA_V263:
+				case JointCodeNumber.SNiP_II_23_81:
 					if(m_CtrlCodePN90 != null)
 						m_CtrlCodePN90.SetDialog();
 					break;
@@ -638,17 +659,24 @@ namespace REX.DSteelConnColumnB
 				case JointCodeNumber.IS800_LSD:
 				case JointCodeNumber.EN1993_1_8:
 				case JointCodeNumber.EN1993_1_8_NA:
+				case JointCodeNumber.GostR58278_2019:
+				case JointCodeNumber.GostR58431_1_2019:
+				case JointCodeNumber.GostR58431_2_2019:
+				case JointCodeNumber.GostR58431_3_2019:
 					if (m_CtrlCodeEC32 != null)
 						m_CtrlCodeEC32.SetData();
 					break;
 
 				case JointCodeNumber.CSA_S16_09:
 				case JointCodeNumber.CM66:
+				case JointCodeNumber.GostR34566_1_2013:
+				case JointCodeNumber.GostR34566_1_2013_CJSC:
 					if (m_CtrlCodeCM66 != null)
 						m_CtrlCodeCM66.SetData();
 					break;
 
 				case JointCodeNumber.SIA_V263:
+				case JointCodeNumber.SNiP_II_23_81:
 					if (m_CtrlCodePN90 != null)
 						m_CtrlCodePN90.SetData();
 					break;

@@ -1720,24 +1720,24 @@ namespace REX.DSteelConnColumnB
                 data.EC32Params.frictionCoeff = m_JointFixedColumn.Foundation.GroutLayer_cfd;
                 data.EC32Params.betaCoeff = m_JointFixedColumn.BetaCoeff;
                 data.EC32Params.cebFailureType = 0;
-                // Each enabled CEB failure check sets one bit, from 1 for bending up to 128 for
-                // anchor. Example: bending plus shear gives 5. WriteData_EURO2004 decodes the same
-                // bits.
-                if (m_JointFixedColumn.IsTurnedOnVerificationCEBFailure(RobotOM.IRJointColumnBaseCEBFailureType.I_CBCEBFT_BENDING))
+                // Each enabled CEB failure check sets one bit, from 1 for tension steel up to 128
+                // for concrete edge, as the EC32 page packs them. Example: tension steel plus
+                // concrete cone gives 5. WriteData_EURO2004 decodes the same bits.
+                if (m_JointFixedColumn.IsTurnedOnVerificationCEBFailure(RobotOM.IRJointColumnBaseCEBFailureType.I_CBCEBFT_TENSION_STEEL))
                     data.EC32Params.cebFailureType |= 1;
-                if (m_JointFixedColumn.IsTurnedOnVerificationCEBFailure(RobotOM.IRJointColumnBaseCEBFailureType.I_CBCEBFT_PUNCHING))
+                if (m_JointFixedColumn.IsTurnedOnVerificationCEBFailure(RobotOM.IRJointColumnBaseCEBFailureType.I_CBCEBFT_TENSION_PULL_OUT))
                     data.EC32Params.cebFailureType |= 2;
-                if (m_JointFixedColumn.IsTurnedOnVerificationCEBFailure(RobotOM.IRJointColumnBaseCEBFailureType.I_CBCEBFT_SHEAR))
+                if (m_JointFixedColumn.IsTurnedOnVerificationCEBFailure(RobotOM.IRJointColumnBaseCEBFailureType.I_CBCEBFT_TENSION_CONCRETE_CONE))
                     data.EC32Params.cebFailureType |= 4;
-                if (m_JointFixedColumn.IsTurnedOnVerificationCEBFailure(RobotOM.IRJointColumnBaseCEBFailureType.I_CBCEBFT_WELD_COLUMN))
+                if (m_JointFixedColumn.IsTurnedOnVerificationCEBFailure(RobotOM.IRJointColumnBaseCEBFailureType.I_CBCEBFT_TENSION_SPLITTING))
                     data.EC32Params.cebFailureType |= 8;
-                if (m_JointFixedColumn.IsTurnedOnVerificationCEBFailure(RobotOM.IRJointColumnBaseCEBFailureType.I_CBCEBFT_WELD_WEDGE))
+                if (m_JointFixedColumn.IsTurnedOnVerificationCEBFailure(RobotOM.IRJointColumnBaseCEBFailureType.I_CBCEBFT_SHEAR_STEEL))
                     data.EC32Params.cebFailureType |= 16;
-                if (m_JointFixedColumn.IsTurnedOnVerificationCEBFailure(RobotOM.IRJointColumnBaseCEBFailureType.I_CBCEBFT_WELD_STIFFENERS))
+                if (m_JointFixedColumn.IsTurnedOnVerificationCEBFailure(RobotOM.IRJointColumnBaseCEBFailureType.I_CBCEBFT_SHEAR_LEVER_ARM))
                     data.EC32Params.cebFailureType |= 32;
-                if (m_JointFixedColumn.IsTurnedOnVerificationCEBFailure(RobotOM.IRJointColumnBaseCEBFailureType.I_CBCEBFT_WELD_PLATES))
+                if (m_JointFixedColumn.IsTurnedOnVerificationCEBFailure(RobotOM.IRJointColumnBaseCEBFailureType.I_CBCEBFT_SHEAR_PRY_OUT))
                     data.EC32Params.cebFailureType |= 64;
-                if (m_JointFixedColumn.IsTurnedOnVerificationCEBFailure(RobotOM.IRJointColumnBaseCEBFailureType.I_CBCEBFT_ANCHOR))
+                if (m_JointFixedColumn.IsTurnedOnVerificationCEBFailure(RobotOM.IRJointColumnBaseCEBFailureType.I_CBCEBFT_SHEAR_CONCRETE_EDGE))
                     data.EC32Params.cebFailureType |= 128;
             }
             else
@@ -1748,21 +1748,21 @@ namespace REX.DSteelConnColumnB
                 data.EC32Params.frictionCoeff = m_JointPinnedColumn.Foundation.GroutLayer_cfd;
                 data.EC32Params.betaCoeff = m_JointPinnedColumn.BetaCoeff;
                 data.EC32Params.cebFailureType = 0;
-                if (m_JointPinnedColumn.IsTurnedOnVerificationCEBFailure(RobotOM.IRJointColumnBaseCEBFailureType.I_CBCEBFT_BENDING))
+                if (m_JointPinnedColumn.IsTurnedOnVerificationCEBFailure(RobotOM.IRJointColumnBaseCEBFailureType.I_CBCEBFT_TENSION_STEEL))
                     data.EC32Params.cebFailureType |= 1;
-                if (m_JointPinnedColumn.IsTurnedOnVerificationCEBFailure(RobotOM.IRJointColumnBaseCEBFailureType.I_CBCEBFT_PUNCHING))
+                if (m_JointPinnedColumn.IsTurnedOnVerificationCEBFailure(RobotOM.IRJointColumnBaseCEBFailureType.I_CBCEBFT_TENSION_PULL_OUT))
                     data.EC32Params.cebFailureType |= 2;
-                if (m_JointPinnedColumn.IsTurnedOnVerificationCEBFailure(RobotOM.IRJointColumnBaseCEBFailureType.I_CBCEBFT_SHEAR))
+                if (m_JointPinnedColumn.IsTurnedOnVerificationCEBFailure(RobotOM.IRJointColumnBaseCEBFailureType.I_CBCEBFT_TENSION_CONCRETE_CONE))
                     data.EC32Params.cebFailureType |= 4;
-                if (m_JointPinnedColumn.IsTurnedOnVerificationCEBFailure(RobotOM.IRJointColumnBaseCEBFailureType.I_CBCEBFT_WELD_COLUMN))
+                if (m_JointPinnedColumn.IsTurnedOnVerificationCEBFailure(RobotOM.IRJointColumnBaseCEBFailureType.I_CBCEBFT_TENSION_SPLITTING))
                     data.EC32Params.cebFailureType |= 8;
-                if (m_JointPinnedColumn.IsTurnedOnVerificationCEBFailure(RobotOM.IRJointColumnBaseCEBFailureType.I_CBCEBFT_WELD_WEDGE))
+                if (m_JointPinnedColumn.IsTurnedOnVerificationCEBFailure(RobotOM.IRJointColumnBaseCEBFailureType.I_CBCEBFT_SHEAR_STEEL))
                     data.EC32Params.cebFailureType |= 16;
-                if (m_JointPinnedColumn.IsTurnedOnVerificationCEBFailure(RobotOM.IRJointColumnBaseCEBFailureType.I_CBCEBFT_WELD_STIFFENERS))
+                if (m_JointPinnedColumn.IsTurnedOnVerificationCEBFailure(RobotOM.IRJointColumnBaseCEBFailureType.I_CBCEBFT_SHEAR_LEVER_ARM))
                     data.EC32Params.cebFailureType |= 32;
-                if (m_JointPinnedColumn.IsTurnedOnVerificationCEBFailure(RobotOM.IRJointColumnBaseCEBFailureType.I_CBCEBFT_WELD_PLATES))
+                if (m_JointPinnedColumn.IsTurnedOnVerificationCEBFailure(RobotOM.IRJointColumnBaseCEBFailureType.I_CBCEBFT_SHEAR_PRY_OUT))
                     data.EC32Params.cebFailureType |= 64;
-                if (m_JointPinnedColumn.IsTurnedOnVerificationCEBFailure(RobotOM.IRJointColumnBaseCEBFailureType.I_CBCEBFT_ANCHOR))
+                if (m_JointPinnedColumn.IsTurnedOnVerificationCEBFailure(RobotOM.IRJointColumnBaseCEBFailureType.I_CBCEBFT_SHEAR_CONCRETE_EDGE))
                     data.EC32Params.cebFailureType |= 128;
             }
 
@@ -1831,37 +1831,37 @@ namespace REX.DSteelConnColumnB
                 // Every check is set explicitly, on or off, so a check cleared in the form is also
                 // switched off in Robot.
                 if ((data.EC32Params.cebFailureType & 1) > 0)
-                    m_JointFixedColumn.TurnedOnVerificationCEBFailure(RobotOM.IRJointColumnBaseCEBFailureType.I_CBCEBFT_BENDING, true);
+                    m_JointFixedColumn.TurnedOnVerificationCEBFailure(RobotOM.IRJointColumnBaseCEBFailureType.I_CBCEBFT_TENSION_STEEL, true);
                 else
-                    m_JointFixedColumn.TurnedOnVerificationCEBFailure(RobotOM.IRJointColumnBaseCEBFailureType.I_CBCEBFT_BENDING, false);
+                    m_JointFixedColumn.TurnedOnVerificationCEBFailure(RobotOM.IRJointColumnBaseCEBFailureType.I_CBCEBFT_TENSION_STEEL, false);
                 if ((data.EC32Params.cebFailureType & 2) > 0)
-                    m_JointFixedColumn.TurnedOnVerificationCEBFailure(RobotOM.IRJointColumnBaseCEBFailureType.I_CBCEBFT_PUNCHING, true);
+                    m_JointFixedColumn.TurnedOnVerificationCEBFailure(RobotOM.IRJointColumnBaseCEBFailureType.I_CBCEBFT_TENSION_PULL_OUT, true);
                 else
-                    m_JointFixedColumn.TurnedOnVerificationCEBFailure(RobotOM.IRJointColumnBaseCEBFailureType.I_CBCEBFT_PUNCHING, false);
+                    m_JointFixedColumn.TurnedOnVerificationCEBFailure(RobotOM.IRJointColumnBaseCEBFailureType.I_CBCEBFT_TENSION_PULL_OUT, false);
                 if ((data.EC32Params.cebFailureType & 4) > 0)
-                    m_JointFixedColumn.TurnedOnVerificationCEBFailure(RobotOM.IRJointColumnBaseCEBFailureType.I_CBCEBFT_SHEAR, true);
+                    m_JointFixedColumn.TurnedOnVerificationCEBFailure(RobotOM.IRJointColumnBaseCEBFailureType.I_CBCEBFT_TENSION_CONCRETE_CONE, true);
                 else
-                    m_JointFixedColumn.TurnedOnVerificationCEBFailure(RobotOM.IRJointColumnBaseCEBFailureType.I_CBCEBFT_SHEAR, false);
+                    m_JointFixedColumn.TurnedOnVerificationCEBFailure(RobotOM.IRJointColumnBaseCEBFailureType.I_CBCEBFT_TENSION_CONCRETE_CONE, false);
                 if ((data.EC32Params.cebFailureType & 8) > 0)
-                    m_JointFixedColumn.TurnedOnVerificationCEBFailure(RobotOM.IRJointColumnBaseCEBFailureType.I_CBCEBFT_WELD_COLUMN, true);
+                    m_JointFixedColumn.TurnedOnVerificationCEBFailure(RobotOM.IRJointColumnBaseCEBFailureType.I_CBCEBFT_TENSION_SPLITTING, true);
                 else
-                    m_JointFixedColumn.TurnedOnVerificationCEBFailure(RobotOM.IRJointColumnBaseCEBFailureType.I_CBCEBFT_WELD_COLUMN, false);
+                    m_JointFixedColumn.TurnedOnVerificationCEBFailure(RobotOM.IRJointColumnBaseCEBFailureType.I_CBCEBFT_TENSION_SPLITTING, false);
                 if ((data.EC32Params.cebFailureType & 16) > 0)
-                    m_JointFixedColumn.TurnedOnVerificationCEBFailure(RobotOM.IRJointColumnBaseCEBFailureType.I_CBCEBFT_WELD_WEDGE, true);
+                    m_JointFixedColumn.TurnedOnVerificationCEBFailure(RobotOM.IRJointColumnBaseCEBFailureType.I_CBCEBFT_SHEAR_STEEL, true);
                 else
-                    m_JointFixedColumn.TurnedOnVerificationCEBFailure(RobotOM.IRJointColumnBaseCEBFailureType.I_CBCEBFT_WELD_WEDGE, false);
+                    m_JointFixedColumn.TurnedOnVerificationCEBFailure(RobotOM.IRJointColumnBaseCEBFailureType.I_CBCEBFT_SHEAR_STEEL, false);
                 if ((data.EC32Params.cebFailureType & 32) > 0)
-                    m_JointFixedColumn.TurnedOnVerificationCEBFailure(RobotOM.IRJointColumnBaseCEBFailureType.I_CBCEBFT_WELD_STIFFENERS, true);
+                    m_JointFixedColumn.TurnedOnVerificationCEBFailure(RobotOM.IRJointColumnBaseCEBFailureType.I_CBCEBFT_SHEAR_LEVER_ARM, true);
                 else
-                    m_JointFixedColumn.TurnedOnVerificationCEBFailure(RobotOM.IRJointColumnBaseCEBFailureType.I_CBCEBFT_WELD_STIFFENERS, false);
+                    m_JointFixedColumn.TurnedOnVerificationCEBFailure(RobotOM.IRJointColumnBaseCEBFailureType.I_CBCEBFT_SHEAR_LEVER_ARM, false);
                 if ((data.EC32Params.cebFailureType & 64) > 0)
-                    m_JointFixedColumn.TurnedOnVerificationCEBFailure(RobotOM.IRJointColumnBaseCEBFailureType.I_CBCEBFT_WELD_PLATES, true);
+                    m_JointFixedColumn.TurnedOnVerificationCEBFailure(RobotOM.IRJointColumnBaseCEBFailureType.I_CBCEBFT_SHEAR_PRY_OUT, true);
                 else
-                    m_JointFixedColumn.TurnedOnVerificationCEBFailure(RobotOM.IRJointColumnBaseCEBFailureType.I_CBCEBFT_WELD_PLATES, false);
+                    m_JointFixedColumn.TurnedOnVerificationCEBFailure(RobotOM.IRJointColumnBaseCEBFailureType.I_CBCEBFT_SHEAR_PRY_OUT, false);
                 if ((data.EC32Params.cebFailureType & 128) > 0)
-                    m_JointFixedColumn.TurnedOnVerificationCEBFailure(RobotOM.IRJointColumnBaseCEBFailureType.I_CBCEBFT_ANCHOR, true);
+                    m_JointFixedColumn.TurnedOnVerificationCEBFailure(RobotOM.IRJointColumnBaseCEBFailureType.I_CBCEBFT_SHEAR_CONCRETE_EDGE, true);
                 else
-                    m_JointFixedColumn.TurnedOnVerificationCEBFailure(RobotOM.IRJointColumnBaseCEBFailureType.I_CBCEBFT_ANCHOR, false);
+                    m_JointFixedColumn.TurnedOnVerificationCEBFailure(RobotOM.IRJointColumnBaseCEBFailureType.I_CBCEBFT_SHEAR_CONCRETE_EDGE, false);
             }
             else
             {
@@ -1871,37 +1871,37 @@ namespace REX.DSteelConnColumnB
                 m_JointPinnedColumn.Foundation.GroutLayer_cfd = data.EC32Params.frictionCoeff;
                 m_JointPinnedColumn.BetaCoeff = data.EC32Params.betaCoeff;
                 if ((data.EC32Params.cebFailureType & 1) > 0)
-                    m_JointPinnedColumn.TurnedOnVerificationCEBFailure(RobotOM.IRJointColumnBaseCEBFailureType.I_CBCEBFT_BENDING, true);
+                    m_JointPinnedColumn.TurnedOnVerificationCEBFailure(RobotOM.IRJointColumnBaseCEBFailureType.I_CBCEBFT_TENSION_STEEL, true);
                 else
-                    m_JointPinnedColumn.TurnedOnVerificationCEBFailure(RobotOM.IRJointColumnBaseCEBFailureType.I_CBCEBFT_BENDING, false);
+                    m_JointPinnedColumn.TurnedOnVerificationCEBFailure(RobotOM.IRJointColumnBaseCEBFailureType.I_CBCEBFT_TENSION_STEEL, false);
                 if ((data.EC32Params.cebFailureType & 2) > 0)
-                    m_JointPinnedColumn.TurnedOnVerificationCEBFailure(RobotOM.IRJointColumnBaseCEBFailureType.I_CBCEBFT_PUNCHING, true);
+                    m_JointPinnedColumn.TurnedOnVerificationCEBFailure(RobotOM.IRJointColumnBaseCEBFailureType.I_CBCEBFT_TENSION_PULL_OUT, true);
                 else
-                    m_JointPinnedColumn.TurnedOnVerificationCEBFailure(RobotOM.IRJointColumnBaseCEBFailureType.I_CBCEBFT_PUNCHING, false);
+                    m_JointPinnedColumn.TurnedOnVerificationCEBFailure(RobotOM.IRJointColumnBaseCEBFailureType.I_CBCEBFT_TENSION_PULL_OUT, false);
                 if ((data.EC32Params.cebFailureType & 4) > 0)
-                    m_JointPinnedColumn.TurnedOnVerificationCEBFailure(RobotOM.IRJointColumnBaseCEBFailureType.I_CBCEBFT_SHEAR, true);
+                    m_JointPinnedColumn.TurnedOnVerificationCEBFailure(RobotOM.IRJointColumnBaseCEBFailureType.I_CBCEBFT_TENSION_CONCRETE_CONE, true);
                 else
-                    m_JointPinnedColumn.TurnedOnVerificationCEBFailure(RobotOM.IRJointColumnBaseCEBFailureType.I_CBCEBFT_SHEAR, false);
+                    m_JointPinnedColumn.TurnedOnVerificationCEBFailure(RobotOM.IRJointColumnBaseCEBFailureType.I_CBCEBFT_TENSION_CONCRETE_CONE, false);
                 if ((data.EC32Params.cebFailureType & 8) > 0)
-                    m_JointPinnedColumn.TurnedOnVerificationCEBFailure(RobotOM.IRJointColumnBaseCEBFailureType.I_CBCEBFT_WELD_COLUMN, true);
+                    m_JointPinnedColumn.TurnedOnVerificationCEBFailure(RobotOM.IRJointColumnBaseCEBFailureType.I_CBCEBFT_TENSION_SPLITTING, true);
                 else
-                    m_JointPinnedColumn.TurnedOnVerificationCEBFailure(RobotOM.IRJointColumnBaseCEBFailureType.I_CBCEBFT_WELD_COLUMN, false);
+                    m_JointPinnedColumn.TurnedOnVerificationCEBFailure(RobotOM.IRJointColumnBaseCEBFailureType.I_CBCEBFT_TENSION_SPLITTING, false);
                 if ((data.EC32Params.cebFailureType & 16) > 0)
-                    m_JointPinnedColumn.TurnedOnVerificationCEBFailure(RobotOM.IRJointColumnBaseCEBFailureType.I_CBCEBFT_WELD_WEDGE, true);
+                    m_JointPinnedColumn.TurnedOnVerificationCEBFailure(RobotOM.IRJointColumnBaseCEBFailureType.I_CBCEBFT_SHEAR_STEEL, true);
                 else
-                    m_JointPinnedColumn.TurnedOnVerificationCEBFailure(RobotOM.IRJointColumnBaseCEBFailureType.I_CBCEBFT_WELD_WEDGE, false);
+                    m_JointPinnedColumn.TurnedOnVerificationCEBFailure(RobotOM.IRJointColumnBaseCEBFailureType.I_CBCEBFT_SHEAR_STEEL, false);
                 if ((data.EC32Params.cebFailureType & 32) > 0)
-                    m_JointPinnedColumn.TurnedOnVerificationCEBFailure(RobotOM.IRJointColumnBaseCEBFailureType.I_CBCEBFT_WELD_STIFFENERS, true);
+                    m_JointPinnedColumn.TurnedOnVerificationCEBFailure(RobotOM.IRJointColumnBaseCEBFailureType.I_CBCEBFT_SHEAR_LEVER_ARM, true);
                 else
-                    m_JointPinnedColumn.TurnedOnVerificationCEBFailure(RobotOM.IRJointColumnBaseCEBFailureType.I_CBCEBFT_WELD_STIFFENERS, false);
+                    m_JointPinnedColumn.TurnedOnVerificationCEBFailure(RobotOM.IRJointColumnBaseCEBFailureType.I_CBCEBFT_SHEAR_LEVER_ARM, false);
                 if ((data.EC32Params.cebFailureType & 64) > 0)
-                    m_JointPinnedColumn.TurnedOnVerificationCEBFailure(RobotOM.IRJointColumnBaseCEBFailureType.I_CBCEBFT_WELD_PLATES, true);
+                    m_JointPinnedColumn.TurnedOnVerificationCEBFailure(RobotOM.IRJointColumnBaseCEBFailureType.I_CBCEBFT_SHEAR_PRY_OUT, true);
                 else
-                    m_JointPinnedColumn.TurnedOnVerificationCEBFailure(RobotOM.IRJointColumnBaseCEBFailureType.I_CBCEBFT_WELD_PLATES, false);
+                    m_JointPinnedColumn.TurnedOnVerificationCEBFailure(RobotOM.IRJointColumnBaseCEBFailureType.I_CBCEBFT_SHEAR_PRY_OUT, false);
                 if ((data.EC32Params.cebFailureType & 128) > 0)
-                    m_JointPinnedColumn.TurnedOnVerificationCEBFailure(RobotOM.IRJointColumnBaseCEBFailureType.I_CBCEBFT_ANCHOR, true);
+                    m_JointPinnedColumn.TurnedOnVerificationCEBFailure(RobotOM.IRJointColumnBaseCEBFailureType.I_CBCEBFT_SHEAR_CONCRETE_EDGE, true);
                 else
-                    m_JointPinnedColumn.TurnedOnVerificationCEBFailure(RobotOM.IRJointColumnBaseCEBFailureType.I_CBCEBFT_ANCHOR, false);
+                    m_JointPinnedColumn.TurnedOnVerificationCEBFailure(RobotOM.IRJointColumnBaseCEBFailureType.I_CBCEBFT_SHEAR_CONCRETE_EDGE, false);
             }
 
             return true;

@@ -32,16 +32,19 @@ namespace RobotOM
 
 	public enum IRJointPinnedColumnType { I_PCT_SQUARE = 0 }
 
+	/// <summary>The anchors' failure modes of the CEB design guide a column base is checked for (the
+	/// column base's EC32 code page: tension steel, pull-out, concrete cone, splitting; shear steel,
+	/// shear with lever arm, pry-out, concrete edge).</summary>
 	public enum IRJointColumnBaseCEBFailureType
 	{
-		I_CBCEBFT_BENDING = 0,
-		I_CBCEBFT_PUNCHING = 1,
-		I_CBCEBFT_SHEAR = 2,
-		I_CBCEBFT_WELD_COLUMN = 3,
-		I_CBCEBFT_WELD_WEDGE = 4,
-		I_CBCEBFT_WELD_STIFFENERS = 5,
-		I_CBCEBFT_WELD_PLATES = 6,
-		I_CBCEBFT_ANCHOR = 7,
+		I_CBCEBFT_TENSION_STEEL = 0,
+		I_CBCEBFT_TENSION_PULL_OUT = 1,
+		I_CBCEBFT_TENSION_CONCRETE_CONE = 2,
+		I_CBCEBFT_TENSION_SPLITTING = 3,
+		I_CBCEBFT_SHEAR_STEEL = 4,
+		I_CBCEBFT_SHEAR_LEVER_ARM = 5,
+		I_CBCEBFT_SHEAR_PRY_OUT = 6,
+		I_CBCEBFT_SHEAR_CONCRETE_EDGE = 7,
 	}
 
 	public enum IRJointCalcTypeCoeffK { I_CTCK_1_5 = 0, I_CTCK_AUTO = 1, I_CTCK_MANUAL = 2 }

@@ -170,10 +170,10 @@ namespace REX.DSteelConnColumnB.Resources.Dialogs
       switch (ThisData.Wedge.type)
       {
         case WedgeParams.Types.prof:
-          TypeComboBoxImage.SelectedIndex = 0;
           // The section is refilled by reference from the Robot joint profile first, so the h, b
-          // and tf copied below belong to the profile shown.
+          // and tf copied below, and shown by the type combo's handler, belong to the profile shown.
           RobotDataManagers.ReadSectionData(robFactory.WedgeProfile, ref ThisData.Wedge.section, robFactory.RobotApp, ThisExtension.Units, robFactory.JointInfo.DefType);
+          TypeComboBoxImage.SelectedIndex = 0;
           ThisData.Wedge.height = ThisData.Wedge.section.Dimens.h;
           ThisData.Wedge.width  = ThisData.Wedge.section.Dimens.b;
           ThisData.Wedge.thick  = ThisData.Wedge.section.Dimens.tf;

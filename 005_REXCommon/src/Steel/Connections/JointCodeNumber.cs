@@ -27,13 +27,16 @@ namespace REX.Common.Steel.Connections
 		CM1 = 17,
 		C_IWPZN = 18,
 		C_IWPZW = 19,
-		SNiP_II_23_81 = 20,
-		GostR34566_1_2013 = 21,
-		GostR34566_1_2013_CJSC = 22,
-		GostR58278_2019 = 23,
-		GostR58431_1_2019 = 24,
-		GostR58431_2_2019 = 25,
-		GostR58431_3_2019 = 26,
+		// The analysis host's joint codes, by the numbers the column base's anchorage page compares
+		// them with: 508 keeps the anchors' material (SNiP), 514/515 the GostR34566 pair, and 523,
+		// 524, 526, 527 the four codes the factory handles alike (GostR58278/58431).
+		SNiP_II_23_81 = 508,
+		GostR34566_1_2013 = 514,
+		GostR34566_1_2013_CJSC = 515,
+		GostR58278_2019 = 523,
+		GostR58431_1_2019 = 524,
+		GostR58431_2_2019 = 526,
+		GostR58431_3_2019 = 527,
 		jc000523 = 523,
 	}
 }

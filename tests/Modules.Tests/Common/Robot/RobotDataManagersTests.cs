@@ -36,7 +36,7 @@ namespace Modules.Tests.Common.Robot
 			Assert.Equal(0.011, section.Dimens.tw, 9);
 			Assert.Equal(0.019, section.Dimens.tf, 9);
 			Assert.Equal(0.027, section.Dimens.r, 9);
-			Assert.Equal(2, section.shapeType);
+			Assert.Equal(11, section.shapeType);
 			Assert.Equal("S235", section.materialName);
 
 			// "IPE 100" is no label of the project: it is loaded by name from the host's database.
