@@ -76,9 +76,9 @@ namespace REX.DSteelConnColumnB
             : base(Ext)
         {
             this.Ext = Ext;
-            // Written format version; sub-blocks test it (Version > 1, > 2, > 4) to choose which
-            // members are read, so raising it needs matching branches on load.
-            VersionCurrent = 5;
+            // Written format version; sub-blocks test it (Version > 1, > 2, > 4; > 5: the foot) to
+            // choose which members are read, so raising it needs matching branches on load.
+            VersionCurrent = 6;
 
             SerializeContext = ESerializeContext.CONNECTION;
 
@@ -301,6 +301,7 @@ namespace REX.DSteelConnColumnB
                 res &= CM66Params.OnSave(ref Data, VersionCurrent);
                 res &= Angles.OnSave(ref Data, VersionCurrent);
                 res &= ConnectionType.OnSave(ref Data, VersionCurrent);
+                res &= Foot.OnSave(ref Data, VersionCurrent);
             }
             // The additional block is written only when it exists; on load it is read without that
             // null check, so both sides must agree on whether it is present.
@@ -346,6 +347,8 @@ namespace REX.DSteelConnColumnB
                 res &= CM66Params.OnLoad(ref Data, VersionLoaded);
                 res &= Angles.OnLoad(ref Data, VersionLoaded);
                 res &= ConnectionType.OnLoad(ref Data, VersionLoaded);
+                if (VersionLoaded > 5)
+                    res &= Foot.OnLoad(ref Data, VersionLoaded);
             }
             if ((SerializeContext & ESerializeContext.ADDITIONAL) > 0)
             {

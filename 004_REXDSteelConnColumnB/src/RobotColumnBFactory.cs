@@ -2451,7 +2451,8 @@ namespace REX.DSteelConnColumnB
                     ThisMainExtension.CtrlColumn.UsrCtrlRobotJointNoName.UpdateJointsNoName();
                 }
 			}
-			return false;
+			// Null: the extension answers what the factory leaves (the API interface request).
+			return null;
 		}
 
         /// <summary>

@@ -104,7 +104,7 @@ namespace REX.Common
             OnCreateDialogs();
             OnCreateLayout();
             Setup();
-            if (REXDataStore.Load(DataKey) != null)
+            if (KeepsData && REXDataStore.Load(DataKey) != null)
                 OnDataLoaded(OnDataLoad());
             OnSetDialogs();
             return true;
@@ -226,11 +226,20 @@ namespace REX.Common
         }
 
         /// <summary>
+        /// Whether the framework keeps the extension's data: not in the analysis host, where a module
+        /// keeps its data with the host's joints itself (Robot.Parameters).
+        /// </summary>
+        private bool KeepsData
+        {
+            get { return Context == null || Context.Product.Type != REXInterfaceType.Robot; }
+        }
+
+        /// <summary>
         /// Loads GetData (and GetResults) from what was saved under DataKey.
         /// </summary>
         public virtual bool OnDataLoad()
         {
-            byte[] saved = REXDataStore.Load(DataKey);
+            byte[] saved = KeepsData ? REXDataStore.Load(DataKey) : null;
             if (saved == null)
                 return false;
             BinaryReader reader = new BinaryReader(new MemoryStream(saved));
@@ -249,10 +258,12 @@ namespace REX.Common
         }
 
         /// <summary>
-        /// Saves GetData (and GetResults) under DataKey.
+        /// Saves GetData (and GetResults) under DataKey (where the framework keeps data).
         /// </summary>
         public virtual bool OnDataSave()
         {
+            if (!KeepsData)
+                return true;
             MemoryStream stream = new MemoryStream();
             BinaryWriter writer = new BinaryWriter(stream);
             bool result = true;
