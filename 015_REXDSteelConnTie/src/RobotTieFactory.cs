@@ -12,8 +12,6 @@ using REX.Common.Robot.Layout;
 using REX.Common.Robot.Tools;
 using REX.Common.Steel.Connections;
 
-using REX.FormsFoundation;
-
 namespace REX.DSteelConnTie
 {
     /// <summary>

@@ -53,7 +53,7 @@ namespace RobotOM
 	/// <summary>The column-base elements that carry their own material name.</summary>
 	public enum IRJointColumnBElementType { I_CBET_BASE = 0, I_CBET_FOOTPLATE = 1, I_CBET_UPPERPLATE = 2 }
 
-	public enum IRobotCodeType { I_CDT_JOINT = 0 }
+	public enum IRobotCodeType { I_CDT_JOINT = 0, I_CT_STEEL_CONNECTIONS = I_CDT_JOINT }
 
 	public enum IRobotLabelType { I_LT_NODE_SUPPORT = 0, I_LT_BAR_SECTION = 1, I_LT_BAR_MATERIAL = 2 }
 
@@ -69,6 +69,19 @@ namespace RobotOM
 	/// <summary>Kind of bar section; a plain section is 0.</summary>
 	public enum IRobotBarSectionType { I_BST_COMPLEX = 1 }
 
-	/// <summary>The section's shape code (a number of the host's section database).</summary>
-	public enum IRobotBarSectionShapeType { }
+	/// <summary>The section's shape code (a number of the host's section database): round and rectangular
+	/// tubes, round and rectangular bars, boxes.</summary>
+	public enum IRobotBarSectionShapeType
+	{
+		I_BSST_TUBE = 20,
+		I_BSST_TRON = 21,
+		I_BSST_RECT = 22,
+		I_BSST_BOX = 23,
+		I_BSST_TCAR = 24,
+		I_BSST_TREC = 25,
+		I_BSST_TRND = 26,
+	}
+
+	/// <summary>What the host's view of an extension's window may not offer (flags).</summary>
+	public enum RobotLayoutViewCloseOptions { riuvcoNoFullScreen = 1, riuvcoNoSetAs = 2 }
 }

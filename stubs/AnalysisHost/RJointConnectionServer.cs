@@ -55,6 +55,7 @@ namespace RobotOM
 			{
 				case IRJointConnectionType.I_CT_COLUMN_BASE_PINNED: joint = new RJointPinnedColumnBase(); break;
 				case IRJointConnectionType.I_CT_COLUMN_BASE_FIXED: joint = new RJointFixedColumnBase(); break;
+				case IRJointConnectionType.I_JCT_TIE: joint = new RJointTie(); break;
 			}
 			if (joint != null)
 				joint.Owner = this;

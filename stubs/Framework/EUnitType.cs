@@ -17,11 +17,15 @@ namespace Autodesk.REX.Framework
 		Length = UT_Length,
 		UT_Distance = UT_Length,
 		UT_GEN_L_LARGE = UT_Length,
+		UT_General_Length = UT_Length,
+		UT_Length_3dDistance = UT_Length,
 
 		/// <summary>Dimensions of sections, plates and bolts (UC_SectionDim).</summary>
 		UT_SectionDim = 2,
 		I_UT_GEOMETRY_SMALL_STEEL = UT_SectionDim,
 		euLengthMill = UT_SectionDim,
+		Dimensions_SectionDim = UT_SectionDim,
+		utDimSection = UT_SectionDim,
 
 		UT_Angle = 3,
 		UT_Force = 4,
@@ -38,6 +42,7 @@ namespace Autodesk.REX.Framework
 		UT_Coefficient = 8,
 		criticalValue = UT_Coefficient,
 		utEC3ps = UT_Coefficient,
+		utMinimalized = UT_Coefficient,
 
 		UT_SectionArea = 9,
 		UT_Mass = 10,

@@ -11,9 +11,13 @@ namespace Autodesk.REX.Framework
 		mcTimes = RevitNative,
 		Robot = 2,
 		I_RPT_ROBOT = Robot,
+		IFT_Robot_Application = Robot,
 		ASD = 3,
 		IT_LandDeskTop = 4,
 		Standalone = 5,
+		IFT_Structure_3D = 6,
+		/// <summary>A caller's own API, in SI units (metres).</summary>
+		IFT_APIm = 7,
 	}
 
 	public enum REXResultType { UNDEFINED = 0, OK = 1, CANCEL = 2, ERROR = 3 }
@@ -26,7 +30,7 @@ namespace Autodesk.REX.Framework
 
 	public enum REXVersionType { Beta01, Beta02, Beta03, Final, Update01, Update02 }
 
-	public enum REXCommandType { COM_MSG = 0, I_RCT_EXTENSION_STATUS = 1, I_RCT_INTERFACE = 2 }
+	public enum REXCommandType { COM_MSG = 0, I_RCT_EXTENSION_STATUS = 1, CMD_UI_EVENT = I_RCT_EXTENSION_STATUS, I_RCT_INTERFACE = 2, CMD_CONTROL_EVENT = I_RCT_INTERFACE }
 
 	/// <summary>Why the framework asks a module whether it may close.</summary>
 	public enum REXCanCloseType { DEFAULT = 0, OK = 1, CANCEL = 2, LOAD = 3 }

@@ -16,6 +16,8 @@ namespace REX.Controls.Common
         DoubleControlType = Float_Data,
         standard = Float_Data,
         ectiNumeric = Float_Data,
+        Float = Float_Data,
+        ControlNumber = Float_Data,
         Fraction_Data = 2,
         DMS_Data = 3,
         /// <summary>

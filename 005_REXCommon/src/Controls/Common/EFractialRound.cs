@@ -16,6 +16,9 @@ namespace REX.Controls.Common
         Base = Standard,
         efrDefault = Standard,
         TOEL = Standard,
+        Default = Standard,
+        Math = Standard,
+        Decimal = Standard,
         /// <summary>
         /// Up to the next increment.
         /// </summary>

@@ -16,6 +16,10 @@ namespace REX.Controls.Common
         Default = None,
         odWork = None,
         autoDisable = None,
+        ShowCorrectValue = None,
+        showStandardColor = None,
+        showGrayColor = None,
+        Gray = None,
         /// <summary>
         /// The text is hidden and comes back when the control is enabled.
         /// </summary>
@@ -23,10 +27,13 @@ namespace REX.Controls.Common
         odaClear = Clear,
         odEmpty = Clear,
         eHIDE_FOREGROUND = Clear,
+        ShowClearValue = Clear,
         /// <summary>
         /// The text is hidden and the value is dropped.
         /// </summary>
         Reset = 2,
+        SetZero = Reset,
+        ResetDefault = Reset,
         /// <summary>
         /// The value stays shown and is kept while disabled.
         /// </summary>

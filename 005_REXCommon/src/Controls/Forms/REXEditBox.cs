@@ -57,6 +57,11 @@ namespace REX.Controls.Forms
         public bool ComplexUnitOnEnd { get; set; }
         public int MinTokens { get; set; }
         public int MaxTokens { get; set; }
+
+        /// <summary>
+        /// Whether a complex value's token count is checked against MinTokens (on unless switched off).
+        /// </summary>
+        public bool TokensRangeMinCheck { get; set; } = true;
         public double RangeMin { get; set; }
         public double RangeMax { get; set; }
         public bool RangeMinCheck { get; set; }
@@ -211,7 +216,7 @@ namespace REX.Controls.Forms
             }
             if (Complex)
             {
-                if ((MinTokens > 0 && values.Count < MinTokens) || (MaxTokens > 0 && values.Count > MaxTokens))
+                if ((TokensRangeMinCheck && MinTokens > 0 && values.Count < MinTokens) || (MaxTokens > 0 && values.Count > MaxTokens))
                     return EControlState.CS_Format;
                 if (m_UserValidationComplex != null && !m_UserValidationComplex(values, this))
                     return EControlState.CS_UserValidation;

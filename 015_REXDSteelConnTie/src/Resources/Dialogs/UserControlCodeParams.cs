@@ -65,8 +65,8 @@ namespace REX.DSteelConnTie.Resources.Dialogs
 
         protected override void InitializeControl_Common()
         {
-            DFM.AddUnitObject(miEditBox, EUnitType.utMinimalized);
-            DFM.AddUnitObject(ksEditBox, EUnitType.utMinimalized);
+            DFM.AddUnitObject(miEditBox, EUnitType.utMinimalized, 1);
+            DFM.AddUnitObject(ksEditBox, EUnitType.utMinimalized, 1);
 
             // A tiny positive base minimum keeps both factors strictly above zero.
             DFM.SetBaseMinValue(miEditBox, true, 1e-12);

@@ -1,7 +1,6 @@
 using Autodesk.REX.Framework;
 using REX.Common;
 using REX.Common.Engine.Controls;
-using REX.Common.Interoperability;
 using REX.Common.Revit;
 using REX.Controls.Common;
 using REX.Controls.Forms;
@@ -9,16 +8,7 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
-using REX.DSteelConnTie.Utils;
-using REX.DSteelConnTie.UI.GUI;
-using REX.DSteelConnTie.Steel;
 using REX.DSteelConnTie.Resources.Strings;
-using REX.Geometry.Structure;
-using REX.Steel.Connections.Model.Presentation;
-using REX.Steel.Connections.Model.Steel;
-using REX.DSteelConnTie.Resources.Dialogs.Drawing2;
-using Autodesk.Revit.DB;
-using static REX.DSteelConnTie.Resources.Dialogs.TabBoltsParams;
 
 namespace REX.DSteelConnTie.Resources.Dialogs
 {
@@ -96,7 +86,7 @@ namespace REX.DSteelConnTie.Resources.Dialogs
       // Also wired to Enter. Stiffener weld inputs stay enabled only while a stiffener type other
       // than None is set, and the preview is redrawn on every show or entry. This needs connImage,
       // which exists only after InitializeControl_Common.
-      EnableWeldsControls(connImage.Params.stiffenersType != Data.Stiffeners.StiffenerType.None);
+      EnableWeldsControls(connImage.Params.stiffenersType != Data.StiffenersParams.Type.No);
 
       connImage.ReDraw();
     }
@@ -194,7 +184,7 @@ namespace REX.DSteelConnTie.Resources.Dialogs
       if (index > -1) { stiffsWeldsTypeComboBox.SelectedIndex = index; stiffsWeldsTypeComboBox.Tag = index; }
       
       // This follows the same stiffener rule as the visibility handler.
-      EnableWeldsControls(Data.Stiffeners.type != Data.Stiffeners.StiffenerType.None);
+      EnableWeldsControls(Data.Stiffeners.type != Data.StiffenersParams.Type.No);
 
       connImage.Draw();
     }

@@ -10,8 +10,7 @@ using REX.Common;
 using REX.Common.Steel.Connections;
 using Autodesk.REX.Framework;
 using REX.Common.Engine.Controls;
-using Data;
-using REX.DSteelConnTie.Resources.Drawings;
+using static REX.DSteelConnTie.Data;
 
 namespace REX.DSteelConnTie.Resources.Dialogs
 {
@@ -203,9 +202,9 @@ namespace REX.DSteelConnTie.Resources.Dialogs
         protected override void InitializeControl_Common()
         {
             EUnitType length_unit = EUnitType.utDimSection;
-            DFM.AddUnitObject(lengthEditBox, length_unit);
-            DFM.AddUnitObject(heightEditBox, length_unit);
-            DFM.AddUnitObject(thicknessEditBox, length_unit);
+            DFM.AddUnitObject(lengthEditBox, length_unit, 1);
+            DFM.AddUnitObject(heightEditBox, length_unit, 1);
+            DFM.AddUnitObject(thicknessEditBox, length_unit, 1);
 
             // A tiny positive base minimum keeps the plate dimensions strictly above zero.
             DFM.SetBaseMinValue(lengthEditBox, true, 1e-12);
