@@ -167,5 +167,16 @@ namespace Modules.Tests.DSteelConnTie
 			extension.ExtensionContext.Control.RunContext = "ASDModify";
 			Assert.Equal(true, extension.OnCommand(ref ui));
 		}
+
+		[Fact]
+		public void GeometryPageShowsEachBarsWidthInItsOwnGroup()
+		{
+			object page = Get(extension, "ControlGeom");
+			Func<string, System.Windows.Forms.Control> control = name =>
+				(System.Windows.Forms.Control)page.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(page);
+			Assert.Same(control("primaryBarGroup"), control("b1EditBox").Parent);
+			Assert.Same(control("secondaryBarGroup"), control("b2EditBox").Parent);
+			Assert.Equal(0.1, extension.DFM.GetDataBase((REX.Controls.Forms.REXEditBox)control("b1EditBox")), 9);
+		}
 	}
 }

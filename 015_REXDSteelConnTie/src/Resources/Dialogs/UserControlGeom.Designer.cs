@@ -81,7 +81,7 @@ namespace REX.DSteelConnTie.Resources.Dialogs
             // 
             this.secondaryBarGroup.Controls.Add(this.b2IndexLabel);
             this.secondaryBarGroup.Controls.Add(this.h2IndexLabel);
-            this.secondaryBarGroup.Controls.Add(this.b1EditBox);
+            this.secondaryBarGroup.Controls.Add(this.b2EditBox);
             this.secondaryBarGroup.Controls.Add(this.h2EditBox);
             this.secondaryBarGroup.Controls.Add(this.Width2Label);
             this.secondaryBarGroup.Controls.Add(this.Height2Label);
@@ -207,7 +207,7 @@ namespace REX.DSteelConnTie.Resources.Dialogs
             // 
             this.primaryBarGroup.Controls.Add(this.b1IndexLabel);
             this.primaryBarGroup.Controls.Add(this.h1IndexLabel);
-            this.primaryBarGroup.Controls.Add(this.b2EditBox);
+            this.primaryBarGroup.Controls.Add(this.b1EditBox);
             this.primaryBarGroup.Controls.Add(this.h1EditBox);
             this.primaryBarGroup.Controls.Add(this.Width1Label);
             this.primaryBarGroup.Controls.Add(this.Height1Label);
