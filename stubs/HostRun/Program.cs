@@ -21,6 +21,7 @@ namespace HostRun
 		private static readonly Dictionary<string, Func<RobotModel, string[], int>> analysisStarts = new Dictionary<string, Func<RobotModel, string[], int>>
 		{
 			{ "DSteelConnColumnB", Analysis<REX.DSteelConnColumnB.Application> },
+			{ "DSteelConnTie", Analysis<REX.DSteelConnTie.Application> },
 		};
 
 		/// <summary>The start of a module the analysis host runs through its start object.</summary>

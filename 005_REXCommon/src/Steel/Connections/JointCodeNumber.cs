@@ -38,5 +38,14 @@ namespace REX.Common.Steel.Connections
 		GostR58431_2_2019 = 526,
 		GostR58431_3_2019 = 527,
 		jc000523 = 523,
+		PN_EN_1993 = 27,
+		JS8 = 28,
+		J508 = SNiP_II_23_81,
+		J514 = GostR34566_1_2013,
+		J515 = GostR34566_1_2013_CJSC,
+		J523 = GostR58278_2019,
+		J524 = GostR58431_1_2019,
+		J526 = GostR58431_2_2019,
+		J527 = GostR58431_3_2019,
 	}
 }
