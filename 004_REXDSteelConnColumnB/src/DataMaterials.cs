@@ -73,7 +73,7 @@ namespace REX.DSteelConnColumnB
             {
                 if (!member.Equals("Plate"))
                 {
-                    return false;
+                    return base.LoadSpecialMember(member, ref Data, Version);
                 }
                 Plate.OnLoad(ref Data, Version);
                 return true;
@@ -82,7 +82,7 @@ namespace REX.DSteelConnColumnB
             {
                 if (!member.Equals("Plate"))
                 {
-                    return false;
+                    return base.SaveSpecialMember(member, ref Data, Version);
                 }
 
                 Plate.OnSave(ref Data, Version);

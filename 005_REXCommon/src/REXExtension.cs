@@ -12,7 +12,8 @@ namespace REX.Common
     /// A module's extension: the framework creates it (Create: OnCreate, OnCreateDialogs,
     /// OnCreateLayout, a load of the data saved for this element, OnSetDialogs) and shows its pages
     /// (Show). Calculate runs OnCanRun, OnSetData and OnRun; OK runs OnCanClose, OnSetData,
-    /// OnCanRun, OnRun, OnDataSave and OnClose, and leaves the result OK; Cancel leaves CANCEL.
+    /// OnCanRun, OnRun, OnDataSave and OnClose, and leaves the result OK; Clear runs OnClear (what
+    /// the module made in the host is removed) and OnClose, and leaves OK; Cancel leaves CANCEL.
     /// </summary>
     public abstract class REXExtension
     {
@@ -124,6 +125,7 @@ namespace REX.Common
             m_Window = new REXFrameworkWindow(form != null ? form.Text : GetType().Namespace);
             m_Window.RunPressed = () => Guard(() => { if (OnCanRun()) { OnSetData(); OnRun(); OnShowResults(); } });
             m_Window.OkPressed = () => Guard(Ok);
+            m_Window.ClearPressed = () => Guard(Clear);
             m_Window.CancelPressed = () => Guard(() => { OnCanClose(REXCanCloseType.CANCEL); OnClose(); SetResult(REXResultType.CANCEL); });
             m_Window.PageSelected = name => Guard(() => SelectPage(name));
             UI.MainForm = m_Window;
@@ -152,6 +154,16 @@ namespace REX.Common
                 throw new OperationCanceledException();
             OnRun();
             OnDataSave();
+            OnClose();
+            SetResult(REXResultType.OK);
+        }
+
+        private void Clear()
+        {
+            bool implemented;
+            OnClear(out implemented);
+            if (!implemented)
+                throw new OperationCanceledException();
             OnClose();
             SetResult(REXResultType.OK);
         }

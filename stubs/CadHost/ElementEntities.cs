@@ -9,6 +9,9 @@ namespace Autodesk.Revit.DB
 	{
 		private readonly Dictionary<string, Dictionary<string, object>> entities = new Dictionary<string, Dictionary<string, object>>();
 
+		/// <summary>The names data is stored under.</summary>
+		public IEnumerable<string> EntityNames { get { return new List<string>(entities.Keys); } }
+
 		/// <summary>A copy of the fields stored under the name, or null when none are.</summary>
 		public IDictionary<string, object> GetEntity(string name)
 		{

@@ -1,7 +1,7 @@
 // Stand-in for the extension framework's main window: it hosts a module's pages (a list of the
-// layout items, the selected page beside it) and the buttons Calculate, OK and Cancel, which call
-// back into the module. HOSTRUN_PRESS=ok|cancel|run (or a comma list, e.g. "run,ok") presses the
-// buttons once the window shows, for runs without a user.
+// layout items, the selected page beside it) and the buttons Calculate, OK, Clear and Cancel, which
+// call back into the module. HOSTRUN_PRESS=ok|cancel|run|clear (or a comma list, e.g. "run,ok")
+// presses the buttons once the window shows, for runs without a user.
 using System;
 using System.Collections.Generic;
 using System.Drawing;
@@ -30,6 +30,7 @@ namespace Autodesk.REX.Framework
 		private readonly Button run = new Button { Text = "Calculate", Width = 90 };
 		private readonly Button ok = new Button { Text = "OK", Width = 90 };
 		private readonly Button cancel = new Button { Text = "Cancel", Width = 90 };
+		private readonly Button clear = new Button { Text = "Clear", Width = 90 };
 		private List<REXFrameworkPage> pages = new List<REXFrameworkPage>();
 		private bool filling;
 		private bool closing;
@@ -39,6 +40,8 @@ namespace Autodesk.REX.Framework
 		/// <summary>OK: true when the window may close.</summary>
 		public Func<bool> OkPressed;
 		public Action CancelPressed;
+		/// <summary>Clear (remove what the module made in the host): true when the window may close.</summary>
+		public Func<bool> ClearPressed;
 		public Action<string> PageSelected;
 
 		public REXFrameworkWindow(string title)
@@ -47,7 +50,7 @@ namespace Autodesk.REX.Framework
 			Size = new Size(900, 640);
 			StartPosition = FormStartPosition.CenterScreen;
 			FlowLayoutPanel buttons = new FlowLayoutPanel { Dock = DockStyle.Bottom, Height = 36, FlowDirection = FlowDirection.RightToLeft };
-			buttons.Controls.AddRange(new Control[] { cancel, ok, run });
+			buttons.Controls.AddRange(new Control[] { cancel, ok, run, clear });
 			Controls.Add(page);
 			Controls.Add(list);
 			Controls.Add(buttons);
@@ -55,6 +58,7 @@ namespace Autodesk.REX.Framework
 			run.Click += (s, e) => { if (RunPressed != null) RunPressed(); };
 			ok.Click += (s, e) => { if (OkPressed == null || OkPressed()) Finish(DialogResult.OK); };
 			cancel.Click += (s, e) => Cancel();
+			clear.Click += (s, e) => { if (ClearPressed != null && ClearPressed()) Finish(DialogResult.OK); };
 			FormClosing += (s, e) => { if (!closing) { closing = true; if (CancelPressed != null) CancelPressed(); } };
 			Shown += (s, e) => PressFromEnvironment();
 		}
@@ -131,6 +135,7 @@ namespace Autodesk.REX.Framework
 						case "run": run.PerformClick(); break;
 						case "ok": ok.PerformClick(); break;
 						case "cancel": cancel.PerformClick(); break;
+						case "clear": clear.PerformClick(); break;
 					}
 				}
 				if (!closing)

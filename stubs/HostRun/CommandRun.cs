@@ -25,13 +25,14 @@ namespace HostRun
 
 			Dictionary<int, Element> before = model.Document.Elements.ToDictionary(e => e.Id.IntegerValue);
 			Dictionary<string, string> valuesBefore = Values(model.Document);
+			Dictionary<string, string> entitiesBefore = Entities(model.Document);
 			int storedBefore = REXDataStore.Written.Count;
 
 			string message = "";
 			Result result = command.Execute(data, ref message, elements);
 
 			output.WriteLine("Result: " + result + (string.IsNullOrEmpty(message) ? "" : " (" + message + ")"));
-			foreach (Element made in model.Document.Elements.Where(e => !before.ContainsKey(e.Id.IntegerValue)))
+			foreach (Element made in model.Document.Elements.Where(e => !before.ContainsKey(e.Id.IntegerValue)).OrderBy(e => e.Id.IntegerValue))
 				output.WriteLine("Made: " + Describe(made));
 			foreach (Element deleted in before.Values.Where(e => model.Document.GetElement(e.Id) == null))
 				output.WriteLine("Deleted: " + Describe(deleted));
@@ -44,6 +45,11 @@ namespace HostRun
 				else if (old != value.Value)
 					output.WriteLine("Parameter: " + value.Key + " = " + value.Value + " (was " + old + ")");
 			}
+			Dictionary<string, string> entitiesAfter = Entities(model.Document);
+			foreach (KeyValuePair<string, string> entity in entitiesAfter.Where(e => !entitiesBefore.ContainsKey(e.Key) || entitiesBefore[e.Key] != e.Value))
+				output.WriteLine("Element data: " + entity.Key + " " + entity.Value);
+			foreach (string key in entitiesBefore.Keys.Where(k => !entitiesAfter.ContainsKey(k)))
+				output.WriteLine("Element data removed: " + key);
 			foreach (string key in REXDataStore.Written.Skip(storedBefore))
 				output.WriteLine("Stored data: " + key + " (" + (REXDataStore.Load(key) ?? new byte[0]).Length + " bytes)");
 			return result;
@@ -51,7 +57,41 @@ namespace HostRun
 
 		private static string Describe(Element element)
 		{
-			return element.Id + " " + element.GetType().Name + (string.IsNullOrEmpty(element.Name) ? "" : " \"" + element.Name + "\"");
+			string text = element.Id + " " + element.GetType().Name + (string.IsNullOrEmpty(element.Name) ? "" : " \"" + element.Name + "\"");
+			if (element.Category != null)
+				text += " [" + element.Category.Name + "]";
+			FamilyInstance instance = element as FamilyInstance;
+			if (instance != null && instance.Transform != null)
+				text += " at " + Point(instance.Transform.Origin);
+			Family family = element as Family;
+			if (family != null)
+				foreach (FamilyForm form in family.Geometry.OfType<FamilyForm>())
+					text += Environment.NewLine + "  form: " + (form.IsVoid ? "void " : "") + (form.MaterialParameter ?? "") + ", " + form.Solid.Faces.Count + " faces, volume " + form.Solid.Volume.ToString("G4", System.Globalization.CultureInfo.InvariantCulture);
+			return text;
+		}
+
+		private static string Point(XYZ p)
+		{
+			return string.Format(System.Globalization.CultureInfo.InvariantCulture, "({0:G4}, {1:G4}, {2:G4})", p.X, p.Y, p.Z);
+		}
+
+		/// <summary>The data attached to each element, by "element id: name": its fields, a block of
+		/// bytes by its size and digest.</summary>
+		private static Dictionary<string, string> Entities(Document document)
+		{
+			Dictionary<string, string> entities = new Dictionary<string, string>();
+			foreach (Element element in document.Elements)
+				foreach (string name in element.EntityNames)
+					entities[element.Id + ": " + name] = "{" + string.Join(", ", element.GetEntity(name).Select(f => f.Key + "=" + Field(f.Value))) + "}";
+			return entities;
+		}
+
+		private static string Field(object value)
+		{
+			byte[] bytes = value as byte[];
+			if (bytes != null)
+				return bytes.Length + " bytes #" + BitConverter.ToString(System.Security.Cryptography.MD5.Create().ComputeHash(bytes), 0, 4).Replace("-", "").ToLowerInvariant();
+			return value is ElementId ? "@" + value : Convert.ToString(value, System.Globalization.CultureInfo.InvariantCulture);
 		}
 
 		/// <summary>Each parameter's value by "element id: parameter name".</summary>

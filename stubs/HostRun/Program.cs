@@ -2,7 +2,9 @@
 // calls the module's start as the host would, and prints what came of it.
 //   HostRun cad <module> <model file> [module arguments]
 //   HostRun analysis <module> <model file> [module arguments]    (analysis host: RobotModel)
-// A module with an IExternalCommand start is registered through Command<T> (see CommandRun).
+// A module with an IExternalCommand start is registered through Command<T> (see CommandRun);
+//   HostRun cad <module> <model file> [presses for run 1] [presses for run 2] ...
+// runs the command once per presses given, on the same document.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -14,6 +16,7 @@ namespace HostRun
 		private static readonly Dictionary<string, Func<CadModel, string[], int>> cadStarts = new Dictionary<string, Func<CadModel, string[], int>>
 		{
 			{ "DRevitTestDump", RunDump },
+			{ "DSteelConnColumnB", Command<REX.DSteelConnColumnB.DirectRevitAccess> },
 		};
 
 		/// <summary>Starts in the analysis host: each gets the project read from the model file
@@ -22,10 +25,22 @@ namespace HostRun
 		{
 		};
 
-		/// <summary>The start of a module whose start is an IExternalCommand.</summary>
+		/// <summary>The start of a module whose start is an IExternalCommand. Each argument is one more
+		/// run of the command on the same document, with the window's presses it names (HOSTRUN_PRESS,
+		/// e.g. "ok" then "clear"); with none, one run.</summary>
 		private static int Command<T>(CadModel model, string[] args) where T : Autodesk.Revit.UI.IExternalCommand, new()
 		{
-			return CommandRun.Run(model, new T(), Console.Out) == Autodesk.Revit.UI.Result.Succeeded ? 0 : 1;
+			if (args.Length == 0)
+				return CommandRun.Run(model, new T(), Console.Out) == Autodesk.Revit.UI.Result.Succeeded ? 0 : 1;
+			int failed = 0;
+			for (int i = 0; i < args.Length; i++)
+			{
+				Console.WriteLine("== run " + (i + 1) + ": " + args[i]);
+				Environment.SetEnvironmentVariable("HOSTRUN_PRESS", args[i]);
+				if (CommandRun.Run(model, new T(), Console.Out) != Autodesk.Revit.UI.Result.Succeeded)
+					failed++;
+			}
+			return failed == 0 ? 0 : 1;
 		}
 
 		[STAThread]
