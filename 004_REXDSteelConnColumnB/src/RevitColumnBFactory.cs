@@ -522,7 +522,7 @@ namespace REX.DSteelConnColumnB
                 temp.Angles.className = temp.Global.availableBoltsClasses[0];
                 temp.Angles.diam_idx = 0;
                 temp.Angles.diam = temp.Global.availableBoltDiameters[0];
-                temp.Angles.diameter = RevitData.Bolts[temp.Global.availableBoltDiameters[0]].Parameters.Diameter / m_coeff;
+                temp.Angles.diameter = RevitData.Bolts[temp.Global.availableBoltDiameters[0]].Parameters.Diameter;
                 // Both names are set from RevitData.Materials[0] directly, not from the
                 // By_Category fallback list, so the list must be non-empty.
                 temp.Angles.materalName = temp.Angles.section.materialName = RevitData.Materials[0];

@@ -22,7 +22,9 @@ namespace Autodesk.REX.Framework
 		{
 			Selected = "";
 			Catalogues = new REXCatalogues();
-			string folder = Path.Combine(Path.GetDirectoryName(typeof(REXRegionalSettings).Assembly.Location), "Catalogues");
+			// Beside the framework's assembly where it was installed (its code base), also when the
+			// running copy was shadow-copied elsewhere.
+			string folder = Path.Combine(Path.GetDirectoryName(new Uri(typeof(REXRegionalSettings).Assembly.CodeBase).LocalPath), "Catalogues");
 			foreach (REXCatalogues.KnownNames name in Enum.GetValues(typeof(REXCatalogues.KnownNames)))
 			{
 				string path = Path.Combine(folder, name + ".xml");
