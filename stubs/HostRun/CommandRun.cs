@@ -65,8 +65,8 @@ namespace HostRun
 				text += " at " + Point(instance.Transform.Origin);
 			Family family = element as Family;
 			if (family != null)
-				foreach (FamilyForm form in family.Geometry.OfType<FamilyForm>())
-					text += Environment.NewLine + "  form: " + (form.IsVoid ? "void " : "") + (form.MaterialParameter ?? "") + ", " + form.Solid.Faces.Count + " faces, volume " + form.Solid.Volume.ToString("G4", System.Globalization.CultureInfo.InvariantCulture);
+				foreach (IGrouping<string, FamilyForm> forms in family.Geometry.OfType<FamilyForm>().GroupBy(f => (f.IsVoid ? "void " : "") + (string.IsNullOrEmpty(f.MaterialParameter) ? "no material" : f.MaterialParameter)))
+					text += Environment.NewLine + "  forms: " + forms.Count() + " x " + forms.Key + ", volume " + forms.Sum(f => f.Solid.Volume).ToString("G4", System.Globalization.CultureInfo.InvariantCulture);
 			return text;
 		}
 
