@@ -327,6 +327,14 @@ namespace REX.Common
             return false;
         }
 
+        /// <summary>
+        /// A page calls it when it has taken a new value into the data; the base has nothing that
+        /// depends on it.
+        /// </summary>
+        public virtual void SetContext()
+        {
+        }
+
         public virtual void OnActivateLayout(REXLayoutItem LItem, bool Activate)
         {
         }

@@ -99,7 +99,7 @@ namespace REX.NTC2008QCalculator.Resources.Dialogs
       resources.ApplyResources(this.rexEditBoxMasonryQxy, "rexEditBoxMasonryQxy");
       this.rexEditBoxMasonryQxy.Epsilon = 0D;
       this.rexEditBoxMasonryQxy.Font = null;
-      this.rexEditBoxMasonryQxy.InvalidCharacters = global::REX.NTC2008QCalculator.Resources.Strings.Texts.Masonry_Group1_Type3;
+      this.rexEditBoxMasonryQxy.InvalidCharacters = "";
       this.rexEditBoxMasonryQxy.MaxTokens = 0;
       this.rexEditBoxMasonryQxy.MinTokens = 0;
       this.rexEditBoxMasonryQxy.Name = "rexEditBoxMasonryQxy";
@@ -132,7 +132,7 @@ namespace REX.NTC2008QCalculator.Resources.Dialogs
       resources.ApplyResources(this.rexEditBoxMasonryQ0, "rexEditBoxMasonryQ0");
       this.rexEditBoxMasonryQ0.Epsilon = 0D;
       this.rexEditBoxMasonryQ0.Font = null;
-      this.rexEditBoxMasonryQ0.InvalidCharacters = global::REX.NTC2008QCalculator.Resources.Strings.Texts.Masonry_Group1_Type3;
+      this.rexEditBoxMasonryQ0.InvalidCharacters = "";
       this.rexEditBoxMasonryQ0.MaxTokens = 0;
       this.rexEditBoxMasonryQ0.MinTokens = 0;
       this.rexEditBoxMasonryQ0.Name = "rexEditBoxMasonryQ0";
@@ -163,7 +163,7 @@ namespace REX.NTC2008QCalculator.Resources.Dialogs
       resources.ApplyResources(this.rexEditBoxMasonryAlfauAlfa1, "rexEditBoxMasonryAlfauAlfa1");
       this.rexEditBoxMasonryAlfauAlfa1.Epsilon = 0D;
       this.rexEditBoxMasonryAlfauAlfa1.Font = null;
-      this.rexEditBoxMasonryAlfauAlfa1.InvalidCharacters = global::REX.NTC2008QCalculator.Resources.Strings.Texts.Masonry_Group1_Type3;
+      this.rexEditBoxMasonryAlfauAlfa1.InvalidCharacters = "";
       this.rexEditBoxMasonryAlfauAlfa1.MaxTokens = 0;
       this.rexEditBoxMasonryAlfauAlfa1.MinTokens = 0;
       this.rexEditBoxMasonryAlfauAlfa1.Name = "rexEditBoxMasonryAlfauAlfa1";
@@ -196,7 +196,7 @@ namespace REX.NTC2008QCalculator.Resources.Dialogs
       resources.ApplyResources(this.rexEditBoxMasonryKr, "rexEditBoxMasonryKr");
       this.rexEditBoxMasonryKr.Epsilon = 0D;
       this.rexEditBoxMasonryKr.Font = null;
-      this.rexEditBoxMasonryKr.InvalidCharacters = global::REX.NTC2008QCalculator.Resources.Strings.Texts.Masonry_Group1_Type3;
+      this.rexEditBoxMasonryKr.InvalidCharacters = "";
       this.rexEditBoxMasonryKr.MaxTokens = 0;
       this.rexEditBoxMasonryKr.MinTokens = 0;
       this.rexEditBoxMasonryKr.Name = "rexEditBoxMasonryKr";

@@ -4,7 +4,6 @@ using System.Windows.Forms;
 
 using Autodesk.REX.Framework;
 using REX.Controls.Forms;
-using REX.Common.Forms;
 using REX.Common;
 using Color = System.Drawing.Color;
 using REX.Controls.Common;

@@ -25,6 +25,7 @@ namespace Autodesk.REX.Framework
 
 		UT_Angle = 3,
 		UT_Force = 4,
+		Force = UT_Force,
 		UT_Moment = 5,
 		UT_Stress = 6,
 		stress = UT_Stress,
@@ -33,6 +34,10 @@ namespace Autodesk.REX.Framework
 		UT_Number = 7,
 		UT_Unitless = UT_Number,
 		I_UT_NO = UT_Number,
+		utVoid = UT_Number,
+		eut_none = UT_Number,
+		SCALAR = UT_Number,
+		Plane = UT_Number,
 
 		/// <summary>Coefficients and factors (UC_Coefficient).</summary>
 		UT_Coefficient = 8,

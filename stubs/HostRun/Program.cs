@@ -20,6 +20,7 @@ namespace HostRun
 		/// (RobotModel.Application) and prints, when done, what it wrote (RobotModel.Print).</summary>
 		private static readonly Dictionary<string, Func<RobotModel, string[], int>> analysisStarts = new Dictionary<string, Func<RobotModel, string[], int>>
 		{
+			{ "NTC2008QCalculator", NtcRun.QCalculator },
 		};
 
 		/// <summary>The start of a module whose start is an IExternalCommand.</summary>

@@ -7,6 +7,10 @@ namespace REX.Controls.Common
     public enum EControlState
     {
         CS_OK = 0,
+        csNormal = CS_OK,
+        standard = CS_OK,
+        STANDARD = CS_OK,
+        Okay = CS_OK,
         CS_TextChanged = 1,
         CS_Empty = 2,
         CS_Format = 3,

@@ -9,6 +9,7 @@ namespace REX.Controls.Common
         /// Text only; no number.
         /// </summary>
         NoData = 0,
+        ASCIIString = NoData,
         Float_Data = 1,
         Double = Float_Data,
         ctDouble = Float_Data,
@@ -16,11 +17,18 @@ namespace REX.Controls.Common
         DoubleControlType = Float_Data,
         standard = Float_Data,
         ectiNumeric = Float_Data,
+        number3 = Float_Data,
+        RECT_SCALAR = Float_Data,
         Fraction_Data = 2,
         DMS_Data = 3,
         /// <summary>
         /// A number not below zero.
         /// </summary>
-        NumberPositive = 4
+        NumberPositive = 4,
+        NumberUDouble = NumberPositive,
+        /// <summary>
+        /// A whole number.
+        /// </summary>
+        Integer = 5
     }
 }

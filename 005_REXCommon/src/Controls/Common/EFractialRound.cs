@@ -9,6 +9,7 @@ namespace REX.Controls.Common
         None = 0,
         none = None,
         frNone = None,
+        ROUND_NOTHING = None,
         /// <summary>
         /// To the nearest increment.
         /// </summary>
@@ -16,6 +17,10 @@ namespace REX.Controls.Common
         Base = Standard,
         efrDefault = Standard,
         TOEL = Standard,
+        round = Standard,
+        cfRound = Standard,
+        ToDefault = Standard,
+        ROUND_8 = Standard,
         /// <summary>
         /// Up to the next increment.
         /// </summary>

@@ -16,6 +16,9 @@ namespace REX.Controls.Common
         Default = None,
         odWork = None,
         autoDisable = None,
+        standard = None,
+        ON_DISABLE_NOTHING = None,
+        DoNothing = None,
         /// <summary>
         /// The text is hidden and comes back when the control is enabled.
         /// </summary>
@@ -27,11 +30,13 @@ namespace REX.Controls.Common
         /// The text is hidden and the value is dropped.
         /// </summary>
         Reset = 2,
+        cdClearData = Reset,
         /// <summary>
         /// The value stays shown and is kept while disabled.
         /// </summary>
         Remember = 3,
         odaMemory = Remember,
+        RETAIN = Remember,
         /// <summary>
         /// The value stays shown, read-only.
         /// </summary>

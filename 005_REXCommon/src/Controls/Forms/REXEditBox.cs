@@ -101,6 +101,23 @@ namespace REX.Controls.Forms
             return m_State;
         }
 
+        /// <summary>
+        /// Whether the value is right (CS_OK, edited or not) or why it is wrong.
+        /// </summary>
+        public EControlState ControlState
+        {
+            get { return m_State == EControlState.CS_TextChanged ? EControlState.CS_OK : m_State; }
+        }
+
+        /// <summary>
+        /// Checks the text again against the present range and validators, as an edit would.
+        /// </summary>
+        public void RefreshValidationStatus()
+        {
+            if (m_State != EControlState.CS_OK || Text.Trim().Length > 0)
+                Validate(m_State == EControlState.CS_OK ? EControlState.CS_OK : EControlState.CS_TextChanged);
+        }
+
         public double GetValue()
         {
             return Complex ? (m_Values.Count > 0 ? m_Values[0] : 0) : m_Value;
@@ -208,6 +225,8 @@ namespace REX.Controls.Forms
                     return EControlState.CS_RangeMax;
                 if (DataType == EControlType.NumberPositive && v < 0)
                     return EControlState.CS_RangeMin;
+                if (DataType == EControlType.Integer && v != Math.Round(v))
+                    return EControlState.CS_Format;
             }
             if (Complex)
             {
@@ -294,31 +313,37 @@ namespace REX.Controls.Forms
         protected override void OnTextChanged(EventArgs e)
         {
             if (!m_Setting)
+                Validate(EControlState.CS_TextChanged);
+            base.OnTextChanged(e);
+        }
+
+        /// <summary>
+        /// Parses and checks the text; a right value takes the state given.
+        /// </summary>
+        private void Validate(EControlState right)
+        {
+            if (DataType == EControlType.NoData)
+                m_State = EControlState.CS_TextChanged;
+            else
             {
-                if (DataType == EControlType.NoData)
-                    m_State = EControlState.CS_TextChanged;
+                List<double> values;
+                if (Text.Trim().Length == 0)
+                    m_State = EControlState.CS_Empty;
+                else if (!TryParse(Text, out values))
+                    m_State = EControlState.CS_Format;
                 else
                 {
-                    List<double> values;
-                    if (Text.Trim().Length == 0)
-                        m_State = EControlState.CS_Empty;
-                    else if (!TryParse(Text, out values))
-                        m_State = EControlState.CS_Format;
-                    else
+                    m_State = Check(values);
+                    if (m_State == EControlState.CS_OK)
                     {
-                        m_State = Check(values);
-                        if (m_State == EControlState.CS_OK)
-                        {
-                            m_State = EControlState.CS_TextChanged;
-                            m_Values = values;
-                            m_Value = values.Count > 0 ? values[0] : 0;
-                            m_LastCorrectText = Text;
-                        }
+                        m_State = right;
+                        m_Values = values;
+                        m_Value = values.Count > 0 ? values[0] : 0;
+                        m_LastCorrectText = Text;
                     }
                 }
-                UpdateBackColor();
             }
-            base.OnTextChanged(e);
+            UpdateBackColor();
         }
 
         /// <summary>

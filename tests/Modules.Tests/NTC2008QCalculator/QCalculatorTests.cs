@@ -1,0 +1,102 @@
+using System;
+using System.IO;
+using System.Windows.Forms;
+using Autodesk.REX.Framework;
+using REX.NTC2008QCalculator;
+using Xunit;
+
+namespace Modules.Tests.NTC2008QCalculator
+{
+	/// <summary>The q calculator as the analysis host starts it: each tab works out q from the user's
+	/// choices, and its Save buttons put Qx, Qy, Qz into Data, which the framework keeps on OK.</summary>
+	public class QCalculatorTests : IDisposable
+	{
+		private readonly string store = Path.Combine(Path.GetTempPath(), "ntc-q-" + Guid.NewGuid().ToString("N"));
+		private readonly string oldStore = Environment.GetEnvironmentVariable("REX_STORE");
+
+		public QCalculatorTests()
+		{
+			Environment.SetEnvironmentVariable("REX_STORE", store);
+		}
+
+		public void Dispose()
+		{
+			Environment.SetEnvironmentVariable("REX_STORE", oldStore);
+			if (Directory.Exists(store))
+				Directory.Delete(store, true);
+		}
+
+		private static Extension Start()
+		{
+			REXContext context = new REXContext();
+			context.Product.Type = REXInterfaceType.Robot;
+			context.Product.Objects["RobotApplication"] = new RobotOM.RobotApplication();
+			REX.NTC2008QCalculator.Application start = new REX.NTC2008QCalculator.Application();
+			Assert.True(start.Create(ref context));
+			return (Extension)start.ApplicationRef.GetExtension();
+		}
+
+		private static void Check(Control page, string name)
+		{
+			((RadioButton)page.Controls.Find(name, true)[0]).Checked = true;
+		}
+
+		private static void Uncheck(Control page, string name)
+		{
+			((CheckBox)page.Controls.Find(name, true)[0]).Checked = false;
+		}
+
+		private static void Press(Control page, string name)
+		{
+			((Button)page.Controls.Find(name, true)[0]).PerformClick();
+		}
+
+		[Fact]
+		public void EachTabSavesItsQAndOkKeepsThem()
+		{
+			Extension extension = Start();
+			using (Form form = new Form())
+			{
+				form.Controls.AddRange(new Control[] { extension.CtrlRC, extension.CtrlSteel, extension.CtrlMasonry });
+				form.Show();
+
+				// RC, high ductility, frame of several storeys and bays, regular: q0 = 4.5 x 1.3.
+				Check(extension.CtrlRC, "radioButtonRCGroup1Type3");
+				Check(extension.CtrlRC, "radioButtonRCGroup2Type1");
+				Check(extension.CtrlRC, "radioButtonRCGroup3aType3");
+				Press(extension.CtrlRC, "buttonSaveQx");
+				Assert.Equal(5.85, extension.Data.Qx, 6);
+				Assert.Equal(DuctilityClass.CDA, extension.Data.ductilityClass);
+				Assert.Contains("Reinforced concrete structure", extension.Data.QxNotes);
+
+				// Steel, high ductility, frame of several storeys and one bay (au/a1 1.2), irregular in
+				// height: q0 = 5 x 1.2 = 6, q = 6 x Kr 0.8.
+				Check(extension.CtrlSteel, "radioButtonSteelGroup1Type3");
+				Check(extension.CtrlSteel, "radioButtonSteelGroup2Type1");
+				Check(extension.CtrlSteel, "radioButtonSteelGroup3Type2");
+				Uncheck(extension.CtrlSteel, "checkBoxSteelRegH");
+				Press(extension.CtrlSteel, "button2");
+				Assert.Equal(4.8, extension.Data.Qy, 6);
+				Assert.Equal(DuctilityClass.CDA, extension.Data.ductilityClass);
+
+				// Masonry, reinforced, several storeys (au/a1 1.5): q0 = 2.5 x 1.5; Qz is the fixed 1.5.
+				Check(extension.CtrlMasonry, "radioButtonMasonryGroup1Type2");
+				Check(extension.CtrlMasonry, "radioButtonMasonryGroup2bType2");
+				Press(extension.CtrlMasonry, "buttonSaveQx");
+				Assert.Equal(3.75, extension.Data.Qx, 6);
+				Assert.Equal(DuctilityClass.MasonryReinf, extension.Data.ductilityClass);
+				Press(extension.CtrlMasonry, "buttonSaveQz");
+				Assert.Equal(1.5, extension.Data.Qz, 6);
+
+				extension.OnSetData();
+				extension.OnDataSave();
+			}
+
+			// The next start reads what OK kept.
+			Extension next = Start();
+			Assert.Equal(3.75, next.Data.Qx, 6);
+			Assert.Equal(4.8, next.Data.Qy, 6);
+			Assert.Equal(DuctilityClass.MasonryReinf, next.Data.ductilityClass);
+		}
+	}
+}
