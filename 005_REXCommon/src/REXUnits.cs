@@ -162,6 +162,18 @@ namespace REX.Common
         public double CalculateToBase(double value, double power, string unitDefinition) { return value * Power(U(unitDefinition), power); }
         public double CalculateFromBase(double value, double power, string unitDefinition) { return value / Power(U(unitDefinition), power); }
 
+        /// <summary>The base value in display units, rounded to the unit's precision, with the unit's
+        /// symbol after it when withUnit is set ("12.50 kN").</summary>
+        public string DisplayTextFromBase(double value, EUnitType type, bool withUnit)
+        {
+            string name = GetUnitName(type);
+            double precision = UnitsBase.Precision(name, 1);
+            int decimals = precision > 0 ? Math.Max(0, (int)Math.Ceiling(-Math.Log10(precision) - 1e-9)) : 2;
+            string text = Display(value, type).ToString("F" + decimals);
+            string symbol = DisplayName(name);
+            return withUnit && symbol.Length > 0 ? text + " " + symbol : text;
+        }
+
         /// <summary>The display unit's symbol ("mm").</summary>
         public string DisplayName(string unitName) { return DisplayName(unitName, 1); }
 

@@ -4,7 +4,7 @@ using System.Collections.Generic;
 
 namespace RobotOM
 {
-	public class RobotStructure
+	public partial class RobotStructure
 	{
 		public RobotStructure()
 		{
@@ -73,14 +73,14 @@ namespace RobotOM
 		public void SetLabel(IRobotLabel label) { labels[label.Type] = label; }
 	}
 
-	public class RobotNode : RobotDataObject
+	public partial class RobotNode : RobotDataObject
 	{
 		public double X { get; set; }
 		public double Y { get; set; }
 		public double Z { get; set; }
 	}
 
-	public class RobotBar : RobotDataObject
+	public partial class RobotBar : RobotDataObject
 	{
 		public int StartNode { get; set; }
 		public int EndNode { get; set; }

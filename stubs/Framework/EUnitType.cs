@@ -34,15 +34,15 @@ namespace Autodesk.REX.Framework
 		UT_Number = 7,
 		UT_Unitless = UT_Number,
 		I_UT_NO = UT_Number,
-		utVoid = UT_Number,
-		eut_none = UT_Number,
-		SCALAR = UT_Number,
-		Plane = UT_Number,
 
 		/// <summary>Coefficients and factors (UC_Coefficient).</summary>
 		UT_Coefficient = 8,
 		criticalValue = UT_Coefficient,
 		utEC3ps = UT_Coefficient,
+		utVoid = UT_Coefficient,
+		eut_none = UT_Coefficient,
+		SCALAR = UT_Coefficient,
+		Plane = UT_Coefficient,
 
 		UT_SectionArea = 9,
 		UT_Mass = 10,

@@ -3,8 +3,12 @@
 // the run context (Product.Type = Robot, Objects["RobotApplication"]), shows its window and, when it
 // closes, HostRun prints the result and what the module worked out.
 using System;
+using System.Collections.Generic;
 using System.Globalization;
+using System.Drawing;
 using System.IO;
+using System.Linq;
+using System.Windows.Forms;
 using Autodesk.REX.Framework;
 using REX.Common;
 
@@ -13,14 +17,18 @@ namespace HostRun
 	public static class NtcRun
 	{
 		/// <summary>Creates the module in the analysis host's context and shows its window; the result.</summary>
-		public static REXResultType Start(REXFoundationApplication start, RobotModel model)
+		public static REXResultType Start(REXFoundationApplication start, RobotModel model, Action created = null)
 		{
 			REXContext context = new REXContext { Name = start.GetType().Namespace };
 			context.Product.Type = REXInterfaceType.Robot;
 			context.Product.Objects["RobotApplication"] = model.Application;
 			context.Control.UnitsSystem = REXUnitsSystemType.METRIC;
 			if (start.Create(ref context))
+			{
+				if (created != null)
+					created();
 				start.Show();
+			}
 			return context.Extension.Result;
 		}
 
@@ -37,6 +45,51 @@ namespace HostRun
 			output.WriteLine("Qy = " + Text(data.Qy) + "   " + data.QyNotes);
 			output.WriteLine("Qz = " + Text(data.Qz) + "   " + data.QzNotes);
 			return result == REXResultType.OK ? 0 : 1;
+		}
+
+		/// <summary>The secondary-element check: prints the seismic cases and storeys it read from the
+		/// host, the secondary elements and the rows of the last check (* marks a red row, over its limit).</summary>
+		public static int SecondaryElements(RobotModel model, string[] args)
+		{
+			REX.NTC2008SecondaryElements.Application start = new REX.NTC2008SecondaryElements.Application();
+			// The grids are watched from when the window is built: closing it disposes the page shown.
+			Func<List<string>>[] grids = null;
+			REXResultType result = Start(start, model, () =>
+			{
+				REX.NTC2008SecondaryElements.Main.Extension created = (REX.NTC2008SecondaryElements.Main.Extension)start.ApplicationRef.GetExtension();
+				grids = new[] { Watch("Secondary elements", created.CtrlSecondary, "dataGridViewSecElements"), Watch("Secondary columns", created.CtrlResults, "dataGridViewSecondaryColumns"), Watch("Storeys", created.CtrlResults, "dataGridViewStoreyResults") };
+			});
+			REX.NTC2008SecondaryElements.Main.Extension extension = (REX.NTC2008SecondaryElements.Main.Extension)start.ApplicationRef.GetExtension();
+			TextWriter output = Console.Out;
+			output.WriteLine("Result: " + result);
+			output.WriteLine("Seismic cases: " + string.Join(", ", extension.Data.ExistingSeismicLoadCases.Select(c => c.Name + (c.Selected ? "" : " (not selected)"))));
+			output.WriteLine("Limits: storey " + Text(extension.Data.MaxShearStorey) + " %, element " + Text(extension.Data.MaxShearForElement) + " %");
+			if (grids != null)
+			{
+				foreach (string line in grids.SelectMany(g => g()))
+					output.WriteLine(line);
+			}
+			return result == REXResultType.OK ? 0 : 1;
+		}
+
+		/// <summary>The grid's lines as they were last: its headers, then a line a row.</summary>
+		private static Func<List<string>> Watch(string title, Control page, string name)
+		{
+			DataGridView grid = (DataGridView)page.Controls.Find(name, true)[0];
+			List<string> lines = new List<string>();
+			Action take = () =>
+			{
+				if (grid.IsDisposed || grid.Disposing || grid.Columns.Count == 0)
+					return;
+				lines = new List<string> { title + ": " + string.Join(" | ", grid.Columns.Cast<DataGridViewColumn>().Select(c => c.HeaderText)) };
+				foreach (DataGridViewRow row in grid.Rows)
+					lines.Add((row.DefaultCellStyle.BackColor == Color.Red ? "  * " : "    ") + string.Join(" | ", row.Cells.Cast<DataGridViewCell>().Select(c => Convert.ToString(c.Value, CultureInfo.InvariantCulture))));
+			};
+			take();
+			grid.RowsAdded += (s, e) => take();
+			grid.RowsRemoved += (s, e) => take();
+			grid.RowDefaultCellStyleChanged += (s, e) => take();
+			return () => lines;
 		}
 
 		private static string Text(double value)

@@ -21,6 +21,7 @@ namespace HostRun
 		private static readonly Dictionary<string, Func<RobotModel, string[], int>> analysisStarts = new Dictionary<string, Func<RobotModel, string[], int>>
 		{
 			{ "NTC2008QCalculator", NtcRun.QCalculator },
+			{ "NTC2008SecondaryElements", NtcRun.SecondaryElements },
 		};
 
 		/// <summary>The start of a module whose start is an IExternalCommand.</summary>

@@ -13,6 +13,8 @@
 //   set <joint> <Part.Property>=<value> ... | material:<IRJointColumnBElementType>=<name> | ceb:<IRJointColumnBaseCEBFailureType>=true
 //   select joint <number>                  the joint the host has open (number -1)
 //   select bar <number>...
+//   case <number> "<name>" Nature=<IRobotCaseNature>      a load case (see RobotModel.Results.cs for the
+//   storey "<name>" Level=.. Height=..                     storeys and the analysis results)
 // A value is a number, a word (enum member), true/false, "quoted text", or a,b,c for a list of values.
 // Joints are written into the project with SetToRobot once the whole file is read. '#' starts a comment.
 using System;
@@ -26,7 +28,7 @@ using RobotOM;
 
 namespace HostRun
 {
-	public class RobotModel
+	public partial class RobotModel
 	{
 		private readonly Dictionary<string, string> loaded = new Dictionary<string, string>();
 
@@ -165,6 +167,12 @@ namespace HostRun
 						else
 							Assign(target, new[] { assignment });
 					}
+					break;
+				case "case":
+				case "storey":
+				case "forces":
+				case "storeyforces":
+					ApplyResults(words);
 					break;
 				default:
 					throw new FormatException("unknown model line: " + string.Join(" ", words));

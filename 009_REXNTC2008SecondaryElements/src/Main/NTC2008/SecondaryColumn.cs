@@ -53,9 +53,9 @@ namespace REX.NTC2008SecondaryElements.Main.NTC2008
 			double zStart = nodeStart.Z;
 			double zEnd = nodeEnd.Z;
 
-			// The ratio is the fraction of the height span measured from the lower node. For
-			// example, with nodes at 0 and 3 and a level of 1.5, the ratio is 0.5. A level equal
-			// to the upper node gives 1.
+			// The ratio is the fraction of the height span measured from the start node, where the
+			// host measures the position along the bar from. For example, with nodes at 0 and 3 and
+			// a level of 1, the ratio is 1/3, or 2/3 when the bar starts at the top.
 			double ratio = 0;
 
 			// Levels outside the bar's height span, and levels on or below a horizontal bar, fall
@@ -74,7 +74,7 @@ namespace REX.NTC2008SecondaryElements.Main.NTC2008
 			}
 			else if (zStart != zEnd)
 			{
-				ratio = Math.Abs((storeyLevel - zEnd) / (zStart - zEnd));
+				ratio = Math.Abs((zStart - storeyLevel) / (zStart - zEnd));
 			}
 
 			// calcolo del valore degli sforzi nel punto precedentemente elaborato

@@ -2,6 +2,7 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 using REX.Common;
+using REX.NTC2008SecondaryElements.Main;
 using REX.NTC2008SecondaryElements.Resources.Strings;
 using REX.NTC2008SecondaryElements.Main.NTC2008;
 

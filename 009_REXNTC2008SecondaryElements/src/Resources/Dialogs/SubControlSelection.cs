@@ -2,6 +2,7 @@ using System;
 using System.Windows.Forms;
 using REX.Controls.Forms;
 using REX.Common;
+using REX.NTC2008SecondaryElements.Main;
 
 namespace REX.NTC2008SecondaryElements.Resources.Dialogs
 {
@@ -269,8 +270,9 @@ namespace REX.NTC2008SecondaryElements.Resources.Dialogs
             Data edata = ((Extension)this.ThisExtension).Data;
             // ItemCheck fires before the box changes its state, so the new value comes from
             // e.NewValue and not from GetItemChecked. Any state other than Checked, including
-            // Indeterminate, stores false. This path leaves ResultsUpdated as it is.
+            // Indeterminate, stores false. The results shown no longer match the selection.
             edata.ExistingStoreys[e.Index].Selected = (e.NewValue == CheckState.Checked);
+            edata.ResultsUpdated = false;
         }
         /// <summary>
         /// checklistbox seismic item changed
@@ -281,6 +283,7 @@ namespace REX.NTC2008SecondaryElements.Resources.Dialogs
             // Same rule as for storeys: e.NewValue carries the state about to be applied, and only
             // Checked counts as selected.
             edata.ExistingSeismicLoadCases[e.Index].Selected = (e.NewValue == CheckState.Checked);
+            edata.ResultsUpdated = false;
         }
 
     }
