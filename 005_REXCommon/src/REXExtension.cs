@@ -238,12 +238,12 @@ namespace REX.Common
         }
 
         /// <summary>
-        /// Whether the framework keeps the extension's data: not in the analysis host, where a module
-        /// keeps its data with the host's joints itself (Robot.Parameters).
+        /// Whether the framework keeps the extension's data (a connection keeps it with the analysis
+        /// host's joints itself).
         /// </summary>
-        private bool KeepsData
+        protected virtual bool KeepsData
         {
-            get { return Context == null || Context.Product.Type != REXInterfaceType.Robot; }
+            get { return true; }
         }
 
         /// <summary>
@@ -348,6 +348,14 @@ namespace REX.Common
         {
             Implemented = false;
             return false;
+        }
+
+        /// <summary>
+        /// A page calls it when it has taken a new value into the data; the base has nothing that
+        /// depends on it.
+        /// </summary>
+        public virtual void SetContext()
+        {
         }
 
         public virtual void OnActivateLayout(REXLayoutItem LItem, bool Activate)

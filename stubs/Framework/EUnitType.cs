@@ -29,6 +29,7 @@ namespace Autodesk.REX.Framework
 
 		UT_Angle = 3,
 		UT_Force = 4,
+		Force = UT_Force,
 		UT_Moment = 5,
 		UT_Stress = 6,
 		stress = UT_Stress,
@@ -43,6 +44,10 @@ namespace Autodesk.REX.Framework
 		criticalValue = UT_Coefficient,
 		utEC3ps = UT_Coefficient,
 		utMinimalized = UT_Coefficient,
+		utVoid = UT_Coefficient,
+		eut_none = UT_Coefficient,
+		SCALAR = UT_Coefficient,
+		Plane = UT_Coefficient,
 
 		UT_SectionArea = 9,
 		UT_Mass = 10,

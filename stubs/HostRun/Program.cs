@@ -25,6 +25,8 @@ namespace HostRun
 		{
 			{ "DSteelConnColumnB", Analysis<REX.DSteelConnColumnB.Application> },
 			{ "DSteelConnTie", Analysis<REX.DSteelConnTie.Application> },
+			{ "NTC2008QCalculator", NtcRun.QCalculator },
+			{ "NTC2008SecondaryElements", NtcRun.SecondaryElements },
 		};
 
 		/// <summary>The start of a module the analysis host runs through its start object.</summary>

@@ -20,6 +20,9 @@ namespace REX.Controls.Common
         showStandardColor = None,
         showGrayColor = None,
         Gray = None,
+        standard = None,
+        ON_DISABLE_NOTHING = None,
+        DoNothing = None,
         /// <summary>
         /// The text is hidden and comes back when the control is enabled.
         /// </summary>
@@ -34,11 +37,13 @@ namespace REX.Controls.Common
         Reset = 2,
         SetZero = Reset,
         ResetDefault = Reset,
+        cdClearData = Reset,
         /// <summary>
         /// The value stays shown and is kept while disabled.
         /// </summary>
         Remember = 3,
         odaMemory = Remember,
+        RETAIN = Remember,
         /// <summary>
         /// The value stays shown, read-only.
         /// </summary>

@@ -143,5 +143,14 @@ namespace REX.Common.Steel.Connections
             if (CurrentFactory != null)
                 CurrentFactory.LoadDB();
         }
+
+        /// <summary>
+        /// In the analysis host a connection keeps its data with the host's joints (Robot.Parameters),
+        /// not in the framework.
+        /// </summary>
+        protected override bool KeepsData
+        {
+            get { return Context == null || Context.Product.Type != Autodesk.REX.Framework.REXInterfaceType.Robot; }
+        }
     }
 }
