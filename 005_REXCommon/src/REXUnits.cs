@@ -120,7 +120,7 @@ namespace REX.Common
             return System == REXUnitsSystemType.IMPERIAL ? category.Imperial : category.Metric;
         }
 
-        private static double Power(Unit unit, double power) { return Math.Pow(unit.Factor, power); }
+        private static double Power(Unit unit, double power) { return global::System.Math.Pow(unit.Factor, power); }
 
         /// <summary>Power 2 for the area categories that carry no power in their name.</summary>
         private static double Scale(string name, double power) { return name == "UC_SectionArea" || name == "UC_Surface" ? 2 * power : power; }
@@ -171,6 +171,24 @@ namespace REX.Common
             string symbol = DisplayUnit(unitName).Symbol;
             double scaled = Scale(unitName, power);
             return symbol.Length > 0 && scaled != 1 ? symbol + scaled : symbol;
+        }
+
+        /// <summary>A base value as text in the display unit, rounded to the category's increment,
+        /// with the unit symbol after it when withUnit.</summary>
+        public string DisplayTextFromBase(double value, EUnitType type, bool withUnit) { return DisplayTextFromBase(value, type, 1, withUnit); }
+
+        public string DisplayTextFromBase(double value, EUnitType type, double power, bool withUnit)
+        {
+            string name = GetUnitName(type);
+            double display = Display(value, name, power);
+            double increment = UnitsBase.Precision(name, power);
+            int decimals = increment > 0 ? global::System.Math.Max(0, (int)global::System.Math.Ceiling(-global::System.Math.Log10(increment) - 1e-9)) : 2;
+            string text = global::System.Math.Round(display, decimals, MidpointRounding.AwayFromZero).ToString("F" + decimals, global::System.Globalization.CultureInfo.InvariantCulture);
+            string separator = UnitsBase.DecimalSeparatorDisplay;
+            if (!string.IsNullOrEmpty(separator))
+                text = text.Replace(".", separator);
+            string symbol = DisplayName(name, power);
+            return withUnit && symbol.Length > 0 ? text + " " + symbol : text;
         }
     }
 }

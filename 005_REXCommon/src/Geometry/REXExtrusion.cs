@@ -14,7 +14,7 @@ namespace REX.Common.Geometry
 		/// <summary>
 		/// Largest angle one chord of an arc spans (7.5 degrees).
 		/// </summary>
-		private const double ArcStep = Math.PI / 24.0;
+		private const double ArcStep = System.Math.PI / 24.0;
 
 		private readonly List<REXxyz> contour = new List<REXxyz>();
 		private REXxyz origin = new REXxyz();
@@ -55,7 +55,7 @@ namespace REX.Common.Geometry
 		public void StartContour(REXxyz origin, REXxyz normal)
 		{
 			REXxyz z = normal.GetUnitVector();
-			REXxyz reference = Math.Abs(z.x) < 0.9 ? new REXxyz(1, 0, 0) : new REXxyz(0, 1, 0);
+			REXxyz reference = System.Math.Abs(z.x) < 0.9 ? new REXxyz(1, 0, 0) : new REXxyz(0, 1, 0);
 			REXxyz x = (reference - z * reference.DotProduct(z)).GetUnitVector();
 			this.origin = new REXxyz(origin);
 			xAxis = x;
@@ -104,19 +104,19 @@ namespace REX.Common.Geometry
 			double a2 = ax * ax + ay * ay, b2 = bx * bx + by * by, c2 = cx * cx + cy * cy;
 			double ux = (a2 * (by - cy) + b2 * (cy - ay) + c2 * (ay - by)) / d;
 			double uy = (a2 * (cx - bx) + b2 * (ax - cx) + c2 * (bx - ax)) / d;
-			double radius = Math.Sqrt((ax - ux) * (ax - ux) + (ay - uy) * (ay - uy));
-			double a0 = Math.Atan2(ay - uy, ax - ux);
-			double sweepToMiddle = Normalize(Math.Atan2(by - uy, bx - ux) - a0);
-			double sweep = Normalize(Math.Atan2(cy - uy, cx - ux) - a0);
+			double radius = System.Math.Sqrt((ax - ux) * (ax - ux) + (ay - uy) * (ay - uy));
+			double a0 = System.Math.Atan2(ay - uy, ax - ux);
+			double sweepToMiddle = Normalize(System.Math.Atan2(by - uy, bx - ux) - a0);
+			double sweep = Normalize(System.Math.Atan2(cy - uy, cx - ux) - a0);
 			// Counter-clockwise sweeps reach the middle before the end; otherwise the arc runs
 			// clockwise, the other way round the circle.
 			if (sweepToMiddle > sweep)
-				sweep -= 2.0 * Math.PI;
-			int n = Math.Max(2, (int)Math.Ceiling(Math.Abs(sweep) / ArcStep));
+				sweep -= 2.0 * System.Math.PI;
+			int n = System.Math.Max(2, (int)System.Math.Ceiling(System.Math.Abs(sweep) / ArcStep));
 			for (int i = 1; i < n; i++)
 			{
 				double angle = a0 + sweep * i / n;
-				contour.Add(new REXxyz(ux + radius * Math.Cos(angle), uy + radius * Math.Sin(angle)));
+				contour.Add(new REXxyz(ux + radius * System.Math.Cos(angle), uy + radius * System.Math.Sin(angle)));
 			}
 			contour.Add(new REXxyz(cx, cy));
 		}
@@ -127,11 +127,11 @@ namespace REX.Common.Geometry
 		public void Circle(double radius)
 		{
 			contour.Clear();
-			int n = (int)Math.Round(2.0 * Math.PI / ArcStep);
+			int n = (int)System.Math.Round(2.0 * System.Math.PI / ArcStep);
 			for (int i = 0; i < n; i++)
 			{
-				double angle = 2.0 * Math.PI * i / n;
-				contour.Add(new REXxyz(radius * Math.Cos(angle), radius * Math.Sin(angle)));
+				double angle = 2.0 * System.Math.PI * i / n;
+				contour.Add(new REXxyz(radius * System.Math.Cos(angle), radius * System.Math.Sin(angle)));
 			}
 		}
 
@@ -189,9 +189,9 @@ namespace REX.Common.Geometry
 		private static double Normalize(double angle)
 		{
 			while (angle < 0)
-				angle += 2.0 * Math.PI;
-			while (angle >= 2.0 * Math.PI)
-				angle -= 2.0 * Math.PI;
+				angle += 2.0 * System.Math.PI;
+			while (angle >= 2.0 * System.Math.PI)
+				angle -= 2.0 * System.Math.PI;
 			return angle;
 		}
 	}

@@ -14,7 +14,7 @@ namespace REX.Common.Geometry
 
 		public static bool IsZero(double value)
 		{
-			return Math.Abs(value) <= EpsilonLength;
+			return System.Math.Abs(value) <= EpsilonLength;
 		}
 
 		public static bool IsEqual(double a, double b)
@@ -28,7 +28,7 @@ namespace REX.Common.Geometry
 		/// </summary>
 		public static double[] RotateXYClockwise(double[] vector, double angle)
 		{
-			double cos = Math.Cos(angle), sin = Math.Sin(angle);
+			double cos = System.Math.Cos(angle), sin = System.Math.Sin(angle);
 			double z = vector.Length > 2 ? vector[2] : 0.0;
 			return new double[] { vector[0] * cos + vector[1] * sin, -vector[0] * sin + vector[1] * cos, z };
 		}

@@ -45,7 +45,7 @@ namespace REX.Common.Geometry
 
 		public double GetLength()
 		{
-			return Math.Sqrt(x * x + y * y + z * z);
+			return System.Math.Sqrt(x * x + y * y + z * z);
 		}
 
 		/// <summary>

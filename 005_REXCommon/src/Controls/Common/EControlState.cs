@@ -7,6 +7,7 @@ namespace REX.Controls.Common
     public enum EControlState
     {
         CS_OK = 0,
+        eControlOk = CS_OK,
         CS_TextChanged = 1,
         CS_Empty = 2,
         CS_Format = 3,

@@ -58,14 +58,14 @@ namespace REX.Common.Revit.Geometry
 			REXxyz axis = new REXxyz(end.X - start.X, end.Y - start.Y, end.Z - start.Z);
 			el.Length = axis.GetLength();
 			el.AxisZ = axis.GetUnitVector();
-			REXxyz reference = Math.Abs(el.AxisZ.z) > 0.9 ? new REXxyz(1, 0, 0) : new REXxyz(0, 0, 1);
+			REXxyz reference = System.Math.Abs(el.AxisZ.z) > 0.9 ? new REXxyz(1, 0, 0) : new REXxyz(0, 0, 1);
 			REXxyz x = (reference - el.AxisZ * reference.DotProduct(el.AxisZ)).GetUnitVector();
 			REXxyz y = el.AxisZ.CrossProduct(x);
 			double rotation = Length(instance, "Cross-Section Rotation");
-			el.AxisX = x * Math.Cos(rotation) + y * Math.Sin(rotation);
+			el.AxisX = x * System.Math.Cos(rotation) + y * System.Math.Sin(rotation);
 			el.AxisY = el.AxisZ.CrossProduct(el.AxisX);
 			REXSectionDimens d = el.sectionBase.Dimens;
-			double width = Math.Max(d.b, d.bf);
+			double width = System.Math.Max(d.b, d.bf);
 			el.dblBox = new double[] { -0.5 * d.h, -0.5 * width, 0.0, 0.5 * d.h, 0.5 * width, el.Length };
 			return el;
 		}

@@ -1,6 +1,6 @@
 using REX.Controls.Common;
 using REX.Controls.Forms;
-using REXDFM;
+using static REX.Common.REXDFM;
 using System;
 using System.Windows.Forms;
 using Autodesk.REX.Framework;

@@ -2,7 +2,6 @@ namespace REX.Common.Revit.Concrete
 {
   using System;
   using Autodesk.Revit.DB;
-  using Autodesk.Revit.DB.ExtensibleStorage;
   using REX.Common.Revit.Parameters;
 
   /// <summary>

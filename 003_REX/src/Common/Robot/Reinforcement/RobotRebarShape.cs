@@ -3032,12 +3032,12 @@ namespace REX.Common.Robot.Reinforcement
             // hook turns is not kept in the angle outputs.
             if (_HookStartAngle < 0)
             {
-                _HookStartAngle = Math.Abs(_HookStartAngle);
+                _HookStartAngle = System.Math.Abs(_HookStartAngle);
             }
 
             if (_HookEndAngle < 0)
             {
-                _HookEndAngle = Math.Abs(_HookEndAngle);
+                _HookEndAngle = System.Math.Abs(_HookEndAngle);
             }
 
             // Returns true for every handled code and for norms outside the three. It returns

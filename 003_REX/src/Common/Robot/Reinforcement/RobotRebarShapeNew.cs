@@ -1793,12 +1793,12 @@ namespace REX.Common.Robot.Reinforcement
             //-------------------------------------
             //Make shure that the angles are positive
             if(_HookStartAngle < 0)
-                  _HookStartAngle=Math.Abs(_HookStartAngle);
+                  _HookStartAngle=System.Math.Abs(_HookStartAngle);
             // The sign of the segment angle is dropped here, so callers only ever see non-negative
             // degrees. Example: -135.4 truncates to -135 above and leaves as 135. Hook orientation
             // is carried only by the direction vectors.
             if(_HookEndAngle < 0)
-                  _HookEndAngle=Math.Abs(_HookEndAngle);
+                  _HookEndAngle=System.Math.Abs(_HookEndAngle);
             //-------------------------------------
             return true;
 		}

@@ -55,12 +55,12 @@ namespace REX.Common.Revit.Steel.Connections
 		private REXExtrusion Prism(REXxyz start, double radius, int sides, double height)
 		{
 			REXxyz z = height < 0 ? direction * -1.0 : direction;
-			REXExtrusion prism = new REXExtrusion(Math.Abs(height), false);
+			REXExtrusion prism = new REXExtrusion(System.Math.Abs(height), false);
 			prism.StartContour(start, z);
 			for (int i = 0; i < sides; i++)
 			{
-				double angle = 2.0 * Math.PI * i / sides;
-				prism.LineTo(new REXxyz(radius * Math.Cos(angle), radius * Math.Sin(angle)));
+				double angle = 2.0 * System.Math.PI * i / sides;
+				prism.LineTo(new REXxyz(radius * System.Math.Cos(angle), radius * System.Math.Sin(angle)));
 			}
 			return prism;
 		}

@@ -85,7 +85,7 @@ namespace REX.Common.Revit.Steel.Connections
 		/// </summary>
 		public double GetAngleOfEl(REXxyz start, REXxyz end, REXElement el)
 		{
-			return Math.Atan2(-el.AxisX.y, el.AxisX.x);
+			return System.Math.Atan2(-el.AxisX.y, el.AxisX.x);
 		}
 
 		/// <summary>

@@ -340,7 +340,7 @@ namespace REX.Common.Robot.Tools
 		public static bool IsIsoscelesProfile(SectionParams m_Section)
 		{
 			// True when depth and width agree within 1e-12 in base units.
-			return Math.Abs(m_Section.Dimens.h - m_Section.Dimens.b) < 1e-12;
+			return System.Math.Abs(m_Section.Dimens.h - m_Section.Dimens.b) < 1e-12;
 		}
 
 		#endregion

@@ -176,7 +176,7 @@ namespace REX.Common.Robot.Units
             // Convert precision: value=1.23; precision=2; Value would be 1.23
             // Format((10^-precision)*(int)(Value/(10^-precision)),Suffix) => Units
             // precision =3; value = 1.23; Value would be 1.2
-            e.Precision = 1.0 / Math.Pow(10.0, UnitData.Precision);
+            e.Precision = 1.0 / System.Math.Pow(10.0, UnitData.Precision);
 
 
             // Remove it because we will not use suffix

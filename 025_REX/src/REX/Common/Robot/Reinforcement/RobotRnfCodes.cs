@@ -17,6 +17,8 @@ namespace REX.Common.Robot.Reinforcement
     NF = 3,
     BS = 4,
     NS = 5,
-    SABS = 6
+    SABS = 6,
+    DBJ_M50 = 7,
+    GOST = 8
   }
 }
