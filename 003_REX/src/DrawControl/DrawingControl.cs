@@ -198,7 +198,7 @@ namespace DrawControl
         this.hScroll.Height = 0;
       this.pictDraw.BackgroundImage = null;
       this.pictDraw.Location = new Point(0, 0);
-      this.m_Coefficient = (double)(pictDraw.Height / RealHeight);
+      this.m_Coefficient = (double)((this.Height - this.hScroll.Height) / RealHeight);
       int width =Convert.ToInt32(m_Coefficient*RealWidth);
       if (width > this.Width)
       {
@@ -330,7 +330,7 @@ namespace DrawControl
         this.hScroll.Height = 0;
       this.pictDraw.BackgroundImage = null;
       this.pictDraw.Location = new Point(0, 0);
-      this.m_Coefficient = (double)this.pictDraw.Height / (double)RealHeight;
+      this.m_Coefficient = (double)(this.Height - this.hScroll.Height) / (double)RealHeight;
       this.pictDraw.Width = this.Width;
       this.pictDraw.Height = this.Height - this.hScroll.Height;
       this.pictDraw.Parent = this;

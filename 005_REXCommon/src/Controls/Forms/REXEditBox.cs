@@ -118,11 +118,17 @@ namespace REX.Controls.Forms
         }
 
         /// <summary>
-        /// Sets the text as if the user typed it; it is checked as an edit.
+        /// Sets the text as if the user typed it; it is checked as an edit, and a right text is
+        /// confirmed at once (CS_OK), as a value set by the program.
         /// </summary>
         public void SetValue(string Value)
         {
             Text = Value ?? "";
+            if (m_State == EControlState.CS_TextChanged)
+            {
+                m_State = EControlState.CS_OK;
+                UpdateBackColor();
+            }
         }
 
         public List<double> GetComplexDoubleValue()
