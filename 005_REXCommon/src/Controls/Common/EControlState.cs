@@ -11,6 +11,7 @@ namespace REX.Controls.Common
         standard = CS_OK,
         STANDARD = CS_OK,
         Okay = CS_OK,
+        eControlOk = CS_OK,
         CS_TextChanged = 1,
         CS_Empty = 2,
         CS_Format = 3,
