@@ -53,7 +53,7 @@ namespace RobotOM
 	/// <summary>The column-base elements that carry their own material name.</summary>
 	public enum IRJointColumnBElementType { I_CBET_BASE = 0, I_CBET_FOOTPLATE = 1, I_CBET_UPPERPLATE = 2 }
 
-	public enum IRobotCodeType { I_CDT_JOINT = 0 }
+	public enum IRobotCodeType { I_CDT_JOINT = 0, I_CT_STEEL_CONNECTIONS = I_CDT_JOINT }
 
 	public enum IRobotLabelType { I_LT_NODE_SUPPORT = 0, I_LT_BAR_SECTION = 1, I_LT_BAR_MATERIAL = 2 }
 
@@ -70,5 +70,16 @@ namespace RobotOM
 	public enum IRobotBarSectionType { I_BST_COMPLEX = 1 }
 
 	/// <summary>The section's shape code (a number of the host's section database).</summary>
-	public enum IRobotBarSectionShapeType { }
+	public enum IRobotBarSectionShapeType
+	{
+		// Shapes the splice (018) tells apart: I-like (rolled and welded I and H sections, tees) and
+		// box-like (tubes, boxes, rectangles); the tube shares 024's number.
+		I_BSST_TUBE = 121,
+		I_BSST_HEA = 201, I_BSST_HEAA = 202, I_BSST_HEB = 203, I_BSST_HEC = 204, I_BSST_HEM = 205,
+		I_BSST_HER = 206, I_BSST_HHEA = 207, I_BSST_HHEB = 208, I_BSST_HHEM = 209, I_BSST_IIPE = 210,
+		I_BSST_IPE = 211, I_BSST_IPEA = 212, I_BSST_IPEO = 213, I_BSST_IPER = 214, I_BSST_IPEV = 215,
+		I_BSST_IPN = 216, I_BSST_MHEA = 217, I_BSST_MHEB = 218, I_BSST_MHEM = 219, I_BSST_MIPE = 220,
+		I_BSST_PRS = 221, I_BSST_TEAE = 222, I_BSST_TEAI = 223, I_BSST_THEX = 224, I_BSST_ISYM = 225,
+		I_BSST_TCAR = 226, I_BSST_TREC = 227, I_BSST_TRND = 228, I_BSST_BOX = 229, I_BSST_RECT = 230,
+	}
 }

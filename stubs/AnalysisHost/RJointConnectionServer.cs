@@ -55,6 +55,7 @@ namespace RobotOM
 			{
 				case IRJointConnectionType.I_CT_COLUMN_BASE_PINNED: joint = new RJointPinnedColumnBase(); break;
 				case IRJointConnectionType.I_CT_COLUMN_BASE_FIXED: joint = new RJointFixedColumnBase(); break;
+				case IRJointConnectionType.I_JCT_SPLICE: joint = new RJointSplice(); break;
 			}
 			if (joint != null)
 				joint.Owner = this;

@@ -7,6 +7,7 @@ namespace Autodesk.REX.Framework
 		UT_Undefined = 0,
 		FT_NONE = UT_Undefined,
 		UT_Text = UT_Undefined,
+		UT_NONE = UT_Undefined,
 
 		/// <summary>Lengths of the structure (UC_Length).</summary>
 		UT_Length = 1,
@@ -17,11 +18,14 @@ namespace Autodesk.REX.Framework
 		Length = UT_Length,
 		UT_Distance = UT_Length,
 		UT_GEN_L_LARGE = UT_Length,
+		UT_DOUBLE_LENGTH = UT_Length,
+		Distance = UT_Length,
 
 		/// <summary>Dimensions of sections, plates and bolts (UC_SectionDim).</summary>
 		UT_SectionDim = 2,
 		I_UT_GEOMETRY_SMALL_STEEL = UT_SectionDim,
 		euLengthMill = UT_SectionDim,
+		UT_Length_Section = UT_SectionDim,
 
 		UT_Angle = 3,
 		UT_Force = 4,
@@ -33,6 +37,7 @@ namespace Autodesk.REX.Framework
 		UT_Number = 7,
 		UT_Unitless = UT_Number,
 		I_UT_NO = UT_Number,
+		UT_General = UT_Number,
 
 		/// <summary>Coefficients and factors (UC_Coefficient).</summary>
 		UT_Coefficient = 8,

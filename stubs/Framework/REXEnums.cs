@@ -12,8 +12,10 @@ namespace Autodesk.REX.Framework
 		Robot = 2,
 		I_RPT_ROBOT = Robot,
 		ASD = 3,
+		I_IT_DESIGNER = ASD,
 		IT_LandDeskTop = 4,
 		Standalone = 5,
+		I_IT_EXE = Standalone,
 	}
 
 	public enum REXResultType { UNDEFINED = 0, OK = 1, CANCEL = 2, ERROR = 3 }
@@ -26,7 +28,11 @@ namespace Autodesk.REX.Framework
 
 	public enum REXVersionType { Beta01, Beta02, Beta03, Final, Update01, Update02 }
 
-	public enum REXCommandType { COM_MSG = 0, I_RCT_EXTENSION_STATUS = 1, I_RCT_INTERFACE = 2 }
+	public enum REXCommandType { COM_MSG = 0, I_RCT_EXTENSION_STATUS = 1, I_RCT_INTERFACE = 2, I_CT_INTERNAL = 3, I_CT_DIALOGLINK = 4 }
+
+	/// <summary>Options of the module's window the framework shows (flags of REXLayout.ConstOptions).</summary>
+	[System.Flags]
+	public enum REXInterfaceOptions { I_MO_PAGE_ZOOM_BUTTON = 0x20000, I_MO_HIDE_DIGITIZER_BUTTON = 0x40000 }
 
 	/// <summary>Why the framework asks a module whether it may close.</summary>
 	public enum REXCanCloseType { DEFAULT = 0, OK = 1, CANCEL = 2, LOAD = 3 }

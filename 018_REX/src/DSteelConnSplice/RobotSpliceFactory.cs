@@ -211,8 +211,8 @@ namespace REX.DSteelConnSplice {
 			// Host lengths are converted to base units with Base here and back with Interface in
 			// GetData. Both directions must use the same enumUnits and type, or values would drift
 			// on each round trip.
-			par.distanceBetweenBarsEdge = units.Base(jointSplice.DistanceBetweenBarsEdge, enumUnits, 1.0, REXInterfaceType.I_IT_LENGTH);
-			par.distanceFromBarAxis = units.Base(jointSplice.DistanceFromBarAxis, enumUnits, 1.0, REXInterfaceType.I_IT_LENGTH);
+			par.distanceBetweenBarsEdge = units.Base(jointSplice.DistanceBetweenBarsEdge, enumUnits, 1.0, REXInterfaceType.Robot);
+			par.distanceFromBarAxis = units.Base(jointSplice.DistanceFromBarAxis, enumUnits, 1.0, REXInterfaceType.Robot);
 
 			switch (jointSplice[IRJointSplicePlatesSetType.I_JSPST_PLATES_WEB_PRIMARY]) {
 				case IRJointSplicePlateJointType.I_JSPJT_PLATE_JOINT_BOLTED:
@@ -279,8 +279,8 @@ namespace REX.DSteelConnSplice {
 			jointSplice.TheSameSettingsForAllBolts = (par.theSameSettingsForAllBolts ?1:0);
 			jointSplice.TheSameThicknessForFlangeWelds = (par.theSameThicknessForWebWelds ?1:0);
 			jointSplice.TheSameThicknessForWebWelds = (par.theSameThicknessForFlangeWelds ?1:0);
-			jointSplice.DistanceBetweenBarsEdge = units.Interface(par.distanceBetweenBarsEdge, enumUnits, 1, REXInterfaceType.I_IT_LENGTH);
-			jointSplice.DistanceFromBarAxis = units.Interface(par.distanceFromBarAxis, enumUnits, 1, REXInterfaceType.I_IT_LENGTH);
+			jointSplice.DistanceBetweenBarsEdge = units.Interface(par.distanceBetweenBarsEdge, enumUnits, 1, REXInterfaceType.Robot);
+			jointSplice.DistanceFromBarAxis = units.Interface(par.distanceFromBarAxis, enumUnits, 1, REXInterfaceType.Robot);
 
 			switch (par.primaryWebJointType) {
 				case Data.GeneralParams.JointType.Bolted:
@@ -372,12 +372,12 @@ namespace REX.DSteelConnSplice {
 			jointSplicePlate.Exist = (par.exist ?1:0);
 			jointSplicePlate.Center = (par.center ?1:0);
 			jointSplicePlate.OneSided = (par.oneSided ?1:0);
-			jointSplicePlate.Length = units.Interface(par.length, enumUnits, 1, REXInterfaceType.I_IT_LENGTH);
-			jointSplicePlate.Width = units.Interface(par.width, enumUnits, 1, REXInterfaceType.I_IT_LENGTH);
-			jointSplicePlate.Thick = units.Interface(par.thick, enumUnits, 1, REXInterfaceType.I_IT_LENGTH);
-			jointSplicePlate.DistanceFromEdgeOrPrimaryBarAxis = units.Interface(par.distanceFromEdgeOrRightBarAxis, enumUnits, 1, REXInterfaceType.I_IT_LENGTH);
-			jointSplicePlate.DistanceFromSecondaryBarEdge = units.Interface(par.distanceFromLeftBarEdge, enumUnits, 1, REXInterfaceType.I_IT_LENGTH);
-			jointSplicePlate.DistanceFromPrimaryBarEdge = units.Interface(par.distanceFromRightBarEdge, enumUnits, 1, REXInterfaceType.I_IT_LENGTH);
+			jointSplicePlate.Length = units.Interface(par.length, enumUnits, 1, REXInterfaceType.Robot);
+			jointSplicePlate.Width = units.Interface(par.width, enumUnits, 1, REXInterfaceType.Robot);
+			jointSplicePlate.Thick = units.Interface(par.thick, enumUnits, 1, REXInterfaceType.Robot);
+			jointSplicePlate.DistanceFromEdgeOrPrimaryBarAxis = units.Interface(par.distanceFromEdgeOrRightBarAxis, enumUnits, 1, REXInterfaceType.Robot);
+			jointSplicePlate.DistanceFromSecondaryBarEdge = units.Interface(par.distanceFromLeftBarEdge, enumUnits, 1, REXInterfaceType.Robot);
+			jointSplicePlate.DistanceFromPrimaryBarEdge = units.Interface(par.distanceFromRightBarEdge, enumUnits, 1, REXInterfaceType.Robot);
 			jointSplicePlate.Material = par.materialName;
 			}
 
@@ -410,12 +410,12 @@ namespace REX.DSteelConnSplice {
 			par.exist = (jointSplicePlate.Exist > 0);
 			par.center = (jointSplicePlate.Center > 0);
 			par.oneSided = (jointSplicePlate.OneSided > 0);
-			par.length = units.Base(jointSplicePlate.Length, enumUnits, 1.0, REXInterfaceType.I_IT_LENGTH);
-			par.width = units.Base(jointSplicePlate.Width, enumUnits, 1.0, REXInterfaceType.I_IT_LENGTH);
-			par.thick = units.Base(jointSplicePlate.Thick, enumUnits, 1.0, REXInterfaceType.I_IT_LENGTH);
-			par.distanceFromEdgeOrRightBarAxis = units.Base(jointSplicePlate.DistanceFromEdgeOrPrimaryBarAxis, enumUnits, 1.0, REXInterfaceType.I_IT_LENGTH);
-			par.distanceFromLeftBarEdge = units.Base(jointSplicePlate.DistanceFromSecondaryBarEdge, enumUnits, 1.0, REXInterfaceType.I_IT_LENGTH);
-			par.distanceFromRightBarEdge = units.Base(jointSplicePlate.DistanceFromPrimaryBarEdge, enumUnits, 1.0, REXInterfaceType.I_IT_LENGTH);
+			par.length = units.Base(jointSplicePlate.Length, enumUnits, 1.0, REXInterfaceType.Robot);
+			par.width = units.Base(jointSplicePlate.Width, enumUnits, 1.0, REXInterfaceType.Robot);
+			par.thick = units.Base(jointSplicePlate.Thick, enumUnits, 1.0, REXInterfaceType.Robot);
+			par.distanceFromEdgeOrRightBarAxis = units.Base(jointSplicePlate.DistanceFromEdgeOrPrimaryBarAxis, enumUnits, 1.0, REXInterfaceType.Robot);
+			par.distanceFromLeftBarEdge = units.Base(jointSplicePlate.DistanceFromSecondaryBarEdge, enumUnits, 1.0, REXInterfaceType.Robot);
+			par.distanceFromRightBarEdge = units.Base(jointSplicePlate.DistanceFromPrimaryBarEdge, enumUnits, 1.0, REXInterfaceType.Robot);
 			par.materialName = jointSplicePlate.Material;
 			}
 
@@ -478,15 +478,15 @@ namespace REX.DSteelConnSplice {
 
 			// Slip factor and Ks use a fixed unit type instead of enumUnits. SetData converts them
 			// back with the same type, and the two must stay paired.
-			jointSpliceBolts.SlipFactor = units.Interface(par.mi, EUnitType.UT_INFT, 1, REXInterfaceType.I_IT_LENGTH);
-			jointSpliceBolts.Ks = units.Interface(par.ks, EUnitType.UT_INFT, 1, REXInterfaceType.I_IT_LENGTH);
+			jointSpliceBolts.SlipFactor = units.Interface(par.mi, EUnitType.UT_Coefficient, 1, REXInterfaceType.Robot);
+			jointSpliceBolts.Ks = units.Interface(par.ks, EUnitType.UT_Coefficient, 1, REXInterfaceType.Robot);
 			jointSpliceBolts.Center = (par.center ?1:0);
 			jointSpliceBolts.Rows = par.rows;
 			jointSpliceBolts.Cols = par.cols;
-			jointSpliceBolts.DistanceFromHorizontalEdge = units.Interface(par.height1, enumUnits, 1, REXInterfaceType.I_IT_LENGTH);
-			jointSpliceBolts.DistanceFromVerticalEdge = units.Interface(par.width1, enumUnits, 1, REXInterfaceType.I_IT_LENGTH);
-			jointSpliceBolts.SpacingH = units.Interface(par.spacingH, enumUnits, 1, REXInterfaceType.I_IT_LENGTH);
-			jointSpliceBolts.SpacingV = units.Interface(par.spacingV, enumUnits, 1, REXInterfaceType.I_IT_LENGTH);
+			jointSpliceBolts.DistanceFromHorizontalEdge = units.Interface(par.height1, enumUnits, 1, REXInterfaceType.Robot);
+			jointSpliceBolts.DistanceFromVerticalEdge = units.Interface(par.width1, enumUnits, 1, REXInterfaceType.Robot);
+			jointSpliceBolts.SpacingH = units.Interface(par.spacingH, enumUnits, 1, REXInterfaceType.Robot);
+			jointSpliceBolts.SpacingV = units.Interface(par.spacingV, enumUnits, 1, REXInterfaceType.Robot);
 			}
 
 		private void SetData(ref Data.BoltsParams par, RJointSpliceBolts jointSpliceBolts) {
@@ -519,7 +519,7 @@ namespace REX.DSteelConnSplice {
 					break;
 				}
 
-			par.diameter = units.Base(jointSpliceBolts.Diameter, enumUnits, 1.0, REXInterfaceType.I_IT_LENGTH);
+			par.diameter = units.Base(jointSpliceBolts.Diameter, enumUnits, 1.0, REXInterfaceType.Robot);
 
 			// -1 means the host's diameter name is not in the list. In that case diam_selected is
 			// left as it was, and GetData will not write a diameter name back.
@@ -565,45 +565,45 @@ namespace REX.DSteelConnSplice {
 					break;
 				}
 
-			par.mi = units.Base(jointSpliceBolts.SlipFactor, EUnitType.UT_INFT, 1.0, REXInterfaceType.I_IT_LENGTH);
-			par.ks = units.Base(jointSpliceBolts.Ks, EUnitType.UT_INFT, 1.0, REXInterfaceType.I_IT_LENGTH);
+			par.mi = units.Base(jointSpliceBolts.SlipFactor, EUnitType.UT_Coefficient, 1.0, REXInterfaceType.Robot);
+			par.ks = units.Base(jointSpliceBolts.Ks, EUnitType.UT_Coefficient, 1.0, REXInterfaceType.Robot);
 			par.center = (jointSpliceBolts.Center > 0);
 			par.rows = jointSpliceBolts.Rows;
 			par.cols = jointSpliceBolts.Cols;
-			par.height1 = units.Base(jointSpliceBolts.DistanceFromHorizontalEdge, enumUnits, 1.0, REXInterfaceType.I_IT_LENGTH);
-			par.width1 = units.Base(jointSpliceBolts.DistanceFromVerticalEdge, enumUnits, 1.0, REXInterfaceType.I_IT_LENGTH);
-			par.spacingH = units.Base(jointSpliceBolts.SpacingH, enumUnits, 1.0, REXInterfaceType.I_IT_LENGTH);
-			par.spacingV = units.Base(jointSpliceBolts.SpacingV, enumUnits, 1.0, REXInterfaceType.I_IT_LENGTH);
+			par.height1 = units.Base(jointSpliceBolts.DistanceFromHorizontalEdge, enumUnits, 1.0, REXInterfaceType.Robot);
+			par.width1 = units.Base(jointSpliceBolts.DistanceFromVerticalEdge, enumUnits, 1.0, REXInterfaceType.Robot);
+			par.spacingH = units.Base(jointSpliceBolts.SpacingH, enumUnits, 1.0, REXInterfaceType.Robot);
+			par.spacingV = units.Base(jointSpliceBolts.SpacingV, enumUnits, 1.0, REXInterfaceType.Robot);
 			}
 
 		private void SetData(ref Data.WeldsParams par, RJointSpliceWelds jointSpliceWelds) {
 			REXUnits units = base.ThisExtension.Units;
 
-			par.webThicknessLeft = units.Base(jointSpliceWelds.WebThicknessSecondary, enumUnits, 1.0, REXInterfaceType.I_IT_LENGTH);
-			par.webThicknessRight = units.Base(jointSpliceWelds.WebThicknessPrimary, enumUnits, 1.0, REXInterfaceType.I_IT_LENGTH);
-			par.upperFlangeExternalThicknessLeft = units.Base(jointSpliceWelds.UpperFlangeExternalThicknessSecondary, enumUnits, 1.0, REXInterfaceType.I_IT_LENGTH);
-			par.upperFlangeExternalThicknessRight = units.Base(jointSpliceWelds.UpperFlangeExternalThicknessPrimary, enumUnits, 1.0, REXInterfaceType.I_IT_LENGTH);
-			par.upperFlangeInternalThicknessLeft = units.Base(jointSpliceWelds.UpperFlangeInternalThicknessSecondary, enumUnits, 1.0, REXInterfaceType.I_IT_LENGTH);
-			par.upperFlangeInternalThicknessRight = units.Base(jointSpliceWelds.UpperFlangeInternalThicknessPrimary, enumUnits, 1.0, REXInterfaceType.I_IT_LENGTH);
-			par.lowerFlangeExternalThicknessLeft = units.Base(jointSpliceWelds.LowerFlangeExternalThicknessSecondary, enumUnits, 1.0, REXInterfaceType.I_IT_LENGTH);
-			par.lowerFlangeExternalThicknessRight = units.Base(jointSpliceWelds.LowerFlangeExternalThicknessPrimary, enumUnits, 1.0, REXInterfaceType.I_IT_LENGTH);
-			par.lowerFlangeInternalThicknessLeft = units.Base(jointSpliceWelds.LowerFlangeInternalThicknessSecondary, enumUnits, 1.0, REXInterfaceType.I_IT_LENGTH);
-			par.lowerFlangeInternalThicknessRight = units.Base(jointSpliceWelds.LowerFlangeInternalThicknessPrimary, enumUnits, 1.0, REXInterfaceType.I_IT_LENGTH);
+			par.webThicknessLeft = units.Base(jointSpliceWelds.WebThicknessSecondary, enumUnits, 1.0, REXInterfaceType.Robot);
+			par.webThicknessRight = units.Base(jointSpliceWelds.WebThicknessPrimary, enumUnits, 1.0, REXInterfaceType.Robot);
+			par.upperFlangeExternalThicknessLeft = units.Base(jointSpliceWelds.UpperFlangeExternalThicknessSecondary, enumUnits, 1.0, REXInterfaceType.Robot);
+			par.upperFlangeExternalThicknessRight = units.Base(jointSpliceWelds.UpperFlangeExternalThicknessPrimary, enumUnits, 1.0, REXInterfaceType.Robot);
+			par.upperFlangeInternalThicknessLeft = units.Base(jointSpliceWelds.UpperFlangeInternalThicknessSecondary, enumUnits, 1.0, REXInterfaceType.Robot);
+			par.upperFlangeInternalThicknessRight = units.Base(jointSpliceWelds.UpperFlangeInternalThicknessPrimary, enumUnits, 1.0, REXInterfaceType.Robot);
+			par.lowerFlangeExternalThicknessLeft = units.Base(jointSpliceWelds.LowerFlangeExternalThicknessSecondary, enumUnits, 1.0, REXInterfaceType.Robot);
+			par.lowerFlangeExternalThicknessRight = units.Base(jointSpliceWelds.LowerFlangeExternalThicknessPrimary, enumUnits, 1.0, REXInterfaceType.Robot);
+			par.lowerFlangeInternalThicknessLeft = units.Base(jointSpliceWelds.LowerFlangeInternalThicknessSecondary, enumUnits, 1.0, REXInterfaceType.Robot);
+			par.lowerFlangeInternalThicknessRight = units.Base(jointSpliceWelds.LowerFlangeInternalThicknessPrimary, enumUnits, 1.0, REXInterfaceType.Robot);
 			}
 
 		private void GetData(Data.WeldsParams par, RJointSpliceWelds jointSpliceWelds) {
 			REXUnits units = base.ThisExtension.Units;
 
-			jointSpliceWelds.WebThicknessSecondary = units.Interface(par.webThicknessLeft, enumUnits, 1, REXInterfaceType.I_IT_LENGTH);
-			jointSpliceWelds.WebThicknessPrimary = units.Interface(par.webThicknessRight, enumUnits, 1, REXInterfaceType.I_IT_LENGTH);
-			jointSpliceWelds.UpperFlangeExternalThicknessSecondary = units.Interface(par.upperFlangeExternalThicknessLeft, enumUnits, 1, REXInterfaceType.I_IT_LENGTH);
-			jointSpliceWelds.UpperFlangeExternalThicknessPrimary = units.Interface(par.upperFlangeExternalThicknessRight, enumUnits, 1, REXInterfaceType.I_IT_LENGTH);
-			jointSpliceWelds.UpperFlangeInternalThicknessSecondary = units.Interface(par.upperFlangeInternalThicknessLeft, enumUnits, 1, REXInterfaceType.I_IT_LENGTH);
-			jointSpliceWelds.UpperFlangeInternalThicknessPrimary = units.Interface(par.upperFlangeInternalThicknessRight, enumUnits, 1, REXInterfaceType.I_IT_LENGTH);
-			jointSpliceWelds.LowerFlangeExternalThicknessSecondary = units.Interface(par.lowerFlangeExternalThicknessLeft, enumUnits, 1, REXInterfaceType.I_IT_LENGTH);
-			jointSpliceWelds.LowerFlangeExternalThicknessPrimary = units.Interface(par.lowerFlangeExternalThicknessRight, enumUnits, 1, REXInterfaceType.I_IT_LENGTH);
-			jointSpliceWelds.LowerFlangeInternalThicknessSecondary = units.Interface(par.lowerFlangeInternalThicknessLeft, enumUnits, 1, REXInterfaceType.I_IT_LENGTH);
-			jointSpliceWelds.LowerFlangeInternalThicknessPrimary = units.Interface(par.lowerFlangeInternalThicknessRight, enumUnits, 1, REXInterfaceType.I_IT_LENGTH);
+			jointSpliceWelds.WebThicknessSecondary = units.Interface(par.webThicknessLeft, enumUnits, 1, REXInterfaceType.Robot);
+			jointSpliceWelds.WebThicknessPrimary = units.Interface(par.webThicknessRight, enumUnits, 1, REXInterfaceType.Robot);
+			jointSpliceWelds.UpperFlangeExternalThicknessSecondary = units.Interface(par.upperFlangeExternalThicknessLeft, enumUnits, 1, REXInterfaceType.Robot);
+			jointSpliceWelds.UpperFlangeExternalThicknessPrimary = units.Interface(par.upperFlangeExternalThicknessRight, enumUnits, 1, REXInterfaceType.Robot);
+			jointSpliceWelds.UpperFlangeInternalThicknessSecondary = units.Interface(par.upperFlangeInternalThicknessLeft, enumUnits, 1, REXInterfaceType.Robot);
+			jointSpliceWelds.UpperFlangeInternalThicknessPrimary = units.Interface(par.upperFlangeInternalThicknessRight, enumUnits, 1, REXInterfaceType.Robot);
+			jointSpliceWelds.LowerFlangeExternalThicknessSecondary = units.Interface(par.lowerFlangeExternalThicknessLeft, enumUnits, 1, REXInterfaceType.Robot);
+			jointSpliceWelds.LowerFlangeExternalThicknessPrimary = units.Interface(par.lowerFlangeExternalThicknessRight, enumUnits, 1, REXInterfaceType.Robot);
+			jointSpliceWelds.LowerFlangeInternalThicknessSecondary = units.Interface(par.lowerFlangeInternalThicknessLeft, enumUnits, 1, REXInterfaceType.Robot);
+			jointSpliceWelds.LowerFlangeInternalThicknessPrimary = units.Interface(par.lowerFlangeInternalThicknessRight, enumUnits, 1, REXInterfaceType.Robot);
 			}
 
 		private bool Load() {

@@ -16,6 +16,11 @@ namespace REX.Controls.Common
         DoubleControlType = Float_Data,
         standard = Float_Data,
         ectiNumeric = Float_Data,
+        DOUBLE = Float_Data,
+        Distance = Float_Data,
+        NumericEdit = Float_Data,
+        UNIT_CONTROL = Float_Data,
+        IC_Money = Float_Data,
         Fraction_Data = 2,
         DMS_Data = 3,
         /// <summary>

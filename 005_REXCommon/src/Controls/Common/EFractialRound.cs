@@ -9,6 +9,7 @@ namespace REX.Controls.Common
         None = 0,
         none = None,
         frNone = None,
+        NoRound = None,
         /// <summary>
         /// To the nearest increment.
         /// </summary>
@@ -16,9 +17,13 @@ namespace REX.Controls.Common
         Base = Standard,
         efrDefault = Standard,
         TOEL = Standard,
+        Default = Standard,
+        Digits = Standard,
+        round = Standard,
         /// <summary>
         /// Up to the next increment.
         /// </summary>
-        Up = 2
+        Up = 2,
+        UpFractionalRound = Up
     }
 }

@@ -19,7 +19,9 @@ namespace REX.Controls.Common
         /// <summary>
         /// The text is hidden and comes back when the control is enabled.
         /// </summary>
+        SelectAllOnly = None,
         Clear = 1,
+        CLEAR = Clear,
         odaClear = Clear,
         odEmpty = Clear,
         eHIDE_FOREGROUND = Clear,
@@ -27,11 +29,17 @@ namespace REX.Controls.Common
         /// The text is hidden and the value is dropped.
         /// </summary>
         Reset = 2,
+        SetZero = Reset,
+        SetDataToZero = Reset,
         /// <summary>
         /// The value stays shown and is kept while disabled.
         /// </summary>
         Remember = 3,
         odaMemory = Remember,
+        DontChange = Remember,
+        Nothing = Remember,
+        MAINTAIN = Remember,
+        GrayBackgroundSelectAll = Remember,
         /// <summary>
         /// The value stays shown, read-only.
         /// </summary>

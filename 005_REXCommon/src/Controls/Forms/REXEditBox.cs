@@ -56,6 +56,11 @@ namespace REX.Controls.Forms
         public bool ComplexSpaceSeparator { get; set; }
         public bool ComplexUnitOnEnd { get; set; }
         public int MinTokens { get; set; }
+
+        /// <summary>
+        /// Whether a complex box with fewer values than MinTokens is refused (on unless turned off).
+        /// </summary>
+        public bool TokensRangeMinCheck { get; set; } = true;
         public int MaxTokens { get; set; }
         public double RangeMin { get; set; }
         public double RangeMax { get; set; }
@@ -211,7 +216,7 @@ namespace REX.Controls.Forms
             }
             if (Complex)
             {
-                if ((MinTokens > 0 && values.Count < MinTokens) || (MaxTokens > 0 && values.Count > MaxTokens))
+                if ((TokensRangeMinCheck && MinTokens > 0 && values.Count < MinTokens) || (MaxTokens > 0 && values.Count > MaxTokens))
                     return EControlState.CS_Format;
                 if (m_UserValidationComplex != null && !m_UserValidationComplex(values, this))
                     return EControlState.CS_UserValidation;

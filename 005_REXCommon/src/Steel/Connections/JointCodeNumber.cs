@@ -35,5 +35,16 @@ namespace REX.Common.Steel.Connections
 		GostR58431_2_2019 = 25,
 		GostR58431_3_2019 = 26,
 		jc000523 = 523,
+		// The codes the splice (018) names: EN 1993-1-8:2005 is EN1993_1_8, the PN90 splice code
+		// is PN90; the national editions and the others have numbers of their own.
+		JointCodeEN_1993_2005_08 = EN1993_1_8,
+		SPLICE_ON_W_UP_EC3_3_2_1_PNT90 = PN90,
+		JointCodeCSN_EN_1993_2005_08 = 601,
+		JointCodeCSN_ENV_1993_1997_04 = 602,
+		JointCodeDIN_18800_90_03 = 603,
+		JointCodeEurocodeSteelDIN_DIS = 604,
+		JointCodeEurocodeSteel_ENV_DIS = 605,
+		JointCodeUNE_EN_1993_2006_05 = 606,
+		BoltedRigidConnections2010 = 607,
 	}
 }

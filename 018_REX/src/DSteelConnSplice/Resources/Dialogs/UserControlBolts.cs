@@ -227,8 +227,8 @@ namespace REX.DSteelConnSplice.Resources.Dialogs
 
 			dfm.AddUnitObject(miEditBox, EUnitType.UT_Coefficient, 1);
 			dfm.AddUnitObject(ksEditBox, EUnitType.UT_Coefficient, 1);
-			dfm.AddUnitObject(rowsEditBox, EUnitType.UT_Inches, 1);
-			dfm.AddUnitObject(colsEditBox, EUnitType.UT_Inches, 1);
+			dfm.AddUnitObject(rowsEditBox, EUnitType.UT_Number, 1);
+			dfm.AddUnitObject(colsEditBox, EUnitType.UT_Number, 1);
 
 			dfm.AddUnitObject(e1EditBox, length, 1);
 			dfm.AddUnitObject(p1EditBox, length, 1);
@@ -532,13 +532,13 @@ namespace REX.DSteelConnSplice.Resources.Dialogs
 			}
 
 			sideGroup.Enabled = enable;
-			ControlEnable.Enable(diameterComboBox, enable);
+			ControlEnable.Enable(diameterComboBox, enable, false);
 			diameterComboBox.Enabled = enable && !sym && !theSameBolts;
-			ControlEnable.Enable(classComboBox, enable);
+			ControlEnable.Enable(classComboBox, enable, false);
 			classComboBox.Enabled = enable && !sym && !theSameBolts;
-			ControlEnable.Enable(shearPortionComboBox, enable);
+			ControlEnable.Enable(shearPortionComboBox, enable, false);
 			shearPortionComboBox.Enabled = enable && !sym && !theSameBolts;
-			ControlEnable.Enable(connectionCategoryComboBox, enable);
+			ControlEnable.Enable(connectionCategoryComboBox, enable, false);
 			connectionCategoryComboBox.Enabled = enable && !sym && !theSameBolts;
 
 			char connectionCategory = data.Bolts[(int)boltsSetType].category;
@@ -688,7 +688,7 @@ namespace REX.DSteelConnSplice.Resources.Dialogs
 			switch (boltsSetType)
 			{
 				case BoltsParams.BoltsSetType.BoltsWebLeft:
-					if (data.General.subType == RexConnSubType.SplicedBeamSymm)
+					if (data.General.subType == GeneralParams.SubType.beam2beam)
 					{
 						sideGroup.Text = Texts.GeometryLeftSide;
 					}
@@ -699,7 +699,7 @@ namespace REX.DSteelConnSplice.Resources.Dialogs
 					break;
 
 				case BoltsParams.BoltsSetType.BoltsWebRight:
-					if (data.General.subType == RexConnSubType.SplicedBeamSymm)
+					if (data.General.subType == GeneralParams.SubType.beam2beam)
 					{
 						sideGroup.Text = Texts.GeometryRightSide;
 					}
@@ -710,7 +710,7 @@ namespace REX.DSteelConnSplice.Resources.Dialogs
 					break;
 
 				case BoltsParams.BoltsSetType.BoltsUpperFlangeLeft:
-					if (data.General.subType == RexConnSubType.SplicedBeamSymm)
+					if (data.General.subType == GeneralParams.SubType.beam2beam)
 					{
 						sideGroup.Text = Texts.GeometryLeftSide;
 					}
@@ -722,7 +722,7 @@ namespace REX.DSteelConnSplice.Resources.Dialogs
 					break;
 
 				case BoltsParams.BoltsSetType.BoltsUpperFlangeRight:
-					if (data.General.subType == RexConnSubType.SplicedBeamSymm)
+					if (data.General.subType == GeneralParams.SubType.beam2beam)
 					{
 						sideGroup.Text = Texts.GeometryRightSide;
 					}
@@ -734,7 +734,7 @@ namespace REX.DSteelConnSplice.Resources.Dialogs
 					break;
 
 				case BoltsParams.BoltsSetType.BoltsLowerFlangeLeft:
-					if (data.General.subType == RexConnSubType.SplicedBeamSymm)
+					if (data.General.subType == GeneralParams.SubType.beam2beam)
 					{
 						sideGroup.Text = Texts.GeometryLeftSide;
 					}
@@ -746,7 +746,7 @@ namespace REX.DSteelConnSplice.Resources.Dialogs
 					break;
 
 				case BoltsParams.BoltsSetType.BoltsLowerFlangeRight:
-					if (data.General.subType == RexConnSubType.SplicedBeamSymm)
+					if (data.General.subType == GeneralParams.SubType.beam2beam)
 					{
 						sideGroup.Text = Texts.GeometryRightSide;
 					}

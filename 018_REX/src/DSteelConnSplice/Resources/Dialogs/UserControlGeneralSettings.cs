@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
+using Autodesk.REX.Framework;
 using REX.Common;
 using REX.Common.Robot.Tools;
 using REX.Common.Engine.Controls;
@@ -106,10 +107,10 @@ namespace REX.DSteelConnSplice.Resources.Dialogs
 
       /*Deklaruję obsługę jednostek dla odpowiednich kontrolek*/
       EUnitType eLengthType = EUnitType.UT_Length_Section;
-      this.DFM.AddUnitObject(awEditBox, eLengthType, (int)(AddUnitObjectParam.BottomLimit));
-      this.DFM.AddUnitObject(afEditBox, eLengthType, (int)(AddUnitObjectParam.BottomLimit));
-      this.DFM.AddUnitObject(miEditBox, EUnitType.UT_General, (int)(AddUnitObjectParam.BottomLimit));
-      this.DFM.AddUnitObject(ksEditBox, EUnitType.UT_General, (int)(AddUnitObjectParam.BottomLimit));
+      this.DFM.AddUnitObject(awEditBox, eLengthType, 1);
+      this.DFM.AddUnitObject(afEditBox, eLengthType, 1);
+      this.DFM.AddUnitObject(miEditBox, EUnitType.UT_General, 1);
+      this.DFM.AddUnitObject(ksEditBox, EUnitType.UT_General, 1);
       this.DFM.SetBaseMinValue(miEditBox, true, 1e-12);
       this.DFM.SetBaseMinValue(ksEditBox, true, 1e-12);
       this.DFM.SetBaseMinValue(awEditBox, true, 1e-12);
@@ -144,7 +145,7 @@ namespace REX.DSteelConnSplice.Resources.Dialogs
 
       this.theSameMaterialCheckBox.Checked = this.ThisData.General.theSameMaterialForAllComponents;
       this.connImage.Params.SameMaterials = this.theSameMaterialCheckBox.Checked;
-      Common.Robot.Tools.ControlEnable.Enable(this.theSameMaterialComboBox, this.theSameMaterialCheckBox.Checked);
+      Common.Robot.Tools.ControlEnable.Enable(this.theSameMaterialComboBox, this.theSameMaterialCheckBox.Checked, false);
       /*Najpierw wyszukuję pierwszego dostepnego materiału, jaki mogę wstawić jako wartość domyślną, jeżeli zażyczył sobie rzeczywiście mieć taki sam materiał dla wszystkich blach*/
       string materialSelected = ThisData.PrimaryBar.Section.materialName;
       // Takes the material of the first existing plate, from Web up to Count; if no plate exists,
@@ -423,7 +424,7 @@ namespace REX.DSteelConnSplice.Resources.Dialogs
 
       CheckBox thisCheckBox = sender as CheckBox;
       connImage.Params.SameMaterials = thisCheckBox.Checked;
-      Common.Robot.Tools.ControlEnable.Enable(this.theSameMaterialComboBox, thisCheckBox.Checked);
+      Common.Robot.Tools.ControlEnable.Enable(this.theSameMaterialComboBox, thisCheckBox.Checked, false);
       this.SetTheSameMaterials();
       connImage.ReDraw();
     }
@@ -723,13 +724,13 @@ namespace REX.DSteelConnSplice.Resources.Dialogs
       // labels and OnDisableAction for each control.
       this.boltsGroup.Enabled = connImage.Params.SameBolts;
       this.diameterLabel.Enabled = connImage.Params.SameBolts;
-      Common.Robot.Tools.ControlEnable.Enable(this.diameterComboBox, connImage.Params.SameBolts);
+      Common.Robot.Tools.ControlEnable.Enable(this.diameterComboBox, connImage.Params.SameBolts, false);
       this.classLabel.Enabled = connImage.Params.SameBolts;
-      Common.Robot.Tools.ControlEnable.Enable(this.classComboBox, connImage.Params.SameBolts);
+      Common.Robot.Tools.ControlEnable.Enable(this.classComboBox, connImage.Params.SameBolts, false);
       this.shearPlaneLabel.Enabled = connImage.Params.SameBolts;
-      Common.Robot.Tools.ControlEnable.Enable(this.shearPlaneComboBox, connImage.Params.SameBolts);
+      Common.Robot.Tools.ControlEnable.Enable(this.shearPlaneComboBox, connImage.Params.SameBolts, false);
       this.connectionCategoryLabel.Enabled = connImage.Params.SameBolts;
-      Common.Robot.Tools.ControlEnable.Enable(this.connectionCategoryComboBox, connImage.Params.SameBolts);
+      Common.Robot.Tools.ControlEnable.Enable(this.connectionCategoryComboBox, connImage.Params.SameBolts, false);
       this.slipFactorLabel.Enabled = connImage.Params.SameBolts;
       this.miLabel.Enabled = connImage.Params.SameBolts;
       this.miEditBox.Enabled = connImage.Params.SameBolts;

@@ -3,12 +3,9 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 
-using ConnectionEngine;
-using Data;
-using Engine;
+using static REX.DSteelConnSplice.Data;
+using Autodesk.REX.Framework;
 using REX.Common;
-using REX.Common.Components;
-using REX.Common.Elements;
 using REX.Common.Engine.Controls;
 using REX.Common.Robot;
 using REX.Common.Robot.Components;
@@ -22,6 +19,8 @@ using RobotOM;
 
 namespace REX.DSteelConnSplice.Resources.Dialogs
 {
+  using Resources = REX.DSteelConnSplice.Properties.Resources;
+
   internal class UserControlGeom : UserControlBaseClass
   {
     private const double EPS_H = 0.001;
@@ -491,12 +490,12 @@ namespace REX.DSteelConnSplice.Resources.Dialogs
       this.controlRobotJointNoName.SetDialog();
 
       RobotSpliceFactory currentFactory = (RobotSpliceFactory) this.CurrentFactory;
-      this.controlPrimaryBar.SetDialog((object)currentFactory.JointSplice.PrimaryProfile, currentFactory.JointInfo);
+      this.controlPrimaryBar.SetDialog(currentFactory.JointSplice.PrimaryProfile, currentFactory.JointInfo);
       if (this.ThisData.General.isFromStructure)
-        this.controlPrimaryBar.SetSecondProfile((object) this.ThisData.SecondaryBar.Section, currentFactory.JointSplice.SecondaryProfile, currentFactory.m_RobotApp, ((REXExtension) this.ThisExtension).Units);
-      this.controlSecondaryBar.SetDialog((object)currentFactory.JointSplice.SecondaryProfile, currentFactory.JointInfo);
+        this.controlPrimaryBar.SetSecondProfile(this.ThisData.SecondaryBar.Section, currentFactory.JointSplice.SecondaryProfile, currentFactory.m_RobotApp, ((REXExtension) this.ThisExtension).Units);
+      this.controlSecondaryBar.SetDialog(currentFactory.JointSplice.SecondaryProfile, currentFactory.JointInfo);
       if (this.ThisData.General.isFromStructure)
-        this.controlSecondaryBar.SetSecondProfile((object) this.ThisData.PrimaryBar.Section, currentFactory.JointSplice.PrimaryProfile, currentFactory.m_RobotApp, ((REXExtension) this.ThisExtension).Units);
+        this.controlSecondaryBar.SetSecondProfile(this.ThisData.PrimaryBar.Section, currentFactory.JointSplice.PrimaryProfile, currentFactory.m_RobotApp, ((REXExtension) this.ThisExtension).Units);
       this.controlPrimaryBar.usrCtrlProfileLabels.materialCombo.SelectedIndexChanged += new System.EventHandler(primaryMaterialCombo_SelectedIndexChanged);
       this.controlSecondaryBar.usrCtrlProfileLabels.materialCombo.SelectedIndexChanged += new System.EventHandler(secondaryMaterialCombo_SelectedIndexChanged);
     }
@@ -534,8 +533,8 @@ namespace REX.DSteelConnSplice.Resources.Dialogs
     {
       this.controlRobotJointNoName.SetLayout();
 
-      this.controlPrimaryBar.SetLayout((object)this.ThisData.PrimaryBar.Section, new SetDialogDelegate(this.PrimarySectionButtonAfterClick));
-      this.controlSecondaryBar.SetLayout((object)this.ThisData.SecondaryBar.Section, new SetDialogDelegate(this.SecondarySectionButtonAfterClick));
+      this.controlPrimaryBar.SetLayout(this.ThisData.PrimaryBar.Section, new SetDialogDelegate(this.PrimarySectionButtonAfterClick));
+      this.controlSecondaryBar.SetLayout(this.ThisData.SecondaryBar.Section, new SetDialogDelegate(this.SecondarySectionButtonAfterClick));
 
       this.SetLayout_Common();
     }
@@ -582,10 +581,10 @@ namespace REX.DSteelConnSplice.Resources.Dialogs
       this.DifferentBarsFunctionality(true);
       if (!this.ThisData.General.isFromStructure || currentFactory == null)
         return;
-      this.controlPrimaryBar.SetDialog((object)currentFactory.JointSplice.PrimaryProfile, currentFactory.JointInfo);
-      this.controlPrimaryBar.SetSecondProfile((object) this.ThisData.SecondaryBar.Section, currentFactory.JointSplice.SecondaryProfile, currentFactory.m_RobotApp, this.ThisExtension.Units);
-      this.controlSecondaryBar.SetDialog((object)currentFactory.JointSplice.SecondaryProfile, currentFactory.JointInfo);
-      this.controlSecondaryBar.SetSecondProfile((object) this.ThisData.PrimaryBar.Section, currentFactory.JointSplice.PrimaryProfile, currentFactory.m_RobotApp, this.ThisExtension.Units);
+      this.controlPrimaryBar.SetDialog(currentFactory.JointSplice.PrimaryProfile, currentFactory.JointInfo);
+      this.controlPrimaryBar.SetSecondProfile(this.ThisData.SecondaryBar.Section, currentFactory.JointSplice.SecondaryProfile, currentFactory.m_RobotApp, this.ThisExtension.Units);
+      this.controlSecondaryBar.SetDialog(currentFactory.JointSplice.SecondaryProfile, currentFactory.JointInfo);
+      this.controlSecondaryBar.SetSecondProfile(this.ThisData.PrimaryBar.Section, currentFactory.JointSplice.PrimaryProfile, currentFactory.m_RobotApp, this.ThisExtension.Units);
     }
 
     private void SecondarySectionButtonAfterClick()
@@ -616,10 +615,10 @@ namespace REX.DSteelConnSplice.Resources.Dialogs
       this.DifferentBarsFunctionality(true);
       if (!this.ThisData.General.isFromStructure || currentFactory == null)
         return;
-      this.controlPrimaryBar.SetDialog((object) currentFactory.JointSplice.PrimaryProfile, currentFactory.JointInfo);
-      this.controlPrimaryBar.SetSecondProfile((object) this.ThisData.SecondaryBar.Section, currentFactory.JointSplice.SecondaryProfile, currentFactory.m_RobotApp, this.ThisExtension.Units);
-      this.controlSecondaryBar.SetDialog((object) currentFactory.JointSplice.SecondaryProfile, currentFactory.JointInfo);
-      this.controlSecondaryBar.SetSecondProfile((object) this.ThisData.PrimaryBar.Section, currentFactory.JointSplice.PrimaryProfile, currentFactory.m_RobotApp, this.ThisExtension.Units);
+      this.controlPrimaryBar.SetDialog(currentFactory.JointSplice.PrimaryProfile, currentFactory.JointInfo);
+      this.controlPrimaryBar.SetSecondProfile(this.ThisData.SecondaryBar.Section, currentFactory.JointSplice.SecondaryProfile, currentFactory.m_RobotApp, this.ThisExtension.Units);
+      this.controlSecondaryBar.SetDialog(currentFactory.JointSplice.SecondaryProfile, currentFactory.JointInfo);
+      this.controlSecondaryBar.SetSecondProfile(this.ThisData.PrimaryBar.Section, currentFactory.JointSplice.PrimaryProfile, currentFactory.m_RobotApp, this.ThisExtension.Units);
     }
 
     private void symmetricalCheckBox_CheckedChanged(object sender, System.EventArgs e)

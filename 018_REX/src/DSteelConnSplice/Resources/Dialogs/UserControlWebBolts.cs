@@ -3,7 +3,6 @@ using System.Windows.Forms;
 using REX.Controls;
 using REX.Controls.Forms;
 using REX.Common.Steel.Connections;
-using ImageDrawing = REX.DSteelConnSplice.Resources.Images.ImageDrawing;
 
 namespace REX.DSteelConnSplice.Resources.Dialogs
 {

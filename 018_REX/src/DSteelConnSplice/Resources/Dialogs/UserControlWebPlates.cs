@@ -6,11 +6,10 @@ using REX.Common.Engine;
 using REX.Common.Engine.Controls;
 using REX.Controls.Common;
 using REX.Controls.Forms;
-using REX.DSteelConnSplice.Resources.Dialogs.Helpers;
 using REX.DSteelConnSplice.Resources.Strings;
 using Autodesk.REX.Framework;
 
-using REX.DSteelConnSplice.Data;
+using static REX.DSteelConnSplice.Data;
 using RUC = REX.Common;
 
 namespace REX.DSteelConnSplice.Resources.Dialogs

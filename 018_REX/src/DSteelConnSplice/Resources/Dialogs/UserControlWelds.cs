@@ -86,38 +86,38 @@ namespace REX.DSteelConnSplice.Resources.Dialogs
         protected override void InitializeControl_Common()
         {
             Autodesk.REX.Framework.EUnitType Len = Autodesk.REX.Framework.EUnitType.UT_Length;
-            DFM.AddUnitObject(awPrimaryBarEditBox, Len, REXControlsRight: 1);
+            DFM.AddUnitObject(awPrimaryBarEditBox, Len, 1);
 
-            DFM.AddUnitObject(afuePrimaryBarEditBox, Len, REXControlsRight: 1);
+            DFM.AddUnitObject(afuePrimaryBarEditBox, Len, 1);
 
-            DFM.AddUnitObject(afuiPrimaryBarEditBox, Len, REXControlsRight: 1);
+            DFM.AddUnitObject(afuiPrimaryBarEditBox, Len, 1);
 
-            DFM.AddUnitObject(afdePrimaryBarEditBox, Len, REXControlsRight: 1);
+            DFM.AddUnitObject(afdePrimaryBarEditBox, Len, 1);
 
-            DFM.AddUnitObject(afdiPrimaryBarEditBox, Len, REXControlsRight: 1);
+            DFM.AddUnitObject(afdiPrimaryBarEditBox, Len, 1);
 
-            DFM.AddUnitObject(awSecondaryBarEditBox, Len, REXControlsRight: 1);
+            DFM.AddUnitObject(awSecondaryBarEditBox, Len, 1);
 
-            DFM.AddUnitObject(afueSecondaryBarEditBox, Len, REXControlsRight: 1);
+            DFM.AddUnitObject(afueSecondaryBarEditBox, Len, 1);
 
-            DFM.AddUnitObject(afuiSecondaryBarEditBox, Len, REXControlsRight: 1);
+            DFM.AddUnitObject(afuiSecondaryBarEditBox, Len, 1);
 
-            DFM.AddUnitObject(afdeSecondaryBarEditBox, Len, REXControlsRight: 1);
+            DFM.AddUnitObject(afdeSecondaryBarEditBox, Len, 1);
 
-            DFM.AddUnitObject(afdiSecondaryBarEditBox, Len, REXControlsRight: 1);
+            DFM.AddUnitObject(afdiSecondaryBarEditBox, Len, 1);
 
             // A lower bound of 1E-12 in base units keeps every thickness above zero, since zero is
             // below the minimum.
-            DFM.SetBaseMinValue(awPrimaryBarEditBox, infinity: true, 1E-12);
-            DFM.SetBaseMinValue(afuePrimaryBarEditBox, infinity: true, 1E-12);
-            DFM.SetBaseMinValue(afuiPrimaryBarEditBox, infinity: true, 1E-12);
-            DFM.SetBaseMinValue(afdePrimaryBarEditBox, infinity: true, 1E-12);
-            DFM.SetBaseMinValue(afdiPrimaryBarEditBox, infinity: true, 1E-12);
-            DFM.SetBaseMinValue(awSecondaryBarEditBox, infinity: true, 1E-12);
-            DFM.SetBaseMinValue(afueSecondaryBarEditBox, infinity: true, 1E-12);
-            DFM.SetBaseMinValue(afuiSecondaryBarEditBox, infinity: true, 1E-12);
-            DFM.SetBaseMinValue(afdeSecondaryBarEditBox, infinity: true, 1E-12);
-            DFM.SetBaseMinValue(afdiSecondaryBarEditBox, infinity: true, 1E-12);
+            DFM.SetBaseMinValue(awPrimaryBarEditBox, true, 1E-12);
+            DFM.SetBaseMinValue(afuePrimaryBarEditBox, true, 1E-12);
+            DFM.SetBaseMinValue(afuiPrimaryBarEditBox, true, 1E-12);
+            DFM.SetBaseMinValue(afdePrimaryBarEditBox, true, 1E-12);
+            DFM.SetBaseMinValue(afdiPrimaryBarEditBox, true, 1E-12);
+            DFM.SetBaseMinValue(awSecondaryBarEditBox, true, 1E-12);
+            DFM.SetBaseMinValue(afueSecondaryBarEditBox, true, 1E-12);
+            DFM.SetBaseMinValue(afuiSecondaryBarEditBox, true, 1E-12);
+            DFM.SetBaseMinValue(afdeSecondaryBarEditBox, true, 1E-12);
+            DFM.SetBaseMinValue(afdiSecondaryBarEditBox, true, 1E-12);
 
             // SetDialog_Common and the VisibleChanged handler use connImage without a null check,
             // so it must exist before either of them runs.
@@ -200,14 +200,14 @@ namespace REX.DSteelConnSplice.Resources.Dialogs
             // A vertical splice tests the DOWN and UP plate flags, and any other subtype tests
             // LEFT and RIGHT. The Primary flange boxes use the first pair (extFlangePl,
             // intFlangePl), and the Secondary flange boxes use extWebPl and intWebPl.
-            int extFlangePl = ThisData.General.subType == DSteelConnSplice.SpliceType.Vertical ? 
+            int extFlangePl = ThisData.General.subType == Data.GeneralParams.SubType.beam2beam ? 
                 ImageDrawing.Parameters.EXTERNAL_DOWN_PLATE_EXIST : ImageDrawing.Parameters.EXTERNAL_LEFT_PLATE_EXIST;
-            int intFlangePl = ThisData.General.subType == DSteelConnSplice.SpliceType.Vertical ? 
+            int intFlangePl = ThisData.General.subType == Data.GeneralParams.SubType.beam2beam ? 
                 ImageDrawing.Parameters.INTERNAL_DOWN_PLATE_EXIST : ImageDrawing.Parameters.INTERNAL_LEFT_PLATE_EXIST;
 
-            int extWebPl = ThisData.General.subType == DSteelConnSplice.SpliceType.Vertical ? 
+            int extWebPl = ThisData.General.subType == Data.GeneralParams.SubType.beam2beam ? 
                 ImageDrawing.Parameters.EXTERNAL_UP_PLATE_EXIST : ImageDrawing.Parameters.EXTERNAL_RIGHT_PLATE_EXIST;
-            int intWebPl = ThisData.General.subType == DSteelConnSplice.SpliceType.Vertical ? 
+            int intWebPl = ThisData.General.subType == Data.GeneralParams.SubType.beam2beam ? 
                 ImageDrawing.Parameters.INTERNAL_UP_PLATE_EXIST : ImageDrawing.Parameters.INTERNAL_RIGHT_PLATE_EXIST;
 
             if (connImage.Params.FlangeUpJoint[0] == ImageDrawing.Parameters.JointType.Welded)
