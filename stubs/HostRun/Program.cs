@@ -20,7 +20,14 @@ namespace HostRun
 		/// (RobotModel.Application) and prints, when done, what it wrote (RobotModel.Print).</summary>
 		private static readonly Dictionary<string, Func<RobotModel, string[], int>> analysisStarts = new Dictionary<string, Func<RobotModel, string[], int>>
 		{
+			{ "DSteelConnSplice", Analysis<REX.DSteelConnSplice.Application> },
 		};
+
+		/// <summary>The start of a module the analysis host runs through its start object.</summary>
+		private static int Analysis<T>(RobotModel model, string[] args) where T : REX.Common.REXFoundationApplication, new()
+		{
+			return AnalysisRun.Run(model, new T(), Console.Out) == Autodesk.REX.Framework.REXResultType.OK ? 0 : 1;
+		}
 
 		/// <summary>The start of a module whose start is an IExternalCommand.</summary>
 		private static int Command<T>(CadModel model, string[] args) where T : Autodesk.Revit.UI.IExternalCommand, new()

@@ -206,8 +206,8 @@ namespace REX.DSteelConnSplice {
 			par.alignUpperBarsEdge = (jointSplice.AlignUpperBarsEdge > 0);
 			par.theSameMaterialForAllComponents = (jointSplice.TheSameMaterialForAllComponents > 0);
 			par.theSameSettingsForAllBolts = (jointSplice.TheSameSettingsForAllBolts > 0);
-			par.theSameThicknessForWebWelds = (jointSplice.TheSameThicknessForFlangeWelds > 0);
-			par.theSameThicknessForFlangeWelds = (jointSplice.TheSameThicknessForWebWelds > 0);
+			par.theSameThicknessForWebWelds = (jointSplice.TheSameThicknessForWebWelds > 0);
+			par.theSameThicknessForFlangeWelds = (jointSplice.TheSameThicknessForFlangeWelds > 0);
 			// Host lengths are converted to base units with Base here and back with Interface in
 			// GetData. Both directions must use the same enumUnits and type, or values would drift
 			// on each round trip.
@@ -277,8 +277,8 @@ namespace REX.DSteelConnSplice {
 			jointSplice.AlignUpperBarsEdge = (par.alignUpperBarsEdge ?1:0);
 			jointSplice.TheSameMaterialForAllComponents = (par.theSameMaterialForAllComponents ?1:0);
 			jointSplice.TheSameSettingsForAllBolts = (par.theSameSettingsForAllBolts ?1:0);
-			jointSplice.TheSameThicknessForFlangeWelds = (par.theSameThicknessForWebWelds ?1:0);
-			jointSplice.TheSameThicknessForWebWelds = (par.theSameThicknessForFlangeWelds ?1:0);
+			jointSplice.TheSameThicknessForWebWelds = (par.theSameThicknessForWebWelds ?1:0);
+			jointSplice.TheSameThicknessForFlangeWelds = (par.theSameThicknessForFlangeWelds ?1:0);
 			jointSplice.DistanceBetweenBarsEdge = units.Interface(par.distanceBetweenBarsEdge, enumUnits, 1, REXInterfaceType.Robot);
 			jointSplice.DistanceFromBarAxis = units.Interface(par.distanceFromBarAxis, enumUnits, 1, REXInterfaceType.Robot);
 
@@ -755,10 +755,10 @@ namespace REX.DSteelConnSplice {
 
 		/// <summary>
 		/// Returns the joint number after a write without run-time re-targeting. It returns null if
-		/// there is no splice to write.
+		/// there is no splice to write or no joint info to write it to (after Reset).
 		/// </summary>
 		public override object Execute() {
-			if (!WriteData(false)) return null;
+			if (!WriteData(false) || m_JointInfo == null) return null;
 			return m_JointInfo.Number;
 			}
 

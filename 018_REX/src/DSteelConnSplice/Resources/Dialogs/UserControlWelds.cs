@@ -198,8 +198,8 @@ namespace REX.DSteelConnSplice.Resources.Dialogs
                 awPrimaryBarEditBox.Enabled = false;
 
             // A vertical splice tests the DOWN and UP plate flags, and any other subtype tests
-            // LEFT and RIGHT. The Primary flange boxes use the first pair (extFlangePl,
-            // intFlangePl), and the Secondary flange boxes use extWebPl and intWebPl.
+            // LEFT and RIGHT. The lower flange boxes use the first pair (extFlangePl,
+            // intFlangePl), and the upper flange boxes use extWebPl and intWebPl.
             int extFlangePl = ThisData.General.subType == Data.GeneralParams.SubType.beam2beam ? 
                 ImageDrawing.Parameters.EXTERNAL_DOWN_PLATE_EXIST : ImageDrawing.Parameters.EXTERNAL_LEFT_PLATE_EXIST;
             int intFlangePl = ThisData.General.subType == Data.GeneralParams.SubType.beam2beam ? 
@@ -215,8 +215,8 @@ namespace REX.DSteelConnSplice.Resources.Dialogs
                 // PlatesExist is a bit mask, and a box is enabled only when its flag bit is set.
                 // For example, if only the external bit is set, afue is enabled and afui stays
                 // disabled. SameFlangesWelds disables every flange box whatever the plates are.
-                afuePrimaryBarEditBox.Enabled = (!connImage.Params.SameFlangesWelds && (connImage.Params.PlatesExist & extFlangePl) > 0);
-                afuiPrimaryBarEditBox.Enabled = (!connImage.Params.SameFlangesWelds && (connImage.Params.PlatesExist & intFlangePl) > 0);
+                afuePrimaryBarEditBox.Enabled = (!connImage.Params.SameFlangesWelds && (connImage.Params.PlatesExist & extWebPl) > 0);
+                afuiPrimaryBarEditBox.Enabled = (!connImage.Params.SameFlangesWelds && (connImage.Params.PlatesExist & intWebPl) > 0);
             }
             else
             {
@@ -258,8 +258,8 @@ namespace REX.DSteelConnSplice.Resources.Dialogs
 
                 if (connImage.Params.FlangeDownJoint[1] == ImageDrawing.Parameters.JointType.Welded)
                 {
-                    afdeSecondaryBarEditBox.Enabled = (!connImage.Params.SameFlangesWelds && (connImage.Params.PlatesExist & extWebPl) > 0);
-                    afdiSecondaryBarEditBox.Enabled = (!connImage.Params.SameFlangesWelds && (connImage.Params.PlatesExist & intWebPl) > 0);
+                    afdeSecondaryBarEditBox.Enabled = (!connImage.Params.SameFlangesWelds && (connImage.Params.PlatesExist & extFlangePl) > 0);
+                    afdiSecondaryBarEditBox.Enabled = (!connImage.Params.SameFlangesWelds && (connImage.Params.PlatesExist & intFlangePl) > 0);
                 }
                 else
                 {
