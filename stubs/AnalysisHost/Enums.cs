@@ -72,17 +72,18 @@ namespace RobotOM
 	/// <summary>Kind of bar section; a plain section is 0.</summary>
 	public enum IRobotBarSectionType { I_BST_COMPLEX = 1 }
 
-	/// <summary>The section's shape code (a number of the host's section database): round and rectangular
-	/// tubes, round and rectangular bars, boxes.</summary>
+	/// <summary>The section's shape code (a number of the host's section database).</summary>
 	public enum IRobotBarSectionShapeType
 	{
-		I_BSST_TUBE = 20,
-		I_BSST_TRON = 21,
-		I_BSST_RECT = 22,
-		I_BSST_BOX = 23,
-		I_BSST_TCAR = 24,
-		I_BSST_TREC = 25,
-		I_BSST_TRND = 26,
+		// Shapes the splice (018) tells apart: I-like (rolled and welded I and H sections, tees) and
+		// box-like (tubes, boxes, rectangles); the tube shares 024's number.
+		I_BSST_TUBE = 121,
+		I_BSST_HEA = 201, I_BSST_HEAA = 202, I_BSST_HEB = 203, I_BSST_HEC = 204, I_BSST_HEM = 205,
+		I_BSST_HER = 206, I_BSST_HHEA = 207, I_BSST_HHEB = 208, I_BSST_HHEM = 209, I_BSST_IIPE = 210,
+		I_BSST_IPE = 211, I_BSST_IPEA = 212, I_BSST_IPEO = 213, I_BSST_IPER = 214, I_BSST_IPEV = 215,
+		I_BSST_IPN = 216, I_BSST_MHEA = 217, I_BSST_MHEB = 218, I_BSST_MHEM = 219, I_BSST_MIPE = 220,
+		I_BSST_PRS = 221, I_BSST_TEAE = 222, I_BSST_TEAI = 223, I_BSST_THEX = 224, I_BSST_ISYM = 225,
+		I_BSST_TCAR = 226, I_BSST_TREC = 227, I_BSST_TRND = 228, I_BSST_BOX = 229, I_BSST_RECT = 230, I_BSST_TRON = 231,
 	}
 
 	/// <summary>What the host's view of an extension's window may not offer (flags).</summary>

@@ -27,6 +27,7 @@ namespace HostRun
 			{ "DSteelConnTie", Analysis<REX.DSteelConnTie.Application> },
 			{ "NTC2008QCalculator", NtcRun.QCalculator },
 			{ "NTC2008SecondaryElements", NtcRun.SecondaryElements },
+			{ "DSteelConnSplice", Analysis<REX.DSteelConnSplice.Application> },
 		};
 
 		/// <summary>The start of a module the analysis host runs through its start object.</summary>

@@ -21,6 +21,11 @@ namespace REX.Controls.Common
         ControlNumber = Float_Data,
         number3 = Float_Data,
         RECT_SCALAR = Float_Data,
+        DOUBLE = Float_Data,
+        Distance = Float_Data,
+        NumericEdit = Float_Data,
+        UNIT_CONTROL = Float_Data,
+        IC_Money = Float_Data,
         Fraction_Data = 2,
         DMS_Data = 3,
         /// <summary>

@@ -10,6 +10,7 @@ namespace REX.Controls.Common
         none = None,
         frNone = None,
         ROUND_NOTHING = None,
+        NoRound = None,
         /// <summary>
         /// To the nearest increment.
         /// </summary>
@@ -24,9 +25,11 @@ namespace REX.Controls.Common
         cfRound = Standard,
         ToDefault = Standard,
         ROUND_8 = Standard,
+        Digits = Standard,
         /// <summary>
         /// Up to the next increment.
         /// </summary>
-        Up = 2
+        Up = 2,
+        UpFractionalRound = Up
     }
 }

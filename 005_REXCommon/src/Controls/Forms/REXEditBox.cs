@@ -56,12 +56,13 @@ namespace REX.Controls.Forms
         public bool ComplexSpaceSeparator { get; set; }
         public bool ComplexUnitOnEnd { get; set; }
         public int MinTokens { get; set; }
-        public int MaxTokens { get; set; }
 
         /// <summary>
-        /// Whether a complex value's token count is checked against MinTokens (on unless switched off).
+        /// Whether a complex box with fewer values than MinTokens is refused (on unless turned off).
         /// </summary>
         public bool TokensRangeMinCheck { get; set; } = true;
+        public int MaxTokens { get; set; }
+
         public double RangeMin { get; set; }
         public double RangeMax { get; set; }
         public bool RangeMinCheck { get; set; }
