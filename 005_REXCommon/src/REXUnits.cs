@@ -157,6 +157,19 @@ namespace REX.Common
         // Interface -> display
         public double I2D(double value, string unitName, double power, REXInterfaceType type) { return Display(Base(value, unitName, power, type), unitName, power); }
         public double I2D(double value, string unitName, double power, string interfaceName) { return Display(Base(value, unitName, power, interfaceName), unitName, power); }
+        public double I2D(double value, string unitName, REXInterfaceType type) { return I2D(value, unitName, 1, type); }
+
+        /// <summary>A display value as text: rounded to the unit's precision, with as many decimals as
+        /// the precision has, and the engine's decimal separator.</summary>
+        public string FormatDisplayValue(string unitName, double displayValue)
+        {
+            double precision = UnitsBase.Precision(unitName, 1);
+            int decimals = precision > 0 && precision < 1 ? (int)Math.Round(-Math.Log10(precision)) : 0;
+            if (precision > 0)
+                displayValue = Math.Round(displayValue / precision) * precision;
+            string text = displayValue.ToString("F" + decimals, global::System.Globalization.CultureInfo.InvariantCulture);
+            return text.Replace(".", UnitsBase.DecimalSeparatorDisplay);
+        }
 
         // By unit symbol ("mm", "kN" …)
         public double CalculateToBase(double value, double power, string unitDefinition) { return value * Power(U(unitDefinition), power); }

@@ -27,5 +27,9 @@ namespace REX.Common
         }
 
         public bool Exponential(string unitName) { return false; }
+
+        /// <summary>The display unit's symbol ("mm"), with the power after it ("mm2").</summary>
+        public string DisplayName(string unitName) { return owner.DisplayName(unitName); }
+        public string DisplayName(string unitName, double power) { return owner.DisplayName(unitName, power); }
     }
 }

@@ -70,5 +70,32 @@ namespace RobotOM
 	public enum IRobotBarSectionType { I_BST_COMPLEX = 1 }
 
 	/// <summary>The section's shape code (a number of the host's section database).</summary>
-	public enum IRobotBarSectionShapeType { }
+	public enum IRobotBarSectionShapeType
+	{
+		// Shapes of the steel sections the DM2008 checks accept (024 ControlFunctions.IsAValidSection).
+		I_BSST_CAN = 101, I_BSST_CAN_T = 102, I_BSST_CHAN = 103, I_BSST_CHAN_T = 104, I_BSST_CIRCLE = 105,
+		I_BSST_CHS = 106, I_BSST_CHS_T = 107, I_BSST_I = 108, I_BSST_I_T = 109, I_BSST_I_DIF = 110,
+		I_BSST_I_T_DIF = 111, I_BSST_I_SYM = 112, I_BSST_I_T_SYM = 113, I_BSST_L = 114, I_BSST_L_T = 115,
+		I_BSST_ROUND = 116, I_BSST_RHS = 117, I_BSST_RHS_T = 118, I_BSST_T = 119, I_BSST_T_I = 120,
+		I_BSST_TUBE = 121, I_BSST_TUBE_T = 122, I_BSST_TUBE_ENC = 123, I_BSST_TUBE_ENC_T = 124, I_BSST_Z = 125,
+		I_BSST_Z_T = 126, I_BSST_A_RC_COLUMN = 127, I_BSST_T_DIF = 128, I_BSST_V = 129, I_BSST_U = 130,
+		I_BSST_W = 131, I_BSST_CHS_Z = 132, I_BSST_RHS_Z = 133, I_BSST_2L = 134, I_BSST_2C = 135,
+	}
+
+	/// <summary>The kind of project (the design the structure is made for).</summary>
+	public enum IRobotProjectType
+	{
+		I_PT_3D_STRUCTURE = 0,
+		I_PT_STEEL = 1,
+		I_PT_STEEL_PLUS = 2,
+		I_PT_STEEL_1989 = 3,
+		I_PT_STEEL_2005 = 4,
+		I_PT_STEEL_2008 = 5,
+		I_PT_ALUMINIUM = 6,
+		I_PT_CONCRETE = 7,
+		I_PT_CONCRETE_BRIDGE = 8,
+		I_PT_REINFORCED_CONCRETE = 9,
+		I_PT_FOUNDATION_PLATE = 10,
+		I_PT_TIMBER = 11,
+	}
 }

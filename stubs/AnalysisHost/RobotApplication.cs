@@ -28,5 +28,11 @@ namespace RobotOM
 		public RobotStructure Structure { get; private set; }
 		public RJointConnectionServer Connections { get; private set; }
 		public RobotPreferences Preferences { get; private set; }
+
+		/// <summary>The kind of project; a new project is a 3D structure.</summary>
+		public IRobotProjectType Type { get; set; }
+
+		/// <summary>The project's file; empty while it is not saved.</summary>
+		public string FileName { get; set; } = "";
 	}
 }

@@ -69,6 +69,12 @@ namespace RobotOM
 			return null;
 		}
 
+		/// <summary>The project's label of that type and name; null when it has none.</summary>
+		public IRobotLabel Get(IRobotLabelType type, string name)
+		{
+			return Find(type, name);
+		}
+
 		/// <summary>Stores the label in the project, in place of one of the same type and name.</summary>
 		public void Store(IRobotLabel label)
 		{

@@ -14,11 +14,13 @@ namespace Autodesk.REX.Framework
 		ASD = 3,
 		IT_LandDeskTop = 4,
 		Standalone = 5,
+		/// <summary>The module's own window: values as the user enters them (base units).</summary>
+		REX_INTERFACE_GUI = 6,
 	}
 
 	public enum REXResultType { UNDEFINED = 0, OK = 1, CANCEL = 2, ERROR = 3 }
 
-	public enum REXMode { RT = 0, Standalone = 1 }
+	public enum REXMode { RT = 0, Standalone = 1, REX_MODE_STANDALONE = Standalone }
 
 	public enum REXControlMode { Full = 0, Silent = 1 }
 
