@@ -20,11 +20,13 @@ namespace Autodesk.REX.Framework
 		/// <summary>A caller's own API, in SI units (metres).</summary>
 		IFT_APIm = 7,
 		I_IT_EXE = Standalone,
+		/// <summary>The module's own window: values as the user enters them (base units).</summary>
+		REX_INTERFACE_GUI = 8,
 	}
 
 	public enum REXResultType { UNDEFINED = 0, OK = 1, CANCEL = 2, ERROR = 3 }
 
-	public enum REXMode { RT = 0, Standalone = 1 }
+	public enum REXMode { RT = 0, Standalone = 1, REX_MODE_STANDALONE = Standalone }
 
 	public enum REXControlMode { Full = 0, Silent = 1 }
 
