@@ -19,6 +19,7 @@ using REX.ContentGenerator.Families;
 using REX.ContentGenerator.Geometry;
 
 using REX.DSteelConnColumnB.Revit;
+using REXRevitData = REX.DSteelConnColumnB.Revit.REXRevitData;
 using ST = REX.DSteelConnColumnB.Resources.Strings;
 using REX.Common;
 

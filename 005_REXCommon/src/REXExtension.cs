@@ -26,10 +26,12 @@ namespace REX.Common
             Layout = new REXLayout();
             UI = new REXUI();
             System = new REXSystem();
+            System.Extension = this;
             ExtensionContext = new REXExtensionContext();
             Preferences = new REXPreferences();
             Revit = new REXRevit(this);
             Robot = new REXRobot(this);
+            RCAD = new REXRCADAccess(this);
             Layout.Changed += (s, e) => ShowLayout();
         }
 
@@ -78,6 +80,7 @@ namespace REX.Common
         public REXPreferences Preferences { get; private set; }
         public REXRevit Revit { get; private set; }
         public REXRobot Robot { get; private set; }
+        public REXRCADAccess RCAD { get; private set; }
 
         public IWin32Window GetWindowForParent()
         {
@@ -151,7 +154,7 @@ namespace REX.Common
             if (!OnCanRun())
                 throw new OperationCanceledException();
             OnRun();
-            OnDataSave();
+            OnDataSaved(OnDataSave());
             OnClose();
             SetResult(REXResultType.OK);
         }
@@ -265,6 +268,13 @@ namespace REX.Common
             writer.Flush();
             REXDataStore.Save(DataKey, stream.ToArray());
             return result;
+        }
+
+        /// <summary>
+        /// After the data was saved; Result tells whether the save went well.
+        /// </summary>
+        public virtual void OnDataSaved(bool Result)
+        {
         }
 
         #endregion

@@ -15,7 +15,7 @@ namespace REX.Common
         /// <summary>
         /// The framework's window options, as bit flags.
         /// </summary>
-        public int ConstOptions { get; set; }
+        public long ConstOptions { get; set; }
 
         public REXLayoutItem Current { get; private set; }
 

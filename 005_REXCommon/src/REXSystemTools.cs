@@ -16,5 +16,13 @@ namespace REX.Common
         {
             get { return progress; }
         }
+
+        /// <summary>
+        /// The progress, under the name the connection modules call it by.
+        /// </summary>
+        public IREXProgress Prograss
+        {
+            get { return progress; }
+        }
     }
 }

@@ -153,6 +153,7 @@ namespace REX.Common
         public double BaseFromInterface(double value, EUnitType type) { return Base(value, type, InterfaceType); }
         public double BaseFromInterface(double value, EUnitType type, double power) { return Base(value, type, power, InterfaceType); }
         public double InterfaceFromBase(double value, EUnitType type) { return Interface(value, type, InterfaceType); }
+        public double Interface(double value, EUnitType type) { return Interface(value, type, InterfaceType); }
 
         // Interface -> display
         public double I2D(double value, string unitName, double power, REXInterfaceType type) { return Display(Base(value, unitName, power, type), unitName, power); }

@@ -14,7 +14,6 @@ using ASD.RbcsCommon;
 using ASD.RbcsCommon.RBCSParts;
 using ASD.RbcsCommon.RBCSGeometry;
 using ASD.RbcsCommon.RBCSMachinings;
-using StringsFunc = REX.Foundation.Text.StringsFunc;
 
 namespace REX.DSteelConnB2CEP
 {
@@ -617,7 +616,7 @@ namespace REX.DSteelConnB2CEP
             }
             for (int i = 0; i < count; i++)
             {
-                int id = attrs.GetObjectIdValue("RBCS_P_CONN_ID", i);
+                int id = attrs.GetObjectIdValue("RBCS_PRF_P_CONN_ID", i);
                 context1.Add(id);
             }
             editor.Close();
@@ -635,7 +634,7 @@ namespace REX.DSteelConnB2CEP
             }
             for (int i = 0; i < count; i++)
             {
-                int id = attrs.GetObjectIdValue("RBCS_P_CONN_ID", i);
+                int id = attrs.GetObjectIdValue("RBCS_PRF_P_CONN_ID", i);
                 context2.Add(id);
             }
             editor.Close();

@@ -1,6 +1,7 @@
 using System;
 using System.Text;
 using System.Windows.Forms;
+using Autodesk.REX.Framework;
 using REX.Common;
 using REX.Common.Steel.Connections;
 using REX.API;
@@ -485,7 +486,7 @@ namespace REX.DSteelConnB2CEP
 			if( CodeNumber == JointCodeNumber.AISC )
 				return;
 			// The window caption shows the joint kind followed by the code name.
-			if( ThisData.Global.kneeType == KneeType.BCFES )
+			if( ThisData.Global.kneeType == Data.GlobalParams.Type.beam2column_continue )
 				m_FormRef.Text = Texts.ROBOT_B2CFrameKnee;
 			else
 				m_FormRef.Text = Texts.ROBOT_Beam2Column;

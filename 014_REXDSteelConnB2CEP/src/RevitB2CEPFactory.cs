@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using Autodesk.Revit.DB;
 using Autodesk.Revit.DB.Structure;
+using Autodesk.REX.Framework;
 using REX.Common.Geometry;
 using REX.Common.Revit.Geometry;
 using REX.Common.Revit.Steel.Connections;
@@ -10,13 +11,10 @@ using REX.Common.Steel.Connections;
 using REX.DSteelConnB2CEP.Resources.Strings;
 using REX.DSteelConnB2CEP.Main.Revit;
 using OurData = REX.DSteelConnB2CEP.Data;
-using FPD = REX.DSteelConnB2CEP.Data.FamParamsData;
 using SD = REX.DSteelConnB2CEP.Data.StiffenersParams;
 using BD = REX.DSteelConnB2CEP.Data.BracketParams;
 using BoltsParam = REX.DSteelConnB2CEP.Data.BoltsParams;
-using REX.Common.Revit.Geometry.GeometryInSegments;
 using REX.Common;
-using REX.Common.Database.Types;
 using System.Linq;
 
 namespace REX.DSteelConnB2CEP

@@ -490,7 +490,7 @@ namespace REX.DSteelConnB2CEP
         {
             // The parameter is a by-value copy, so this assignment does not reach the joint; the
             // caller has already stored the type.
-            reinfType = par.type;
+            reinfType = (IRJointKneeReinfType)par.type;
             REXUnits units = this.ThisExtension.Units;
 
             jointKneeBracket.Height = units.Interface(par.height, enumUnits, 1, REXInterfaceType.MEASURE);
@@ -509,7 +509,7 @@ namespace REX.DSteelConnB2CEP
         /// <param name="jointKneeBracket"> Треугольник/ребро уголкового соединения </param>
         private void SetData(ref Data.BracketParams par, RJointKneeBracket jointKneeBracket, RJointPlate jointKneeStiffener, IRJointKneeReinfType reinfType)
         {
-            par.type = reinfType;
+            par.type = (Data.BracketParams.Type)reinfType;
 
             // A bracket with any dimension below 1e-12 is read as no reinforcement, so an empty
             // bracket from the host is not shown as a real one; for example a height of 0 gives
@@ -571,8 +571,8 @@ namespace REX.DSteelConnB2CEP
             jointKneeCode.CoeffGammaM3 = units.Interface(par.Gamma3, enumUnits_ratio, 1, REXInterfaceType.MEASURE);
             jointKneeCode.CoeffKsi = units.Interface(par.Ks, enumUnits_ratio, 1, REXInterfaceType.MEASURE);
             jointKneeCode.CoeffMi = units.Interface(par.Mi, enumUnits_ratio, 1, REXInterfaceType.MEASURE);
-            jointKneeCode.FrameType = par.FrameType;
-            jointKneeCode.GloblalAnalysisType = par.GlobAnalType;
+            jointKneeCode.FrameType = (IRJointFrameType)par.FrameType;
+            jointKneeCode.GloblalAnalysisType = (IRJointGlobalAnalysisType)par.GlobAnalType;
             jointKneeCode.RealBeamLength = units.Interface(par.Length, enumUnits_length, 1, REXInterfaceType.MEASURE);
         }
 
@@ -596,8 +596,8 @@ namespace REX.DSteelConnB2CEP
             par.Gamma3 = units.Base(jointKneeCode.CoeffGammaM3, enumUnits_ratio, 1, REXInterfaceType.MEASURE);
             par.Ks = units.Base(jointKneeCode.CoeffKsi, enumUnits_ratio, 1, REXInterfaceType.MEASURE);
             par.Mi = units.Base(jointKneeCode.CoeffMi, enumUnits_ratio, 1, REXInterfaceType.MEASURE);
-            par.FrameType = jointKneeCode.FrameType;
-            par.GlobAnalType = jointKneeCode.GloblalAnalysisType;
+            par.FrameType = (Data.ParamEC32.JointFrameType)jointKneeCode.FrameType;
+            par.GlobAnalType = (Data.ParamEC32.GlobalAnalysisType)jointKneeCode.GloblalAnalysisType;
             par.Length = units.Base(jointKneeCode.RealBeamLength, enumUnits_length, 1, REXInterfaceType.MEASURE);
         }
 
@@ -740,9 +740,9 @@ namespace REX.DSteelConnB2CEP
             par.VerBeam.upThick = units.Base(jointKnee.WebBeamStiffenerVUpper.Thick, enumUnits, 1, REXInterfaceType.MEASURE);
             par.VerBeam.downThick = units.Base(jointKnee.WebBeamStiffenerVLower.Thick, enumUnits, 1, REXInterfaceType.MEASURE);
 
-            par.AddClmnWeb.type = jointKnee.WebStiffType;
+            par.AddClmnWeb.type = (Data.StiffenersParams.AdditionalOnColumn.Type)jointKnee.WebStiffType;
 
-            par.AddClmnWeb.Diagonal.type = jointKnee.StiffDiag.Type;
+            par.AddClmnWeb.Diagonal.type = (Data.StiffenersParams.AdditionalOnColumn.DiagonalOnWeb.Type)jointKnee.StiffDiag.Type;
             par.AddClmnWeb.Diagonal.thick = units.Base(jointKnee.StiffDiag.Thick, enumUnits, 1, REXInterfaceType.MEASURE);
             par.AddClmnWeb.Diagonal.materialName = jointKnee.StiffDiag.Material;
 
@@ -795,8 +795,8 @@ namespace REX.DSteelConnB2CEP
             jointKnee.WebBeamStiffenerVLower.Length = units.Interface(jointKnee.WebBeamStiffenerVUpper.Length, enumUnits, 1, REXInterfaceType.MEASURE);
             jointKnee.WebBeamStiffenerVLower.Width = units.Interface(jointKnee.WebBeamStiffenerVUpper.Width, enumUnits, 1, REXInterfaceType.MEASURE);
 
-            jointKnee.StiffDiag.Type = par.AddClmnWeb.Diagonal.type;
-            jointKnee.WebStiffType = par.AddClmnWeb.type;
+            jointKnee.StiffDiag.Type = (IRJointStiffDiagType)par.AddClmnWeb.Diagonal.type;
+            jointKnee.WebStiffType = (IRJointWebStiffType)par.AddClmnWeb.type;
             jointKnee.StiffDiag.Thick = units.Interface(par.AddClmnWeb.Diagonal.thick, enumUnits, 1, REXInterfaceType.MEASURE);
             jointKnee.StiffDiag.Material = par.AddClmnWeb.Diagonal.materialName;
 
@@ -1019,7 +1019,7 @@ namespace REX.DSteelConnB2CEP
                 // Angle is set in degrees, converted from the radian interface value, and the same
                 // value is also set through the degree-unit setter.
                 m_JointKnee.Beam.Angle = this.ThisExtension.Units.Interface(thisData.Beam.angle, EUnitType.IU_ANGLE, 1, REXInterfaceType.MEASURE) * 180.0 / System.Math.PI;
-                m_JointKnee.Beam.set_AngleExt(IRJointAngleUnit.IRJAU_DEG, this.ThisExtension.Units.Interface(thisData.Beam.angle, EUnitType.IU_ANGLE, 1, REXInterfaceType.MEASURE));
+                m_JointKnee.Beam.set_AngleExt(IRJointAngleUnit.IRJAU_RAD, this.ThisExtension.Units.Interface(thisData.Beam.angle, EUnitType.IU_ANGLE, 1, REXInterfaceType.MEASURE));
             }
 
             GetData(thisData.Global, m_JointKnee);
@@ -1027,8 +1027,8 @@ namespace REX.DSteelConnB2CEP
             // The assignment inside the argument writes the reinforcement type to the joint first
             // and then hands the same value to GetData, so the joint and the dialog data agree on
             // the type.
-            GetData(thisData.BracketUpper, m_JointKnee.BracketUp, m_JointKnee.StiffTypeUp = thisData.BracketUpper.type);
-            GetData(thisData.BracketLower, m_JointKnee.BracketLow, m_JointKnee.StiffTypeLow = thisData.BracketLower.type);
+            GetData(thisData.BracketUpper, m_JointKnee.BracketUp, m_JointKnee.StiffTypeUp = (IRJointKneeReinfType)thisData.BracketUpper.type);
+            GetData(thisData.BracketLower, m_JointKnee.BracketLow, m_JointKnee.StiffTypeLow = (IRJointKneeReinfType)thisData.BracketLower.type);
 
             GetData(thisData.TensionPlateUpper, m_JointKnee.TensionPlateUp);
             if (thisData.TensionPlateUpper.exist)

@@ -6,7 +6,7 @@ using System.Linq;
 
 namespace RobotOM
 {
-	public class RJointConnectionServer
+	public class RJointConnectionServer : IRJointConnectionServer
 	{
 		private readonly RobotStructure structure;
 		private readonly SortedDictionary<int, KeyValuePair<RJointConnectionInfo, RJointConnection>> joints = new SortedDictionary<int, KeyValuePair<RJointConnectionInfo, RJointConnection>>();
@@ -55,6 +55,8 @@ namespace RobotOM
 			{
 				case IRJointConnectionType.I_CT_COLUMN_BASE_PINNED: joint = new RJointPinnedColumnBase(); break;
 				case IRJointConnectionType.I_CT_COLUMN_BASE_FIXED: joint = new RJointFixedColumnBase(); break;
+				case IRJointConnectionType.I_JCT_KNEE_BOLTED: joint = new RJointKnee(); break;
+				case IRJointConnectionType.I_JCT_KNEE_WELDED: joint = new RJointKnee { IsBolted = 0 }; break;
 			}
 			if (joint != null)
 				joint.Owner = this;

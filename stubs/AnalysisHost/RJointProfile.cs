@@ -26,8 +26,12 @@ namespace RobotOM
 		/// <summary>The bar of the structure the member is; 0 for none.</summary>
 		public int BarNumber { get; set; }
 
-		/// <summary>The member's rotation about its axis.</summary>
+		/// <summary>The member's rotation about its axis (a knee's beam: its slope), in degrees.</summary>
 		public double Angle { get; set; }
+
+		public double get_AngleExt(IRJointAngleUnit unit) { return unit == IRJointAngleUnit.IRJAU_DEG ? Angle : Angle * System.Math.PI / 180.0; }
+
+		public void set_AngleExt(IRJointAngleUnit unit, double value) { Angle = unit == IRJointAngleUnit.IRJAU_DEG ? value : value * 180.0 / System.Math.PI; }
 
 		/// <summary>The host's section dialog does not run here: no user picks another section, so the
 		/// profile keeps the one it has.</summary>

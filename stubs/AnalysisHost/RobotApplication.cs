@@ -16,7 +16,7 @@ namespace RobotOM
 		public int Interactive { get; set; }
 	}
 
-	public class RobotProject
+	public class RobotProject : IRobotProject
 	{
 		public RobotProject()
 		{
@@ -28,5 +28,8 @@ namespace RobotOM
 		public RobotStructure Structure { get; private set; }
 		public RJointConnectionServer Connections { get; private set; }
 		public RobotPreferences Preferences { get; private set; }
+
+		IRobotStructure IRobotProject.Structure { get { return Structure; } }
+		object IRobotProject.Connections { get { return Connections; } }
 	}
 }

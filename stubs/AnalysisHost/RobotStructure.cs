@@ -4,7 +4,7 @@ using System.Collections.Generic;
 
 namespace RobotOM
 {
-	public class RobotStructure
+	public class RobotStructure : IRobotStructure
 	{
 		public RobotStructure()
 		{
@@ -22,10 +22,12 @@ namespace RobotOM
 
 		/// <summary>The numbers of the bars the user has selected.</summary>
 		public List<int> Selection { get; private set; }
+
+		object IRobotStructure.Bars { get { return Bars; } }
 	}
 
 	/// <summary>The nodes or the bars of the structure, by number.</summary>
-	public class RobotObjectServer
+	public class RobotObjectServer : IRobotBarServer
 	{
 		private readonly SortedDictionary<int, IRobotDataObject> objects = new SortedDictionary<int, IRobotDataObject>();
 

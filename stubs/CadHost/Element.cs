@@ -90,6 +90,11 @@ namespace Autodesk.Revit.DB
 	public class FamilySymbol : ElementType
 	{
 		public Family Family { get; set; }
+
+		/// <summary>True once the type is made ready for placing (Activate).</summary>
+		public bool IsActive { get; private set; }
+
+		public void Activate() { IsActive = true; }
 	}
 
 	public class FamilyInstance : Element

@@ -59,6 +59,25 @@ namespace Autodesk.Revit.Creation
 		/// An instance of the type placed by the transform; it gets its own copy of each family
 		/// parameter.
 		/// </summary>
+		/// <summary>
+		/// An instance of the type placed on the face at the location: its local Z is the face's
+		/// normal, its X the reference direction laid onto the face.
+		/// </summary>
+		public FamilyInstance NewFamilyInstance(Face face, XYZ location, XYZ referenceDirection, FamilySymbol symbol)
+		{
+			PlanarFace planar = face as PlanarFace;
+			XYZ z = planar != null ? planar.FaceNormal : new XYZ(0, 0, 1);
+			double along = referenceDirection.X * z.X + referenceDirection.Y * z.Y + referenceDirection.Z * z.Z;
+			XYZ x = new XYZ(referenceDirection.X - z.X * along, referenceDirection.Y - z.Y * along, referenceDirection.Z - z.Z * along);
+			double length = System.Math.Sqrt(x.X * x.X + x.Y * x.Y + x.Z * x.Z);
+			if (length < 1e-9)
+				x = System.Math.Abs(z.X) < 0.9 ? new XYZ(1 - z.X * z.X, -z.X * z.Y, -z.X * z.Z) : new XYZ(-z.Y * z.X, 1 - z.Y * z.Y, -z.Y * z.Z);
+			length = System.Math.Sqrt(x.X * x.X + x.Y * x.Y + x.Z * x.Z);
+			x = new XYZ(x.X / length, x.Y / length, x.Z / length);
+			XYZ y = new XYZ(z.Y * x.Z - z.Z * x.Y, z.Z * x.X - z.X * x.Z, z.X * x.Y - z.Y * x.X);
+			return NewFamilyInstance(new Transform(location, x, y, z), symbol, StructuralType.NonStructural);
+		}
+
 		public FamilyInstance NewFamilyInstance(Transform placement, FamilySymbol symbol, StructuralType structuralType)
 		{
 			FamilyInstance instance = new FamilyInstance

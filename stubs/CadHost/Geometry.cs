@@ -63,6 +63,6 @@ namespace Autodesk.Revit.DB
 	{
 		public LocationCurve(Curve curve) { Curve = curve; }
 
-		public Curve Curve { get; private set; }
+		public Curve Curve { get; set; }
 	}
 }

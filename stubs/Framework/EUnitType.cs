@@ -17,13 +17,16 @@ namespace Autodesk.REX.Framework
 		Length = UT_Length,
 		UT_Distance = UT_Length,
 		UT_GEN_L_LARGE = UT_Length,
+		kPreservesVectorGlobalCoordSystem = UT_Length,
 
 		/// <summary>Dimensions of sections, plates and bolts (UC_SectionDim).</summary>
 		UT_SectionDim = 2,
+		kPutOnPlaneInGlobalCoordSystem = UT_SectionDim,
 		I_UT_GEOMETRY_SMALL_STEEL = UT_SectionDim,
 		euLengthMill = UT_SectionDim,
 
 		UT_Angle = 3,
+		IU_ANGLE = UT_Angle,
 		UT_Force = 4,
 		UT_Moment = 5,
 		UT_Stress = 6,
@@ -33,11 +36,13 @@ namespace Autodesk.REX.Framework
 		UT_Number = 7,
 		UT_Unitless = UT_Number,
 		I_UT_NO = UT_Number,
+		IU_BOLTQUANTITY_RB = UT_Number,
 
 		/// <summary>Coefficients and factors (UC_Coefficient).</summary>
 		UT_Coefficient = 8,
 		criticalValue = UT_Coefficient,
 		utEC3ps = UT_Coefficient,
+		kMakeRatioViaNegPowerByCoeff = UT_Coefficient,
 
 		UT_SectionArea = 9,
 		UT_Mass = 10,

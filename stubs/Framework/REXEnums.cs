@@ -9,29 +9,53 @@ namespace Autodesk.REX.Framework
 		RevitNative = 1,
 		IT_Revit = RevitNative,
 		mcTimes = RevitNative,
+		Revit = RevitNative,
 		Robot = 2,
 		I_RPT_ROBOT = Robot,
+		ROBOT = Robot,
+		REX_IF_RSAP = Robot,
+		/// <summary>Values exchanged with the analysis host: its base units.</summary>
+		MEASURE = Robot,
 		ASD = 3,
+		AUTODESK_INVENTOR = ASD,
+		/// <summary>The detailing host's connection checker.</summary>
+		REX_IF_CHCON = 6,
 		IT_LandDeskTop = 4,
 		Standalone = 5,
 	}
 
-	public enum REXResultType { UNDEFINED = 0, OK = 1, CANCEL = 2, ERROR = 3 }
+	public enum REXResultType { UNDEFINED = 0, OK = 1, CANCEL = 2, UserAbort = CANCEL, ERROR = 3, RunError = ERROR }
 
-	public enum REXMode { RT = 0, Standalone = 1 }
+	public enum REXMode { RT = 0, Extension = RT, Standalone = 1 }
 
-	public enum REXControlMode { Full = 0, Silent = 1 }
+	public enum REXControlMode { Full = 0, DirectAPIAccess = Full, Silent = 1 }
 
-	public enum REXUnitsSystemType { METRIC = 0, IMPERIAL = 1 }
+	public enum REXUnitsSystemType { METRIC = 0, SI = METRIC, IMPERIAL = 1, US = IMPERIAL }
 
-	public enum REXVersionType { Beta01, Beta02, Beta03, Final, Update01, Update02 }
+	public enum REXVersionType
+	{
+		Beta01, Beta02, Beta03, Final, Update01, Update02,
+		/// <summary>The versions of a module's parts: its root, the foundation, database, framework and
+		/// the module itself.</summary>
+		eRootVersion, eFoundationVersion, eDatabaseVersion, eFrameworkVersion, eAppVersion,
+	}
 
-	public enum REXCommandType { COM_MSG = 0, I_RCT_EXTENSION_STATUS = 1, I_RCT_INTERFACE = 2 }
+	public enum REXCommandType
+	{
+		COM_MSG = 0,
+		IREX_MESSAGE_TO_EXTERNAL_EXTENSION = COM_MSG,
+		RCC_COMMAND = COM_MSG,
+		I_RCT_EXTENSION_STATUS = 1,
+		IREX_ASK_STATUS = I_RCT_EXTENSION_STATUS,
+		RCC_QUERY = I_RCT_EXTENSION_STATUS,
+		I_RCT_INTERFACE = 2,
+		APIInterfaceRequest = I_RCT_INTERFACE,
+	}
 
 	/// <summary>Why the framework asks a module whether it may close.</summary>
-	public enum REXCanCloseType { DEFAULT = 0, OK = 1, CANCEL = 2, LOAD = 3 }
+	public enum REXCanCloseType { DEFAULT = 0, OK = 1, CANCEL = 2, Cancel = CANCEL, LOAD = 3 }
 
-	public enum REXErrorLevel { INFO = 0, WARNING = 1, ERROR = 2, CRITICAL = 3 }
+	public enum REXErrorLevel { INFO = 0, WARNING = 1, ERROR = 2, CRITICAL = 3, Critical = CRITICAL }
 
 	/// <summary>How a unit category is shown: a number (PT_FT_IN, which the unit controls take as a
 	/// float), a fraction, degrees-minutes-seconds, or as text only.</summary>

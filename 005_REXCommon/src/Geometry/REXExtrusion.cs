@@ -4,9 +4,11 @@ using System.Collections.Generic;
 namespace REX.Common.Geometry
 {
 	/// <summary>
-	/// A plane contour pushed along the Z axis of its own frame by the depth. The contour is drawn
-	/// in the frame's plane coordinates (x along X, y along Y) from a start point with LineTo,
-	/// LineToX, LineToY and ArcTo, and is closed back to the start. Arcs and circles are traced as
+	/// A plane contour pushed along the Z axis of its own frame by the depth. Started with a frame,
+	/// the contour is drawn in the frame's plane coordinates (x along X, y along Y) from a start
+	/// point with LineTo, LineToX, LineToY and ArcTo, and is closed back to the start. Started with a
+	/// normal only, it is drawn with model points (LineTo, LineTo relative, LineToX/Y/Z along the
+	/// model's axes, from the origin on), taken onto the plane. Arcs and circles are traced as
 	/// polygons of short chords.
 	/// </summary>
 	public class REXExtrusion : REXSimpleSolid
@@ -21,12 +23,27 @@ namespace REX.Common.Geometry
 		private REXxyz xAxis = new REXxyz(1, 0, 0);
 		private REXxyz yAxis = new REXxyz(0, 1, 0);
 		private REXxyz zAxis = new REXxyz(0, 0, 1);
+		private bool modelPoints;
+		private REXxyz lastModel = new REXxyz();
 
 		public REXExtrusion(double depth, bool isVoid)
 		{
 			Depth = depth;
 			IsVoid = isVoid;
 		}
+
+		/// <summary>
+		/// A solid (not a void) extrusion.
+		/// </summary>
+		public REXExtrusion(double depth)
+			: this(depth, false)
+		{
+		}
+
+		/// <summary>
+		/// The solid a void extrusion cuts (when it was started with one).
+		/// </summary>
+		public REXSolid Host { get; private set; }
 
 		public double Depth { get; private set; }
 
@@ -44,8 +61,27 @@ namespace REX.Common.Geometry
 			xAxis = new REXxyz(x);
 			yAxis = new REXxyz(y);
 			zAxis = new REXxyz(z);
+			modelPoints = false;
 			contour.Clear();
 			contour.Add(new REXxyz(start.x, start.y));
+		}
+
+		/// <summary>
+		/// StartContour of the frame for a void that cuts the host solid.
+		/// </summary>
+		public void StartContour(REXxyz origin, REXxyz start, REXSolid host, REXxyz x, REXxyz y, REXxyz z)
+		{
+			StartContour(origin, start, x, y, z);
+			Host = host;
+		}
+
+		/// <summary>
+		/// StartContour of the plane for a void that cuts the host solid.
+		/// </summary>
+		public void StartContour(REXxyz origin, REXSolid host, REXxyz normal)
+		{
+			StartContour(origin, normal);
+			Host = host;
 		}
 
 		/// <summary>
@@ -61,12 +97,46 @@ namespace REX.Common.Geometry
 			xAxis = x;
 			yAxis = z.CrossProduct(x);
 			zAxis = z;
+			modelPoints = true;
+			lastModel = new REXxyz(origin);
 			contour.Clear();
 		}
 
 		public void LineTo(REXxyz point)
 		{
-			contour.Add(new REXxyz(point.x, point.y));
+			if (modelPoints)
+			{
+				lastModel = new REXxyz(point);
+				REXxyz d = point - origin;
+				contour.Add(new REXxyz(d.DotProduct(xAxis), d.DotProduct(yAxis)));
+			}
+			else
+				contour.Add(new REXxyz(point.x, point.y));
+		}
+
+		/// <summary>
+		/// A line to the point, or (relative) by the vector from the last point.
+		/// </summary>
+		public void LineTo(REXxyz point, bool relative)
+		{
+			if (!relative)
+				LineTo(point);
+			else if (modelPoints)
+				LineTo(lastModel + point);
+			else
+			{
+				REXxyz last = Last();
+				contour.Add(new REXxyz(last.x + point.x, last.y + point.y));
+			}
+		}
+
+		/// <summary>
+		/// Drawing with model points, a line dz along the model's Z from the last point.
+		/// </summary>
+		public void LineToZ(double dz)
+		{
+			if (modelPoints)
+				LineTo(lastModel + new REXxyz(0, 0, dz));
 		}
 
 		/// <summary>
@@ -74,6 +144,11 @@ namespace REX.Common.Geometry
 		/// </summary>
 		public void LineToX(double dx)
 		{
+			if (modelPoints)
+			{
+				LineTo(lastModel + new REXxyz(dx, 0, 0));
+				return;
+			}
 			REXxyz last = Last();
 			contour.Add(new REXxyz(last.x + dx, last.y));
 		}
@@ -83,6 +158,11 @@ namespace REX.Common.Geometry
 		/// </summary>
 		public void LineToY(double dy)
 		{
+			if (modelPoints)
+			{
+				LineTo(lastModel + new REXxyz(0, dy, 0));
+				return;
+			}
 			REXxyz last = Last();
 			contour.Add(new REXxyz(last.x, last.y + dy));
 		}
@@ -138,6 +218,7 @@ namespace REX.Common.Geometry
 		public override void Recalculate(double factor)
 		{
 			origin = origin * factor;
+			lastModel = lastModel * factor;
 			Depth *= factor;
 			for (int i = 0; i < contour.Count; i++)
 				contour[i] = contour[i] * factor;

@@ -10,7 +10,7 @@ namespace REX.Common.Geometry
 		/// <summary>
 		/// Lengths at or below this are taken as zero.
 		/// </summary>
-		public const double EpsilonLength = 1e-9;
+		public static double EpsilonLength = 1e-9;
 
 		public static bool IsZero(double value)
 		{
@@ -31,6 +31,83 @@ namespace REX.Common.Geometry
 			double cos = Math.Cos(angle), sin = Math.Sin(angle);
 			double z = vector.Length > 2 ? vector[2] : 0.0;
 			return new double[] { vector[0] * cos + vector[1] * sin, -vector[0] * sin + vector[1] * cos, z };
+		}
+
+		/// <summary>
+		/// RotateXYClockwise of each point of a flat list of coordinates (x, y, z, x, y, z …).
+		/// </summary>
+		public static double[] RotateXYClockwiseManyPoints(double[] points, double angle)
+		{
+			double[] result = new double[points.Length];
+			for (int i = 0; i + 1 < points.Length; i += 3)
+			{
+				double[] p = RotateXYClockwise(new double[] { points[i], points[i + 1], i + 2 < points.Length ? points[i + 2] : 0.0 }, angle);
+				result[i] = p[0];
+				result[i + 1] = p[1];
+				if (i + 2 < points.Length)
+					result[i + 2] = p[2];
+			}
+			return result;
+		}
+
+		public static double GetLength(double[] vector)
+		{
+			return Math.Sqrt(vector[0] * vector[0] + vector[1] * vector[1] + vector[2] * vector[2]);
+		}
+
+		/// <summary>
+		/// The vector made one long; a zero vector stays as it is.
+		/// </summary>
+		public static double[] GetUnitVector(double[] vector)
+		{
+			double length = GetLength(vector);
+			if (IsZero(length))
+				return new double[] { vector[0], vector[1], vector[2] };
+			return new double[] { vector[0] / length, vector[1] / length, vector[2] / length };
+		}
+
+		public static double[] CrossProduct(double[] a, double[] b)
+		{
+			return new double[] { a[1] * b[2] - a[2] * b[1], a[2] * b[0] - a[0] * b[2], a[0] * b[1] - a[1] * b[0] };
+		}
+
+		/// <summary>
+		/// Whether the lines a1-a2 and b1-b2 meet (within EpsilonLength); point gets where. Infinite:
+		/// the lines run on past their points, else the point must lie on both segments. Parallel
+		/// lines do not meet.
+		/// </summary>
+		public static bool IsIntersectionLine3D(double[] a1, double[] a2, double[] b1, double[] b2, bool infinite, ref double[] point)
+		{
+			REXxyz p = new REXxyz(a1), u = new REXxyz(a2) - p;
+			REXxyz q = new REXxyz(b1), v = new REXxyz(b2) - q;
+			REXxyz w = p - q;
+			double a = u.DotProduct(u), b = u.DotProduct(v), c = v.DotProduct(v), d = u.DotProduct(w), e = v.DotProduct(w);
+			double denominator = a * c - b * b;
+			if (IsZero(a) || IsZero(c) || Math.Abs(denominator) <= 1e-12 * a * c)
+				return false;
+			double s = (b * e - c * d) / denominator;
+			double t = (a * e - b * d) / denominator;
+			REXxyz onA = p + u * s, onB = q + v * t;
+			if ((onA - onB).GetLength() > EpsilonLength)
+				return false;
+			if (!infinite && (s < -EpsilonLength || s > 1 + EpsilonLength || t < -EpsilonLength || t > 1 + EpsilonLength))
+				return false;
+			point = ((onA + onB) * 0.5).getDblArray();
+			return true;
+		}
+
+		/// <summary>
+		/// Whether the point lies on the segment from start to end (within EpsilonLength).
+		/// </summary>
+		public static bool IsPointOnLine(REXxyz start, REXxyz end, REXxyz point)
+		{
+			REXxyz line = end - start;
+			double length = line.GetLength();
+			if (IsZero(length))
+				return (point - start).GetLength() <= EpsilonLength;
+			double along = (point - start).DotProduct(line) / length;
+			REXxyz foot = start + line * (along / length);
+			return (point - foot).GetLength() <= EpsilonLength && along >= -EpsilonLength && along <= length + EpsilonLength;
 		}
 	}
 }

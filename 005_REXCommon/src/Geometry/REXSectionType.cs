@@ -8,6 +8,8 @@ namespace REX.Common.Geometry
 	{
 		public const int scNOSHAPE = 0;
 		public const int scI = 1;
+		/// <summary>An I section with equal flanges (scI; the flanges are compared by the caller).</summary>
+		public const int I_symm = scI;
 		public const int scU = 2;
 		public const int scL = 3;
 		public const int scTUB_box = 4;

@@ -84,6 +84,24 @@ namespace REX.Common.Geometry
 			return new REXxyz(a.x * factor, a.y * factor, a.z * factor);
 		}
 
+		public static REXxyz operator *(double factor, REXxyz a)
+		{
+			return a * factor;
+		}
+
+		public REXxyz Subtract(REXxyz other)
+		{
+			return this - other;
+		}
+
+		/// <summary>
+		/// The coordinates as { x, y, z }.
+		/// </summary>
+		public double[] getDblArray()
+		{
+			return new double[] { x, y, z };
+		}
+
 		public override string ToString()
 		{
 			return string.Format(System.Globalization.CultureInfo.InvariantCulture, "({0:0.######}, {1:0.######}, {2:0.######})", x, y, z);

@@ -17,7 +17,9 @@ namespace RobotOM
         /// defined.
         /// </summary>
         I_JBSP_THREADED = 0,
-        I_JBSP_UNTHREADED = 1
+        IRJBSP_Threaded = 0,
+        I_JBSP_UNTHREADED = 1,
+        IRJBSP_Unthreaded = 1
     }
 
     public enum IRJointComponentType
@@ -41,7 +43,9 @@ namespace RobotOM
         I_JCT_PINNED_COLUMN_BASE = 10,
         I_JCMT_BEAM_SEATS_T = 11,
         I_JCMT_SPLICE = 12,
-        I_JCMT_TIE = 13
+        I_JCMT_TIE = 13,
+        J_CT_COLUMN = 14,
+        J_CT_BEAM = 15
     }
 
     public enum IRJointConnectionDefType
@@ -52,7 +56,9 @@ namespace RobotOM
         /// </summary>
         I_JCDT_IN_STRUCTURE = 0,
         I_JCDT_AUTO = 0,
+        IRJCDT_Structure = 0,
         I_JCDT_STANDALONE = 1,
+        IRJCDT_Standard = 1,
         I_JCDT_USER = 1,
         I_JCDT_AUTOMATIC_CALC = 1,
         I_JD_COLUMN = 1
@@ -61,6 +67,7 @@ namespace RobotOM
     public enum IRJointConnectionType
     {
         I_JCT_KNEE_BOLTED = 0,
+        IRJCT_Typical = 0,
         I_JCT_KNEE_WELDED = 1,
         I_JCT_ANGLE = 2,
         I_JCT_TRNS = 3,

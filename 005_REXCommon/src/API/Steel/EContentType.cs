@@ -7,10 +7,17 @@ namespace REX.API.Steel
 	{
 		rctMATERIAL = 0,
 		Material = rctMATERIAL,
+		material = rctMATERIAL,
 		rctSECTION = 1,
 		Section = rctSECTION,
 		rctBOLT = 2,
 		SteelBolt = rctBOLT,
+		bolts_dia = rctBOLT,
+		/// <summary>Bolts, whose catalogue the content names (diameters).</summary>
+		Indirect = rctBOLT,
 		rctSTEEL_QUALITY = 3,
+		bolts_cls = rctSTEEL_QUALITY,
+		/// <summary>Bolt classes, named directly.</summary>
+		Direct = rctSTEEL_QUALITY,
 	}
 }

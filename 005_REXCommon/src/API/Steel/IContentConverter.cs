@@ -18,5 +18,10 @@ namespace REX.API.Steel
 		/// The general name for the host's name.
 		/// </summary>
 		object ConvertContextToGeneral(ESteelConnectionContext context, EContentType type, string name);
+
+		/// <summary>
+		/// The general name for the host's name from the named catalogue database ("" for none).
+		/// </summary>
+		object ConvertContextToGeneral(ESteelConnectionContext context, EContentType type, string name, string dbName);
 	}
 }

@@ -42,6 +42,7 @@ namespace REX.ContentGenerator.Converters
 					{
 						REXFamilyType_Bolt bolt = new REXFamilyType_Bolt { FamilyName = dbName };
 						bolt.Parameters.Symbol = Text(e, "Symbol");
+						bolt.Parameters.DBName = dbName;
 						bolt.Parameters.Diameter = Number(e, "Diameter");
 						bolt.Parameters.HeadDiag = Number(e, "HeadDiag");
 						bolt.Parameters.HeadHeight = Number(e, "HeadHeight");

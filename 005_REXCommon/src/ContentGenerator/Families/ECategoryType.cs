@@ -7,7 +7,9 @@ namespace REX.ContentGenerator.Families
 	{
 		STEEL_SECTION = 0,
 		STEEL_COMPONENT_BOLT = 1,
+		Bolts = STEEL_COMPONENT_BOLT,
 		STEEL_COMPONENT_BOLT_CLASS = 2,
+		Anchors = STEEL_COMPONENT_BOLT_CLASS,
 		Columns = 3,
 	}
 }

@@ -9,6 +9,7 @@ namespace REX.Controls.Common
         /// Text only; no number.
         /// </summary>
         NoData = 0,
+        ctNone = NoData,
         Float_Data = 1,
         Double = Float_Data,
         ctDouble = Float_Data,

@@ -11,6 +11,7 @@ namespace REX.Controls.Common
         /// </summary>
         None = 0,
         none = None,
+        odaNone = None,
         Standard = None,
         eSTANDARD = None,
         Default = None,

@@ -70,6 +70,15 @@ namespace REX.Common.Revit.Geometry
 			return el;
 		}
 
+		/// <summary>
+		/// The member with its steel section (GetElem); null when the instance has no type or no
+		/// location.
+		/// </summary>
+		public object GetElemSteel(FamilyInstance instance)
+		{
+			return GetElem(instance, REXAnalizeType.rat_ELEMENT);
+		}
+
 		private static void ReadSection(FamilySymbol symbol, REXSectionBase section)
 		{
 			Parameter shape = symbol.LookupParameter("Section Shape");

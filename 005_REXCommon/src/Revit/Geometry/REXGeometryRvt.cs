@@ -15,19 +15,31 @@ namespace REX.Common.Revit.Geometry
 		/// <summary>
 		/// Elements of the document that are of any of the given classes, in id order.
 		/// </summary>
-		public static IList<Element> FilterElements(Document document, Type[] types)
+		public static IList<Element> FilterElements(this Document document, params Type[] types)
 		{
 			return new FilteredElementCollector(document).Where(e => types.Any(t => t.IsInstanceOfType(e))).ToList();
 		}
 
-		public static StructuralMaterialType GetFamilyMaterial(FamilyInstance instance)
+		public static StructuralMaterialType GetFamilyMaterial(this FamilyInstance instance)
 		{
 			return instance.StructuralMaterialType;
 		}
 
-		public static StructuralAssetClass GetStructuralMaterialType(Material material)
+		public static StructuralAssetClass GetStructuralMaterialType(this Material material)
 		{
 			return material.StructuralAssetClass;
+		}
+
+		/// <summary>
+		/// Sets the element's built-in parameter to the value (host units); an element without it
+		/// gets it.
+		/// </summary>
+		public static void SetParameter(Element element, BuiltInParameter parameter, double value)
+		{
+			Parameter found = element.get_Parameter(parameter);
+			if (found == null)
+				found = element.AddParameter(new Parameter(new InternalDefinition { Name = parameter.ToString(), BuiltInParameter = parameter }, StorageType.Double, 0.0));
+			found.Set(value);
 		}
 
 		public static XYZ ToXYZ(REXxyz point)

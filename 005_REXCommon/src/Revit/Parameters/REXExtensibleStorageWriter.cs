@@ -20,6 +20,14 @@ namespace REX.Common.Revit.Parameters
             m_Type = Type;
         }
 
+        /// <summary>
+        /// A list of values under the name.
+        /// </summary>
+        public void Write<T>(string Name, IList<T> Values)
+        {
+            Write<IList<T>>(Name, new List<T>(Values));
+        }
+
         public void Write<T>(string Name, T Value)
         {
             Dictionary<string, object> fields;

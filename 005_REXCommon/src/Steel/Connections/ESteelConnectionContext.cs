@@ -6,6 +6,10 @@ namespace REX.Common.Steel.Connections
 	public enum ESteelConnectionContext
 	{
 		Revit = 0,
+		REXSteelRevit = Revit,
 		Robot = 1,
+		REXSteelRobot = Robot,
+		/// <summary>The detailing host.</summary>
+		REXSteelASD = 2,
 	}
 }

@@ -35,5 +35,26 @@ namespace REX.Common.Steel.Connections
 		GostR58431_2_2019 = 25,
 		GostR58431_3_2019 = 26,
 		jc000523 = 523,
+
+		// The names the beam-to-column modules give the analysis and detailing hosts' joint codes;
+		// names of one code share its value.
+		ISOwithNoCode = NONE,
+		AISC = AISC360_10,
+		ASD_AISC360_10 = AISC360_10,
+		CISC = CSA_S16_09,
+		EUROCODE3 = EN1993_1_8,
+		EC93 = EN1993_1_8,
+		EUROCODE32 = EN1993_1_8_NA,
+		EC310 = EN1993_1_8_NA,
+		GOST1 = GostR34566_1_2013,
+		SNIP1 = SNiP_II_23_81,
+		EC318 = 27,
+		EC319 = 28,
+		SNIP2 = 29,
+		BS5950 = 30,
+		ASD_AISC360_05 = 31,
+		ASD_AISC341_05 = 32,
+		ASD_AISC341_10 = 33,
+		ESPlusBySCI = 34,
 	}
 }

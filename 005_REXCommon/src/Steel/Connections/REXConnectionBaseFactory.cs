@@ -115,6 +115,15 @@ namespace REX.Common.Steel.Connections
         }
 
         /// <summary>
+        /// Asks the factory about its elements, data or geometry; null for a question it does not
+        /// know.
+        /// </summary>
+        public virtual object Query(string query, params object[] args)
+        {
+            return null;
+        }
+
+        /// <summary>
         /// Places the window where the host keeps it (save: keeps the window's place).
         /// </summary>
         public virtual void LocateDialog(bool Save)
@@ -141,9 +150,13 @@ namespace REX.Common.Steel.Connections
         public abstract bool CreateConnectionOnSelection();
 
         /// <summary>
-        /// Reads the connection the selection holds into the data; false when there is none.
+        /// Reads the connection the selection holds into the data; false when there is none (the
+        /// base reads none).
         /// </summary>
-        public abstract bool ReadConnectionFromSelection();
+        public virtual bool ReadConnectionFromSelection()
+        {
+            return false;
+        }
 
         /// <summary>
         /// Builds or writes the connection from the data; what was made, or null.

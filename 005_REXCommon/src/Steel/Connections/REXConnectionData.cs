@@ -19,13 +19,43 @@ namespace REX.Common.Steel.Connections
         }
 
         /// <summary>
-        /// The connection host an extension runs in: the analysis host, else the CAD host.
+        /// The connection host an extension runs in: the analysis host, the detailing host, else the
+        /// CAD host.
         /// </summary>
         public static ESteelConnectionContext GetContext(REXExtension Ext)
         {
             if (Ext != null && Ext.Context != null && Ext.Context.Product.Type == REXInterfaceType.Robot)
                 return ESteelConnectionContext.Robot;
+            if (Ext != null && Ext.Context != null && Ext.Context.Product.Type == REXInterfaceType.ASD)
+                return ESteelConnectionContext.REXSteelASD;
             return ESteelConnectionContext.Revit;
+        }
+
+        /// <summary>
+        /// What a save or load takes: the whole data (hidden, the framework's own file), the
+        /// connection's element links only (tToElem), or both (tToConn).
+        /// </summary>
+        public ESerializeContext SerializeContext { get; set; }
+
+        /// <summary>
+        /// The connection's element links (beam, column, joint), saved and loaded after the data.
+        /// </summary>
+        public REXSerializableObject AdditionalParameters { get; set; }
+
+        /// <summary>
+        /// Whether the connection's parameters are saved and loaded in the current context.
+        /// </summary>
+        public bool IfSerializeConnection()
+        {
+            return SerializeContext != ESerializeContext.tToElem;
+        }
+
+        /// <summary>
+        /// Whether the element links are saved and loaded in the current context.
+        /// </summary>
+        public bool IfSerializeAdditional()
+        {
+            return SerializeContext != ESerializeContext.hidden;
         }
 
         /// <summary>

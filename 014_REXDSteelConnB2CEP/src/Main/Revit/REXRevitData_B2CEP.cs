@@ -1,7 +1,6 @@
 using REX.API.Steel;
 using REX.Common;
 using REX.ContentGenerator.Families;
-using REX.Foundation.Steel.Profiles;
 using System.Collections.Generic;
 
 namespace REX.DSteelConnB2CEP.Main.Revit {

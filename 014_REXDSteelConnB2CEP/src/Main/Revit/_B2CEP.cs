@@ -10,14 +10,11 @@ using REX.Common.Revit;
 using REX.Common.Revit.Steel;
 using REX.Common.Revit.Steel.Connections;
 using REX.Common.Revit.Parameters;
-using REX.Common.Revit.Forms;
 
 using System.IO;
 using System.Windows.Forms;
 using System.Drawing;
 using REX.Common;
-using REX.Common.Revit.Filters;
-using REX.Common.Revit.Curves;
 using REX.Common.Geometry;
 using REX.Common.Robot.Tools;
 using REX.Common.Steel.Connections;

@@ -7,10 +7,7 @@ using Autodesk.REX.Framework;
 using REX.Common;
 using RobotOM;
 using REX.Common.Robot.Components;
-using Point3 = REX.Geometry.Point3;
-using RobotPoint3 = RobotOM.RPoint3DStruct;
 using REX.Common.Engine.Controls;
-using REX.Common.SteelConnection;
 
 namespace REX.DSteelConnB2CEP.Resources.Dialogs
 {
@@ -262,7 +259,7 @@ namespace REX.DSteelConnB2CEP.Resources.Dialogs
             m_ControlColumnElem = new UserControlRobotElemWithLabels(ThisExtension, IRJointComponentType.J_CT_COLUMN);
             columnElemPanel.Controls.Add(m_ControlColumnElem);
 
-            m_ControlBeamElem = new UserControlRobotElemWithLabels(ThisExtension, IRJointComponentType.J_CT_COLUMN);
+            m_ControlBeamElem = new UserControlRobotElemWithLabels(ThisExtension, IRJointComponentType.J_CT_BEAM);
             beamElemPanel.Controls.Add(m_ControlBeamElem);
         }
 

@@ -57,10 +57,13 @@ namespace REX.Common.Revit.Steel.Connections
 			REXxyz z = height < 0 ? direction * -1.0 : direction;
 			REXExtrusion prism = new REXExtrusion(Math.Abs(height), false);
 			prism.StartContour(start, z);
+			REXxyz reference = Math.Abs(z.x) < 0.9 ? new REXxyz(1, 0, 0) : new REXxyz(0, 1, 0);
+			REXxyz x = (reference - z * reference.DotProduct(z)).GetUnitVector();
+			REXxyz y = z.CrossProduct(x);
 			for (int i = 0; i < sides; i++)
 			{
 				double angle = 2.0 * Math.PI * i / sides;
-				prism.LineTo(new REXxyz(radius * Math.Cos(angle), radius * Math.Sin(angle)));
+				prism.LineTo(start + x * (radius * Math.Cos(angle)) + y * (radius * Math.Sin(angle)));
 			}
 			return prism;
 		}

@@ -26,9 +26,15 @@ namespace REX.Common.Revit.Steel.Connections
 		public REXxyz Y { get; set; }
 		public REXxyz Z { get; set; }
 
+		/// <summary>
+		/// The material parameter the plate's solid names.
+		/// </summary>
+		public string Material { get; set; }
+
 		public REXSolid GetSolid()
 		{
 			REXExtrusion plate = new REXExtrusion(thick, false);
+			plate.Material = Material;
 			plate.StartContour(Origin, new REXxyz(), X, Y, Z);
 			plate.LineToX(length);
 			plate.LineToY(width);

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using Autodesk.Revit.DB;
 using REX.Common.Geometry;
 using REX.Common.Revit.Geometry;
@@ -17,7 +18,47 @@ namespace REX.Common.Revit.Steel.Connections
 		public enum ELCS
 		{
 			PRJ = 0,
+			LCS = PRJ,
 			GLB = 1,
+			GCS = GLB,
+		}
+
+		/// <summary>
+		/// The connection's axes (BasisX, BasisY, BasisZ) and origin as coordinate arrays; setting
+		/// one sets the analyzer's.
+		/// </summary>
+		public class LCSTransform
+		{
+			private readonly RexRevitConnectionAnalyzer analyzer;
+
+			internal LCSTransform(RexRevitConnectionAnalyzer analyzer)
+			{
+				this.analyzer = analyzer;
+			}
+
+			public double[] BasisX
+			{
+				get { return analyzer.ConnectionX.getDblArray(); }
+				set { analyzer.ConnectionX = new REXxyz(value); }
+			}
+
+			public double[] BasisY
+			{
+				get { return analyzer.ConnectionY.getDblArray(); }
+				set { analyzer.ConnectionY = new REXxyz(value); }
+			}
+
+			public double[] BasisZ
+			{
+				get { return analyzer.ConnectionZ.getDblArray(); }
+				set { analyzer.ConnectionZ = new REXxyz(value); }
+			}
+
+			public double[] Origin
+			{
+				get { return analyzer.ConnectionOrigin.getDblArray(); }
+				set { analyzer.ConnectionOrigin = new REXxyz(value); }
+			}
 		}
 
 		private readonly Document document;
@@ -36,6 +77,170 @@ namespace REX.Common.Revit.Steel.Connections
 		public REXxyz ConnectionX { get; private set; }
 		public REXxyz ConnectionY { get; private set; }
 		public REXxyz ConnectionZ { get; private set; }
+
+		/// <summary>
+		/// The connection's axes and origin as arrays.
+		/// </summary>
+		public LCSTransform TransformObj
+		{
+			get { return new LCSTransform(this); }
+		}
+
+		public static void Replace(ref REXxyz a, ref REXxyz b)
+		{
+			REXxyz swap = a;
+			a = b;
+			b = swap;
+		}
+
+		public static XYZ GetRvtXYZ(REXxyz point)
+		{
+			return REXGeometryRvt.ToXYZ(point);
+		}
+
+		/// <summary>
+		/// The ends of the member's axis (GetGlobalCenterLineLocationBased with lowerFirst); with
+		/// fromConnection the end nearer the connection's origin first.
+		/// </summary>
+		public bool GetGlobalCenterLineLocationBased(FamilyInstance instance, REXElement el, out REXxyz pt1, out REXxyz pt2, bool lowerFirst, bool fromConnection)
+		{
+			pt1 = null;
+			pt2 = null;
+			if (!GetGlobalCenterLineLocationBased(instance, el, ref pt1, ref pt2, lowerFirst))
+				return false;
+			if (fromConnection && (pt2 - ConnectionOrigin).GetLength() < (pt1 - ConnectionOrigin).GetLength())
+				Replace(ref pt1, ref pt2);
+			return true;
+		}
+
+		/// <summary>
+		/// Whether the lines a and b meet (as segments, or as whole lines).
+		/// </summary>
+		public bool IsLineCrossingLine(REXxyz a1, REXxyz a2, REXxyz b1, REXxyz b2, bool segments)
+		{
+			double[] point = null;
+			return REXGeometry.IsIntersectionLine3D(a1.getDblArray(), a2.getDblArray(), b1.getDblArray(), b2.getDblArray(), !segments, ref point);
+		}
+
+		/// <summary>
+		/// Orders the beam's axis to run from the column's axis out: reversed tells whether its ends
+		/// were swapped. False when the beam's axis has no length or runs along the column's.
+		/// </summary>
+		public bool GetLocLineOnProfInterWithEl(REXElement column, ref REXxyz beamStart, ref REXxyz beamEnd, ref REXxyz columnStart, ref REXxyz columnEnd, ref bool reversed, ELCS system)
+		{
+			REXxyz axis = columnEnd - columnStart;
+			REXxyz beam = beamEnd - beamStart;
+			if (REXGeometry.IsZero(axis.GetLength()) || REXGeometry.IsZero(beam.GetLength()) || REXGeometry.IsZero(axis.GetUnitVector().CrossProduct(beam.GetUnitVector()).GetLength()))
+				return false;
+			reversed = DistanceToLine(beamEnd, columnStart, columnEnd) < DistanceToLine(beamStart, columnStart, columnEnd);
+			if (reversed)
+				Replace(ref beamStart, ref beamEnd);
+			return true;
+		}
+
+		/// <summary>
+		/// The axis of the member's section box, start and end, in the model's system.
+		/// </summary>
+		public void GetCenterBoxLine(REXElement el, ref REXxyz start, ref REXxyz end, ELCS system)
+		{
+			double[] box = el.dblBox;
+			REXxyz centre = TransformXYZ(el, new REXxyz(0.5 * (box[0] + box[3]), 0.5 * (box[1] + box[4]), box[2]), ELCS.PRJ, ELCS.GLB);
+			start = centre;
+			end = centre + el.AxisZ * (box[5] - box[2]);
+		}
+
+		/// <summary>
+		/// Swaps a and b when they run against the reference line.
+		/// </summary>
+		public void OrderLineDueToLine(ref REXxyz a, ref REXxyz b, REXxyz referenceStart, REXxyz referenceEnd)
+		{
+			if (!IsLineOrientedAs(a, b, referenceStart, referenceEnd))
+				Replace(ref a, ref b);
+		}
+
+		/// <summary>
+		/// Whether a1-a2 runs the way b1-b2 does.
+		/// </summary>
+		public bool IsLineOrientedAs(REXxyz a1, REXxyz a2, REXxyz b1, REXxyz b2)
+		{
+			return (a2 - a1).DotProduct(b2 - b1) >= 0;
+		}
+
+		/// <summary>
+		/// The slope of the line in the connection: its angle from the connection's Y axis towards
+		/// its Z axis, in radians.
+		/// </summary>
+		public double GetAngleOfCurveInConnection(REXxyz start, REXxyz end)
+		{
+			REXxyz d = end - start;
+			return Math.Atan2(d.DotProduct(ConnectionZ), d.DotProduct(ConnectionY));
+		}
+
+		/// <summary>
+		/// The outline of the member's section in its own plane (x across the flanges, y along the
+		/// web), centred: an I for an I section, else its box.
+		/// </summary>
+		public List<REXxyz> GetProfileInLocalConnection(REXxyz start, REXxyz end, REXElement el, bool local)
+		{
+			REXSectionDimens d = el.sectionBase.Dimens;
+			double h = d.h / 2, b = Math.Max(d.b, d.bf) / 2, w = d.tw / 2, f = h - d.tf;
+			if (el.sectionBase.type != REXSectionType.scI || d.tf <= 0 || d.tw <= 0)
+				return new List<REXxyz> { new REXxyz(-b, -h), new REXxyz(b, -h), new REXxyz(b, h), new REXxyz(-b, h) };
+			return new List<REXxyz>
+			{
+				new REXxyz(-b, -h), new REXxyz(b, -h), new REXxyz(b, -f), new REXxyz(w, -f), new REXxyz(w, f), new REXxyz(b, f),
+				new REXxyz(b, h), new REXxyz(-b, h), new REXxyz(-b, f), new REXxyz(-w, f), new REXxyz(-w, -f), new REXxyz(-b, -f),
+			};
+		}
+
+		/// <summary>
+		/// Lengthens the beam by length at its start (or end), so it reaches the column. True when it
+		/// was lengthened (or needed no more); false when its location is no line.
+		/// </summary>
+		public bool CopeAndExtendBeam(bool atStart, double length, FamilyInstance beam, FamilyInstance column)
+		{
+			if (REXGeometry.IsZero(length))
+				return true;
+			return Extend(beam, atStart, length);
+		}
+
+		/// <summary>
+		/// Lengthens the column by length at its lower (or upper) end.
+		/// </summary>
+		public bool ExtendColumn(bool atBottom, double length, FamilyInstance column, Element other, ELCS system)
+		{
+			LocationCurve curve = column.Location as LocationCurve;
+			if (curve == null)
+				return false;
+			XYZ p0 = curve.Curve.GetEndPoint(0), p1 = curve.Curve.GetEndPoint(1);
+			return Extend(column, (p0.Z <= p1.Z) == atBottom, length);
+		}
+
+		private static bool Extend(FamilyInstance member, bool atStart, double length)
+		{
+			LocationCurve curve = member.Location as LocationCurve;
+			if (curve == null)
+				return false;
+			XYZ p0 = curve.Curve.GetEndPoint(0), p1 = curve.Curve.GetEndPoint(1);
+			XYZ d = new XYZ(p1.X - p0.X, p1.Y - p0.Y, p1.Z - p0.Z);
+			double l = Math.Sqrt(d.X * d.X + d.Y * d.Y + d.Z * d.Z);
+			if (l <= 0)
+				return false;
+			XYZ step = new XYZ(d.X / l * length, d.Y / l * length, d.Z / l * length);
+			if (atStart)
+				p0 = new XYZ(p0.X - step.X, p0.Y - step.Y, p0.Z - step.Z);
+			else
+				p1 = new XYZ(p1.X + step.X, p1.Y + step.Y, p1.Z + step.Z);
+			curve.Curve = Line.CreateBound(p0, p1);
+			return true;
+		}
+
+		private static double DistanceToLine(REXxyz point, REXxyz a, REXxyz b)
+		{
+			REXxyz axis = (b - a).GetUnitVector();
+			REXxyz d = point - a;
+			return (d - axis * d.DotProduct(axis)).GetLength();
+		}
 
 		public void SetConnectionLCS(REXxyz x, REXxyz y, REXxyz z, REXxyz origin)
 		{
