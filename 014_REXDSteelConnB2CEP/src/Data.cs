@@ -897,6 +897,7 @@ namespace REX.DSteelConnB2CEP
                 else if (member == "shearPortion")
                 {
                     shearPortion = (ShearPortionType)Data.ReadInt16();
+                    return true;
                 }
                 return false;
             }

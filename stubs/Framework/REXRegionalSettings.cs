@@ -22,7 +22,9 @@ namespace Autodesk.REX.Framework
 		{
 			Selected = "";
 			Catalogues = new REXCatalogues();
-			string folder = Path.Combine(Path.GetDirectoryName(typeof(REXRegionalSettings).Assembly.Location), "Catalogues");
+			// The folder the framework is installed in (CodeBase: where it was loaded from, also when the
+			// runner works on shadow copies).
+			string folder = Path.Combine(Path.GetDirectoryName(new Uri(typeof(REXRegionalSettings).Assembly.CodeBase).LocalPath), "Catalogues");
 			foreach (REXCatalogues.KnownNames name in Enum.GetValues(typeof(REXCatalogues.KnownNames)))
 			{
 				string path = Path.Combine(folder, name + ".xml");

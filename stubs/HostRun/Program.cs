@@ -14,12 +14,14 @@ namespace HostRun
 		private static readonly Dictionary<string, Func<CadModel, string[], int>> cadStarts = new Dictionary<string, Func<CadModel, string[], int>>
 		{
 			{ "DRevitTestDump", RunDump },
+			{ "DSteelConnB2CEP", Command<REX.DSteelConnB2CEP.DirectRevitAccess> },
 		};
 
 		/// <summary>Starts in the analysis host: each gets the project read from the model file
 		/// (RobotModel.Application) and prints, when done, what it wrote (RobotModel.Print).</summary>
 		private static readonly Dictionary<string, Func<RobotModel, string[], int>> analysisStarts = new Dictionary<string, Func<RobotModel, string[], int>>
 		{
+			{ "DSteelConnB2CEP", StartB2CEP.Analysis },
 		};
 
 		/// <summary>The start of a module whose start is an IExternalCommand.</summary>

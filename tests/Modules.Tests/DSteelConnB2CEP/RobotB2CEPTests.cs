@@ -1,0 +1,91 @@
+using System;
+using System.IO;
+using Autodesk.REX.Framework;
+using HostRun;
+using RobotOM;
+using Xunit;
+
+namespace Modules.Tests.DSteelConnB2CEP
+{
+	/// <summary>The beam-to-column end plate in the analysis host, started as HostRun starts it (StartB2CEP):
+	/// the module reads the host's open knee joint, its window is run and closed with OK, and it writes
+	/// the joint back. Each run keeps its saved data in a store of its own.</summary>
+	[Collection("Framework window")]
+	public class RobotB2CEPTests : IDisposable
+	{
+		private readonly string store = Path.Combine(Path.GetTempPath(), "b2cep-" + Guid.NewGuid().ToString("N"));
+
+		public RobotB2CEPTests()
+		{
+			Environment.SetEnvironmentVariable("REX_STORE", store);
+			Environment.SetEnvironmentVariable("HOSTRUN_PRESS", "run,ok");
+		}
+
+		public void Dispose()
+		{
+			Environment.SetEnvironmentVariable("HOSTRUN_PRESS", null);
+			Environment.SetEnvironmentVariable("REX_STORE", null);
+			if (Directory.Exists(store))
+				Directory.Delete(store, true);
+		}
+
+		private static RJointKnee Run(string file, out int result)
+		{
+			RobotModel model = RobotModel.Load(file);
+			TextWriter console = Console.Out;
+			Console.SetOut(TextWriter.Null);
+			try
+			{
+				result = StartB2CEP.Analysis(model, new string[0]);
+			}
+			finally
+			{
+				Console.SetOut(console);
+			}
+			return (RJointKnee)model.Application.Project.Connections.Get(1);
+		}
+
+		[Fact]
+		public void RunWritesTheJointBack()
+		{
+			int result;
+			RJointKnee knee = Run("models/b2cep-robot.txt", out result);
+
+			Assert.Equal(0, result);
+			// The column's web stiffeners span the web between the flanges of the HEB 300 (0.3 - 2 * 0.019)
+			// and one outstand ((0.3 - 0.011) / 2); the lower one copies the upper.
+			Assert.Equal(0.262, knee.WebColumnStiffenerHUpper.Length, 6);
+			Assert.Equal(0.1445, knee.WebColumnStiffenerHUpper.Width, 6);
+			Assert.Equal(0.262, knee.WebColumnStiffenerHLower.Length, 6);
+			// The end plate's part below the beam closes the plate: 0.6 - 0.05 - (0.3 + 0.15 + 0.012).
+			Assert.Equal(0.088, knee.PlatePositionLow, 6);
+			Assert.Equal("S235", knee.MaterPlates.Name);
+			Assert.Equal(IRJointKneeReinfType.IRJKRT_Bracket, knee.StiffTypeLow);
+			Assert.Equal("M20", knee.Bolts.DiameterName);
+			Assert.Equal(3, knee.Bolts.SpacingV.Count);
+		}
+
+		[Fact]
+		public void SavedDataIsReadByTheNextRun()
+		{
+			int first, second;
+			Run("models/b2cep-robot-standalone.txt", out first);
+			RJointKnee knee = Run("models/b2cep-robot-standalone.txt", out second);
+
+			Assert.Equal(0, first);
+			Assert.Equal(0, second);
+			Assert.Equal(IRJointBoltShearPortion.I_JBSP_UNTHREADED, knee.Bolts.ShearPortion);
+			Assert.Equal("M24", knee.Bolts.DiameterName);
+		}
+
+		[Fact]
+		public void StandaloneBeamKeepsItsAngleInDegrees()
+		{
+			int result;
+			RJointKnee knee = Run("models/b2cep-robot-standalone.txt", out result);
+
+			Assert.Equal(0, result);
+			Assert.Equal(10.0, knee.Beam.Angle, 6);
+		}
+	}
+}
