@@ -6,7 +6,7 @@ using System.Linq;
 
 namespace RobotOM
 {
-	public class RJointConnectionServer
+	public class RJointConnectionServer : IRJointConnectionServer
 	{
 		private readonly RobotStructure structure;
 		private readonly SortedDictionary<int, KeyValuePair<RJointConnectionInfo, RJointConnection>> joints = new SortedDictionary<int, KeyValuePair<RJointConnectionInfo, RJointConnection>>();
@@ -57,6 +57,8 @@ namespace RobotOM
 				case IRJointConnectionType.I_CT_COLUMN_BASE_FIXED: joint = new RJointFixedColumnBase(); break;
 				case IRJointConnectionType.I_JCT_TIE: joint = new RJointTie(); break;
 				case IRJointConnectionType.I_JCT_SPLICE: joint = new RJointSplice(); break;
+				case IRJointConnectionType.I_JCT_KNEE_BOLTED: joint = new RJointKnee(); break;
+				case IRJointConnectionType.I_JCT_KNEE_WELDED: joint = new RJointKnee { IsBolted = 0 }; break;
 			}
 			if (joint != null)
 				joint.Owner = this;

@@ -16,7 +16,7 @@ namespace RobotOM
 		public int Interactive { get; set; }
 	}
 
-	public class RobotProject
+	public class RobotProject : IRobotProject
 	{
 		public RobotProject()
 		{
@@ -34,5 +34,7 @@ namespace RobotOM
 
 		/// <summary>The project's file; empty while it is not saved.</summary>
 		public string FileName { get; set; } = "";
+		IRobotStructure IRobotProject.Structure { get { return Structure; } }
+		object IRobotProject.Connections { get { return Connections; } }
 	}
 }

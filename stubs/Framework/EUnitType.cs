@@ -22,9 +22,11 @@ namespace Autodesk.REX.Framework
 		UT_Length_3dDistance = UT_Length,
 		UT_DOUBLE_LENGTH = UT_Length,
 		Distance = UT_Length,
+		kPreservesVectorGlobalCoordSystem = UT_Length,
 
 		/// <summary>Dimensions of sections, plates and bolts (UC_SectionDim).</summary>
 		UT_SectionDim = 2,
+		kPutOnPlaneInGlobalCoordSystem = UT_SectionDim,
 		I_UT_GEOMETRY_SMALL_STEEL = UT_SectionDim,
 		euLengthMill = UT_SectionDim,
 		Dimensions_SectionDim = UT_SectionDim,
@@ -32,6 +34,7 @@ namespace Autodesk.REX.Framework
 		UT_Length_Section = UT_SectionDim,
 
 		UT_Angle = 3,
+		IU_ANGLE = UT_Angle,
 		UT_Force = 4,
 		Force = UT_Force,
 		UT_Moment = 5,
@@ -43,6 +46,7 @@ namespace Autodesk.REX.Framework
 		UT_Unitless = UT_Number,
 		I_UT_NO = UT_Number,
 		UT_General = UT_Number,
+		IU_BOLTQUANTITY_RB = UT_Number,
 
 		/// <summary>Coefficients and factors (UC_Coefficient).</summary>
 		UT_Coefficient = 8,
@@ -53,6 +57,7 @@ namespace Autodesk.REX.Framework
 		eut_none = UT_Coefficient,
 		SCALAR = UT_Coefficient,
 		Plane = UT_Coefficient,
+		kMakeRatioViaNegPowerByCoeff = UT_Coefficient,
 
 		UT_SectionArea = 9,
 		UT_Mass = 10,

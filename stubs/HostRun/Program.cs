@@ -17,6 +17,7 @@ namespace HostRun
 		{
 			{ "DRevitTestDump", RunDump },
 			{ "DSteelConnColumnB", Command<REX.DSteelConnColumnB.DirectRevitAccess> },
+			{ "DSteelConnB2CEP", Command<REX.DSteelConnB2CEP.DirectRevitAccess> },
 		};
 
 		/// <summary>Starts in the analysis host: each gets the project read from the model file
@@ -28,6 +29,7 @@ namespace HostRun
 			{ "NTC2008QCalculator", NtcRun.QCalculator },
 			{ "NTC2008SecondaryElements", NtcRun.SecondaryElements },
 			{ "DSteelConnSplice", Analysis<REX.DSteelConnSplice.Application> },
+			{ "DSteelConnB2CEP", StartB2CEP.Analysis },
 		};
 
 		/// <summary>The start of a module the analysis host runs through its start object.</summary>

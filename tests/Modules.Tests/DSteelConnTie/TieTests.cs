@@ -68,7 +68,7 @@ namespace Modules.Tests.DSteelConnTie
 		[Fact]
 		public void OpenReadsTheHostsJointIntoTheData()
 		{
-			Assert.Equal("EN1993_1_8", Get(Data, "code").ToString());
+			Assert.Equal(REX.Common.Steel.Connections.JointCodeNumber.EN1993_1_8, (REX.Common.Steel.Connections.JointCodeNumber)Get(Data, "code"));
 			Assert.Equal(true, Get(Data, "Geometry.isFromStructure"));
 			Assert.Equal(0.2, (double)Get(Data, "PrimaryBar.Section.Dimens.h"), 9);
 			Assert.Equal(0.1, (double)Get(Data, "SecondaryBar.Section.Dimens.b"), 9);

@@ -10,6 +10,7 @@ namespace REX.Controls.Common
         /// </summary>
         NoData = 0,
         ASCIIString = NoData,
+        ctNone = NoData,
         Float_Data = 1,
         Double = Float_Data,
         ctDouble = Float_Data,

@@ -58,5 +58,26 @@ namespace REX.Common.Steel.Connections
 		JointCodeEurocodeSteel_ENV_DIS = 605,
 		JointCodeUNE_EN_1993_2006_05 = 606,
 		BoltedRigidConnections2010 = 607,
+
+		// The names the beam-to-column modules give the analysis and detailing hosts' joint codes;
+		// names of one code share its value.
+		ISOwithNoCode = NONE,
+		AISC = AISC360_10,
+		ASD_AISC360_10 = AISC360_10,
+		CISC = CSA_S16_09,
+		EUROCODE3 = EN1993_1_8,
+		EC93 = EN1993_1_8,
+		EUROCODE32 = EN1993_1_8_NA,
+		EC310 = EN1993_1_8_NA,
+		GOST1 = GostR34566_1_2013,
+		SNIP1 = SNiP_II_23_81,
+		EC318 = 35,
+		EC319 = 36,
+		SNIP2 = 37,
+		BS5950 = 38,
+		ASD_AISC360_05 = 39,
+		ASD_AISC341_05 = 40,
+		ASD_AISC341_10 = 41,
+		ESPlusBySCI = 42,
 	}
 }
