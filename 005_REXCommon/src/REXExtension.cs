@@ -87,6 +87,15 @@ namespace REX.Common
             return Context != null ? Context.Control.Parent : null;
         }
 
+        /// <summary>
+        /// The icon of the module's windows: the one of the window the framework shows, else none.
+        /// </summary>
+        public System.Drawing.Icon GetIcon()
+        {
+            Form form = m_Window as Form;
+            return form != null ? form.Icon : null;
+        }
+
         #endregion
 
         #region Run

@@ -12,13 +12,9 @@ namespace REX.DReinfColumn.Resources.Dialogs
   using Autodesk.REX.Framework;
 
   using REX.Common;
-  using REX.Common.Configuration;
-  using REX.Common.Visualization;
-  using REX.Common.Forms;
 
   using REX.Controls.Forms;
 
-  using REX.DReinfColumn.Exception;
   using REX.Common.Structural.Concrete;
   using REX.Common.Engine.Controls;
   using REX.Common.Reinforcement;

@@ -9,13 +9,11 @@ using REX.Common;
 using REX.Common.Engine.Controls;
 using REX.Common.Reinforcement;
 using REX.Common.Structural.Concrete;
-using REX.Common.Structural.SectionsGUI;
 using REX.Controls;
 using REX.Controls.Forms;
 using REX.DReinfColumn.Resources;
 using REX.DReinfColumn.Resources.Images;
 using REX.DReinfColumn.Resources.Dialogs;
-using REX.Foundation.LowLevel.Utility;
 
 #endregion Using directives
 

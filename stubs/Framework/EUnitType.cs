@@ -22,6 +22,10 @@ namespace Autodesk.REX.Framework
 		UT_Length_3dDistance = UT_Length,
 		UT_DOUBLE_LENGTH = UT_Length,
 		Distance = UT_Length,
+		LENGTH_LARGE = UT_Length,
+		LENGTH = UT_Length,
+		GEO_LENGTH = UT_Length,
+		NONMETRIC = UT_Length,
 
 		/// <summary>Dimensions of sections, plates and bolts (UC_SectionDim).</summary>
 		UT_SectionDim = 2,
@@ -30,6 +34,8 @@ namespace Autodesk.REX.Framework
 		Dimensions_SectionDim = UT_SectionDim,
 		utDimSection = UT_SectionDim,
 		UT_Length_Section = UT_SectionDim,
+		DimStructure = UT_SectionDim,
+		BAR_DIAMETER = UT_SectionDim,
 
 		UT_Angle = 3,
 		UT_Force = 4,
@@ -43,6 +49,8 @@ namespace Autodesk.REX.Framework
 		UT_Unitless = UT_Number,
 		I_UT_NO = UT_Number,
 		UT_General = UT_Number,
+		/// <summary>A dowel length given as a multiple of the bar diameter.</summary>
+		RNF_DOWEL_LENGTH = UT_Number,
 
 		/// <summary>Coefficients and factors (UC_Coefficient).</summary>
 		UT_Coefficient = 8,

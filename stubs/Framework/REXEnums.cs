@@ -13,6 +13,8 @@ namespace Autodesk.REX.Framework
 		I_RPT_ROBOT = Robot,
 		IFT_Robot_Application = Robot,
 		ASD = 3,
+		ADSK = ASD,
+		AUTODESK_AUTOCAD = ASD,
 		I_IT_DESIGNER = ASD,
 		IT_LandDeskTop = 4,
 		Standalone = 5,

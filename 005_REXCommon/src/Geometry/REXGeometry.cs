@@ -12,6 +12,24 @@ namespace REX.Common.Geometry
 		/// </summary>
 		public const double EpsilonLength = 1e-9;
 
+		/// <summary>
+		/// Differences of plain values at or below this are taken as zero.
+		/// </summary>
+		public const double EpsilonDouble = 1e-9;
+
+		/// <summary>
+		/// Angles (radians) closer than this are taken as equal.
+		/// </summary>
+		public const double EpsilonRadian = 1e-6;
+
+		/// <summary>
+		/// The index-th point (x, y, z) of a flat array of coordinates: x0, y0, z0, x1, y1, z1 ...
+		/// </summary>
+		public static double[] GetXYZ(double[] coords, int index)
+		{
+			return new double[] { coords[3 * index], coords[3 * index + 1], coords[3 * index + 2] };
+		}
+
 		public static bool IsZero(double value)
 		{
 			return System.Math.Abs(value) <= EpsilonLength;

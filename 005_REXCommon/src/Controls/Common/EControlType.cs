@@ -16,6 +16,7 @@ namespace REX.Controls.Common
         FT_Double = Float_Data,
         DoubleControlType = Float_Data,
         standard = Float_Data,
+        Standard = Float_Data,
         ectiNumeric = Float_Data,
         Float = Float_Data,
         ControlNumber = Float_Data,

@@ -22,6 +22,8 @@ namespace REX.Controls.Common
         Math = Standard,
         Decimal = Standard,
         round = Standard,
+        Round = Standard,
+        STANDARD = Standard,
         cfRound = Standard,
         ToDefault = Standard,
         ROUND_8 = Standard,

@@ -23,6 +23,7 @@ namespace REX.Controls.Common
         standard = None,
         ON_DISABLE_NOTHING = None,
         DoNothing = None,
+        Disable = None,
         /// <summary>
         /// The text is hidden and comes back when the control is enabled.
         /// </summary>
@@ -33,6 +34,7 @@ namespace REX.Controls.Common
         odEmpty = Clear,
         eHIDE_FOREGROUND = Clear,
         ShowClearValue = Clear,
+        EMPTY_VALUE = Clear,
         /// <summary>
         /// The text is hidden and the value is dropped.
         /// </summary>
@@ -50,6 +52,8 @@ namespace REX.Controls.Common
         DontChange = Remember,
         Nothing = Remember,
         MAINTAIN = Remember,
+        CURRENT = Remember,
+        LeaveActual = Remember,
         GrayBackgroundSelectAll = Remember,
         /// <summary>
         /// The value stays shown, read-only.

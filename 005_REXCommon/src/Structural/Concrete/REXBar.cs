@@ -1,0 +1,42 @@
+using System.Collections.Generic;
+using System.Collections.ObjectModel;
+
+namespace REX.Common.Structural.Concrete
+{
+	/// <summary>
+	/// A reinforcing bar size: its name, diameter and the parameters of each steel grade it comes in.
+	/// </summary>
+	public class REXBar
+	{
+		private readonly List<REXBarParam> m_Params = new List<REXBarParam>();
+
+		public REXBar(string name, double diameter, params REXBarParam[] parameters)
+		{
+			Name = name;
+			Diameter = diameter;
+			if (parameters != null)
+				m_Params.AddRange(parameters);
+		}
+
+		public string Name { get; set; }
+		public double Diameter { get; set; }
+
+		public ReadOnlyCollection<REXBarParam> CollectionParameter
+		{
+			get { return m_Params.AsReadOnly(); }
+		}
+
+		/// <summary>
+		/// The index of the parameters in this bar's list; -1 if the bar has no such parameters.
+		/// </summary>
+		public int GetParameter(REXBarParam param)
+		{
+			return m_Params.IndexOf(param);
+		}
+
+		public override string ToString()
+		{
+			return Name;
+		}
+	}
+}

@@ -1,0 +1,27 @@
+namespace REX.Common.Structural.Concrete
+{
+	/// <summary>
+	/// The parameters of a bar size in one steel grade: its bend diameters (for bends, stirrups and
+	/// hooks) and the grade.
+	/// </summary>
+	public class REXBarParam
+	{
+		public REXBarParam(double bendDiameter, double bendStirrupDiameter, double bendHookDiameter, REXBarMaterial material)
+		{
+			BendDiameter = bendDiameter;
+			BendStirrupDiameter = bendStirrupDiameter;
+			BendHookDiameter = bendHookDiameter;
+			Material = material;
+		}
+
+		public double BendDiameter { get; set; }
+		public double BendStirrupDiameter { get; set; }
+		public double BendHookDiameter { get; set; }
+		public REXBarMaterial Material { get; set; }
+
+		public override string ToString()
+		{
+			return Material != null ? Material.Name : "";
+		}
+	}
+}
