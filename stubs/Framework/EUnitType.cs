@@ -23,6 +23,10 @@ namespace Autodesk.REX.Framework
 		UT_DOUBLE_LENGTH = UT_Length,
 		Distance = UT_Length,
 		kPreservesVectorGlobalCoordSystem = UT_Length,
+		LENGTH_LARGE = UT_Length,
+		LENGTH = UT_Length,
+		GEO_LENGTH = UT_Length,
+		NONMETRIC = UT_Length,
 
 		/// <summary>Dimensions of sections, plates and bolts (UC_SectionDim).</summary>
 		UT_SectionDim = 2,
@@ -32,6 +36,8 @@ namespace Autodesk.REX.Framework
 		Dimensions_SectionDim = UT_SectionDim,
 		utDimSection = UT_SectionDim,
 		UT_Length_Section = UT_SectionDim,
+		DimStructure = UT_SectionDim,
+		BAR_DIAMETER = UT_SectionDim,
 
 		UT_Angle = 3,
 		IU_ANGLE = UT_Angle,
@@ -47,6 +53,8 @@ namespace Autodesk.REX.Framework
 		I_UT_NO = UT_Number,
 		UT_General = UT_Number,
 		IU_BOLTQUANTITY_RB = UT_Number,
+		/// <summary>A dowel length given as a multiple of the bar diameter.</summary>
+		RNF_DOWEL_LENGTH = UT_Number,
 
 		/// <summary>Coefficients and factors (UC_Coefficient).</summary>
 		UT_Coefficient = 8,

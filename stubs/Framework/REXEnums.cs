@@ -13,12 +13,14 @@ namespace Autodesk.REX.Framework
 		Robot = 2,
 		I_RPT_ROBOT = Robot,
 		IFT_Robot_Application = Robot,
+		ASD = 3,
+		ADSK = ASD,
+		AUTODESK_AUTOCAD = ASD,
 		I_IT_DESIGNER = ASD,
 		ROBOT = Robot,
 		REX_IF_RSAP = Robot,
 		/// <summary>Values exchanged with the analysis host: its base units.</summary>
 		MEASURE = Robot,
-		ASD = 3,
 		AUTODESK_INVENTOR = ASD,
 		/// <summary>The detailing host's connection checker.</summary>
 		REX_IF_CHCON = 9,
