@@ -6,11 +6,8 @@ using System.Windows.Forms;
 using REX.Common;
 using REX.Common.Engine;
 using REX.Common.Engine.Controls;
-using REX.Mathematics;
 using REX.Controls.Common;
 using REX.Controls.Forms;
-using REX.Foundation;
-using REX.Foundation.Forms;
 
 namespace REX.DSteelConnTubeTruss.Resources.Dialogs
 {

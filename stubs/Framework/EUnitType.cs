@@ -11,6 +11,7 @@ namespace Autodesk.REX.Framework
 
 		/// <summary>Lengths of the structure (UC_Length).</summary>
 		UT_Length = 1,
+		U_LENGTH = UT_Length,
 		utLength = UT_Length,
 		length = UT_Length,
 		mLength = UT_Length,

@@ -10,6 +10,7 @@ namespace REX.Controls.Common
         /// </summary>
         NoData = 0,
         ASCIIString = NoData,
+        Text = NoData,
         Float_Data = 1,
         Double = Float_Data,
         ctDouble = Float_Data,
@@ -26,6 +27,8 @@ namespace REX.Controls.Common
         NumericEdit = Float_Data,
         UNIT_CONTROL = Float_Data,
         IC_Money = Float_Data,
+        TYPE_FLOAT = Float_Data,
+        Real = Float_Data,
         Fraction_Data = 2,
         DMS_Data = 3,
         /// <summary>
@@ -33,6 +36,7 @@ namespace REX.Controls.Common
         /// </summary>
         NumberPositive = 4,
         NumberUDouble = NumberPositive,
+        REAL_LABEL_NONEGATIVE = NumberPositive,
         /// <summary>
         /// A whole number.
         /// </summary>

@@ -26,6 +26,9 @@ namespace REX.Controls.Common
         ToDefault = Standard,
         ROUND_8 = Standard,
         Digits = Standard,
+        Natural = Standard,
+        Nearest = Standard,
+        FRACTIONAL_ROUND_DEFAULT = Standard,
         /// <summary>
         /// Up to the next increment.
         /// </summary>

@@ -23,6 +23,9 @@ namespace REX.Controls.Common
         standard = None,
         ON_DISABLE_NOTHING = None,
         DoNothing = None,
+        ContinueDisplay = None,
+        Disable = None,
+        DIS_ACTION_FILL = None,
         /// <summary>
         /// The text is hidden and comes back when the control is enabled.
         /// </summary>
@@ -33,6 +36,9 @@ namespace REX.Controls.Common
         odEmpty = Clear,
         eHIDE_FOREGROUND = Clear,
         ShowClearValue = Clear,
+        HideContents = Clear,
+        Hide = Clear,
+        DIS_ACTION_EMPTY = Clear,
         /// <summary>
         /// The text is hidden and the value is dropped.
         /// </summary>
