@@ -59,6 +59,7 @@ namespace RobotOM
 				case IRJointConnectionType.I_JCT_SPLICE: joint = new RJointSplice(); break;
 				case IRJointConnectionType.I_JCT_KNEE_BOLTED: joint = new RJointKnee(); break;
 				case IRJointConnectionType.I_JCT_KNEE_WELDED: joint = new RJointKnee { IsBolted = 0 }; break;
+				case IRJointConnectionType.I_JCT_TUBE: joint = new RJointTubeTruss(); break;
 			}
 			if (joint != null)
 				joint.Owner = this;

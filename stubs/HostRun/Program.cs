@@ -30,6 +30,7 @@ namespace HostRun
 			{ "NTC2008SecondaryElements", NtcRun.SecondaryElements },
 			{ "DSteelConnSplice", Analysis<REX.DSteelConnSplice.Application> },
 			{ "DSteelConnB2CEP", StartB2CEP.Analysis },
+			{ "DSteelConnTubeTruss", Analysis<REX.DSteelConnTubeTruss.Application> },
 		};
 
 		/// <summary>The start of a module the analysis host runs through its start object.</summary>

@@ -25,6 +25,8 @@ namespace REX.Controls.Common
         ON_DISABLE_NOTHING = None,
         DoNothing = None,
         Disable = None,
+        ContinueDisplay = None,
+        DIS_ACTION_FILL = None,
         /// <summary>
         /// The text is hidden and comes back when the control is enabled.
         /// </summary>
@@ -36,6 +38,9 @@ namespace REX.Controls.Common
         eHIDE_FOREGROUND = Clear,
         ShowClearValue = Clear,
         EMPTY_VALUE = Clear,
+        HideContents = Clear,
+        Hide = Clear,
+        DIS_ACTION_EMPTY = Clear,
         /// <summary>
         /// The text is hidden and the value is dropped.
         /// </summary>
