@@ -8,6 +8,7 @@ namespace Autodesk.REX.Framework
 		Undefined = 0,
 		RevitNative = 1,
 		IT_Revit = RevitNative,
+		REVIT = RevitNative,
 		mcTimes = RevitNative,
 		Robot = 2,
 		I_RPT_ROBOT = Robot,
@@ -28,7 +29,7 @@ namespace Autodesk.REX.Framework
 
 	public enum REXControlMode { Full = 0, Silent = 1 }
 
-	public enum REXUnitsSystemType { METRIC = 0, IMPERIAL = 1 }
+	public enum REXUnitsSystemType { METRIC = 0, SI = METRIC, IMPERIAL = 1, IMP = IMPERIAL }
 
 	public enum REXVersionType { Beta01, Beta02, Beta03, Final, Update01, Update02 }
 

@@ -10,7 +10,7 @@ namespace REX.Common.Geometry
 		/// <summary>
 		/// Lengths at or below this are taken as zero.
 		/// </summary>
-		public const double EpsilonLength = 1e-9;
+		public static double EpsilonLength = 1e-9;
 
 		public static bool IsZero(double value)
 		{

@@ -1,0 +1,24 @@
+namespace REX.Common.Reinforcement
+{
+  /// <summary>
+  /// One stirrup: the bar axis points (a closed stirrup repeats its first point at the end).
+  /// </summary>
+  struct RnfStirrup
+  {
+    public double[] dblPoints;
+    public int intNumPts;
+    public bool blnIsClosed;
+    public double dblDiam;
+    public string strSteel;
+    public double dblCover;
+    public double dblBend;
+    public double dblHookBend;
+    public int intHookStart;
+    public int intHookEnd;
+    public double dblHookStartLen;
+    public double dblHookEndLen;
+    public double[] dblDistributionDir;
+    public double[] dblNormal;
+    public int intMaterialIdx;
+  }
+}
