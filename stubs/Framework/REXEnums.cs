@@ -8,6 +8,7 @@ namespace Autodesk.REX.Framework
 		Undefined = 0,
 		RevitNative = 1,
 		IT_Revit = RevitNative,
+		REVIT = RevitNative,
 		mcTimes = RevitNative,
 		Revit = RevitNative,
 		Robot = 2,
@@ -40,7 +41,7 @@ namespace Autodesk.REX.Framework
 
 	public enum REXControlMode { Full = 0, DirectAPIAccess = Full, Silent = 1 }
 
-	public enum REXUnitsSystemType { METRIC = 0, SI = METRIC, IMPERIAL = 1, US = IMPERIAL }
+	public enum REXUnitsSystemType { METRIC = 0, SI = METRIC, IMPERIAL = 1, US = IMPERIAL, IMP = IMPERIAL }
 
 	public enum REXVersionType
 	{
