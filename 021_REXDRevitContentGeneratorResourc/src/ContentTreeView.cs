@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using REX.ContentGenerator.Families;
 using REX.DRevitContentGenerator.Main;
 using REX.Common;
-using REX.Common.Modules.XML;
 
 namespace REX.DRevitContentGenerator.Resources.Dialogs
 {    

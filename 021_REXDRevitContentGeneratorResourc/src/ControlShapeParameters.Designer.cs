@@ -7,7 +7,6 @@ using REX.ContentGenerator.Families;
 using REX.DRevitContentGenerator.Main;
 using Autodesk.Revit.DB;
 using Autodesk.Revit.UI.Selection;
-using REX.RevitAPI;
 using Autodesk.Revit.Attributes;
 using Autodesk.Revit.UI;
 using Autodesk.Revit.DB.Structure;

@@ -2,11 +2,9 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Windows.Forms;
-using Autodesk.Common.AResourcesControl;
 using REX.Common;
 using REX.ContentGenerator.Families;
 using REX.DRevitContentGenerator.Main;
-using REX.ContentGenerator.Managers;
 using Excepetion = System.Exception;
 
 

@@ -3,11 +3,8 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using Autodesk.Common.AResourcesControl;
 using REX.Common;
 using REX.ContentGenerator.Families;
-using REX.ContentGenerator.Managers;
-using REX.ContentGenerator.Manager;
 using REX.DRevitContentGenerator.Main;
 using Excepetion = System.Exception;
 

@@ -2,12 +2,10 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Windows.Forms;
-using Autodesk.Common.AResourcesControl;
 using REX.Common;
 using REX.ContentGenerator.Families;
 using REX.DRevitContentGenerator.Main;
 using System.Diagnostics;
-using REX.ContentGenerator.Managers;
 using Excepetion = System.Exception;
 
 namespace REX.DRevitContentGenerator.Resources.Dialogs {

@@ -12,6 +12,7 @@ namespace Autodesk.REX.Framework
 			Control = new REXControlContext();
 			Product = new REXProductContext();
 			Extension = new REXExtensionResult();
+			System = new REXSystemContext();
 			Name = "";
 		}
 
@@ -20,6 +21,8 @@ namespace Autodesk.REX.Framework
 		public REXControlContext Control { get; private set; }
 		public REXProductContext Product { get; private set; }
 		public REXExtensionResult Extension { get; private set; }
+		/// <summary>The framework's own parts (its resources).</summary>
+		public REXSystemContext System { get; private set; }
 		/// <summary>Set by REXEnvironment.LoadEngine.</summary>
 		public REXEngine Engine { get; set; }
 	}
@@ -60,5 +63,21 @@ namespace Autodesk.REX.Framework
 		}
 
 		public REXEngineUnits Units { get; private set; }
+	}
+
+	public class REXSystemContext
+	{
+		public REXSystemContext() { Resources = new REXSystemResources(); }
+
+		public REXSystemResources Resources { get; private set; }
+	}
+
+	/// <summary>The framework's resources: the icon its windows carry.</summary>
+	public class REXSystemResources
+	{
+		public object EngineIcon()
+		{
+			return System.Drawing.SystemIcons.Application;
+		}
 	}
 }

@@ -16,6 +16,9 @@ namespace REX.ContentGenerator.Converters
 	///   &lt;Section Name="HEA 200" Family="HEA" Shape="16" h="0.19" b="0.2" bf="0.2" tw="0.0065" tf="0.01" r="0.018"/&gt;
 	///   &lt;Bolt Symbol="M20" Diameter="0.02" HeadDiag="0.0346" HeadHeight="0.0125"/&gt;
 	///   &lt;BoltClass Symbol="8.8"/&gt;
+	///   &lt;RebarShape Name="01" Family="Straight"/&gt; (DBName: the database's name)
+	///   &lt;Rebar Name="12M" Family="CSA" Diameter="0.0113"/&gt;
+	///   &lt;Material Name="S235" Family="Steel" Type="etSteel"/&gt;
 	/// The database's name (DBName) is its file name without extension. A file that does not
 	/// exist holds nothing.
 	/// </summary>
@@ -56,8 +59,34 @@ namespace REX.ContentGenerator.Converters
 						list.Add(boltClass);
 					}
 					break;
+				case ECategoryType.RebarShape:
+					foreach (XElement e in root.Elements("RebarShape"))
+					{
+						REXFamilyType_RebarShape shape = new REXFamilyType_RebarShape { FamilyName = Family(e, dbName) };
+						shape.Parameters.Name = Text(e, "Name");
+						shape.Parameters.DBName = dbName;
+						list.Add(shape);
+					}
+					break;
+				case ECategoryType.Rebar:
+					foreach (XElement e in root.Elements("Rebar"))
+						list.Add(new REXFamilyType_Rebar { FamilyName = Family(e, dbName), TypeName = Text(e, "Name"), Diameter = Number(e, "Diameter") });
+					break;
+				case ECategoryType.Material:
+					foreach (XElement e in root.Elements("Material"))
+					{
+						EMaterial material = EMaterial.NONE;
+						Enum.TryParse(Text(e, "Type"), out material);
+						list.Add(new REXFamilyType_Material { FamilyName = Family(e, dbName), TypeName = Text(e, "Name"), Material = material });
+					}
+					break;
 			}
 			return list;
+		}
+
+		private static string Family(XElement e, string dbName)
+		{
+			return e.Attribute("Family") != null ? Text(e, "Family") : dbName;
 		}
 
 		/// <summary>
@@ -115,6 +144,7 @@ namespace REX.ContentGenerator.Converters
 		{
 			REXDBDescription description = new REXDBDescription();
 			description.Name = Text(e, "Name");
+			description.NAME_REVIT = Text(e, "NameRevit");
 			description.DBName = dbName;
 			description.FamilyName = e.Attribute("Family") != null ? Text(e, "Family") : dbName;
 			description.SHAPE_TYPE = (int)Number(e, "Shape");

@@ -1,13 +1,24 @@
 namespace REX.ContentGenerator.Families
 {
 	/// <summary>
-	/// Kind of family: catalogue steel sections, bolts and bolt classes, or host column families.
+	/// Kind of family: catalogue steel sections, bolts and bolt classes, host column families, and the
+	/// content generator's categories (catalogue and parametric sections, rebar shapes and bar types,
+	/// materials). Spellings of one kind share its value.
 	/// </summary>
 	public enum ECategoryType
 	{
 		STEEL_SECTION = 0,
+		DatabaseSection = 0,
 		STEEL_COMPONENT_BOLT = 1,
 		STEEL_COMPONENT_BOLT_CLASS = 2,
 		Columns = 3,
+		ParametricSection = 4,
+		StructuralSection = 5,
+		RebarShape = 6,
+		ctRebarShape = 6,
+		Rebar = 7,
+		Material = 8,
+		Fitting = 9,
+		Accessory = 10,
 	}
 }

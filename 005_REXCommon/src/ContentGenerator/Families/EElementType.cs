@@ -6,5 +6,7 @@ namespace REX.ContentGenerator.Families
 	public enum EElementType
 	{
 		BEAM = 0,
+		Beam = 0,
+		Column = 1,
 	}
 }

@@ -6,5 +6,8 @@ namespace REX.ContentGenerator.Families
 	public enum EMaterial
 	{
 		NONE = 0,
+		etSteel = 1,
+		etConcrete = 2,
+		etWood = 3,
 	}
 }

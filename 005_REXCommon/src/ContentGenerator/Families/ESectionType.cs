@@ -9,5 +9,7 @@ namespace REX.ContentGenerator.Families
 		I = 1,
 		U = 2,
 		Custom = 3,
+		stRectangle = 4,
+		stCircle = 5,
 	}
 }

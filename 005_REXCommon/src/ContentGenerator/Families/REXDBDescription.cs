@@ -11,6 +11,8 @@ namespace REX.ContentGenerator.Families
 		public string Name = "";
 		public string DBName = "";
 		public string FamilyName = "";
+		/// <summary>The type name the host knows the section by; empty when the catalogue gives none.</summary>
+		public string NAME_REVIT = "";
 		public int SHAPE_TYPE;
 		public REXSectionDimens Dimensions = new REXSectionDimens();
 	}

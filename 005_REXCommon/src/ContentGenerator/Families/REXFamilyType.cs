@@ -8,6 +8,8 @@ namespace REX.ContentGenerator.Families
 	public abstract class REXFamilyType : IComparable<REXFamilyType>
 	{
 		public string FamilyName = "";
+		/// <summary>The kind of member the type is made for (a beam or a column family).</summary>
+		public EElementType ElementType = EElementType.Beam;
 
 		public abstract string GetTypeName();
 

@@ -8,6 +8,18 @@ namespace REX.ContentGenerator.Families
 		public string TypeName = "";
 		public REXParamSectionParameters Parameters = new REXParamSectionParameters();
 
+		public REXFamilyType_ParamSection()
+		{
+		}
+
+		public REXFamilyType_ParamSection(REXFamilyType_ParamSection source)
+		{
+			FamilyName = source.FamilyName;
+			ElementType = source.ElementType;
+			TypeName = source.TypeName;
+			Parameters = new REXParamSectionParameters { SectionType = source.Parameters.SectionType, Tapered = source.Parameters.Tapered, Material = source.Parameters.Material };
+		}
+
 		public override string GetTypeName()
 		{
 			return TypeName;

@@ -8,5 +8,6 @@ namespace REX.ContentGenerator.Families
 	{
 		public ESectionType SectionType = ESectionType.Other;
 		public bool Tapered;
+		public EMaterial Material = EMaterial.NONE;
 	}
 }
