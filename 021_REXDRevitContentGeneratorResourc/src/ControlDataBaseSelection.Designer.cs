@@ -66,6 +66,7 @@ namespace REX.DRevitContentGenerator.Resources.Dialogs
             ThisExtension = ext as Extension;
             this.type = type;
             dbManager = ThisExtension.Manager.DBManager.GetDBManager(type);
+            Regions = dbManager.Regions;
             comboBox_region.Items.Clear();
             foreach (ContentCompositeLevel ccl in Regions)
                 comboBox_region.Items.Add(ccl.name);

@@ -77,7 +77,8 @@ namespace REX.DRevitContentGenerator.Main
 			Manager.SelectedFamilies = families;
 		}
 
-		internal IEnumerable<IElementControl> Pages
+		/// <summary>The pages, in layout order.</summary>
+		public IEnumerable<IElementControl> Pages
 		{
 			get { return new IElementControl[] { CtrlDBSection, CtrlParamSection, CtrlShape, CtrlRebars, CtrlMaterial }; }
 		}
