@@ -7,7 +7,6 @@ using REX.ContentGenerator.Families;
 using REX.DRevitContentGenerator.Main;
 using Autodesk.Revit.DB;
 using Autodesk.Revit.UI.Selection;
-using REX.RevitAPI;
 using Autodesk.Revit.Attributes;
 using Autodesk.Revit.UI;
 using Autodesk.Revit.DB.Structure;
@@ -67,6 +66,7 @@ namespace REX.DRevitContentGenerator.Resources.Dialogs
             ThisExtension = ext as Extension;
             this.type = type;
             dbManager = ThisExtension.Manager.DBManager.GetDBManager(type);
+            Regions = dbManager.Regions;
             comboBox_region.Items.Clear();
             foreach (ContentCompositeLevel ccl in Regions)
                 comboBox_region.Items.Add(ccl.name);
