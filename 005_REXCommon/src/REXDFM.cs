@@ -513,6 +513,11 @@ namespace REX.Common
         /// <param name="UnitType"></param>
         /// <param name="power"></param>
         /// <returns></returns>
+        public bool AddUnitObject(IUnitObject myUnitObject, EUnitType UnitType)
+        {
+            return AddUnitObject(myUnitObject, UnitType, 1);
+        }
+
         public bool AddUnitObject(IUnitObject myUnitObject, EUnitType UnitType, int power)
         {
             // The Tag is ignored when the unit type is given explicitly.

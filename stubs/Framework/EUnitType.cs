@@ -22,6 +22,10 @@ namespace Autodesk.REX.Framework
 		UT_Length_3dDistance = UT_Length,
 		UT_DOUBLE_LENGTH = UT_Length,
 		Distance = UT_Length,
+		U_DISTANCE = UT_Length,
+		E_UNIT_TYPE_LENGTH = UT_Length,
+		eCUS_LENGTH = UT_Length,
+		yUnits = UT_Length,
 
 		/// <summary>Dimensions of sections, plates and bolts (UC_SectionDim).</summary>
 		UT_SectionDim = 2,
@@ -43,6 +47,7 @@ namespace Autodesk.REX.Framework
 		UT_Unitless = UT_Number,
 		I_UT_NO = UT_Number,
 		UT_General = UT_Number,
+		UT_STEEL_INT = UT_Number,
 
 		/// <summary>Coefficients and factors (UC_Coefficient).</summary>
 		UT_Coefficient = 8,

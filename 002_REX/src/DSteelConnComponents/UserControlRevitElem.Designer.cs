@@ -119,7 +119,6 @@ namespace REX.DSteelConnComponents
 
     #endregion
 
-    private Common.Engine.Controls.REXControlEditBox m_EditCtrl;
     private Controls.Forms.CREXEditbox.EditBox typeEdit;
     private Controls.Forms.CREXEditbox.EditBox familyEdit;
     private System.Windows.Forms.Label typeLabel;

@@ -367,7 +367,7 @@ namespace REX.DSteelConnComponents
 
                     // In beam-to-beam connections, a selected stiffener alone makes this tab
                     // visible. For other connection types, only a seat with a welded fixing does.
-                    if (m_Data.Global.connectionType == Data.ConnectionType.beam2beam)
+                    if (m_Data.Global.connectionType == Data.GlobalParams.ConnectionType.b2g)
                     {
                         isWelded3 = stiff;
 

@@ -1,10 +1,8 @@
 using System.Windows.Forms;
 using System.Drawing;
 using REX.Controls.Common;
-using REX.Common.Engine.Controls.SteelConn;
 using REX.Common.Robot.Tools;
 using REX.Common;
-using REX.Common.Engine.Compat;
 using REX.DSteelConnBeamData;
 
 namespace REX.DSteelConnComponents

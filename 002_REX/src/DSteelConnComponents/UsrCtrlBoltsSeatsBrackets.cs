@@ -2,7 +2,6 @@ using System.Windows.Forms;
 using REX.Controls.Common;
 using REX.Common.Robot.Tools;
 using REX.Common;
-using REX.Common.Engine.Compat;
 using REX.DSteelConnBeamData;
 
 namespace REX.DSteelConnComponents

@@ -7,7 +7,6 @@ using System.ComponentModel;
 using REX.Common;
 using REX.Common.Engine.Controls;
 using REX.Common.Robot.Components;
-using REX.Common.Robot.Structure;
 using REX.Common.Robot.Tools;
 using REX.Controls.Forms;
 using RobotOM;
@@ -168,9 +167,9 @@ namespace REX.DSteelConnComponents
 			{
 				usrCtrlBeamRight.SetData();
 
-                if (ThisApplication.Context2.Product.Type != Autodesk.REX.Framework.REXInterfaceType.REXInterfaceApp_Revit)
+                if (ThisExtension.ThisApplication.Context2.Product.Type != Autodesk.REX.Framework.REXInterfaceType.REXInterfaceApp_Revit)
                 {
-                    if (ThisApplication.Context2.Product.Type == Autodesk.REX.Framework.REXInterfaceType.REXInterfaceApp_Robot)
+                    if (ThisExtension.ThisApplication.Context2.Product.Type == Autodesk.REX.Framework.REXInterfaceType.REXInterfaceApp_Robot)
                     {
                         RobotApplication robotApp = ThisExtension.Robot.RobotApplication as RobotApplication;
                         // Needs m_JointInfo and m_BeamRight from SetDialog(JointInfo, ...); before

@@ -6,14 +6,9 @@ using System.Resources;
 using System.Windows.Forms;
 
 using REX.Common;
-using REX.Common.Drawing;
 using REX.Common.Robot;
 using REX.Common.Robot.Tools;
-using REX.Common.Robot.Tools.CRUCore;
 using REX.DSteelConnBeamData;
-using REX.Mathematics;
-using REX.Mathematics.Geometry;
-using REX.Mathematics.LinearAlgebra;
 
 namespace REX.DSteelConnComponents
 {

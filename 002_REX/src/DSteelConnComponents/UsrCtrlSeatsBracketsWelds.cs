@@ -6,7 +6,6 @@ using Autodesk.REX.Framework;
 using REX.Controls.Forms;
 using REX.Controls.Common;
 using REX.Common.Engine.Controls;
-using REX.Mathematics;
 using REX.Common.Robot.Tools;
 using REX.DSteelConnBeamData;
 using System.Drawing.Imaging;

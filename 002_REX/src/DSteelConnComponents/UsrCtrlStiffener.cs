@@ -13,8 +13,6 @@ using REX.Controls.Common;
 using REX.Controls.Forms;
 using REX.Geometry;
 using REX.DSteelConnBeamData;
-using REX.DSteelConnComponents.Properties;
-using REX.Mathematics;
 namespace REX.DSteelConnComponents
 {
     /// <summary>

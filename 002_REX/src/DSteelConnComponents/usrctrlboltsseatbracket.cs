@@ -3,7 +3,6 @@ using System.Drawing;
 using REX.Controls.Common;
 using REX.Common.Robot.Tools;
 using REX.Common;
-using REX.Common.Engine.Compat;
 using REX.DSteelConnBeamData;
 
 namespace REX.DSteelConnComponents

@@ -4,7 +4,6 @@ using System.Drawing;
 using REX.Controls.Common;
 using REX.Common.Robot.Tools;
 using REX.Common;
-using REX.Common.Engine.Compat;
 using REX.DSteelConnBeamData;
 using REX.Common.Engine.Controls;
 

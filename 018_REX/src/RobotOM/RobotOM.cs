@@ -27,8 +27,11 @@ namespace RobotOM
         /// IRJointConnectionType, because the two enums use different numbers.
         /// </summary>
         I_JCMT_BEAM_MAIN = 0,
+        IRJCS_Profile = I_JCMT_BEAM_MAIN,
         I_JCMT_BEAM_ANGLES = 1,
+        I_JCT_AngleCrossSection = I_JCMT_BEAM_ANGLES,
         I_JCMT_BEAM_SEATS = 2,
+        I_JCT_CONCRETE_L_SEAT = I_JCMT_BEAM_SEATS,
         I_JCMT_KNEE = 3,
         I_JCMT_TUBE_FLANGE = 4,
         I_JCMT_TUBE_DIAGONALS = 5,
@@ -40,6 +43,7 @@ namespace RobotOM
         I_JCMT_COLUMN_B_ANGLE = 10,
         I_JCT_PINNED_COLUMN_BASE = 10,
         I_JCMT_BEAM_SEATS_T = 11,
+        I_JCT_CONCRETE_SEAT = I_JCMT_BEAM_SEATS_T,
         I_JCMT_SPLICE = 12,
         I_JCMT_TIE = 13
     }

@@ -4,8 +4,6 @@ using REX.Common;
 using REX.Common.Robot.Tools;
 using RobotOM;
 using REX.Geometry;
-using REX.Geometry.Helpers;
-using Tracer = REX.Common.REXTracer;
 
 namespace REX.DSteelConnB2G.Main
 {

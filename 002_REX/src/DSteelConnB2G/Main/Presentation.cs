@@ -1,5 +1,4 @@
 using System.Windows.Forms;
-using Autodesk.Common.ModelPresenter;
 using Autodesk.REX.Framework;
 using REX.Common;
 

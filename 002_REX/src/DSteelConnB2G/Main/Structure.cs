@@ -2,7 +2,6 @@ using Autodesk.REX.Framework;
 using REX.Common;
 using REX.Common.Robot.Tools;
 using RobotOM;
-using Tracer = REX.Common.REXTracer;
 
 
 namespace REX.DSteelConnB2G.Main

@@ -26,6 +26,11 @@ namespace REX.Controls.Common
         NumericEdit = Float_Data,
         UNIT_CONTROL = Float_Data,
         IC_Money = Float_Data,
+        CONTROL_DECIMAL = Float_Data,
+        CONTROL_FLOAT = Float_Data,
+        CT_DOUBLE = Float_Data,
+        DECIMAL = Float_Data,
+        Length = Float_Data,
         Fraction_Data = 2,
         DMS_Data = 3,
         /// <summary>

@@ -11,6 +11,7 @@ namespace REX.Controls.Common
         frNone = None,
         ROUND_NOTHING = None,
         NoRound = None,
+        FRACTION_NONE = None,
         /// <summary>
         /// To the nearest increment.
         /// </summary>
@@ -26,6 +27,10 @@ namespace REX.Controls.Common
         ToDefault = Standard,
         ROUND_8 = Standard,
         Digits = Standard,
+        DIG_3 = Standard,
+        FR_ROUNDING = Standard,
+        Auto = Standard,
+        ROUNDING_1 = Standard,
         /// <summary>
         /// Up to the next increment.
         /// </summary>

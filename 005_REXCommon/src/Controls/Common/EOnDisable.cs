@@ -23,6 +23,11 @@ namespace REX.Controls.Common
         standard = None,
         ON_DISABLE_NOTHING = None,
         DoNothing = None,
+        OD_COLOR = None,
+        OD_FALSE = None,
+        OnDisableDisabled = None,
+        DISABLE_NONE = None,
+        DISABLED_ACTION_DENIED = None,
         /// <summary>
         /// The text is hidden and comes back when the control is enabled.
         /// </summary>
@@ -33,6 +38,10 @@ namespace REX.Controls.Common
         odEmpty = Clear,
         eHIDE_FOREGROUND = Clear,
         ShowClearValue = Clear,
+        ClearText = Clear,
+        DISABLED_CLEAR = Clear,
+        DISABLE_INVISIBLE = Clear,
+        OnDisableInvisible = Clear,
         /// <summary>
         /// The text is hidden and the value is dropped.
         /// </summary>

@@ -1,4 +1,3 @@
-using REX.Common.WindowsForms.Framework;
 using REX.DSteelConnBeamData;
 using System;
 using System.Drawing;

@@ -4,11 +4,8 @@ using System.Windows.Forms;
 using REX.Controls.Forms;
 using REX.Common;
 using System.Resources;
-using REX.Geometry.MathBase;
 using REX.Common.Robot.Tools;
 using REX.Common.Engine.Controls;
-using REX.FoundationSteelConnData;
-using REX.FoundationSteelConnData.Components.Data;
 using REX.DSteelConnBeamData;
 using REX.DSteelConnB2G;
 

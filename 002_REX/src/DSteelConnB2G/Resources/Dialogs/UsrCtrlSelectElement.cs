@@ -5,13 +5,11 @@ using System.Windows.Forms;
 
 using Autodesk.REX.Framework;
 
-using REX.FoundationSteelConnData;
 using REX.Common;
 using REX.Common.Robot.Components;
 using REX.Common.Robot.Tools;
 using REX.Controls.Forms;
 using REX.DSteelConnBeamData;
-using REX.Geometry.MathBase;
 using REX.DSteelConnB2G;
 using REX.Common.Engine.Controls;
 

@@ -19,9 +19,35 @@ namespace REX.Controls.Forms.CREXEditbox
       eHIDE_FOREGROUND = 1
     }
 
+    /// <summary>
+    /// The kind of value the box takes.
+    /// </summary>
+    public enum EControlType
+    {
+      DECIMAL = 0
+    }
+
     private Color m_ForeColor = Color.Empty;
+    private Color m_BackColor = Color.Empty;
 
     public EOnDisable OnDisableAction { get; set; }
+
+    // The value settings of the box (the pages set them; the box is read-only where they are used).
+    public EControlType DataType { get; set; }
+    public string CorrectValue { get; set; }
+    public bool RememberCorrect { get; set; }
+    public double Epsilon { get; set; }
+    public string InvalidCharacters { get; set; }
+    public double RangeMin { get; set; }
+    public double RangeMax { get; set; }
+    public EFractialRound RoundingFractional { get; set; }
+    public double RoundingIncrement { get; set; }
+    public string Separator { get; set; }
+
+    /// <summary>
+    /// The background while disabled (Color.Empty: the system's).
+    /// </summary>
+    public Color ColorBackgroundDisabled { get; set; }
 
     protected override void OnEnabledChanged(EventArgs e)
     {
@@ -34,6 +60,16 @@ namespace REX.Controls.Forms.CREXEditbox
       {
         ForeColor = m_ForeColor;
         m_ForeColor = Color.Empty;
+      }
+      if (!Enabled && ColorBackgroundDisabled != Color.Empty)
+      {
+        m_BackColor = BackColor;
+        BackColor = ColorBackgroundDisabled;
+      }
+      else if (Enabled && m_BackColor != Color.Empty)
+      {
+        BackColor = m_BackColor;
+        m_BackColor = Color.Empty;
       }
       base.OnEnabledChanged(e);
     }

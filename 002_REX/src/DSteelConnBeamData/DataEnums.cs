@@ -1,0 +1,107 @@
+namespace REX.DSteelConnBeamData
+{
+	public partial class Data
+	{
+		/// <summary>The part editor a UsrCtrlAngles page holds.</summary>
+		public enum DialogType
+		{
+			angle,
+			plate,
+			seat,
+			weld,
+			sb_weld,
+			stiffener,
+			bracket,
+			angle_bolts,
+			plate_bolts,
+			stiff_bolts,
+			seat_bolts,
+			bracket_bolts,
+		}
+
+		/// <summary>The side of the joint a part is on: the left beam, the main member, the right beam.</summary>
+		public enum Side
+		{
+			left,
+			main,
+			right,
+		}
+
+		/// <summary>How a part is fixed to a member. The spellings that mean the same share one value.</summary>
+		public enum FixType
+		{
+			welded = 0,
+			weld = welded,
+			WELD = welded,
+			bolted = 1,
+			BOLT = bolted,
+			no = 2,
+			filled = 3,
+			anchor = 4,
+			packed = 5,
+		}
+
+		/// <summary>A part's position: an angle over or under the beam, a seat's leg to the left or right.</summary>
+		public enum Position
+		{
+			left = 0,
+			right = 1,
+			OVER = 2,
+			UNDER = 3,
+		}
+
+		public enum WeldType
+		{
+			fillet,
+			butt,
+		}
+
+		public enum ShearPortionType
+		{
+			unthreaded,
+			threaded,
+		}
+
+		/// <summary>The design code of the joint (the analysis host's joint code).</summary>
+		public enum JointCodeNumber
+		{
+			CM66,
+			EURO,
+			EURO2004,
+			EURO2004_POL,
+			EURO2004_FRA,
+			EURO2004_SWE,
+			PN03200,
+		}
+
+		/// <summary>
+		/// The beam-to-girder joint's types: the index of its picture and its combo picture
+		/// (BitmapManagerSelection: 22 of each).
+		/// </summary>
+		public enum ElemTypeG
+		{
+			r_angles_web,
+			r_plates_web,
+			r_stiff_short,
+			r_stiff_long,
+			r_seats,
+			r_seats_angles,
+			r_seats_plates,
+			l_angles_r_angles_web,
+			l_stiff_short_r_stiff_short,
+			l_stiff_short_r_stiff_long,
+			l_stiff_long_r_stiff_short,
+			l_stiff_long_r_stiff_long,
+			l_seats_r_seats,
+			l_seats_r_seats_angles,
+			l_seats_angles_r_seats,
+			l_seats_angles_r_seats_angles,
+			l_plates_r_plates_web,
+			r_angles_flange,
+			r_plates,
+			l_seats_plates_r_seats_plates,
+			l_seats_plates_r_seats,
+			l_seats_r_seats_plates,
+		}
+	}
+}
