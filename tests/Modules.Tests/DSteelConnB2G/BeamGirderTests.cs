@@ -1,0 +1,151 @@
+using System.Reflection;
+using System.Windows.Forms;
+using Autodesk.REX.Framework;
+using HostRun;
+using REX.Common;
+using REX.DSteelConnBeamData;
+using REX.DSteelConnComponents;
+using Xunit;
+
+namespace Modules.Tests.DSteelConnB2G
+{
+	/// <summary>The beam-to-girder joint (DSteelConnB2G) in the analysis host, started on the sample
+	/// project models/beam-girder-robot.txt (girder bar 1, beam bar 2, joint 1 open) as HostRun's
+	/// analysis start does; the pages are driven as the user drives them.</summary>
+	public class BeamGirderTests
+	{
+		private readonly REXExtension extension;
+		private readonly Data data;
+
+		public BeamGirderTests()
+		{
+			RobotModel model = RobotModel.Load("models/beam-girder-robot.txt");
+			REXContext context = new REXContext();
+			context.Control.Mode = REXMode.RT;
+			context.Control.UnitsSystem = REXUnitsSystemType.METRIC;
+			context.Product.Type = REXInterfaceType.Robot;
+			context.Product.Objects["RobotApplication"] = model.Application;
+			new REXEnvironment(REXConst.ENG_DedicatedVersionName).LoadEngine(ref context);
+			REX.DSteelConnB2G.Application start = new REX.DSteelConnB2G.Application();
+			Assert.True(start.Create(ref context));
+			extension = start.ApplicationRef.GetExtension();
+			data = (Data)Property(extension, "Data");
+		}
+
+		private static object Property(object owner, string name)
+		{
+			return owner.GetType().GetProperty(name).GetValue(owner);
+		}
+
+		private static T Field<T>(object owner, string name)
+		{
+			return (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic).GetValue(owner);
+		}
+
+		private object Selection { get { return Property(extension, "ControlSelection"); } }
+
+		private object ComponentType { get { return Field<object>(Selection, "ctrlComponentType"); } }
+
+		private UsrCtrlAngles Page(string name)
+		{
+			return (UsrCtrlAngles)extension.GetType().GetMethod("Page").Invoke(extension, new object[] { name });
+		}
+
+		private string ElemType()
+		{
+			return ComponentType.GetType().GetMethod("GetElemType").Invoke(ComponentType, null).ToString();
+		}
+
+		[Fact]
+		public void OpenReadsTheJointsMembersAndShowsTheAngles()
+		{
+			Assert.Equal("IPE 400", data.Girder.name);
+			Assert.Equal("S355", data.Girder.materialName);
+			Assert.Equal("IPE 300", data.BeamRight.name);
+			Assert.False(data.Selection.beamExistLeft);
+			Assert.True(data.Global.isFromStructure);
+			Assert.Equal("r_angles_web", ElemType());
+			Assert.True(extension.Layout.GetItem("Angles").Visible);
+			Assert.False(extension.Layout.GetItem("Plates").Visible);
+			Assert.False(extension.Layout.GetItem("Stiffeners").Visible);
+		}
+
+		[Fact]
+		public void ChoosingPlatesWritesTheSelectionTheExistFlagsAndThePages()
+		{
+			Field<CheckBox>(ComponentType, "PlateCheckBox").Checked = true;
+
+			Assert.True(data.Selection.plate);
+			Assert.False(data.Selection.angle);
+			Assert.True(data.PlateRight.exist);
+			Assert.False(data.AngleRight.exist);
+			Assert.Equal("r_plates_web", ElemType());
+			Assert.NotNull(Field<PictureBox>(Selection, "pictureBox").BackgroundImage);
+			Assert.True(extension.Layout.GetItem("Plates").Visible);
+			Assert.False(extension.Layout.GetItem("Angles").Visible);
+		}
+
+		[Fact]
+		public void ASecondBeamMakesTheJointTwoSided()
+		{
+			object beams = Field<object>(Selection, "ctrlBeamsNumber");
+			Field<RadioButton>(beams, "TwoBeamsRadioButton").Checked = true;
+
+			Assert.True(data.Selection.beamExistLeft);
+			Assert.Equal("l_angles_r_angles_web", ElemType());
+			Assert.True(data.AngleLeft.exist);
+			Assert.True(data.AngleRight.exist);
+
+			Field<RadioButton>(beams, "OneBeamRadioButton").Checked = true;
+			Assert.False(data.Selection.beamExistLeft);
+			Assert.False(data.AngleLeft.exist);
+		}
+
+		[Fact]
+		public void TheShearPlaneOptionIsWrittenToAllBolts()
+		{
+			Field<CheckBox>(Selection, "ShearPlaneCheckBox").Checked = true;
+			Field<RadioButton>(Selection, "ThreadedRadioButton").Checked = true;
+
+			Assert.True(data.Global.isAllShearPortion);
+			Assert.Equal(Data.ShearPortionType.threaded, data.Global.allShearPortion);
+		}
+
+		[Fact]
+		public void TheAngleEditorWritesItsJointsToTheData()
+		{
+			UsrCtrlAngle right = (UsrCtrlAngle)Page("Angles").rightControl;
+			Field<ComboBox>(right, "Conn2BeamComboBoxImage").SelectedIndex = 0;
+			Field<ComboBox>(right, "Conn2MainComboBoxImage").SelectedIndex = 0;
+
+			Assert.Equal(Data.FixType.welded, data.AngleRight.joint2beam);
+			Assert.Equal(Data.FixType.welded, data.AngleRight.joint2main);
+			Assert.Equal(Data.FixType.welded, data.AngleLeft.joint2main);
+		}
+
+		[Fact]
+		public void OkWritesThePagesIntoTheData()
+		{
+			UsrCtrlAngle right = (UsrCtrlAngle)Page("Angles").rightControl;
+			Field<ComboBox>(right, "PositionComboBoxImage").SelectedIndex = 1;
+			Field<CheckBox>(right, "CentralCheckBox").Checked = false;
+
+			Assert.True(extension.OnCanClose(REXCanCloseType.OK));
+
+			Assert.Equal(Data.Position.UNDER, data.AngleRight.position);
+			Assert.False(data.AngleRight.center);
+		}
+
+		[Fact]
+		public void SwitchingRowsWithColumnsSwapsTheBoltGroups()
+		{
+			data.AngleBoltsRight.rows = 3;
+			data.AngleBoltsRight.cols = 1;
+
+			((RassExtensionInterface)extension).SwitchRowsWithColumns(false);
+
+			Assert.Equal(1, data.AngleBoltsRight.rows);
+			Assert.Equal(3, data.AngleBoltsRight.cols);
+		}
+	}
+}
