@@ -247,7 +247,7 @@ namespace REX.DSteelConnB2C.Resources.Dialogs
             m_Combo.Items.Clear();
 
             m_Combo.ImageList.ImageSize = new Size(55, 55);
-            m_Combo.ImageList.Dispose();
+            m_Combo.ImageList.Images.Clear();
             Data.ElemTypeC elType = GetElemType();
 
             // The main picture follows the element type. The cast is bounded by the length check

@@ -58,6 +58,7 @@ namespace RobotOM
 				case IRJointConnectionType.I_JCT_TIE: joint = new RJointTie(); break;
 				case IRJointConnectionType.I_JCT_SPLICE: joint = new RJointSplice(); break;
 				case IRJointConnectionType.I_JCT_BEAM_GIRDER: joint = new RJointBeamGirder(); break;
+				case IRJointConnectionType.I_JCT_BEAM_COLUMN: joint = new RJointBeamColumn(); break;
 			}
 			if (joint != null)
 				joint.Owner = this;

@@ -27,6 +27,8 @@ namespace Autodesk.REX.Framework
 		/// <summary>A caller's own API, in SI units (metres).</summary>
 		IFT_APIm = 7,
 		I_IT_EXE = Standalone,
+		/// <summary>A module run by another module inside the framework, with no host of its own.</summary>
+		Internal = 8,
 	}
 
 	public enum REXResultType { UNDEFINED = 0, OK = 1, CANCEL = 2, ERROR = 3 }

@@ -29,6 +29,7 @@ namespace HostRun
 			{ "NTC2008SecondaryElements", NtcRun.SecondaryElements },
 			{ "DSteelConnSplice", Analysis<REX.DSteelConnSplice.Application> },
 			{ "DSteelConnB2G", Analysis<REX.DSteelConnB2G.Application> },
+			{ "DSteelConnB2C", Analysis<REX.DSteelConnB2C.Application> },
 		};
 
 		/// <summary>The start of a module the analysis host runs through its start object.</summary>

@@ -103,5 +103,43 @@ namespace REX.DSteelConnBeamData
 			l_seats_plates_r_seats,
 			l_seats_r_seats_plates,
 		}
+
+		/// <summary>
+		/// The beam-to-column joint's types: the index of its picture and of its combo picture
+		/// (B2C BitmapManagerSelection: 30 of each; the seat types' L/T pairs sit side by side).
+		/// </summary>
+		public enum ElemTypeC
+		{
+			angles_web,
+			angles_flange,
+			plates_web,
+			plates_flange,
+			lseats_web,
+			lseats_flange,
+			tseats_web,
+			tseats_flange,
+			angles_lseats_web,
+			angles_lseats_flange,
+			angles_tseats_web,
+			angles_tseats_flange,
+			angles_brackets_web,
+			angles_brackets_flange,
+			plates_lseats_web,
+			plates_lseats_flange,
+			plates_tseats_web,
+			plates_tseats_flange,
+			plates_brackets_web,
+			plates_brackets_flange,
+			angles_web_left,
+			plates_web_left,
+			lseats_web_left,
+			tseats_web_left,
+			angles_lseats_web_left,
+			angles_tseats_web_left,
+			angles_brackets_web_left,
+			plates_lseats_web_left,
+			plates_tseats_web_left,
+			plates_brackets_web_left,
+		}
 	}
 }

@@ -1,0 +1,18 @@
+using REX.Common;
+
+namespace REX.DSteelConnB2C
+{
+	/// <summary>
+	/// The beam-to-column joint's start object: the analysis host creates it and it makes the
+	/// module's application.
+	/// </summary>
+	public class Application : REXFoundationApplication
+	{
+		protected override void OnCreateApplication()
+		{
+			base.OnCreateApplication();
+
+			ApplicationRef = new FoundationApplication();
+		}
+	}
+}
