@@ -60,6 +60,8 @@ namespace RobotOM
 				case IRJointConnectionType.I_JCT_KNEE_BOLTED: joint = new RJointKnee(); break;
 				case IRJointConnectionType.I_JCT_KNEE_WELDED: joint = new RJointKnee { IsBolted = 0 }; break;
 				case IRJointConnectionType.I_JCT_TUBE: joint = new RJointTubeTruss(); break;
+				case IRJointConnectionType.I_JCT_BEAM_GIRDER: joint = new RJointBeamGirder(); break;
+				case IRJointConnectionType.I_JCT_BEAM_COLUMN: joint = new RJointBeamColumn(); break;
 			}
 			if (joint != null)
 				joint.Owner = this;

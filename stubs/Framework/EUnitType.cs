@@ -28,6 +28,10 @@ namespace Autodesk.REX.Framework
 		LENGTH = UT_Length,
 		GEO_LENGTH = UT_Length,
 		NONMETRIC = UT_Length,
+		U_DISTANCE = UT_Length,
+		E_UNIT_TYPE_LENGTH = UT_Length,
+		eCUS_LENGTH = UT_Length,
+		yUnits = UT_Length,
 
 		/// <summary>Dimensions of sections, plates and bolts (UC_SectionDim).</summary>
 		UT_SectionDim = 2,
@@ -56,6 +60,7 @@ namespace Autodesk.REX.Framework
 		IU_BOLTQUANTITY_RB = UT_Number,
 		/// <summary>A dowel length given as a multiple of the bar diameter.</summary>
 		RNF_DOWEL_LENGTH = UT_Number,
+		UT_STEEL_INT = UT_Number,
 
 		/// <summary>Coefficients and factors (UC_Coefficient).</summary>
 		UT_Coefficient = 8,

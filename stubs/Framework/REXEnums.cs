@@ -11,14 +11,19 @@ namespace Autodesk.REX.Framework
 		REVIT = RevitNative,
 		mcTimes = RevitNative,
 		Revit = RevitNative,
+		REXInterfaceApp_Revit = RevitNative,
+		RI_RevitPlugin_2013 = RevitNative,
 		Robot = 2,
 		I_RPT_ROBOT = Robot,
 		IFT_Robot_Application = Robot,
+		ROBOT = Robot,
+		REXInterfaceApp_Robot = Robot,
+		REX_INTERFACE_ROBOT = Robot,
+		RI_RobotWindowsApp_2012 = Robot,
 		ASD = 3,
 		ADSK = ASD,
 		AUTODESK_AUTOCAD = ASD,
 		I_IT_DESIGNER = ASD,
-		ROBOT = Robot,
 		REX_IF_RSAP = Robot,
 		/// <summary>Values exchanged with the analysis host: its base units.</summary>
 		MEASURE = Robot,
@@ -33,6 +38,8 @@ namespace Autodesk.REX.Framework
 		I_IT_EXE = Standalone,
 		/// <summary>The module's own window: values as the user enters them (base units).</summary>
 		REX_INTERFACE_GUI = 8,
+		/// <summary>A module run by another module inside the framework, with no host of its own.</summary>
+		Internal = 10,
 	}
 
 	public enum REXResultType { UNDEFINED = 0, OK = 1, CANCEL = 2, UserAbort = CANCEL, ERROR = 3, RunError = ERROR }

@@ -31,6 +31,8 @@ namespace HostRun
 			{ "DSteelConnSplice", Analysis<REX.DSteelConnSplice.Application> },
 			{ "DSteelConnB2CEP", StartB2CEP.Analysis },
 			{ "DSteelConnTubeTruss", Analysis<REX.DSteelConnTubeTruss.Application> },
+			{ "DSteelConnB2G", Analysis<REX.DSteelConnB2G.Application> },
+			{ "DSteelConnB2C", Analysis<REX.DSteelConnB2C.Application> },
 		};
 
 		/// <summary>The start of a module the analysis host runs through its start object.</summary>

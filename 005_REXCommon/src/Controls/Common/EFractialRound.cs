@@ -11,6 +11,7 @@ namespace REX.Controls.Common
         frNone = None,
         ROUND_NOTHING = None,
         NoRound = None,
+        FRACTION_NONE = None,
         /// <summary>
         /// To the nearest increment.
         /// </summary>
@@ -31,6 +32,10 @@ namespace REX.Controls.Common
         Natural = Standard,
         Nearest = Standard,
         FRACTIONAL_ROUND_DEFAULT = Standard,
+        DIG_3 = Standard,
+        FR_ROUNDING = Standard,
+        Auto = Standard,
+        ROUNDING_1 = Standard,
         /// <summary>
         /// Up to the next increment.
         /// </summary>

@@ -27,6 +27,11 @@ namespace REX.Controls.Common
         Disable = None,
         ContinueDisplay = None,
         DIS_ACTION_FILL = None,
+        OD_COLOR = None,
+        OD_FALSE = None,
+        OnDisableDisabled = None,
+        DISABLE_NONE = None,
+        DISABLED_ACTION_DENIED = None,
         /// <summary>
         /// The text is hidden and comes back when the control is enabled.
         /// </summary>
@@ -41,6 +46,10 @@ namespace REX.Controls.Common
         HideContents = Clear,
         Hide = Clear,
         DIS_ACTION_EMPTY = Clear,
+        ClearText = Clear,
+        DISABLED_CLEAR = Clear,
+        DISABLE_INVISIBLE = Clear,
+        OnDisableInvisible = Clear,
         /// <summary>
         /// The text is hidden and the value is dropped.
         /// </summary>
