@@ -5,7 +5,6 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using REX.Elements.Main;
 using REX.API;
-using REX.Elements.Utilities;
 using REX.Elements.Resources.Other;
 using System.Drawing;
 

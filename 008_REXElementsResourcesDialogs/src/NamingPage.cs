@@ -1,6 +1,5 @@
 using REX.API;
 using REX.Elements.Main;
-using REX.Elements.Utilities;
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;

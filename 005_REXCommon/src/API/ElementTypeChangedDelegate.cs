@@ -1,0 +1,7 @@
+namespace REX.API
+{
+	/// <summary>
+	/// Called when the user gives an element another type.
+	/// </summary>
+	public delegate void ElementTypeChangedDelegate(IElement element, ElementType newType);
+}

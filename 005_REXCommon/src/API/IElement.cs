@@ -1,0 +1,15 @@
+using System.Collections.Generic;
+
+namespace REX.API
+{
+	/// <summary>
+	/// An element handed to a module: its kind, its mark (may be empty) and the host element IDs it
+	/// stands for (may be null).
+	/// </summary>
+	public interface IElement
+	{
+		ElementType Type { get; }
+		string Mark { get; }
+		List<int> ElementID { get; }
+	}
+}
