@@ -1,0 +1,108 @@
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using REX.API;
+using REX.Elements.Resources.Dialogs;
+using Xunit;
+
+namespace Modules.Tests.Elements
+{
+	/// <summary>The element list and its naming as a module's dialog joins them: it sets a NamingPage on
+	/// the ElementsPage and hands its elements to the page's collection.</summary>
+	public class ElementsPageTests
+	{
+		private class Element : IElement
+		{
+			public Element(ElementType type, string mark, params int[] ids)
+			{
+				Type = type;
+				Mark = mark;
+				ElementID = ids.ToList();
+			}
+			public ElementType Type { get; private set; }
+			public string Mark { get; private set; }
+			public List<int> ElementID { get; private set; }
+		}
+
+		private static T Find<T>(Control root, string name) where T : Control
+		{
+			return (T)root.Controls.Find(name, true).Single();
+		}
+
+		private static ElementsPage Page()
+		{
+			ElementsPage page = new ElementsPage();
+			page.NamingPage = new NamingPage();
+			page.CreateControl();
+			page.ElementsCollection.Add(new Element(ElementType.Beam, "B-7", 10));
+			page.ElementsCollection.Add(new Element(ElementType.Column, "", 20));
+			page.ElementsCollection.Add(new Element(ElementType.Beam, "B-7", 11, 12));
+			return page;
+		}
+
+		private static string[] Rows(ElementsPage page)
+		{
+			DataGridView grid = Find<DataGridView>(page, "dataGridView");
+			return grid.Rows.Cast<DataGridViewRow>()
+				.Select(r => string.Join("|", Enumerable.Range(1, 4).Select(i => System.Convert.ToString(r.Cells[i].Value))))
+				.ToArray();
+		}
+
+		[Fact]
+		public void ListsElementsByTypeWithNameCountAndIds()
+		{
+			ElementsPage page = Page();
+			Assert.Equal(new[] { "Beam|||", "|B-7|3|10, 11, 12", "Column|||", "|C20|1|20" }, Rows(page));
+			Assert.True(page.ShouldDisplayNamingPage);
+		}
+
+		[Fact]
+		public void GroupingCheckBoxSwitchesToOneRowAnElement()
+		{
+			ElementsPage page = Page();
+			CheckBox grouping = Find<CheckBox>(page, "checkBoxGrouping");
+			Assert.True(grouping.Checked);
+			grouping.Checked = false;
+			Assert.Equal(new[] { "Beam|||", "|B-7|1|10", "|B-7|2|11, 12", "Column|||", "|C20|1|20" }, Rows(page));
+			grouping.Checked = true;
+			Assert.Equal(4, Rows(page).Length);
+		}
+
+		[Fact]
+		public void EditedNamingValueRenamesGroupsWithoutMark()
+		{
+			ElementsPage page = Page();
+			ComboBox columns = Find<GroupBox>(page.NamingPage, "groupBox").Controls.OfType<ComboBox>().OrderBy(c => c.Top).ElementAt(1);
+			columns.Text = "Col-";
+			typeof(Control).GetMethod("OnLostFocus", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+				.Invoke(columns, new object[] { System.EventArgs.Empty });
+			Assert.Equal(new[] { "Beam|||", "|B-7|3|10, 11, 12", "Column|||", "|Col-20|1|20" }, Rows(page));
+			Assert.Contains("Col-", columns.Items.Cast<string>());
+		}
+
+		[Fact]
+		public void NamingPageShowsALabelAndComboPerSettingFromXml()
+		{
+			NamingPage naming = new NamingPage(ElementType.Beam | ElementType.Column);
+			GroupBox box = Find<GroupBox>(naming, "groupBox");
+			Assert.Equal(new[] { "Beams", "Columns" }, box.Controls.OfType<Label>().Select(l => l.Text).OrderBy(t => t).ToArray());
+			ComboBox[] combos = box.Controls.OfType<ComboBox>().OrderBy(c => c.Top).ToArray();
+			Assert.Equal(2, combos.Length);
+			Assert.Equal(new object[] { "B", "Beam " }, combos[0].Items.Cast<object>().ToArray());
+			Assert.Equal("C", combos[1].Text);
+
+			string path = Path.Combine(Path.GetTempPath(), "naming-" + System.Guid.NewGuid().ToString("N") + ".xml");
+			File.WriteAllText(path, "<ElementsNaming><Naming Type=\"Beam\" Title=\"Girders\"><Value>G</Value></Naming></ElementsNaming>");
+			try
+			{
+				Assert.True(naming.LoadNamingFromXml(path));
+			}
+			finally
+			{
+				File.Delete(path);
+			}
+			Assert.False(naming.LoadNamingFromXml(path));
+		}
+	}
+}
