@@ -57,6 +57,7 @@ namespace RobotOM
 				case IRJointConnectionType.I_CT_COLUMN_BASE_FIXED: joint = new RJointFixedColumnBase(); break;
 				case IRJointConnectionType.I_JCT_TIE: joint = new RJointTie(); break;
 				case IRJointConnectionType.I_JCT_SPLICE: joint = new RJointSplice(); break;
+				case IRJointConnectionType.I_JCT_GUSSET_CROSS: joint = new RJointGussetCross(); break;
 			}
 			if (joint != null)
 				joint.Owner = this;

@@ -30,8 +30,10 @@ namespace Autodesk.REX.Framework
 		Dimensions_SectionDim = UT_SectionDim,
 		utDimSection = UT_SectionDim,
 		UT_Length_Section = UT_SectionDim,
+		UT_LENGTH_CONSTANTS = UT_SectionDim,
 
 		UT_Angle = 3,
+		UT_ANGLE = UT_Angle,
 		UT_Force = 4,
 		Force = UT_Force,
 		UT_Moment = 5,
@@ -41,6 +43,7 @@ namespace Autodesk.REX.Framework
 		/// <summary>Plain numbers with no unit (UC_Number).</summary>
 		UT_Number = 7,
 		UT_Unitless = UT_Number,
+		Integers = UT_Number,
 		I_UT_NO = UT_Number,
 		UT_General = UT_Number,
 

@@ -6,12 +6,15 @@ namespace Autodesk.REX.Framework
 	public enum REXInterfaceType
 	{
 		Undefined = 0,
+		REX_IT_UNDEFINED = Undefined,
 		RevitNative = 1,
 		IT_Revit = RevitNative,
 		mcTimes = RevitNative,
 		Robot = 2,
 		I_RPT_ROBOT = Robot,
 		IFT_Robot_Application = Robot,
+		IF_ROBOT = Robot,
+		REX_IT_ROBOT = Robot,
 		ASD = 3,
 		I_IT_DESIGNER = ASD,
 		IT_LandDeskTop = 4,

@@ -33,6 +33,7 @@ namespace RobotOM
         I_JCMT_TUBE_FLANGE = 4,
         I_JCMT_TUBE_DIAGONALS = 5,
         I_JCMT_GUSSET = 6,
+        I_JCT_BRACE = 6,
         I_JCMT_COLUMN_C = 7,
         I_JCMT_COLUMN_B_MAIN = 8,
         I_JCMT_COLUMN_B_WEDGE = 9,

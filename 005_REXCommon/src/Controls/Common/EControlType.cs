@@ -22,6 +22,8 @@ namespace REX.Controls.Common
         number3 = Float_Data,
         RECT_SCALAR = Float_Data,
         DOUBLE = Float_Data,
+        Complex = Float_Data,
+        CT_DOUBLE = Float_Data,
         Distance = Float_Data,
         NumericEdit = Float_Data,
         UNIT_CONTROL = Float_Data,

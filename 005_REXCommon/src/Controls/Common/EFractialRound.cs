@@ -9,6 +9,7 @@ namespace REX.Controls.Common
         None = 0,
         none = None,
         frNone = None,
+        FR_NONE = None,
         ROUND_NOTHING = None,
         NoRound = None,
         /// <summary>
@@ -19,6 +20,7 @@ namespace REX.Controls.Common
         efrDefault = Standard,
         TOEL = Standard,
         Default = Standard,
+        RoundStandard = Standard,
         Math = Standard,
         Decimal = Standard,
         round = Standard,

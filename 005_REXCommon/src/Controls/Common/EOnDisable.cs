@@ -11,6 +11,7 @@ namespace REX.Controls.Common
         /// </summary>
         None = 0,
         none = None,
+        EOD_NONE = None,
         Standard = None,
         eSTANDARD = None,
         Default = None,
@@ -31,6 +32,7 @@ namespace REX.Controls.Common
         CLEAR = Clear,
         odaClear = Clear,
         odEmpty = Clear,
+        EOD_REMEMBER_AS_EMPTY = Clear,
         eHIDE_FOREGROUND = Clear,
         ShowClearValue = Clear,
         /// <summary>
@@ -47,6 +49,7 @@ namespace REX.Controls.Common
         Remember = 3,
         odaMemory = Remember,
         RETAIN = Remember,
+        Block = Remember,
         DontChange = Remember,
         Nothing = Remember,
         MAINTAIN = Remember,

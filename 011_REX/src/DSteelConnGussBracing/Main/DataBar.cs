@@ -1,11 +1,6 @@
 using REX.DSteelConnGuss;
 using REX.Common;
-using REX.Common.Presentation;
-using REX.UIC.Literals;
 using REX.Controls.Forms;
-using REX.Controls.Events;
-using REX.Controls.Forms.Components;
-using REX.Controls.Forms.DataGrid;
 using System.Resources;
 using System.Windows.Forms;
 using RobotOM;

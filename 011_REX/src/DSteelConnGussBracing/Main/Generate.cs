@@ -2,7 +2,6 @@ using REX.Common;
 using RobotOM;
 using REX.DSteelConnGuss;
 using REX.Common.Geometry;
-using REX.DSteelConnGuss.Connections;
 
 namespace REX.DSteelConnGussBracing.Main
 {

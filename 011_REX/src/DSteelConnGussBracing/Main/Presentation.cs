@@ -1,5 +1,4 @@
 using REX.Common;
-using REX.Common.Drawing;
 using REX.Common.Geometry;
 using REX.DSteelConnGuss;
 

@@ -2,11 +2,8 @@ using REX.Common;
 using RobotOM;
 using REX.Common.Geometry;
 using REX.DSteelConnGuss;
-using REX.Common.Presentation;
 using System.Xml.Serialization;
-using REX.OpenGL;
 using REX.Controls.Forms;
-using REX.UIC;
 
 namespace REX.DSteelConnGussBracing.Main
 {

@@ -4,10 +4,8 @@ using System.Windows.Forms;
 using RobotOM;
 using REX.DSteelConnGuss;
 using REX.Controls.Forms;
-using REX.Controls.Forms.Components;
-using REX.Controls.Forms.DataGrid;
-using REX.UIC.Literals;
 using REX.DSteelConnGussComponents;
+using REX.DSteelConnGussComponents.Common;
 using REX.DSteelConnGussBracing.Resources.Strings;
 
 namespace REX.DSteelConnGussBracing.Resources.Dialogs
@@ -70,7 +68,7 @@ namespace REX.DSteelConnGussBracing.Resources.Dialogs
 		{
 			onSetDialogFlag = true;
 			Extension ext = (Extension)ThisExtension;
-			string connType = m_Data.globalParams.connectionType;
+			Data.GlobalParams.ConnectionType connType = m_Data.globalParams.connectionType;
 			RJointProfile profile;
 			switch (m_DiagSections)
 			{
