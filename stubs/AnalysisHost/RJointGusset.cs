@@ -70,7 +70,7 @@ namespace RobotOM
 
 		/// <summary>The diagonals in the order the joint's bars are listed: upper left, upper right, lower right,
 		/// lower left.</summary>
-		public IEnumerable<RJointGussetDiagonale> Diagonals
+		internal IEnumerable<RJointGussetDiagonale> Diagonals
 		{
 			get { return new[] { DiagLeftUpper, DiagRightUpper, DiagRightLower, DiagLeftLower }; }
 		}

@@ -28,6 +28,7 @@ namespace HostRun
 			{ "NTC2008QCalculator", NtcRun.QCalculator },
 			{ "NTC2008SecondaryElements", NtcRun.SecondaryElements },
 			{ "DSteelConnSplice", Analysis<REX.DSteelConnSplice.Application> },
+			{ "DSteelConnGussBracing", Analysis<REX.DSteelConnGussBracing.Application> },
 		};
 
 		/// <summary>The start of a module the analysis host runs through its start object.</summary>

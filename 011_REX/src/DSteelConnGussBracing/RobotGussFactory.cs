@@ -94,7 +94,7 @@ namespace REX.DSteelConnGussBracing
 				default: ThisData.gussetCross.profileCut = Data.GussCrossProfCutParams.UperLeft_LowerRight; break;
 			}
 
-			RJointGussetDiagonale[] diagonals = m_JointGusset.Diagonals.ToArray();
+			RJointGussetDiagonale[] diagonals = { m_JointGusset.DiagLeftUpper, m_JointGusset.DiagRightUpper, m_JointGusset.DiagRightLower, m_JointGusset.DiagLeftLower };
 			for (int i = 0; i < 4; i++)
 				ReadDiagonal(diagonals[i], ThisData.Diagonals[i]);
 			return true;
@@ -147,7 +147,7 @@ namespace REX.DSteelConnGussBracing
 				default: m_JointGusset.CutType = IRJointGussetCrossCutType.I_JGCCT_UL_LR; break;
 			}
 
-			RJointGussetDiagonale[] diagonals = m_JointGusset.Diagonals.ToArray();
+			RJointGussetDiagonale[] diagonals = { m_JointGusset.DiagLeftUpper, m_JointGusset.DiagRightUpper, m_JointGusset.DiagRightLower, m_JointGusset.DiagLeftLower };
 			for (int i = 0; i < 4; i++)
 				WriteDiagonal(ThisData.Diagonals[i], diagonals[i]);
 
