@@ -62,6 +62,7 @@ namespace RobotOM
 				case IRJointConnectionType.I_JCT_TUBE: joint = new RJointTubeTruss(); break;
 				case IRJointConnectionType.I_JCT_BEAM_GIRDER: joint = new RJointBeamGirder(); break;
 				case IRJointConnectionType.I_JCT_BEAM_COLUMN: joint = new RJointBeamColumn(); break;
+				case IRJointConnectionType.I_JCT_GUSSET_CROSS: joint = new RJointGussetCross(); break;
 			}
 			if (joint != null)
 				joint.Owner = this;

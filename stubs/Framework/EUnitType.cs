@@ -46,6 +46,9 @@ namespace Autodesk.REX.Framework
 
 		UT_Angle = 3,
 		IU_ANGLE = UT_Angle,
+		UT_LENGTH_CONSTANTS = UT_SectionDim,
+
+		UT_ANGLE = UT_Angle,
 		UT_Force = 4,
 		Force = UT_Force,
 		UT_Moment = 5,
@@ -55,6 +58,7 @@ namespace Autodesk.REX.Framework
 		/// <summary>Plain numbers with no unit (UC_Number).</summary>
 		UT_Number = 7,
 		UT_Unitless = UT_Number,
+		Integers = UT_Number,
 		I_UT_NO = UT_Number,
 		UT_General = UT_Number,
 		IU_BOLTQUANTITY_RB = UT_Number,

@@ -6,6 +6,7 @@ namespace Autodesk.REX.Framework
 	public enum REXInterfaceType
 	{
 		Undefined = 0,
+		REX_IT_UNDEFINED = Undefined,
 		RevitNative = 1,
 		IT_Revit = RevitNative,
 		REVIT = RevitNative,
@@ -20,6 +21,8 @@ namespace Autodesk.REX.Framework
 		REXInterfaceApp_Robot = Robot,
 		REX_INTERFACE_ROBOT = Robot,
 		RI_RobotWindowsApp_2012 = Robot,
+		IF_ROBOT = Robot,
+		REX_IT_ROBOT = Robot,
 		ASD = 3,
 		ADSK = ASD,
 		AUTODESK_AUTOCAD = ASD,

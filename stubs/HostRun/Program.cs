@@ -33,6 +33,7 @@ namespace HostRun
 			{ "DSteelConnTubeTruss", Analysis<REX.DSteelConnTubeTruss.Application> },
 			{ "DSteelConnB2G", Analysis<REX.DSteelConnB2G.Application> },
 			{ "DSteelConnB2C", Analysis<REX.DSteelConnB2C.Application> },
+			{ "DSteelConnGussBracing", Analysis<REX.DSteelConnGussBracing.Application> },
 		};
 
 		/// <summary>The start of a module the analysis host runs through its start object.</summary>
