@@ -2,7 +2,7 @@
 // joints (connections) and the preferences. The host program itself does not run here.
 namespace RobotOM
 {
-	public class RobotApplication
+	public partial class RobotApplication
 	{
 		public RobotApplication()
 		{

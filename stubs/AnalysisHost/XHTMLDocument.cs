@@ -26,6 +26,14 @@ namespace ROHTMLLib
 
 		/// <summary>A picture read from the image file when the document is saved.</summary>
 		void AddPicture(string path);
+
+		/// <summary>A heading of the level (1 = largest); its element takes attributes.</summary>
+		IXHTMLElement AddHeader(int level, string text);
+		void AddAttribute(string name, string value);
+		void AddSubscript(string text);
+
+		/// <summary>A letter of the Symbol font (e.g. "q" = theta).</summary>
+		void AddSymbol(string text);
 	}
 
 	/// <summary>A table; rows and cells are numbered from 1.</summary>
@@ -35,12 +43,38 @@ namespace ROHTMLLib
 		int Rows { get; set; }
 		IXHTMLElement get_Cell(int row, int column);
 		void AutoFormat(ROHTMLTableFormats format);
+
+		/// <summary>Adds a row at the end.</summary>
+		void AddRow();
+
+		/// <summary>The cells as Cell[row, column].</summary>
+		XHTMLCells Cell { get; }
+	}
+
+	/// <summary>A table's cells by [row, column] (get_Cell).</summary>
+	public class XHTMLCells
+	{
+		private readonly IXHTMLTable table;
+
+		public XHTMLCells(IXHTMLTable table) { this.table = table; }
+
+		public IXHTMLElement this[int row, int column] { get { return table.get_Cell(row, column); } }
 	}
 
 	/// <summary>The look of a table, written as its class.</summary>
 	public enum ROHTMLTableFormats
 	{
 		RO_FORMAT_RO_SIMPLE = 1,
+		AllBorders = 2,
+		tfBorders = AllBorders,
+		XHTMLTF_GRID = AllBorders,
+		tfHeaderRow = 4,
+		Column_ColorBorderAlternate = 8,
+		rtfLateHarvest2 = 16,
+		tfListNumbers3 = 32,
+		tfPaddedList3 = 64,
+		kTF_Arc = 128,
+		ROHTMLTableFormatColorful2 = 256,
 	}
 
 	public class XHTMLDocument : IXHTMLDocument
@@ -98,10 +132,26 @@ namespace ROHTMLLib
 
 		public void AddPicture(string path) { content.Add(new XHTMLPicture(path)); }
 
+		private readonly List<string> attributes = new List<string>();
+
+		public IXHTMLElement AddHeader(int level, string text)
+		{
+			XHTMLElement header = new XHTMLElement("h" + Math.Max(1, Math.Min(6, level)));
+			header.AddText(text);
+			content.Add(header);
+			return header;
+		}
+
+		public void AddAttribute(string name, string value) { attributes.Add(" " + name + "=\"" + WebUtility.HtmlEncode(value) + "\""); }
+
+		public void AddSubscript(string text) { content.Add("<sub>" + WebUtility.HtmlEncode(text ?? "") + "</sub>"); }
+
+		public void AddSymbol(string text) { content.Add("<font face=\"Symbol\">" + WebUtility.HtmlEncode(text ?? "") + "</font>"); }
+
 		internal void Write(StringBuilder html, bool embedPictures)
 		{
 			if (tag != null)
-				html.Append('<').Append(tag).Append('>');
+				html.Append('<').Append(tag).Append(string.Concat(attributes)).Append('>');
 			foreach (object item in content)
 			{
 				if (item is XHTMLElement)
@@ -138,6 +188,10 @@ namespace ROHTMLLib
 		}
 
 		public void AutoFormat(ROHTMLTableFormats format) { this.format = format; }
+
+		public void AddRow() { Rows++; }
+
+		public XHTMLCells Cell { get { return new XHTMLCells(this); } }
 
 		internal void Write(StringBuilder html, bool embedPictures)
 		{

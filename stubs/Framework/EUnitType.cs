@@ -56,6 +56,8 @@ namespace Autodesk.REX.Framework
 		IU_BOLTQUANTITY_RB = UT_Number,
 		/// <summary>A dowel length given as a multiple of the bar diameter.</summary>
 		RNF_DOWEL_LENGTH = UT_Number,
+		UT_NUMBER = UT_Number,
+		UT_INTEGER = UT_Number,
 
 		/// <summary>Coefficients and factors (UC_Coefficient).</summary>
 		UT_Coefficient = 8,

@@ -12,6 +12,7 @@ namespace REX.Controls.Common
         STANDARD = CS_OK,
         Okay = CS_OK,
         eControlOk = CS_OK,
+        CS_ENTERED = CS_OK,
         CS_TextChanged = 1,
         CS_Empty = 2,
         CS_Format = 3,

@@ -31,6 +31,7 @@ namespace REX.Controls.Common
         IC_Money = Float_Data,
         TYPE_FLOAT = Float_Data,
         Real = Float_Data,
+        CT_DOUBLE = Float_Data,
         Fraction_Data = 2,
         DMS_Data = 3,
         /// <summary>

@@ -23,6 +23,7 @@ namespace REX.Controls.Common
         Decimal = Standard,
         round = Standard,
         Round = Standard,
+        FR_ROUND = Standard,
         STANDARD = Standard,
         cfRound = Standard,
         ToDefault = Standard,

@@ -57,6 +57,7 @@ namespace REX.Controls.Common
         RETAIN = Remember,
         DontChange = Remember,
         Nothing = Remember,
+        OD_NOTHING = Remember,
         MAINTAIN = Remember,
         CURRENT = Remember,
         LeaveActual = Remember,

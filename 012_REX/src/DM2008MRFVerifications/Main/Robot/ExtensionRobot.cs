@@ -79,7 +79,7 @@ namespace REX.DM2008MRFVerifications.Main.Robot
             return true;
         }
 
-        public bool OnCanClose(REX.Common.REXCanCloseType Type)
+        public bool OnCanClose(REXCanCloseType Type)
         {
             return true;
         }

@@ -51,7 +51,7 @@ namespace REX.DM2008MRFVerifications.Resources.Dialogs
                 
                 // Replaces any verification object already held in data. The node list shown below
                 // comes from this new instance.
-                data.mrfNodeVerification = new MRFNodeVerification(data.robotApp, data.slvCombinationsList, data.directionTolerance, data.schema,IProgress);
+                data.mrfNodeVerification = new MRFNodeVerification(data.robotApp, data.slvCombinationsList, data.DirectionTolerance, data.schema,IProgress);
 
                 // Columns must exist before rows are added, because each row is filled by position
                 // from the node's values.
