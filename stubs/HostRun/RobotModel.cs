@@ -13,6 +13,7 @@
 //   set <joint> <Part.Property>=<value> ... | material:<IRJointColumnBElementType>=<name> | ceb:<IRJointColumnBaseCEBFailureType>=true
 //   select joint <number>                  the joint the host has open (number -1)
 //   select bar <number>...
+//   extparam "<schema>" <name>=<value> ...  the project's extension parameters (printed back the same way)
 //   case <number> "<name>" Nature=<IRobotCaseNature>      a load case (see RobotModel.Results.cs for the
 //   storey "<name>" Level=.. Height=..                     storeys and the analysis results)
 // A value is a number, a word (enum member), true/false, "quoted text", or a,b,c for a list of values.
@@ -168,6 +169,11 @@ namespace HostRun
 							Assign(target, new[] { assignment });
 					}
 					break;
+				case "extparam":
+					RobotParamSchema extSchema = Project.Structure.ExtParams.Schemas.Create(words[1]);
+					foreach (string assignment in words.Skip(2))
+						extSchema.SetParam(0, assignment.Substring(0, assignment.IndexOf('=')), assignment.Substring(assignment.IndexOf('=') + 1));
+					break;
 				case "case":
 				case "storey":
 				case "forces":
@@ -202,6 +208,8 @@ namespace HostRun
 			foreach (RobotParamSchema schema in ((RobotParamServer)Project.Structure.ExtParams).Schemas.All)
 				foreach (var value in schema.Values)
 					lines.Add("extparam \"" + schema.Name + "\" " + value.Key + "=" + value.Value);
+			foreach (RobotGroup group in Project.Structure.Groups.All)
+				lines.Add("group " + group.Type + " \"" + group.Name + "\" " + group.SelList);
 			return lines;
 		}
 

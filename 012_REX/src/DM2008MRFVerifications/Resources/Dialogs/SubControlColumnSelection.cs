@@ -382,6 +382,8 @@ namespace REX.DM2008MRFVerifications.Resources.Dialogs
             // Unlike the buttons, this looks the entry up by the text in cell 1 rather than by row
             // position.
             row = dataGridViewMRFColumns.Rows[e.RowIndex];
+            // Mono raises the event while Rows.Add fills the row, before the number cell is set.
+            if (row.Cells[1].Value == null) return;
             int associateIndex = FindAssociateIndex(row);
 
             if ((bool)((DataGridViewCheckBoxCell)row.Cells[0]).Value)
@@ -499,7 +501,7 @@ namespace REX.DM2008MRFVerifications.Resources.Dialogs
         public void CreateNotes(IXHTMLDocument Doc)
         {
             IXHTMLElement docBody = Doc.Body;
-            (docBody.AddHeader(1, Texts.Title_MRF_Beams)).AddAttribute("align", "center");
+            (docBody.AddHeader(1, Texts.Title_MRF_Columns)).AddAttribute("align", "center");
             docBody.AddLineBreak();
             IXHTMLTable table = docBody.AddBlockquote("").AddTable();
             table.Columns = 3;

@@ -166,7 +166,7 @@ namespace REX.DM2008MRFVerifications.Resources.Dialogs
         {
             IXHTMLElement Bt = Doc.Body;
 
-            Bt.AddHeader((short)1, Texts.Title_MRF_Beams).AddAttribute("align", "center");
+            Bt.AddHeader((short)1, Texts.Title_MRF_Nodes).AddAttribute("align", "center");
             Bt.AddLineBreak();
 
             ROHTMLLib.IXHTMLElement Elem = Bt.AddBlockquote("");
@@ -175,7 +175,7 @@ namespace REX.DM2008MRFVerifications.Resources.Dialogs
             Table.Columns = 5;
             Table.AddRow();
 
-            Table.get_Cell(1, 1).AddText(Texts.COLUMN_element_num);
+            Table.get_Cell(1, 1).AddText(Texts.Column_Node);
             Table.get_Cell(1, 2).AddText(Texts.COLUMN_node_list_column_top);
             Table.get_Cell(1, 3).AddText(Texts.COLUMN_node_list_column_bottom);
             Table.get_Cell(1, 4).AddText(Texts.COLUMN_node_list_dir_y_beam);
