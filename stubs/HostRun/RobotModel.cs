@@ -208,8 +208,8 @@ namespace HostRun
 			foreach (RobotParamSchema schema in ((RobotParamServer)Project.Structure.ExtParams).Schemas.All)
 				foreach (var value in schema.Values)
 					lines.Add("extparam \"" + schema.Name + "\" " + value.Key + "=" + value.Value);
-			foreach (RobotGroup group in Project.Structure.Groups.All)
-				lines.Add("group " + group.Type + " \"" + group.Name + "\" " + group.SelList);
+			foreach (var group in Project.Structure.Groups.All)
+				lines.Add("group " + group.Key + " \"" + group.Value.Name + "\" " + group.Value.SelList);
 			return lines;
 		}
 

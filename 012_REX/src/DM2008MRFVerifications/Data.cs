@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using System.IO;
 using Autodesk.REX.Framework;
+using DM2008Steel;
 using DM2008Steel.DM2008BarMessageManager;
 using DM2008Steel.DM2008GenericBar;
 using DM2008Steel.DM2008MomentResistingFrames;
@@ -21,7 +22,7 @@ namespace REX.DM2008MRFVerifications
     {
         public RobotApplication robotApp;
         public List<SLVCombination> slvCombinationsList;
-        public RobotParamSchema schema;
+        public DM2008RobotSchema schema;
         public BarMessageManager messageManager = new BarMessageManager();
         public MRFBeamVerification mrfBeamsVerification;
         public MRFColumnVerification mrfColumnsVerification;
@@ -45,7 +46,7 @@ namespace REX.DM2008MRFVerifications
             robotApp = (RobotApplication)Ext.Robot.RobotApplication;
             slvCombinationsList = SLVCombination.ReadFromRobot(robotApp);
             totalSeismicCombinations = SLVCombination.SelectedNumbers(slvCombinationsList).Count;
-            schema = robotApp.Project.Structure.ExtParams.Schemas.Create(GenericBar.SchemaName);
+            schema = new DM2008RobotSchema(robotApp);
             ductilicyClass = new StructureDuctility(robotApp);
             mrfBeamsVerification = new MRFBeamVerification(robotApp);
             SetDefaults();

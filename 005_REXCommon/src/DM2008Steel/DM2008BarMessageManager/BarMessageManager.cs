@@ -1,50 +1,47 @@
 using System.Collections.Generic;
-using System.Text;
+using DM2008Steel.Resources.Strings;
 using RobotOM;
 
 namespace DM2008Steel.DM2008BarMessageManager
 {
     /// <summary>
-    /// The warnings the DM2008 checks give about bars (e.g. a bar without section data): the same
-    /// message for several bars is written once with the bars' list.
+    /// Messages about bars gathered during a pass, shown together: one line per message, with the
+    /// bars it concerns as the host's selection text.
     /// </summary>
     public class BarMessageManager
     {
-        private readonly List<KeyValuePair<string, List<int>>> messages = new List<KeyValuePair<string, List<int>>>();
+        private readonly SortedDictionary<BAR_MESSAGE_CODE, List<int>> warnings = new SortedDictionary<BAR_MESSAGE_CODE, List<int>>();
 
-        public int Count { get { return messages.Count; } }
-
-        public void Add(int barNumber, string message)
+        public void AddWarning(int barNumber, BAR_MESSAGE_CODE code)
         {
-            foreach (KeyValuePair<string, List<int>> m in messages)
-            {
-                if (m.Key == message)
-                {
-                    if (!m.Value.Contains(barNumber))
-                        m.Value.Add(barNumber);
-                    return;
-                }
-            }
-            messages.Add(new KeyValuePair<string, List<int>>(message, new List<int> { barNumber }));
+            List<int> bars;
+            if (!warnings.TryGetValue(code, out bars))
+                warnings[code] = bars = new List<int>();
+            bars.Add(barNumber);
         }
 
-        public void Clear()
-        {
-            messages.Clear();
-        }
-
-        /// <summary>One line a message: the message, then the bars as the host's list text.</summary>
+        /// <summary>The messages, one a line; empty when there is none.</summary>
         public string ToString(RobotApplication robotApp)
         {
-            StringBuilder text = new StringBuilder();
-            foreach (KeyValuePair<string, List<int>> m in messages)
+            string text = "";
+            foreach (KeyValuePair<BAR_MESSAGE_CODE, List<int>> warning in warnings)
             {
                 RobotSelection bars = robotApp.Project.Structure.Selections.Create(IRobotObjectType.I_OT_BAR);
-                foreach (int bar in m.Value)
+                foreach (int bar in warning.Value)
                     bars.AddOne(bar);
-                text.Append(m.Key).Append(": ").Append(bars.ToText()).AppendLine();
+                text += Message(warning.Key) + " " + bars.ToText() + "\r\n";
             }
-            return text.ToString();
+            return text;
+        }
+
+        private static string Message(BAR_MESSAGE_CODE code)
+        {
+            switch (code)
+            {
+                case BAR_MESSAGE_CODE.BAR_WARNING_DM2008_SECTION_NOT_VALID:
+                    return Texts.BarMessage_Section_Not_Valid;
+            }
+            return code.ToString();
         }
     }
 }

@@ -9,13 +9,11 @@ namespace DM2008Steel.DM2008GenericBar
     /// <summary>
     /// A bar of the analysis host as the DM2008 checks see it: its nodes, direction and length, its
     /// section and material with the plastic resistances (EC3/NTC 2008: Npl,Rd = A fy / γM0,
-    /// Mpl,Rd = Wpl fy / γM0), its DM2008 element type (stored in the project's parameter schema
-    /// "DM2008Steel" as "ElementType.&lt;bar&gt;") and its internal forces in a combination.
+    /// Mpl,Rd = Wpl fy / γM0), its DM2008 element type (as the members-definition module stores it,
+    /// DM2008RobotSchema: the member list and each member's "Type") and its internal forces in a combination.
     /// </summary>
     public class GenericBar
     {
-        /// <summary>Name of the project's parameter schema where the DM2008 modules keep their data.</summary>
-        public const string SchemaName = "DM2008Steel";
         public const double GammaM0 = 1.05;
 
         public GenericBar(RobotApplication robotApp, int barNumber)
@@ -134,10 +132,14 @@ namespace DM2008Steel.DM2008GenericBar
         /// <summary>The DM2008 element type stored for the bar, or null when it has none.</summary>
         public static DM2008SteelElementType? ReadElementType(RobotApplication robotApp, int barNumber)
         {
-            string text = ReadParameter(robotApp, "ElementType." + barNumber);
-            DM2008SteelElementType type;
-            if (text.Length > 0 && Enum.TryParse(text, out type))
-                return type;
+            DM2008RobotSchema schema = new DM2008RobotSchema(robotApp);
+            if (!schema.GetMembers().Contains(barNumber))
+                return null;
+            string text = "";
+            schema.GetElementParameterValue(barNumber, "Type", ref text);
+            int type;
+            if (int.TryParse(text, NumberStyles.Integer, CultureInfo.InvariantCulture, out type))
+                return (DM2008SteelElementType)type;
             return null;
         }
 
@@ -145,12 +147,13 @@ namespace DM2008Steel.DM2008GenericBar
         public static List<int> BarsOfType(RobotApplication robotApp, params DM2008SteelElementType[] types)
         {
             List<int> bars = new List<int>();
-            foreach (IRobotDataObject bar in robotApp.Project.Structure.Bars.All)
+            foreach (int bar in new DM2008RobotSchema(robotApp).GetMembers())
             {
-                DM2008SteelElementType? type = ReadElementType(robotApp, bar.Number);
-                if (type.HasValue && Array.IndexOf(types, type.Value) >= 0)
-                    bars.Add(bar.Number);
+                DM2008SteelElementType? type = ReadElementType(robotApp, bar);
+                if (type.HasValue && Array.IndexOf(types, type.Value) >= 0 && robotApp.Project.Structure.Bars.Exist(bar) == 1)
+                    bars.Add(bar);
             }
+            bars.Sort();
             return bars;
         }
 
@@ -158,16 +161,16 @@ namespace DM2008Steel.DM2008GenericBar
         public static string ReadParameter(RobotApplication robotApp, string name)
         {
             IRobotParamServer server = robotApp.Project.Structure.ExtParams;
-            if (!server.Schemas.Exist(SchemaName))
+            if (!server.Schemas.Exist(DM2008RobotSchema.SchemaName))
                 return "";
             string value;
-            server.Schemas.Create(SchemaName).GetParam(0, name, out value);
+            server.Schemas.Create(DM2008RobotSchema.SchemaName).GetParam(0, name, out value);
             return value;
         }
 
         public static void WriteParameter(RobotApplication robotApp, string name, string value)
         {
-            robotApp.Project.Structure.ExtParams.Schemas.Create(SchemaName).SetParam(0, name, value);
+            robotApp.Project.Structure.ExtParams.Schemas.Create(DM2008RobotSchema.SchemaName).SetParam(0, name, value);
         }
 
         /// <summary>The yield strength (Pa) of a steel grade named by its strength in MPa ("S275" → 275 MPa).</summary>

@@ -15,7 +15,7 @@ namespace DM2008Steel.DM2008MomentResistingFrames
     {
         private readonly List<MRFColumn> columns = new List<MRFColumn>();
 
-        public MRFColumnVerification(RobotApplication robotApp, List<SLVCombination> slvCombinationsList, RobotParamSchema schema, BarMessageManager messageManager, IREXProgress progress)
+        public MRFColumnVerification(RobotApplication robotApp, List<SLVCombination> slvCombinationsList, DM2008RobotSchema schema, BarMessageManager messageManager, IREXProgress progress)
         {
             List<int> bars = GenericBar.BarsOfType(robotApp, DM2008SteelElementType.MRF_COLUMN);
             if (progress != null)
@@ -27,7 +27,7 @@ namespace DM2008Steel.DM2008MomentResistingFrames
             {
                 MRFColumn column = new MRFColumn(robotApp, bar);
                 if (column.NplRd <= 0 && messageManager != null)
-                    messageManager.Add(bar, "No section or steel grade");
+                    messageManager.AddWarning(bar, BAR_MESSAGE_CODE.BAR_WARNING_DM2008_SECTION_NOT_VALID);
                 columns.Add(column);
                 if (progress != null)
                     progress.Step();

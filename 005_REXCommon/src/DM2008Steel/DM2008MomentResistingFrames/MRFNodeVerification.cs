@@ -26,7 +26,7 @@ namespace DM2008Steel.DM2008MomentResistingFrames
         private readonly List<MRFNode> nodes = new List<MRFNode>();
         private readonly Dictionary<int, GenericBar> bars = new Dictionary<int, GenericBar>();
 
-        public MRFNodeVerification(RobotApplication robotApp, List<SLVCombination> slvCombinationsList, double directionTolerance, RobotParamSchema schema, IREXProgress progress)
+        public MRFNodeVerification(RobotApplication robotApp, List<SLVCombination> slvCombinationsList, double directionTolerance, DM2008RobotSchema schema, IREXProgress progress)
         {
             this.robotApp = robotApp;
             SortedDictionary<int, MRFNode> byNode = new SortedDictionary<int, MRFNode>();
@@ -113,7 +113,7 @@ namespace DM2008Steel.DM2008MomentResistingFrames
 
         /// <summary>
         /// Saves each node as a bar group of the host, "MRF node n", with its columns and beams. A group
-        /// of that name already there is replaced when overwrite is set, else kept. Returns the groups made.
+        /// of that name already there is replaced when overwrite is set, else kept. Returns the groups written.
         /// </summary>
         public int AddGroups(RobotApplication robotApp, bool overwrite, IREXProgress progress)
         {
@@ -122,13 +122,8 @@ namespace DM2008Steel.DM2008MomentResistingFrames
             foreach (MRFNode node in nodes)
             {
                 string name = "MRF node " + node.NodeNumber;
-                int existing = groups.Find(IRobotObjectType.I_OT_BAR, name);
-                if (existing > 0)
-                {
-                    if (!overwrite)
-                        continue;
-                    groups.Delete(IRobotObjectType.I_OT_BAR, existing);
-                }
+                if (groups.Find(IRobotObjectType.I_OT_BAR, name) > 0 && !overwrite)
+                    continue;
                 RobotSelection selection = robotApp.Project.Structure.Selections.Create(IRobotObjectType.I_OT_BAR);
                 foreach (int bar in new[] { node.TopColumn, node.BottomColumn }.Concat(node.BeamsDirY).Concat(node.BeamsDirZ))
                     if (bar > 0)
