@@ -34,6 +34,7 @@ namespace HostRun
 			{ "DSteelConnB2G", Analysis<REX.DSteelConnB2G.Application> },
 			{ "DSteelConnB2C", Analysis<REX.DSteelConnB2C.Application> },
 			{ "DSteelConnGussBracing", Analysis<REX.DSteelConnGussBracing.Application> },
+			{ "DM2008MRFVerifications", Analysis<REX.DM2008MRFVerifications.Application> },
 		};
 
 		/// <summary>The start of a module the analysis host runs through its start object.</summary>

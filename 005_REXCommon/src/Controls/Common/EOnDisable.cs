@@ -69,6 +69,7 @@ namespace REX.Controls.Common
         Block = Remember,
         DontChange = Remember,
         Nothing = Remember,
+        OD_NOTHING = Remember,
         MAINTAIN = Remember,
         CURRENT = Remember,
         LeaveActual = Remember,
