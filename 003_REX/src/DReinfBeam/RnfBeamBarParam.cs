@@ -1,4 +1,3 @@
-using REX.REXGeometry;
 
 
 namespace REX.DReinfBeam

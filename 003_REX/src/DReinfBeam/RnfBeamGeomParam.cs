@@ -1,5 +1,4 @@
 using System;
-using REX.Common.Structural.Dimension;
 
 namespace REX.DReinfBeam
 {
