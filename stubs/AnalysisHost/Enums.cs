@@ -56,7 +56,7 @@ namespace RobotOM
 	/// <summary>The column-base elements that carry their own material name.</summary>
 	public enum IRJointColumnBElementType { I_CBET_BASE = 0, I_CBET_FOOTPLATE = 1, I_CBET_UPPERPLATE = 2 }
 
-	public enum IRobotCodeType { I_CDT_JOINT = 0, I_CT_STEEL_CONNECTIONS = I_CDT_JOINT }
+	public enum IRobotCodeType { I_CDT_JOINT = 0, I_CT_STEEL_CONNECTIONS = I_CDT_JOINT, I_CT_CONCR = 1 }
 
 	public enum IRobotLabelType { I_LT_NODE_SUPPORT = 0, I_LT_BAR_SECTION = 1, I_LT_BAR_MATERIAL = 2 }
 

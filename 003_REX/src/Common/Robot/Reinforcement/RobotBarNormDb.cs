@@ -1,0 +1,50 @@
+using System;
+using ROBarNormDbLib;
+
+namespace REX.Common.Robot.Reinforcement
+{
+    /// <summary>
+    /// The analysis host's bar database (grades, diameters, hook angles) opened for reading, with the
+    /// bending rules of stirrups and hooks (lengths in metres, angles in degrees).
+    /// </summary>
+    public class RobotBarNormDb
+    {
+        public RobotBarNormDb()
+        {
+            Access = new BarNormDb();
+        }
+
+        /// <summary>The database as the host's library reads it.</summary>
+        public BarNormDb Access { get; private set; }
+
+        public bool Open(string path)
+        {
+            return Access.Open(path);
+        }
+
+        /// <summary>
+        /// Mandrel diameter of a stirrup or hook bend: 2.5 d for plain bars; 4 d for ribbed bars up to
+        /// 16 mm, 7 d above.
+        /// </summary>
+        public double GetStirrupBendDiam(string steel, bool isPlain, double diam, int hookAngle)
+        {
+            if (isPlain)
+                return 2.5 * diam;
+            return (diam <= 0.016 + 1e-9 ? 4.0 : 7.0) * diam;
+        }
+
+        /// <summary>
+        /// Straight length after a hook bend: none without a hook; 10 d (at least 70 mm) after a bend
+        /// up to 90 degrees, 5 d (at least 50 mm) after a sharper one.
+        /// </summary>
+        public double GetStirrupHookLength(string steel, bool isPlain, double diam, int hookAngle)
+        {
+            int angle = System.Math.Abs(hookAngle);
+            if (angle == 0)
+                return 0.0;
+            if (angle <= 90)
+                return System.Math.Max(10.0 * diam, 0.070);
+            return System.Math.Max(5.0 * diam, 0.050);
+        }
+    }
+}

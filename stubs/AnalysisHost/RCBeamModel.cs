@@ -1,0 +1,147 @@
+// Stand-in for the analysis host's RC beam objects behind the RobotOM interfaces (the host's bbm and butl
+// libraries): the beam, its geometry, steel and reinforcement, as plain objects a model file fills.
+using System.Collections.Generic;
+using RobotOM;
+
+namespace bbm
+{
+	public class RCBeamCalcOptions : IRConcrBeamCalcOptions
+	{
+		public double CoverBottom { get; set; }
+	}
+
+	public class RCBeamSupport : IRConcrBeamSupport
+	{
+		public IRConcrBeamSupportType Type { get; set; }
+		public double Width { get; set; }
+	}
+
+	public class RCBeamSegment : IRConcrBeamSegment
+	{
+		private readonly Dictionary<IRConcrBeamSectionDimType, double> dims = new Dictionary<IRConcrBeamSectionDimType, double>();
+
+		public IRConcrBeamSectionType SectionType { get; set; }
+
+		public double get_Dim(IRConcrBeamSectionDimType dim)
+		{
+			double value;
+			return dims.TryGetValue(dim, out value) ? value : 0;
+		}
+
+		public void set_Dim(IRConcrBeamSectionDimType dim, double value) { dims[dim] = value; }
+	}
+
+	public class RCBeamSpan : IRConcrBeamSpan
+	{
+		public RCBeamSpan(RCBeamSupport left, RCBeamSupport right)
+		{
+			LeftSupport = left;
+			RightSupport = right;
+			Segments = new List<RCBeamSegment>();
+		}
+
+		public double Length { get; set; }
+		public IRConcrBeamSupport LeftSupport { get; private set; }
+		public IRConcrBeamSupport RightSupport { get; private set; }
+		/// <summary>Segments, numbered from 1.</summary>
+		public List<RCBeamSegment> Segments { get; private set; }
+
+		public IRConcrBeamSegment get_segment(short number) { return Segments[number - 1]; }
+	}
+
+	public class RCBeamGeometry : IRConcrBeamGeometry
+	{
+		public RCBeamGeometry() { Spans = new List<RCBeamSpan>(); }
+
+		/// <summary>Spans, numbered from 1; span i+1 shares its left support with span i's right one.</summary>
+		public List<RCBeamSpan> Spans { get; private set; }
+		public short SpanNumber { get { return (short)Spans.Count; } }
+		public bool LeftCantilever { get; set; }
+		public bool RightCantilever { get; set; }
+
+		public IRConcrBeamSpan get_Span(short number) { return Spans[number - 1]; }
+	}
+
+	public class RCBeam : IRConcrBeam
+	{
+		public RCBeam()
+		{
+			Geometry = new RCBeamGeometry();
+			Steel = new butl.RCSteel();
+			Reinforcement = new butl.RCReinforcement();
+			CalculationOptions = new RCBeamCalcOptions();
+		}
+
+		public string Name { get; set; }
+		public string UniqueId { get; set; }
+		public int NumberOfElements { get; set; }
+		public RCBeamGeometry Geometry { get; private set; }
+		public butl.RCSteel Steel { get; private set; }
+		public butl.RCReinforcement Reinforcement { get; private set; }
+		public RCBeamCalcOptions CalculationOptions { get; private set; }
+
+		IRConcrBeamGeometry IRConcrBeam.Geometry { get { return Geometry; } }
+		IRConcrSteel IRConcrBeam.Steel { get { return Steel; } }
+		IRConcrReinforcement IRConcrBeam.Reinforcement { get { return Reinforcement; } }
+		IRConcrBeamCalcOptions IRConcrBeam.CalculationOptions { get { return CalculationOptions; } }
+	}
+}
+
+namespace butl
+{
+	public enum IRCBarType { BT_LONGITUDINAL = 0, BT_TRANSVERSAL = 1 }
+
+	public enum IRCBarSubType { BST_NONE = 0, BST_LONG_MAIN_INTERNAL = 1, BST_LONG_MAIN_EXTERNAL = 2, BST_LONG_SHRINK = 3, BST_TRANS_MAIN = 4, BST_TRANS_SHRINK = 5 }
+
+	public class RCSteel : IRConcrSteel
+	{
+		private readonly Dictionary<IRConcrSteelType, string> names = new Dictionary<IRConcrSteelType, string>();
+
+		public string BarsDatabasePath { get; set; }
+
+		public string get_SelectedName(IRConcrSteelType type)
+		{
+			string name;
+			return names.TryGetValue(type, out name) ? name : "";
+		}
+
+		public void set_SelectedName(IRConcrSteelType type, string name) { names[type] = name; }
+	}
+
+	/// <summary>One bar the beam carries: its shape code, diameter, steel, kind and its points.</summary>
+	public class RCBar
+	{
+		public RCBar() { Points = new List<double[]>(); }
+
+		public string ShapeCode { get; set; }
+		public double Diameter { get; set; }
+		public string Steel { get; set; }
+		public IRCBarType Type { get; set; }
+		public IRCBarSubType SubType { get; set; }
+		/// <summary>True for bars the RC module generated (parametric), false for bars drawn freely.</summary>
+		public bool Parametric { get; set; }
+		public int Count { get; set; }
+		public double Spacing { get; set; }
+		public List<double[]> Points { get; private set; }
+	}
+
+	public class RCReinforcingBars : IRConcrReinforcingBars
+	{
+		public RCReinforcingBars() { Items = new List<RCBar>(); }
+
+		public List<RCBar> Items { get; private set; }
+		public int Count { get { return Items.Count; } }
+		public void Add(RCBar bar) { Items.Add(bar); }
+	}
+
+	public class RCReinforcement : IRConcrReinforcement
+	{
+		public RCReinforcement() { Bars = new RCReinforcingBars(); }
+
+		public bool IsFrozen { get; set; }
+		public RCReinforcingBars Bars { get; private set; }
+		IRConcrReinforcingBars IRConcrReinforcement.Bars { get { return Bars; } }
+
+		public void RemoveParametric() { Bars.Items.RemoveAll(b => b.Parametric); }
+	}
+}
