@@ -1,15 +1,15 @@
 namespace REX.Common.Structural.Concrete
 {
-  /// <summary>A concrete cover of the catalogue: its display name and value (metres).</summary>
+  /// <summary>A concrete cover of the catalogue: its display name and distance (metres).</summary>
   public class REXCover
   {
-    public REXCover(string name, double value)
+    public REXCover(string name, double distance)
     {
       Name = name;
-      Value = value;
+      Distance = distance;
     }
 
     public string Name { get; set; }
-    public double Value { get; set; }
+    public double Distance { get; set; }
   }
 }
