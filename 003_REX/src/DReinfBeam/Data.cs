@@ -15,6 +15,7 @@ namespace REX.DReinfBeam
       GeomData = new DataGeometry();
       InfoData = new InfoContx();
       Sections = new SectionsData();
+      FormsBarDivision = new UserCntrlBarDivision();
       SourceProgram = eSourceProgram.NONE;
       BarDbName = "";
       ShapeDbName = "";
@@ -26,6 +27,9 @@ namespace REX.DReinfBeam
 
     /// <summary>The host's catalogues: bars, hooks, covers.</summary>
     public InfoContx InfoData { get; private set; }
+
+    /// <summary>Division of the long main bars.</summary>
+    public UserCntrlBarDivision FormsBarDivision { get; private set; }
 
     /// <summary>Which sections the drawings show.</summary>
     public SectionsData Sections { get; private set; }
