@@ -21,6 +21,21 @@ namespace REX.Common.Structural.Concrete
 		public string Name { get; set; }
 		public double Diameter { get; set; }
 
+		public void AddParameter(REXBarParam param)
+		{
+			m_Params.Add(param);
+		}
+
+		public int CountParameter
+		{
+			get { return m_Params.Count; }
+		}
+
+		public REXBarParam GetParameter(int index)
+		{
+			return m_Params[index];
+		}
+
 		public ReadOnlyCollection<REXBarParam> CollectionParameter
 		{
 			get { return m_Params.AsReadOnly(); }
