@@ -144,8 +144,8 @@ namespace REX.DM2008SteelMembersDefinition.Resources.Dialogs
                 if (ControlFunctions.IsAValidSection(label))
                     comboBoxSections.Items.Add(label.Name);
             }
-            if (comboBoxGroups.Items.Count > 0)
-                comboBoxGroups.SelectedIndex = 0;
+            if (comboBoxSections.Items.Count > 0)
+                comboBoxSections.SelectedIndex = 0;
         }
 
         private void InitializeComboBoxElementTypes()
@@ -229,7 +229,7 @@ namespace REX.DM2008SteelMembersDefinition.Resources.Dialogs
                     if (incorrectSectionName.Contains(steelElement.sectionName))
                     {
                         barToDelete.Add(steelElement.elementNumber);
-                        warningMessage.AddWarning(steelElement.elementNumber, BAR_MESSAGE_CODE.BAR_WARNING_DM2008_NOT_SAME_TYPE_ON_INTERNAL_EDGE_NOT_RECTANGULAR);
+                        warningMessage.AddWarning(steelElement.elementNumber, BAR_MESSAGE_CODE.BAR_WARNING_DM2008_SECTION_NOT_VALID);
                         continue;
                     }
 
@@ -243,7 +243,7 @@ namespace REX.DM2008SteelMembersDefinition.Resources.Dialogs
                     {
                         incorrectSectionName.Add(steelElement.sectionName);
                         barToDelete.Add(steelElement.elementNumber);
-                        warningMessage.AddWarning(steelElement.elementNumber, BAR_MESSAGE_CODE.BAR_WARNING_DM2008_NOT_SAME_TYPE_ON_INTERNAL_EDGE_NOT_RECTANGULAR);
+                        warningMessage.AddWarning(steelElement.elementNumber, BAR_MESSAGE_CODE.BAR_WARNING_DM2008_SECTION_NOT_VALID);
                         continue;
                     }
                 }

@@ -69,6 +69,12 @@ namespace RobotOM
 			return null;
 		}
 
+		/// <summary>The project's labels of the type, in the order they were stored.</summary>
+		public IRobotCollection GetMany(IRobotLabelType type)
+		{
+			return new RobotObjectCollection(labels.Where(l => l.Type == type));
+		}
+
 		/// <summary>The project's label of that type and name; null when it has none.</summary>
 		public IRobotLabel Get(IRobotLabelType type, string name)
 		{

@@ -44,6 +44,9 @@ namespace RobotOM
 		public void Add(IRobotDataObject item) { objects[item.Number] = item; }
 
 		public IEnumerable<IRobotDataObject> All { get { return objects.Values; } }
+
+		/// <summary>All the objects, by number.</summary>
+		public IRobotCollection GetAll() { return new RobotObjectCollection(objects.Values); }
 	}
 
 	/// <summary>A node or a bar: its number and the labels put on it.</summary>

@@ -34,6 +34,9 @@ namespace ROHTMLLib
 		int Columns { get; set; }
 		int Rows { get; set; }
 		IXHTMLElement get_Cell(int row, int column);
+
+		/// <summary>Adds a row at the end.</summary>
+		void AddRow();
 		void AutoFormat(ROHTMLTableFormats format);
 	}
 
@@ -136,6 +139,8 @@ namespace ROHTMLLib
 				cells[key] = cell = new XHTMLElement(null);
 			return cell;
 		}
+
+		public void AddRow() { Rows++; }
 
 		public void AutoFormat(ROHTMLTableFormats format) { this.format = format; }
 

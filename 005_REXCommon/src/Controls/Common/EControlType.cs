@@ -12,6 +12,8 @@ namespace REX.Controls.Common
         ASCIIString = NoData,
         ctNone = NoData,
         Text = NoData,
+        ControlNcrSelection = NoData,
+        ctStandard = NoData,
         Float_Data = 1,
         Double = Float_Data,
         ctDouble = Float_Data,

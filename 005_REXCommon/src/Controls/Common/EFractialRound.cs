@@ -19,6 +19,8 @@ namespace REX.Controls.Common
         efrDefault = Standard,
         TOEL = Standard,
         Default = Standard,
+        RoundOpt = Standard,
+        frAccuracy = Standard,
         Math = Standard,
         Decimal = Standard,
         round = Standard,

@@ -19,6 +19,8 @@ namespace REX.Controls.Common
         autoDisable = None,
         ShowCorrectValue = None,
         showStandardColor = None,
+        OnDisableColorBackground = None,
+        odLabel = None,
         showGrayColor = None,
         Gray = None,
         standard = None,

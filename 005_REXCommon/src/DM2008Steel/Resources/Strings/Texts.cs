@@ -43,6 +43,9 @@ namespace DM2008Steel.Resources.Strings
             return ResourceManager.GetString(name, resourceCulture);
         }
 
+        internal static string BarMessage_Section_Not_Valid { get { return Get("BarMessage_Section_Not_Valid"); } }
+        internal static string Lateral_Buckling_Diagram_Type1 { get { return Get("Lateral_Buckling_Diagram_Type1"); } }
+        internal static string Lateral_Buckling_Diagram_Type2 { get { return Get("Lateral_Buckling_Diagram_Type2"); } }
         internal static string Concentric_Bracings_Beams { get { return Get("Concentric_Bracings_Beams"); } }
         internal static string Concentric_Bracings_Beams_Combobox { get { return Get("Concentric_Bracings_Beams_Combobox"); } }
         internal static string Concentric_Bracings_Columns { get { return Get("Concentric_Bracings_Columns"); } }
