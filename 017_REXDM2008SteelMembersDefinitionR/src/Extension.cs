@@ -76,9 +76,10 @@ namespace REX.DM2008SteelMembersDefinition
 				m_CtrlGroups.SetDialog();
 		}
 
+		/// <summary>The members are in the project already; Run only adds the groups asked for.</summary>
 		public override bool OnCanRun()
 		{
-			return Data.AddGroup;
+			return true;
 		}
 
 		/// <summary>Makes the analysis host's groups the options ask for, one per role with members.</summary>
@@ -86,6 +87,8 @@ namespace REX.DM2008SteelMembersDefinition
 		{
 			base.OnRun();
 
+			if (!Data.AddGroup)
+				return;
 			Data.barStatistics = Data.steelElementList.CountElementType(null);
 			CreateGroup(Data.AddMRFPrimaryBeamGroup, Data.NameMRFPrimaryBeamGroup, DM2008SteelElementType.MRF_PRIMARY_BEAM);
 			CreateGroup(Data.AddMRFSecondaryBeamGroup, Data.NameMRFSecondaryBeamGroup, DM2008SteelElementType.MRF_SECONDARY_BEAM);

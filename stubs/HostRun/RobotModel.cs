@@ -15,6 +15,8 @@
 //   select bar <number>...
 //   case <number> "<name>" Nature=<IRobotCaseNature>      a load case (see RobotModel.Results.cs for the
 //   storey "<name>" Level=.. Height=..                     storeys and the analysis results)
+//   group "<name>" <bars>                  a group of bars ("1 2 5to8")
+//   extparam "<schema>" <name>=<value>     a value tools stored in the project (as printed)
 // A value is a number, a word (enum member), true/false, "quoted text", or a,b,c for a list of values.
 // Joints are written into the project with SetToRobot once the whole file is read. '#' starts a comment.
 using System;
@@ -168,6 +170,12 @@ namespace HostRun
 							Assign(target, new[] { assignment });
 					}
 					break;
+				case "group":
+					structure.Groups.Create(IRobotObjectType.I_OT_BAR, words[1], string.Join(" ", words.Skip(2)));
+					break;
+				case "extparam":
+					structure.ExtParams.Schemas.Create(words[1]).SetParam(0, words[2].Substring(0, words[2].IndexOf('=')), words[2].Substring(words[2].IndexOf('=') + 1));
+					break;
 				case "case":
 				case "storey":
 				case "forces":
@@ -199,6 +207,8 @@ namespace HostRun
 					lines.Add("set " + info.Number + " ceb:" + check + "=" + columnBase.IsTurnedOnVerificationCEBFailure(check).ToString().ToLowerInvariant());
 			}
 			lines.Add("select joint " + Project.Connections.Current);
+			foreach (var group in Project.Structure.Groups.All)
+				lines.Add("group \"" + group.Value.Name + "\" " + group.Value.SelList);
 			foreach (RobotParamSchema schema in ((RobotParamServer)Project.Structure.ExtParams).Schemas.All)
 				foreach (var value in schema.Values)
 					lines.Add("extparam \"" + schema.Name + "\" " + value.Key + "=" + value.Value);
@@ -288,6 +298,8 @@ namespace HostRun
 				return line.Substring(0, line.IndexOf(' ', 6));
 			if (line.StartsWith("select "))
 				return "select";
+			if (line.StartsWith("group "))
+				return line.Substring(0, line.IndexOf('"', 7) + 1);
 			return equals > 0 ? line.Substring(0, equals) : line;
 		}
 
