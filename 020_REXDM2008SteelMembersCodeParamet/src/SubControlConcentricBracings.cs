@@ -27,8 +27,8 @@ namespace REX.DM2008SteelMembersCodeParameters.Resources.Dialogs
             InitializeComponent();
 
             //add base unit object to default format manager
-            ThisExtension.DFM.AddUnitObject(rexEditBoxBracingBetaY, "ConcBetaY", Autodesk.REX.Framework.EUnitType.UT_Number, DataTransformationModes.FormatReplaceValueOnErrorZero);
-            ThisExtension.DFM.AddUnitObject(rexEditBoxBracingBetaZ, "ConcBetaZ", Autodesk.REX.Framework.EUnitType.UT_Number, DataTransformationModes.FormatReplaceValueOnErrorZero);
+            ThisExtension.DFM.AddUnitObject(rexEditBoxBracingBetaY, "ConcBetaY", Autodesk.REX.Framework.EUnitType.UT_Number, 1);
+            ThisExtension.DFM.AddUnitObject(rexEditBoxBracingBetaZ, "ConcBetaZ", Autodesk.REX.Framework.EUnitType.UT_Number, 1);
             //Set min max
             ThisExtension.DFM.SetBaseMinValue("ConcBetaY", true, 0.1);
             ThisExtension.DFM.SetBaseMaxValue("ConcBetaY", true, 10);
@@ -199,11 +199,11 @@ namespace REX.DM2008SteelMembersCodeParameters.Resources.Dialogs
                 DC.schema.GetElementParameterValue(element.uniqueID, "BetaY", ref value);
                 // The stored string is parsed with the current culture. It was written with
                 // double.ToString, which also uses the current culture.
-                row[1] = FormatFunctions.FormatValue(ThisExtension.Units, double.Parse(value), EUnitType.UT_Number);
+                row[1] = FormatFunctions.FormatValue(ThisExtension.Units, double.Parse(value), EUnitType.UT_Number, false);
 
                 //Get BetaZ
                 DC.schema.GetElementParameterValue(element.uniqueID, "BetaZ", ref value);
-                row[2] = FormatFunctions.FormatValue(ThisExtension.Units, double.Parse(value), EUnitType.UT_Number);
+                row[2] = FormatFunctions.FormatValue(ThisExtension.Units, double.Parse(value), EUnitType.UT_Number, false);
 
                 //Get the bool properties for element
                 DC.schema.GetElementParameterValue(element.uniqueID, "Landa", ref value);
@@ -309,8 +309,8 @@ namespace REX.DM2008SteelMembersCodeParameters.Resources.Dialogs
                 DC.schema.SetElementParameter(element.uniqueID, "Landa", checkBoxLambda.Checked.ToString());
                 DC.schema.SetElementParameter(element.uniqueID, "OmegaConcActive", checkBoxOmegaActive.Checked.ToString());
 
-                dataGridViewBracingBuckling.Rows[index].Cells[1].Value = FormatFunctions.FormatValue(ThisExtension.Units, DC.ConcentricBracingElementBetaY, EUnitType.UT_Number);
-                dataGridViewBracingBuckling.Rows[index].Cells[2].Value = FormatFunctions.FormatValue(ThisExtension.Units, DC.ConcentricBracingElementBetaZ, EUnitType.UT_Number);
+                dataGridViewBracingBuckling.Rows[index].Cells[1].Value = FormatFunctions.FormatValue(ThisExtension.Units, DC.ConcentricBracingElementBetaY, EUnitType.UT_Number, false);
+                dataGridViewBracingBuckling.Rows[index].Cells[2].Value = FormatFunctions.FormatValue(ThisExtension.Units, DC.ConcentricBracingElementBetaZ, EUnitType.UT_Number, false);
 
                 dataGridViewBracingBuckling.Rows[index].Cells[3].Value = checkBoxLambda.Checked;
                 dataGridViewBracingBuckling.Rows[index].Cells[4].Value = checkBoxOmegaActive.Checked;
@@ -379,8 +379,8 @@ namespace REX.DM2008SteelMembersCodeParameters.Resources.Dialogs
                     DataGridViewRow rowAssociated = FindAssociatedRowBracing(element.elementNumber);
                     if (rowAssociated != null)
                     {
-                        rowAssociated.Cells[1].Value = FormatFunctions.FormatValue(ThisExtension.Units, DC.ConcentricBracingElementBetaY, EUnitType.UT_Number);
-                        rowAssociated.Cells[2].Value = FormatFunctions.FormatValue(ThisExtension.Units, DC.ConcentricBracingElementBetaZ, EUnitType.UT_Number);
+                        rowAssociated.Cells[1].Value = FormatFunctions.FormatValue(ThisExtension.Units, DC.ConcentricBracingElementBetaY, EUnitType.UT_Number, false);
+                        rowAssociated.Cells[2].Value = FormatFunctions.FormatValue(ThisExtension.Units, DC.ConcentricBracingElementBetaZ, EUnitType.UT_Number, false);
                         rowAssociated.Cells[3].Value = checkBoxLambda.Checked;
                         rowAssociated.Cells[4].Value = checkBoxOmegaActive.Checked;
                     }

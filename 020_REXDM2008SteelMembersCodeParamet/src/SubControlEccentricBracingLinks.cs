@@ -3,6 +3,8 @@ using System.Drawing;
 using System.Windows.Forms;
 using REX.Common;
 using DM2008Steel;
+using DM2008GlobalFunctions = DM2008Steel.DM2008GlobalFunctions;
+using DM2008SteelElement = DM2008Steel.DM2008SteelElement;
 
 namespace REX.DM2008SteelMembersCodeParameters.Resources.Dialogs
 {

@@ -5,8 +5,9 @@ using System.Windows.Forms;
 
 using RobotOM;
 using DM2008Steel;
-
-
+using DM2008GlobalFunctions = DM2008Steel.DM2008GlobalFunctions;
+using DM2008GlobalCostants = DM2008Steel.DM2008GlobalCostants;
+using DM2008SteelElement = DM2008Steel.DM2008SteelElement;
 namespace REX.DM2008SteelMembersCodeParameters.Resources.Dialogs
 {
     public partial class SubControlMRFColumns : Common.REXExtensionControl

@@ -26,6 +26,9 @@ namespace ROHTMLLib
 
 		/// <summary>A picture read from the image file when the document is saved.</summary>
 		void AddPicture(string path);
+
+		void AddSymbol(string text);
+		void AddSubscript(string text);
 	}
 
 	/// <summary>A table; rows and cells are numbered from 1.</summary>
@@ -34,6 +37,9 @@ namespace ROHTMLLib
 		int Columns { get; set; }
 		int Rows { get; set; }
 		IXHTMLElement get_Cell(int row, int column);
+
+		/// <summary>The cell, as get_Cell.</summary>
+		IXHTMLElement this[int row, int column] { get; }
 
 		/// <summary>Adds a row at the end.</summary>
 		void AddRow();
@@ -44,6 +50,11 @@ namespace ROHTMLLib
 	public enum ROHTMLTableFormats
 	{
 		RO_FORMAT_RO_SIMPLE = 1,
+		ROHTMLTableFormatAuto = 2,
+		ROHTMLTableFormat_Simple3 = 3,
+		ROXFDHTML_TableHdr = 4,
+		ttfGrid3_Acent1 = 5,
+		xhtmlTableFormatListGrid2 = 6,
 	}
 
 	public class XHTMLDocument : IXHTMLDocument
@@ -82,6 +93,11 @@ namespace ROHTMLLib
 		public void AddText(string text) { content.Add(WebUtility.HtmlEncode(text ?? "").Replace("\r\n", "<br/>").Replace("\n", "<br/>")); }
 
 		public void AddLineBreak() { content.Add("<br/>"); }
+
+		/// <summary>Text in the Symbol font (its letters are Greek: "B" is Β, "W" is Ω).</summary>
+		public void AddSymbol(string text) { content.Add("<span style=\"font-family:Symbol\">" + WebUtility.HtmlEncode(text ?? "") + "</span>"); }
+
+		public void AddSubscript(string text) { content.Add("<sub>" + WebUtility.HtmlEncode(text ?? "") + "</sub>"); }
 
 		public IXHTMLElement AddBlockquote(string text)
 		{
@@ -139,6 +155,8 @@ namespace ROHTMLLib
 				cells[key] = cell = new XHTMLElement(null);
 			return cell;
 		}
+
+		public IXHTMLElement this[int row, int column] { get { return get_Cell(row, column); } }
 
 		public void AddRow() { Rows++; }
 

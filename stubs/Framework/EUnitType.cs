@@ -51,6 +51,8 @@ namespace Autodesk.REX.Framework
 		/// <summary>Plain numbers with no unit (UC_Number).</summary>
 		UT_Number = 7,
 		UT_Unitless = UT_Number,
+		EU_None = UT_Number,
+		kUT_Double_NoneUnit = UT_Number,
 		I_UT_NO = UT_Number,
 		UT_General = UT_Number,
 		IU_BOLTQUANTITY_RB = UT_Number,

@@ -33,6 +33,11 @@ namespace REX.Controls.Common
         IC_Money = Float_Data,
         TYPE_FLOAT = Float_Data,
         Real = Float_Data,
+        Str = Float_Data,
+        CT_String = Float_Data,
+        ecTextString = Float_Data,
+        ecTSelection = Float_Data,
+        Int = Float_Data,
         Fraction_Data = 2,
         DMS_Data = 3,
         /// <summary>

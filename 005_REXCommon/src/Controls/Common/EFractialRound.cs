@@ -9,6 +9,7 @@ namespace REX.Controls.Common
         None = 0,
         none = None,
         frNone = None,
+        efrNone = None,
         ROUND_NOTHING = None,
         NoRound = None,
         /// <summary>
@@ -21,6 +22,9 @@ namespace REX.Controls.Common
         Default = Standard,
         RoundOpt = Standard,
         frAccuracy = Standard,
+        FR_Normal = Standard,
+        FR_Standard = Standard,
+        Regular = Standard,
         Math = Standard,
         Decimal = Standard,
         round = Standard,
