@@ -163,7 +163,7 @@ namespace REX.DM2008SteelMembersCodeParameters.Resources.Dialogs
 
                 //Get the bool properties for element
                 DC.schema.GetElementParameterValue(element.uniqueID, "RigidTube", ref value);
-                row[1] = value;
+                row[1] = bool.Parse(value);
 
                 dataGridViewBracingTube.Rows.Add(row);
             }
@@ -501,6 +501,8 @@ namespace REX.DM2008SteelMembersCodeParameters.Resources.Dialogs
 
         private void dataGridViewBracingTube_CellValueChanged(object sender, DataGridViewCellEventArgs e)
         {
+            if (e.ColumnIndex != 1)
+                return;
             Data DC = ((Extension)ThisExtension).Data;
             DataGridViewRow row = dataGridViewBracingTube.Rows[e.RowIndex];
             int index = row.Index;

@@ -185,6 +185,8 @@ namespace REX.DM2008SteelMembersCodeParameters.Resources.Dialogs
 
         private void dataGridViewLinks_CellValueChanged(object sender, DataGridViewCellEventArgs e)
         {
+            if (e.ColumnIndex != 1)
+                return;
             Data MyData = ThisMainExtension.Data;
 
             DataGridViewRow dataGridViewRow = this.dataGridViewLinks.Rows[e.RowIndex];

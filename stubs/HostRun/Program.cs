@@ -32,6 +32,7 @@ namespace HostRun
 			{ "DSteelConnB2CEP", StartB2CEP.Analysis },
 			{ "DSteelConnTubeTruss", Analysis<REX.DSteelConnTubeTruss.Application> },
 			{ "DM2008SteelMembersDefinition", Analysis<REX.DM2008SteelMembersDefinition.Application> },
+			{ "DM2008SteelMembersCodeParameters", Analysis<REX.DM2008SteelMembersCodeParameters.Application> },
 		};
 
 		/// <summary>The start of a module the analysis host runs through its start object.</summary>
