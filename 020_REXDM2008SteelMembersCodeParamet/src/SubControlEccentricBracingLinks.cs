@@ -3,6 +3,8 @@ using System.Drawing;
 using System.Windows.Forms;
 using REX.Common;
 using DM2008Steel;
+using DM2008GlobalFunctions = DM2008Steel.DM2008GlobalFunctions;
+using DM2008SteelElement = DM2008Steel.DM2008SteelElement;
 
 namespace REX.DM2008SteelMembersCodeParameters.Resources.Dialogs
 {
@@ -183,6 +185,8 @@ namespace REX.DM2008SteelMembersCodeParameters.Resources.Dialogs
 
         private void dataGridViewLinks_CellValueChanged(object sender, DataGridViewCellEventArgs e)
         {
+            if (e.ColumnIndex != 1)
+                return;
             Data MyData = ThisMainExtension.Data;
 
             DataGridViewRow dataGridViewRow = this.dataGridViewLinks.Rows[e.RowIndex];

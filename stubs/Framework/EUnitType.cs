@@ -59,6 +59,8 @@ namespace Autodesk.REX.Framework
 		UT_Number = 7,
 		UT_Unitless = UT_Number,
 		Integers = UT_Number,
+		EU_None = UT_Number,
+		kUT_Double_NoneUnit = UT_Number,
 		I_UT_NO = UT_Number,
 		UT_General = UT_Number,
 		IU_BOLTQUANTITY_RB = UT_Number,
