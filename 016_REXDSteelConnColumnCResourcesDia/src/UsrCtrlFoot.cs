@@ -192,9 +192,9 @@ namespace REX.DSteelConnColumnC.Resources.Dialogs
             // The image order here must match the ImageComboItem indices and the 0/1/2 mapping in
             // TypeComboBoxImage_SelectedIndexChanged: plain, stepped, sloped.
             FootTypeImageList.Images.Clear();
-            FootTypeImageList.Images.Add(Resources.Combo_Foot_rect);
-            FootTypeImageList.Images.Add(Resources.Combo_Foot_stepped);
-            FootTypeImageList.Images.Add(Resources.Combo_Foot_sloped);
+            FootTypeImageList.Images.Add(Properties.Resources.Combo_Foot_rect);
+            FootTypeImageList.Images.Add(Properties.Resources.Combo_Foot_stepped);
+            FootTypeImageList.Images.Add(Properties.Resources.Combo_Foot_sloped);
 
             TypeComboBoxImage.ImageList = FootTypeImageList;
             TypeComboBoxImage.Items.Clear();
@@ -269,13 +269,13 @@ namespace REX.DSteelConnColumnC.Resources.Dialogs
             switch (m_Data.fType.spreadType)
             {
                 case Data.FootingTypeParams.SpreadFootingType.rect_cross_sect:
-                    pictureBox.Image = Resources.BMP_Foot_Rect;
+                    pictureBox.Image = Properties.Resources.BMP_Foot_Rect;
                     break;
                 case Data.FootingTypeParams.SpreadFootingType.abrupt_changes_height:
-                    pictureBox.Image = Resources.BMP_Foot_Stepped;
+                    pictureBox.Image = Properties.Resources.BMP_Foot_Stepped;
                     break;
                 case Data.FootingTypeParams.SpreadFootingType.tapered:
-                    pictureBox.Image = Resources.BMP_Foot_Sloped;
+                    pictureBox.Image = Properties.Resources.BMP_Foot_Sloped;
                     break;
                 default:
                     break;

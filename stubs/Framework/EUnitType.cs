@@ -27,6 +27,7 @@ namespace Autodesk.REX.Framework
 		LENGTH_LARGE = UT_Length,
 		LENGTH = UT_Length,
 		GEO_LENGTH = UT_Length,
+		L = UT_Length,
 		NONMETRIC = UT_Length,
 
 		/// <summary>Dimensions of sections, plates and bolts (UC_SectionDim).</summary>

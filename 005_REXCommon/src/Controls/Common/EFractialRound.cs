@@ -11,6 +11,7 @@ namespace REX.Controls.Common
         frNone = None,
         ROUND_NOTHING = None,
         NoRound = None,
+        NoFracRound = None,
         /// <summary>
         /// To the nearest increment.
         /// </summary>

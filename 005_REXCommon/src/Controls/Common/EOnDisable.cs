@@ -27,6 +27,7 @@ namespace REX.Controls.Common
         Disable = None,
         ContinueDisplay = None,
         DIS_ACTION_FILL = None,
+        SetEnabled = None,
         /// <summary>
         /// The text is hidden and comes back when the control is enabled.
         /// </summary>
