@@ -31,6 +31,7 @@ namespace HostRun
 			{ "DSteelConnSplice", Analysis<REX.DSteelConnSplice.Application> },
 			{ "DSteelConnB2CEP", StartB2CEP.Analysis },
 			{ "DSteelConnTubeTruss", Analysis<REX.DSteelConnTubeTruss.Application> },
+			{ "DReinfColumn", ReinfColumnRun.Run },
 		};
 
 		/// <summary>The start of a module the analysis host runs through its start object.</summary>
