@@ -1,7 +1,11 @@
 using System;
 using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using REX.DReinfColumn.Resources.Dialogs;
 using Autodesk.REX.Framework;
 using REX.DReinfColumn;
+using REX.Common.Structural.Concrete;
 using Xunit;
 
 namespace Modules.Tests.DReinfColumn
@@ -71,6 +75,123 @@ namespace Modules.Tests.DReinfColumn
 			Assert.Equal(1, add.Stirrups[0].FromTemplate);
 			Assert.Equal((int)StirType.RNF_TYPE_PIN, add.Stirrups[0].Type);
 			Assert.Equal(2, add.Stirrups[0].GetTiedBarNumber());
+		}
+
+		private static T Find<T>(Control page, string name) where T : Control
+		{
+			return (T)page.Controls.Find(name, true).Single();
+		}
+
+		[Fact]
+		public void MainBarsPageGoesToDataAndSetsTheOtherPages()
+		{
+			Extension ext = Start();
+			Control bars = ext.Layout.GetItem("Bars").Control;
+			Control dowels = ext.Layout.GetItem("Dowels").Control;
+			using (Form form = new Form())
+			{
+				form.Controls.AddRange(new Control[] { bars, dowels });
+				form.Show();
+				ComboBox dowelTypes = Find<ComboBox>(dowels, "cboDowelType");
+				Assert.Equal(4, dowelTypes.Items.Count);
+
+				// 2 x 2 bars need no additional stirrups; 5 x 4 do.
+				Find<NumericUpDown>(bars, "numericUpDown1").Value = 2;
+				Find<NumericUpDown>(bars, "numericUpDown2").Value = 2;
+				Assert.Null(ext.Layout.GetItem("StirrupAdd"));
+				Find<NumericUpDown>(bars, "numericUpDown1").Value = 5;
+				Find<NumericUpDown>(bars, "numericUpDown2").Value = 4;
+				Assert.NotNull(ext.Layout.GetItem("StirrupAdd"));
+
+				// Bundles leave the simple and no-dowel types only.
+				Find<CheckBox>(bars, "chkBundles").Checked = true;
+				Find<NumericUpDown>(bars, "updnBundleCount").Value = 3;
+				Assert.Equal(2, dowelTypes.Items.Count);
+
+				ComboBox barSizes = Find<ComboBox>(bars, "comboBox2");
+				barSizes.SelectedIndex = barSizes.Items.Count - 1;
+				REXBar chosen = (REXBar)barSizes.SelectedItem;
+				Assert.NotEqual(ext.Data.FormsRnfB.RebarMain, chosen);
+
+				ext.OnSetData();
+				Data.UserCntrlBars data = ext.Data.FormsRnfB;
+				Assert.Equal(5, data.NumberB);
+				Assert.Equal(4, data.NumberH);
+				Assert.True(data.BundlesChecked);
+				Assert.Equal(3, data.NumberBundles);
+				Assert.Same(chosen, data.RebarMain);
+				Assert.Equal(chosen.Name, data.Cntrl_FamiliesRebarMain);
+				Assert.Contains(data.ParamMain, chosen.CollectionParameter);
+
+				// No main bars: dowels can only be additional bars.
+				Find<CheckBox>(bars, "chkBarsExist").Checked = false;
+				Assert.Single(dowelTypes.Items);
+				ext.OnSetData();
+				Assert.False(ext.Data.FormsRnfB.BarsExist);
+			}
+		}
+
+		/// <summary>Opens the modal stirrup dialog; press acts on it once it is shown.</summary>
+		private static bool Define(Extension ext, ref InternalStirrup stirrup, Action<StirrupsDefinitionDlg> press)
+		{
+			StirrupsDefinitionDlg dlg = new StirrupsDefinitionDlg(ext);
+			Timer timer = new Timer { Interval = 50 };
+			timer.Tick += (s, e) =>
+			{
+				if (!dlg.Visible)
+					return;
+				timer.Stop();
+				press(dlg);
+			};
+			timer.Start();
+			try
+			{
+				return dlg.LoadDialog(ref stirrup);
+			}
+			finally
+			{
+				timer.Dispose();
+				dlg.Dispose();
+			}
+		}
+
+		[Fact]
+		public void StirrupDialogDefinesTheTieOnOkOnly()
+		{
+			Extension ext = Start();
+			// 5 x 4 bars: inner bars 1, 2, 3 along B and A, B along H.
+			ext.Data.FormsRnfB.NumberB = 5;
+			ext.Data.FormsRnfB.NumberH = 4;
+			ext.OnSetDialogs();
+
+			InternalStirrup stirrup = new InternalStirrup(3, 2);
+			stirrup.Type = (int)StirType.RNF_TYPE_STIRRUP;
+			stirrup.SetStirrupTies(1, 1);
+			Assert.True(Define(ext, ref stirrup, dlg =>
+			{
+				// A pin from bar A (the list of pins lacks the last bar along B: 1, 2, A) tying 2 bars.
+				Find<ComboBox>(dlg, "cboStirType").SelectedIndex = 1;
+				Assert.Equal(new object[] { "1", "2", 'A' }, Find<ComboBox>(dlg, "cboStartBarIdx").Items.Cast<object>().ToArray());
+				Find<ComboBox>(dlg, "cboStartBarIdx").SelectedIndex = 2;
+				Find<ComboBox>(dlg, "cboTiedBarCount").SelectedIndex = 0;
+				Find<CheckBox>(dlg, "chkSeismic").Checked = true;
+				Find<Button>(dlg, "butOK").PerformClick();
+			}));
+			Assert.Equal((int)StirType.RNF_TYPE_PIN, stirrup.Type);
+			Assert.Equal(4, stirrup.StartBar);
+			Assert.True(stirrup.IsAlongH);
+			Assert.Equal(2, stirrup.GetTiedBarNumber());
+			Assert.True(stirrup.IsSeismic);
+			Assert.NotNull(stirrup.Hook1);
+
+			// Cancel leaves the stirrup as it was.
+			InternalStirrup kept = new InternalStirrup(stirrup);
+			Assert.False(Define(ext, ref stirrup, dlg =>
+			{
+				Find<CheckBox>(dlg, "chkSeismic").Checked = false;
+				Find<Button>(dlg, "butCancel").PerformClick();
+			}));
+			Assert.Equal(kept, stirrup);
 		}
 	}
 }
