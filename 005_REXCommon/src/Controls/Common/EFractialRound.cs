@@ -14,6 +14,7 @@ namespace REX.Controls.Common
         ROUND_NOTHING = None,
         NoRound = None,
         FRACTION_NONE = None,
+        NoFracRound = None,
         /// <summary>
         /// To the nearest increment.
         /// </summary>

@@ -36,6 +36,7 @@ namespace REX.Controls.Common
         OnDisableDisabled = None,
         DISABLE_NONE = None,
         DISABLED_ACTION_DENIED = None,
+        SetEnabled = None,
         /// <summary>
         /// The text is hidden and comes back when the control is enabled.
         /// </summary>
