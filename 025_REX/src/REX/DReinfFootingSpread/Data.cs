@@ -12,8 +12,6 @@ using REX.Common.Structural.Concrete;
 using REX.Common.Reinforcement;
 using REX.Controls.Forms;
 using REX.Geometry;
-using REX.Geometry.Revit;
-using REX.Geometry.Structure;
 using Autodesk.Revit.DB.Structure;
 
 

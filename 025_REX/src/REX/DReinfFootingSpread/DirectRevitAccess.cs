@@ -5,21 +5,12 @@ using System.IO;
 using Autodesk.Revit.UI;
 using Autodesk.Revit.UI.Selection;
 using Autodesk.Revit.DB;
-using Autodesk.Revit.DB.Events;
-using Autodesk.Revit.DB.Analysis;
 using Autodesk.Revit.DB.Structure;
 using Autodesk.Revit.Attributes;
 
 using REX.Common;
-using REX.Common.IO;
-using REX.Common.Product;
-using REX.Common.Tasks;
-using REX.Common.Strings;
 using REX.Common.Geometry;
-using REX.Common.IO.Database;
-using REX.Common.IO.Xml;
 
-using REX.Geometry.Revit;
 
 using REX.API;
 

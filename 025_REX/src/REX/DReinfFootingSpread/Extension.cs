@@ -11,7 +11,6 @@ using REX.API.Reinforcement.FootingSpread;
 using REX.Common;
 using REX.Common.Revit.Geometry;
 using REX.DReinfFootingSpread.Resources.Dialogs;
-using REX.DReinfFootingSpread.Resources.Images;
 using REX.DReinfFootingSpread.Resources.Strings;
 using REX.Common.Revit;
 using REX.Common.Revit.Storage;

@@ -22,21 +22,6 @@ namespace REX.DReinfFootingSpread
   }
 
   /// <summary>
-  /// Checks element ownership, reads element data and runs templates; the Execute methods return a
-  /// list of strings.
-  /// </summary>
-  interface ReinfFactoryAPI
-  {
-    bool Compare(REXElementData objElem1, REXElementData objElem2);
-    REXElementData GetElementData(object objElem);
-    bool IsOwner(object objElem);
-    bool IsOwner(List<object> objElem);
-    List<string> Execute(object objElem, string template);
-    List<string> Execute(List<object> objElem, string template, bool Progress);
-    bool IsValidTemplate(REXElementData objElem, string template);
-  }
-
-  /// <summary>
   /// Adds drawing and transfer between Revit and Robot; the mapping object is passed by reference
   /// so calls can replace it.
   /// </summary>

@@ -2,14 +2,12 @@ using System;
 using System.Collections.Generic;
 
 using REX.Common;
-using REX.Common.Strings;
 
 using REX.ContentGenerator.Converters;
 using REX.ContentGenerator.Families;
 
 using REX.API;
 using REX.Common.Reinforcement;
-using REX.Geometry.Revit;
 using REX.Common.Structural.Concrete;
 using REX.Common.Geometry;
 

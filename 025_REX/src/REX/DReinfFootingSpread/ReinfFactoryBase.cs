@@ -2,25 +2,16 @@ using System;
 using System.IO;
 
 using REX.Common;
-using REX.Common.Data;
-using REX.Common.Strings;
-using REX.Common.Product;
 
 using REX.Common.Geometry;
-using REX.Common.Tolerance;
-using REX.Common.Error;
 
-using REX.Common.ProgressBar;
 
 using REX.ContentGenerator.Converters;
-using REX.ContentGenerator.Applications;
 using REX.ContentGenerator.Families;
 
-using REX.Common.Series;
 using REX.Common.Structural.Concrete;
 using REX.Common.Reinforcement;
 
-using REX.Common.IO.Database;
 
 namespace REX.DReinfFootingSpread
 {

@@ -2,9 +2,7 @@ using Autodesk.Revit.DB;
 using Autodesk.Revit.DB.Structure;
 using Autodesk.Revit.UI;
 using REX.Common;
-using REX.Common.Calc.Geometry;
 using REX.Common.Geometry;
-using REX.Common.REXParameter;
 using REX.Common.Reinforcement;
 using REX.Common.Robot;
 using REX.Common.Revit.Concrete;
@@ -13,49 +11,18 @@ using REX.Common.Revit.Storage;
 using REX.Common.Structural.Concrete;
 using REX.Common.Structural.Material;
 using REX.DReinfFootingSpread.Resources.Strings;
-using REX.DReinfFootingSpread.Resources.StringsDb;
 using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using Autodesk.REX.Framework;
-using Autodesk.Revit.DB.Visual;
 using Rcad.Common;
 
 namespace REX.DReinfFootingSpread
 {
-	class ReinfFactoryRevit : ReinfFactoryBase, ReinfFactory
+	partial class ReinfFactoryRevit : ReinfFactoryBase, ReinfFactory
 	{
-		protected REXElementMngr m_REXSectMng;
-		protected REXRebarMngr m_REXRebarMng;
-		protected bool m_flagProgressRevit;
-		protected Autodesk.Revit.DB.Document m_activeDocument;
-		protected ExternalCommandData m_commandData;
-		protected REX.API.Reinforcement.ReinforcementSettings m_Settings;
-		protected string m_AsdObjectId;
-		protected bool m_Draw2Asd;
-		protected bool m_Rst2Rsa;
-		protected bool m_Rsa2Rst;
-		protected bool m_TransferGeometry;
-		protected bool m_TransferReinforcement;
-		protected bool m_FreezeRobotReinforcement;
-		protected RobotOM.IRConcrFooting m_RobotFoot;
-		protected Dictionary<int, REXBoundBoxRevitElement> m_BoxModel;
-
-		private IList<Element> m_elements;
-		private bool m_bImperialDiam;
-		private bool m_bRsaRxdLoaded;
-		private bool m_bDontUseSelection;
-		private List<int> m_ElementIDs;
-		private List<Autodesk.Revit.DB.Structure.Rebar> m_delRebarREX;
-		private List<Autodesk.Revit.DB.Structure.Rebar> m_delRebarOTHER;
-		private List<Autodesk.Revit.DB.Structure.Rebar> m_delRebarUSER;
-		private IEnumerator m_iter;
-		private ICollection<ElementId> m_SelectElemIds;
-		private List<string> m_AddJoinAcisFilesAbstractGeom;
-		private List<string> m_AddJoinAcisFilesRealGeom;
-
 		public virtual void OnRun()
 		{
 			#region INITIALIZATION
@@ -979,15 +946,6 @@ namespace REX.DReinfFootingSpread
 			return false;
 		}
 
-		#endregion
-		#region PROPERTIES
-		int OnDeleteRebarCount
-		{
-			get
-			{
-				return m_delRebarREX.Count;
-			}
-		}
 		#endregion
 
 	}

@@ -2,13 +2,10 @@ using System;
 using System.Collections.Generic;
 using Rcad.Common;
 using Autodesk.Revit.DB;
-using REX.Common.ErrorHandling;
 using REX.Common.Revit;
 using REX.Common.Revit.Concrete;
 using REX.Common.Geometry;
 using REX.Common.Reinforcement;
-using REX.Interop.Common;
-using REX.Geometry.Structural;
 using REX.Common.Structural.Concrete;
 using REX.Common.Structural.Material;
 

@@ -14,7 +14,6 @@ using System.Runtime.Remoting.Messaging;
 
 using Autodesk.REX.Framework;
 using Autodesk.Revit.UI;
-using REX.Common.REXErrorMessage;
 
 using Concretes = REX.Common.Structural.Concrete;
 

@@ -3,21 +3,15 @@ using System.Collections.Generic;
 using Autodesk.Revit.DB;
 using Autodesk.Revit.DB.Structure;
 using Autodesk.Revit.UI;
-using REX.CSharpUtility.Enums;
 using REX.Common.Geometry;
 using REX.Common.Revit.Concrete;
 using REX.ContentGenerator;
 using REX.ContentGenerator.Converters;
 using REX.ContentGenerator.Geometry;
-using REX.Mathematics;
 using REX.Common.Structural.Concrete;
 using REX.Common.Structural.Material;
 using REX.Common.Reinforcement;
 using REX.Common.Revit.Geometry;
-using REX.Common.Structural.Section;
-using Autodesk.Revit.DB.Events;
-using REX.Common.Validations;
-using REX.Common.Structural.Foundation;
 using Rcad.Common;
 
 namespace REX.DReinfFootingSpread

@@ -13,7 +13,6 @@ using REX.Common.Revit.Geometry;
 using REX.Common.Structural;
 using REX.Common.Structural.Concrete;
 using REX.Common.Geometry;
-using REX.Common.REXParameter;
 using REX.Common.Reinforcement;
 using REX.Common.Revit.Parameters;
 using REX.Common.Revit;

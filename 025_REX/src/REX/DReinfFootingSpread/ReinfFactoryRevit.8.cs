@@ -4,12 +4,10 @@ using System.Windows.Forms;
 using Autodesk.Revit.UI;
 using Autodesk.Revit.DB;
 using Autodesk.Revit.DB.Structure;
-using REX.Common.Structural.Parameter;
 
 using Rcad.Common;
 
 using Autodesk.REX.Framework;
-using Autodesk.REX.Framework.ApplicationServices;
 using REX.API.Reinforcement;
 using REX.DReinfFootingSpread.Resources.Strings;
 using REX.Common;
@@ -19,8 +17,6 @@ using REX.Common.Robot.Reinforcement;
 using REX.Common.Reinforcement;
 using REX.Common.Geometry;
 using REX.Common.Revit.Geometry;
-using REX.Common.REXParameter;
-using REX.Common.REXSystem;
 using REX.ContentGenerator.Converters;
 
 namespace REX.DReinfFootingSpread

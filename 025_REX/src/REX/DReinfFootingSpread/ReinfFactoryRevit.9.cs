@@ -3,7 +3,6 @@ using System.IO;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
-using Microsoft.Win32;
 
 using Autodesk.Revit;
 using Autodesk.Revit.DB;
@@ -14,20 +13,14 @@ using Application = Autodesk.Revit.ApplicationServices.Application;
 using Autodesk.Revit.DB.Structure;
 
 using RobotOM;
-using bsf;
-using bcl;
 
 using REX.API.Reinforcement;
 using REX.Common;
 using REX.Common.Reinforcement;
 using REX.Common.Structural.Concrete;
-using REX.Common.Exceptions;
 using REX.Common.Geometry;
 using REX.Common.Revit.Geometry;
 using REX.Common.Revit.Concrete;
-using REX.Common.DynamicLinkLibraryFssReinforcement;
-using REX.Common.DatabaseAccess;
-using REX.Common.DynamicLinkLibraryFssFoundationProperties;
 
 
 

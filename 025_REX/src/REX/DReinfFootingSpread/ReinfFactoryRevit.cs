@@ -5,30 +5,19 @@ using System.Linq;
 using System.Windows.Forms;
 
 using Autodesk.Revit.DB;
-using Autodesk.Revit.DB.ExtensibleStorage;
 using Autodesk.Revit.DB.Structure;
 using Autodesk.Revit.UI;
 using Autodesk.REX.Framework;
 
 using REX.Common.Revit.Storage;
-using REX.Common.Storage;
 
 using DRU = REX.Tools.Dialog;
 
 using REX.Common;
-using REX.Common.ACad;
-using REX.Common.Concrete;
-using REX.Common.Documentation;
 using REX.Common.Geometry;
-using REX.Common.LibreriaCad.Geometry;
 using REX.Common.Revit;
-using REX.Common.Revit.Dbg;
 using REX.Common.Revit.Geometry;
 using REX.Common.Revit.Concrete;
-using REX.Common.Revit.Details.DataExchange;
-using REX.Common.Revit.Details.DataExchange.Revit2IFC;
-using REX.Common.Revit.Details.DataExchange.ImportExport;
-using REX.Common.Revit.ElementClasses;
 
 
 
@@ -36,15 +25,11 @@ using REX.API.Reinforcement;
 using REX.Common.Robot;
 using RDBasic = REX.Tools.ReinfData.Basic;
 using RDC = REX.Tools.ReinfData.Concrete;
-using REX.API.Concrete;
-using REX.Common.Storage.RcSectionAnalyzer;
-using REX.Common.RobotPodatky;
 
 
 using RucniRebar = REX.Tools.Rebar;
 using RTools = REX.Tools;
 using RGeom = REX.Tools.Geometry;
-using REX.Tools.CG;
 
 
 

@@ -3,11 +3,9 @@ using System.Windows.Forms;
 using System.Linq;
 
 using Autodesk.REX.Framework;
-using REX.ApplicationServices;
 using REX.ContentGenerator;
 
 using REX.DReinfFootingSpread.Controls;
-using REX.DReinfFootingSpread.Data;
 using REX.Common.Geometry;
 using REX.Common.Structural.Concrete;
 using REX.Common.Structural.Material;
@@ -16,7 +14,6 @@ using REX.Common.Reinforcement;
 // RSA namespaces
 using RobotOM;
 using Rcad.Common;
-using ROBarNormDbLib;
 
 namespace REX.DReinfFootingSpread
 {

@@ -10,21 +10,13 @@ using RobotOM;
 using REX.Common;
 using REX.Common.Robot;
 using REX.Common.Structural;
-using REX.Common.Exceptions;
-using REX.Common.Progress;
-using REX.Common.Reinforcement.Filters;
-using REX.Common.Reinforcement.Geometry;
-using REX.Common.Robot.Geometry;
 using REX.API;
 using REX.API.Reinforcement;
 using REX.Common.Parameters;
-using REX.Common.DatabaseAccess.IRE;
 using REX.Common.Reinforcement;
-using REX.Common.Usability;
 
 using REX.ContentGenerator.Families;
 using REX.ContentGenerator.Converters;
-using REX.Common.Global;
 using System.Xml.Serialization;
 
 
