@@ -63,5 +63,47 @@ namespace REX.Common.Reinforcement
         {
             return zones;
         }
+
+        /// <summary>
+        /// No zones yet; OnLoad fills them.
+        /// </summary>
+        public AREXRnfDistZone()
+        {
+            zones = new RnfDistZone[0];
+        }
+
+        public void OnSave(ref System.IO.BinaryWriter data)
+        {
+            data.Write(zones.Length);
+            foreach (RnfDistZone zone in zones)
+            {
+                data.Write(zone.dblStartPos);
+                data.Write(zone.dblSpacing);
+                data.Write(zone.intElemNum);
+            }
+        }
+
+        /// <summary>
+        /// Reads what OnSave wrote; false if the stream ends early.
+        /// </summary>
+        public bool OnLoad(ref System.IO.BinaryReader data)
+        {
+            try
+            {
+                RnfDistZone[] read = new RnfDistZone[data.ReadInt32()];
+                for (int i = 0; i < read.Length; i++)
+                {
+                    read[i].dblStartPos = data.ReadDouble();
+                    read[i].dblSpacing = data.ReadDouble();
+                    read[i].intElemNum = data.ReadInt32();
+                }
+                zones = read;
+                return true;
+            }
+            catch (System.IO.EndOfStreamException)
+            {
+                return false;
+            }
+        }
     }
 }

@@ -1,0 +1,115 @@
+using System.IO;
+using REX.Common.Geometry;
+
+namespace REX.Common.Reinforcement
+{
+	/// <summary>
+	/// A bar (RnfBar) with the code of its shape (set by the shape analysis); it can be moved, compared
+	/// with another bar and stored.
+	/// </summary>
+	public class AREXRnfShapeBar
+	{
+		private RnfBar m_Bar;
+
+		public AREXRnfShapeBar()
+		{
+			m_Bar = new RnfBar();
+			ShapeCode = "";
+		}
+
+		public AREXRnfShapeBar(RnfBar bar)
+		{
+			m_Bar = bar;
+			ShapeCode = "";
+		}
+
+		public string ShapeCode { get; set; }
+
+		public RnfBar GetBar()
+		{
+			return m_Bar;
+		}
+
+		public void SetBar(RnfBar bar)
+		{
+			m_Bar = bar;
+		}
+
+		/// <summary>
+		/// Moves the bar: its points by the placement, its directions by the basis.
+		/// </summary>
+		public void Transform(TransformDbl tran)
+		{
+			m_Bar.dblPoints = tran.OfPoints(m_Bar.dblPoints);
+			m_Bar.dblHookDirStart = AREXRnfShapeIO.OfVector(tran, m_Bar.dblHookDirStart);
+			m_Bar.dblHookDirEnd = AREXRnfShapeIO.OfVector(tran, m_Bar.dblHookDirEnd);
+			m_Bar.dblDistributionDir = AREXRnfShapeIO.OfVector(tran, m_Bar.dblDistributionDir);
+			m_Bar.dblNormal = AREXRnfShapeIO.OfVector(tran, m_Bar.dblNormal);
+		}
+
+		/// <summary>
+		/// True if the other bar has the same shape code, diameter, steel and hooks and its points are
+		/// these points moved by one common shift (so both can be one bar set).
+		/// </summary>
+		public bool IsLike(AREXRnfShapeBar other)
+		{
+			RnfBar b = other.m_Bar;
+			return ShapeCode == other.ShapeCode && REXGeometry.IsEqual(m_Bar.dblDiam, b.dblDiam) && m_Bar.strSteel == b.strSteel
+				&& m_Bar.intHookStart == b.intHookStart && m_Bar.intHookEnd == b.intHookEnd
+				&& AREXRnfShapeIO.IsShifted(m_Bar.dblPoints, b.dblPoints);
+		}
+
+		public void OnSave(ref BinaryWriter data)
+		{
+			data.Write(ShapeCode ?? "");
+			data.Write(m_Bar.intNumPts);
+			AREXRnfShapeIO.Write(data, m_Bar.dblPoints);
+			data.Write(m_Bar.dblDiam);
+			data.Write(m_Bar.strSteel ?? "");
+			data.Write(m_Bar.dblBend);
+			data.Write(m_Bar.dblHookBend);
+			data.Write(m_Bar.intHookStart);
+			data.Write(m_Bar.intHookEnd);
+			data.Write(m_Bar.dblHookStartLen);
+			data.Write(m_Bar.dblHookEndLen);
+			AREXRnfShapeIO.Write(data, m_Bar.dblHookDirStart);
+			AREXRnfShapeIO.Write(data, m_Bar.dblHookDirEnd);
+			AREXRnfShapeIO.Write(data, m_Bar.dblDistributionDir);
+			AREXRnfShapeIO.Write(data, m_Bar.dblNormal);
+			data.Write(m_Bar.intMaterialIdx);
+		}
+
+		/// <summary>
+		/// Reads what OnSave wrote; false if the stream ends early.
+		/// </summary>
+		public bool OnLoad(ref BinaryReader data)
+		{
+			try
+			{
+				ShapeCode = data.ReadString();
+				RnfBar b = new RnfBar();
+				b.intNumPts = data.ReadInt32();
+				b.dblPoints = AREXRnfShapeIO.Read(data);
+				b.dblDiam = data.ReadDouble();
+				b.strSteel = data.ReadString();
+				b.dblBend = data.ReadDouble();
+				b.dblHookBend = data.ReadDouble();
+				b.intHookStart = data.ReadInt32();
+				b.intHookEnd = data.ReadInt32();
+				b.dblHookStartLen = data.ReadDouble();
+				b.dblHookEndLen = data.ReadDouble();
+				b.dblHookDirStart = AREXRnfShapeIO.Read(data);
+				b.dblHookDirEnd = AREXRnfShapeIO.Read(data);
+				b.dblDistributionDir = AREXRnfShapeIO.Read(data);
+				b.dblNormal = AREXRnfShapeIO.Read(data);
+				b.intMaterialIdx = data.ReadInt32();
+				m_Bar = b;
+				return true;
+			}
+			catch (EndOfStreamException)
+			{
+				return false;
+			}
+		}
+	}
+}
