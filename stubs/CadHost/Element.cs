@@ -159,6 +159,8 @@ namespace Autodesk.Revit.DB
 		public ViewType ViewType { get; set; }
 	}
 
+	public class View3D : View { }
+
 	public class Color
 	{
 		public Color(byte red, byte green, byte blue) { Red = red; Green = green; Blue = blue; }
