@@ -11,7 +11,6 @@ using Autodesk.REX.Framework;
 
 using REX.Common.Revit.Storage;
 
-using DRU = REX.Tools.Dialog;
 
 using REX.Common;
 using REX.Common.Geometry;
@@ -23,13 +22,8 @@ using REX.Common.Revit.Concrete;
 
 using REX.API.Reinforcement;
 using REX.Common.Robot;
-using RDBasic = REX.Tools.ReinfData.Basic;
-using RDC = REX.Tools.ReinfData.Concrete;
 
 
-using RucniRebar = REX.Tools.Rebar;
-using RTools = REX.Tools;
-using RGeom = REX.Tools.Geometry;
 
 
 
