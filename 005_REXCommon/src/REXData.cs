@@ -14,6 +14,11 @@ namespace REX.Common
         /// </summary>
         public enum DataMode { Save, Load, Common, DataModeClient }
 
+        /// <summary>
+        /// How the last load went: OK, or which stored page data did not match the data in hand.
+        /// </summary>
+        public enum OperationStatus { OperationStatusOK, OperationStatusForm4Damage, OperationStatusForm5Damage }
+
         public REXData(REXExtension Ext)
             : base(Ext)
         {
@@ -34,6 +39,22 @@ namespace REX.Common
         /// The mode of the Save or Load in progress.
         /// </summary>
         public DataMode Mode { get; protected set; }
+
+        /// <summary>
+        /// The version of the data in hand: the version it was last loaded in, or the current one
+        /// when it was never loaded.
+        /// </summary>
+        public int VersionData
+        {
+            get { return VersionLoaded > 0 ? VersionLoaded : VersionCurrent; }
+        }
+
+        /// <summary>
+        /// Whether the host's updater may regenerate the module's output when the model changes.
+        /// </summary>
+        public bool EnableDynamicUpdate { get; set; }
+
+        public OperationStatus Status { get; set; }
 
         /// <summary>
         /// Sets the defaults of the extension's unit system.

@@ -33,6 +33,14 @@ namespace Autodesk.REX.Framework
 		I_IT_EXE = Standalone,
 		/// <summary>The module's own window: values as the user enters them (base units).</summary>
 		REX_INTERFACE_GUI = 8,
+		REXInterfaceTypeUNKNOWN = Undefined,
+		REXInterfaceTypeREVIT = RevitNative,
+		/// <summary>The CAD host's building-services edition.</summary>
+		REXInterfaceTypeREVITMEP = 10,
+		/// <summary>A macro (script) caller.</summary>
+		REXInterfaceTypeVBA = 11,
+		/// <summary>The content generator (families of the CAD host).</summary>
+		REXInterfaceTypeCONTENT_GENERATOR = 12,
 	}
 
 	public enum REXResultType { UNDEFINED = 0, OK = 1, CANCEL = 2, UserAbort = CANCEL, ERROR = 3, RunError = ERROR }
@@ -41,7 +49,7 @@ namespace Autodesk.REX.Framework
 
 	public enum REXControlMode { Full = 0, DirectAPIAccess = Full, Silent = 1 }
 
-	public enum REXUnitsSystemType { METRIC = 0, SI = METRIC, IMPERIAL = 1, US = IMPERIAL, IMP = IMPERIAL }
+	public enum REXUnitsSystemType { METRIC = 0, SI = METRIC, IMPERIAL = 1, US = IMPERIAL, IMP = IMPERIAL, REXUnitsSystemMetric = METRIC, REXUnitsSystemImperial = IMPERIAL }
 
 	public enum REXVersionType
 	{

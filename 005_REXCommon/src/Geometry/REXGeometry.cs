@@ -30,6 +30,26 @@ namespace REX.Common.Geometry
 			return new double[] { coords[3 * index], coords[3 * index + 1], coords[3 * index + 2] };
 		}
 
+		public static double[] Subtract(double[] a, double[] b)
+		{
+			return new double[] { a[0] - b[0], a[1] - b[1], a[2] - b[2] };
+		}
+
+		/// <summary>
+		/// The box around a flat array of points: min x, y, z, then max x, y, z.
+		/// </summary>
+		public static double[] GetBoundaryBox(double[] points)
+		{
+			double[] box = new double[] { double.MaxValue, double.MaxValue, double.MaxValue, double.MinValue, double.MinValue, double.MinValue };
+			for (int i = 0; i + 2 < points.Length; i += 3)
+				for (int k = 0; k < 3; k++)
+				{
+					box[k] = System.Math.Min(box[k], points[i + k]);
+					box[k + 3] = System.Math.Max(box[k + 3], points[i + k]);
+				}
+			return box;
+		}
+
 		public static bool IsZero(double value)
 		{
 			return System.Math.Abs(value) <= EpsilonLength;

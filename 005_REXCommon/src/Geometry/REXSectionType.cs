@@ -17,5 +17,8 @@ namespace REX.Common.Geometry
 		public const int scROUND = 6;
 		public const int scRECT = 7;
 		public const int scCUSTOM = 8;
+		public const int REXSectionTypeUNKNOWN = scNOSHAPE;
+		public const int REXSectionTypeRectangular = scRECT;
+		public const int REXSectionTypeCircular = scROUND;
 	}
 }

@@ -64,6 +64,16 @@ namespace REX.Common.Reinforcement
             return zones;
         }
 
+        public AREXRnfDistZone(RnfDistZone[] zones)
+        {
+            this.zones = zones;
+        }
+
+        public int NumZones
+        {
+            get { return zones.Length; }
+        }
+
         /// <summary>
         /// No zones yet; OnLoad fills them.
         /// </summary>

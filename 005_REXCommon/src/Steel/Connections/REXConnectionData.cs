@@ -64,15 +64,6 @@ namespace REX.Common.Steel.Connections
         public ESteelConnectionContext SourceContext { get; set; }
 
         /// <summary>
-        /// The version of the data in hand: the version it was last loaded in, or the current one
-        /// when it was never loaded.
-        /// </summary>
-        public int VersionData
-        {
-            get { return VersionLoaded > 0 ? VersionLoaded : VersionCurrent; }
-        }
-
-        /// <summary>
         /// Whether the other data describes the same connection geometry, so this data's parameters
         /// may be applied to it.
         /// </summary>

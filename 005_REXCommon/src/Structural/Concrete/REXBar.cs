@@ -10,6 +10,11 @@ namespace REX.Common.Structural.Concrete
 	{
 		private readonly List<REXBarParam> m_Params = new List<REXBarParam>();
 
+		public REXBar()
+			: this("", 0)
+		{
+		}
+
 		public REXBar(string name, double diameter, params REXBarParam[] parameters)
 		{
 			Name = name;
@@ -24,6 +29,16 @@ namespace REX.Common.Structural.Concrete
 		public ReadOnlyCollection<REXBarParam> CollectionParameter
 		{
 			get { return m_Params.AsReadOnly(); }
+		}
+
+		public int CountParameter
+		{
+			get { return m_Params.Count; }
+		}
+
+		public REXBarParam GetParameter(int index)
+		{
+			return m_Params[index];
 		}
 
 		/// <summary>

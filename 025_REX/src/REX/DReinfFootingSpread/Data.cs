@@ -1266,8 +1266,7 @@ namespace REX.DReinfFootingSpread
 			}
 
 			/// <summary>
-			/// No matching Load appears in this class. The field order here must match whatever
-			/// reads it back.
+			/// Load (DataUserCntrlRnfDowel.cs) reads the fields back in this order.
 			/// </summary>
 			public void Save(BinaryWriter Data)
 			{
@@ -2255,7 +2254,7 @@ namespace REX.DReinfFootingSpread
 				DumpInt32 = (int)Data.ReadDouble();
 				DumpInt32 = (int)Data.ReadDouble();
 				DumpInt32 = (int)Data.ReadDouble();
-				REXSectionType tmpSectionType = (REXSectionType)Data.ReadInt32();
+				int tmpSectionType = Data.ReadInt32();
 				// For VersionLoaded below 1 the rectangular and circular section codes are
 				// swapped. This method is only entered for versions 1 and 2, so the swap branches
 				// are not taken here.
