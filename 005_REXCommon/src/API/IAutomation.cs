@@ -1,0 +1,19 @@
+using System.Collections.Generic;
+
+namespace REX.API
+{
+	/// <summary>
+	/// A module's automation: reading its data from an element, comparing data, and running a template
+	/// on elements. Compare returns 0 when equal; Execute returns the messages.
+	/// </summary>
+	public interface IAutomation
+	{
+		int Compare(REXElementData ElementData, REXElementData ElementDataCmp);
+		int Compare(object st_element, object nd_element);
+		List<string> Execute(object element, string template);
+		List<string> Execute(List<object> Element, string Template, bool Progress);
+		REXElementData GetElementData(object element);
+		bool IsValidTemplate(REXElementData ElementData, string template);
+		bool IsValidTemplate(object element, string template);
+	}
+}

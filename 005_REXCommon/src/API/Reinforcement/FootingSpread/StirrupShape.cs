@@ -1,0 +1,4 @@
+namespace REX.API.Reinforcement.FootingSpread
+{
+	public enum StirrupShape { OpenBar = 0 }
+}
