@@ -108,6 +108,8 @@ namespace REX.Common
         /// </summary>
         public virtual bool Create()
         {
+            if (!OnInitialize())
+                return false;
             if (Context != null)
             {
                 Units.InterfaceType = Context.Product.Type;
@@ -125,6 +127,32 @@ namespace REX.Common
 
         public virtual void Setup()
         {
+        }
+
+        /// <summary>
+        /// The first call on a new extension; false unloads the module.
+        /// </summary>
+        public virtual bool OnInitialize()
+        {
+            return true;
+        }
+
+        /// <summary>
+        /// Called by the host's updater after the model changed; Implemented tells whether the
+        /// extension handles it.
+        /// </summary>
+        public virtual bool OnUpdate(out bool Implemented)
+        {
+            Implemented = false;
+            return false;
+        }
+
+        /// <summary>
+        /// The object the extension offers to outside callers (its public API); null if none.
+        /// </summary>
+        public virtual object GetAPI()
+        {
+            return null;
         }
 
         /// <summary>

@@ -556,9 +556,9 @@ namespace REX.DReinfFootingSpread
         /// </summary>
         /// <param name="CommandStruct">Structure of command's data.</param>
         /// <returns>Value depends on command name.</returns>
-        public override Object Command(ref REXCommand CommandStruct)
+        public override Object OnCommand(ref REXCommand CommandStruct)
         {
-            return base.Command(ref CommandStruct);
+            return base.OnCommand(ref CommandStruct);
         }
 
         /// <summary>

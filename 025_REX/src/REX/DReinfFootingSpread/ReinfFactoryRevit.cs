@@ -22,6 +22,7 @@ using REX.Common.Revit.Concrete;
 
 using REX.API.Reinforcement;
 using REX.Common.Robot;
+using Rebar = Autodesk.Revit.DB.Structure.Rebar;
 
 
 
