@@ -43,6 +43,14 @@ namespace Autodesk.REX.Framework
 		REX_INTERFACE_GUI = 8,
 		/// <summary>A module run by another module inside the framework, with no host of its own.</summary>
 		Internal = 10,
+		REXInterfaceTypeUNKNOWN = Undefined,
+		REXInterfaceTypeREVIT = RevitNative,
+		/// <summary>The CAD host's building-services edition.</summary>
+		REXInterfaceTypeREVITMEP = 13,
+		/// <summary>A macro (script) caller.</summary>
+		REXInterfaceTypeVBA = 11,
+		/// <summary>The content generator (families of the CAD host).</summary>
+		REXInterfaceTypeCONTENT_GENERATOR = 12,
 	}
 
 	public enum REXResultType { UNDEFINED = 0, OK = 1, CANCEL = 2, UserAbort = CANCEL, ERROR = 3, RunError = ERROR }
@@ -51,7 +59,7 @@ namespace Autodesk.REX.Framework
 
 	public enum REXControlMode { Full = 0, DirectAPIAccess = Full, Silent = 1 }
 
-	public enum REXUnitsSystemType { METRIC = 0, SI = METRIC, IMPERIAL = 1, US = IMPERIAL, IMP = IMPERIAL }
+	public enum REXUnitsSystemType { METRIC = 0, SI = METRIC, IMPERIAL = 1, US = IMPERIAL, IMP = IMPERIAL, REXUnitsSystemMetric = METRIC, REXUnitsSystemImperial = IMPERIAL }
 
 	public enum REXVersionType
 	{
