@@ -46,16 +46,6 @@ namespace REX.Common.Structural.Concrete
 			get { return m_Params.AsReadOnly(); }
 		}
 
-		public int CountParameter
-		{
-			get { return m_Params.Count; }
-		}
-
-		public REXBarParam GetParameter(int index)
-		{
-			return m_Params[index];
-		}
-
 		/// <summary>
 		/// The index of the parameters in this bar's list; -1 if the bar has no such parameters.
 		/// </summary>
