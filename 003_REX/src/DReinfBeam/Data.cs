@@ -16,6 +16,17 @@ namespace REX.DReinfBeam
       InfoData = new InfoContx();
       Sections = new SectionsData();
       FormsBarDivision = new UserCntrlBarDivision();
+      FormsGeom = new UserCntrlGeom(this);
+      FormsAreas = new UserCntrlAreas(this);
+      FormsMain = new UserCntrlBarMain(this);
+      FormsAdd = new UserCntrlBarAdd(this);
+      FormsAdd2 = new UserCntrlBarAdd(this);
+      FormsStrr = new UserCntrlStirr(this);
+      FormsZone = new UserCntrlZoneStirr(this);
+      ParamRnf = new ParametricReinf();
+      ArbitRnf = new ArbitraryReinf();
+      Arbitrary = new ArbitraryInfo();
+      Ident = new IdentData();
       SourceProgram = eSourceProgram.NONE;
       BarDbName = "";
       ShapeDbName = "";
@@ -26,7 +37,38 @@ namespace REX.DReinfBeam
     public DataGeometry GeomData { get; set; }
 
     /// <summary>The host's catalogues: bars, hooks, covers.</summary>
-    public InfoContx InfoData { get; private set; }
+    public InfoContx InfoData;
+
+    /// <summary>Pages: geometry, areas, main bars, additional bars (FormsAdd bottom, FormsAdd2 top), stirrups, stirrup zones.</summary>
+    public UserCntrlGeom FormsGeom { get; private set; }
+    public UserCntrlAreas FormsAreas { get; private set; }
+    public UserCntrlBarMain FormsMain { get; private set; }
+    public UserCntrlBarAdd FormsAdd { get; private set; }
+    public UserCntrlBarAdd FormsAdd2 { get; private set; }
+    public UserCntrlStirr FormsStrr { get; private set; }
+    public UserCntrlZoneStirr FormsZone { get; private set; }
+
+    /// <summary>The reinforcement generated, and the one found on the element (arbitrary) with its page rows.</summary>
+    public ParametricReinf ParamRnf { get; private set; }
+    public ArbitraryReinf ArbitRnf;
+    public ArbitraryInfo Arbitrary;
+    public IdentData Ident { get; private set; }
+
+    /// <summary>Cover of the main bars (top, bottom, sides).</summary>
+    public double Cover = 0.025;
+
+    /// <summary>Set once the pages' per-span data are sized for the element.</summary>
+    public bool InitializeData;
+
+    /// <summary>Sizes the pages' per-span data for spanNum spans (their values back to the defaults).</summary>
+    public void OnClearLoadedData(int spanNum)
+    {
+      FormsZone.Clear(spanNum);
+      FormsMain.Clear(spanNum);
+      FormsAdd.Clear(spanNum);
+      FormsAdd2.Clear(spanNum);
+      InitializeData = true;
+    }
 
     /// <summary>Division of the long main bars.</summary>
     public UserCntrlBarDivision FormsBarDivision { get; private set; }

@@ -3,16 +3,9 @@ namespace REX.DReinfBeam
   using System;
   using System.Collections.Generic;
   using REX.Common;
-  using REX.Common.UI;
   using REX.Common.Structural.Concrete;
-  using REX.Common.Structural.Concrete.SnC;
   using REX.Common.Geometry;
   using REX.Common.Reinforcement;
-  using REX.Common.StructureGeometry;
-  using REX.Common.StructureGeometry.Elements;
-  using REX.Common.StructureGeometry.Systems;
-  using REX.Common.Diagrams;
-  using REX.Common.FormManagement;
 
   using REX.ContentGenerator.Converters;
   using REX.ContentGenerator.Families;

@@ -1,0 +1,290 @@
+using System.Collections.Generic;
+using System.Globalization;
+using Autodesk.REX.Framework;
+using REX.Common.Reinforcement;
+using REX.Common.Structural.Concrete;
+
+namespace REX.DReinfBeam
+{
+  internal partial class Data
+  {
+    /// <summary>Data of one page; SetDefault fills what is still unset from the catalogues of Data.</summary>
+    public class UserCntrl
+    {
+      protected readonly Data Owner;
+
+      public UserCntrl(Data owner)
+      {
+        Owner = owner;
+      }
+
+      public virtual void SetDefault()
+      {
+      }
+
+      /// <summary>The catalogue bar nearest the diameter that comes in the steel (any steel when none has it); its parameters of that steel.</summary>
+      protected REXBar PickBar(string steel, double diameter, out REXBarParam param)
+      {
+        REXBar best = null;
+        param = null;
+        foreach (REXBar bar in Owner.InfoData.CollectionReinfBar)
+        {
+          REXBarParam found = null;
+          foreach (REXBarParam p in bar.CollectionParameter)
+            if (found == null && (string.IsNullOrEmpty(steel) || p.Material.Name == steel))
+              found = p;
+          if (found == null && bar.CountParameter > 0 && best == null)
+            found = bar.GetParameter(0);
+          if (found != null && (best == null || System.Math.Abs(bar.Diameter - diameter) < System.Math.Abs(best.Diameter - diameter)))
+          {
+            best = bar;
+            param = found;
+          }
+        }
+        return best;
+      }
+
+      protected REXHook NoHook
+      {
+        get { return Owner.InfoData.Get_ReinfHook(0); }
+      }
+    }
+
+    /// <summary>Geometry page: shows DataGeometry; nothing of its own to set.</summary>
+    public class UserCntrlGeom : UserCntrl
+    {
+      public UserCntrlGeom(Data owner) : base(owner) { }
+    }
+
+    /// <summary>Areas page (required and provided areas): nothing of its own to set.</summary>
+    public class UserCntrlAreas : UserCntrl
+    {
+      public UserCntrlAreas(Data owner) : base(owner) { }
+    }
+
+    /// <summary>Main longitudinal bars: counts, bars, hooks and the end legs (A left, B right) of top and bottom bars.</summary>
+    public class UserCntrlBarMain : UserCntrl
+    {
+      public int CountTop = 2;
+      public int CountBot = 3;
+      public double LengthA;
+      public double LengthB;
+      public double BottomLengthA;
+      public double BottomLengthB;
+      public REXBar RebarTop;
+      public REXBar RebarBot;
+      public REXBarParam ParamTop;
+      public REXBarParam ParamBot;
+      public REXHook HookTop;
+      public REXHook HookBot;
+      public int NumSpan;
+
+      public UserCntrlBarMain(Data owner) : base(owner) { }
+
+      public void Clear(int numSpan)
+      {
+        NumSpan = numSpan;
+      }
+
+      public void SetDefault(REXInterfaceType type, REXUnitsSystemType units, string steel)
+      {
+        if (RebarTop == null)
+          RebarTop = PickBar(steel, 0.016, out ParamTop);
+        if (RebarBot == null)
+          RebarBot = PickBar(steel, 0.016, out ParamBot);
+        SetDefault();
+      }
+
+      public override void SetDefault()
+      {
+        if (HookTop == null)
+          HookTop = NoHook;
+        if (HookBot == null)
+          HookBot = NoHook;
+      }
+    }
+
+    /// <summary>
+    /// Additional longitudinal bars of one face: set 1 at the left support of each span, 2 in the span, 3 at the
+    /// right support; each with a switch, a count, its bar and hook, and lengths from the support centre (left,
+    /// right) or from the span's middle (set 2).
+    /// </summary>
+    public class UserCntrlBarAdd : UserCntrl
+    {
+      public bool[] CheckBox1 = new bool[0], CheckBox2 = new bool[0], CheckBox3 = new bool[0];
+      public int[] Count1 = new int[0], Count2 = new int[0], Count3 = new int[0];
+      public REXBar[] Rebar1 = new REXBar[0], Rebar2 = new REXBar[0], Rebar3 = new REXBar[0];
+      public REXBarParam[] ParamBar1 = new REXBarParam[0], ParamBar2 = new REXBarParam[0], ParamBar3 = new REXBarParam[0];
+      public REXHook[] Hook1 = new REXHook[0], Hook2 = new REXHook[0], Hook3 = new REXHook[0];
+      /// <summary>Lengths at support i (0..spans): left and right of its centre; in span i: left and right of its middle.</summary>
+      public double[] LenSuppLeft = new double[1], LenSuppRight = new double[1];
+      public double[] LenSpanLeft = new double[0], LenSpanRight = new double[0];
+
+      public UserCntrlBarAdd(Data owner) : base(owner) { }
+
+      public void Clear(int numSpan)
+      {
+        CheckBox1 = new bool[numSpan]; CheckBox2 = new bool[numSpan]; CheckBox3 = new bool[numSpan];
+        Count1 = new int[numSpan]; Count2 = new int[numSpan]; Count3 = new int[numSpan];
+        Rebar1 = new REXBar[numSpan]; Rebar2 = new REXBar[numSpan]; Rebar3 = new REXBar[numSpan];
+        ParamBar1 = new REXBarParam[numSpan]; ParamBar2 = new REXBarParam[numSpan]; ParamBar3 = new REXBarParam[numSpan];
+        Hook1 = new REXHook[numSpan]; Hook2 = new REXHook[numSpan]; Hook3 = new REXHook[numSpan];
+        LenSuppLeft = new double[numSpan + 1]; LenSuppRight = new double[numSpan + 1];
+        LenSpanLeft = new double[numSpan]; LenSpanRight = new double[numSpan];
+        for (int i = 0; i <= numSpan; i++)
+        {
+          LenSuppLeft[i] = 1.0;
+          LenSuppRight[i] = 1.0;
+        }
+        for (int i = 0; i < numSpan; i++)
+        {
+          LenSpanLeft[i] = 1.0;
+          LenSpanRight[i] = 1.0;
+        }
+      }
+
+      public void SetDefault(REXInterfaceType type, REXUnitsSystemType units, string steel)
+      {
+        for (int i = 0; i < Rebar1.Length; i++)
+        {
+          if (Rebar1[i] == null) Rebar1[i] = PickBar(steel, 0.012, out ParamBar1[i]);
+          if (Rebar2[i] == null) Rebar2[i] = PickBar(steel, 0.012, out ParamBar2[i]);
+          if (Rebar3[i] == null) Rebar3[i] = PickBar(steel, 0.012, out ParamBar3[i]);
+        }
+        SetDefault();
+      }
+
+      public override void SetDefault()
+      {
+        for (int i = 0; i < Hook1.Length; i++)
+        {
+          if (Hook1[i] == null) Hook1[i] = NoHook;
+          if (Hook2[i] == null) Hook2[i] = NoHook;
+          if (Hook3[i] == null) Hook3[i] = NoHook;
+        }
+      }
+
+      /// <summary>Outer length at the first support (towards the beam's left end).</summary>
+      public double GetLenghtAEdge(int i) { return LenSuppLeft[i]; }
+      /// <summary>Outer length at the last support (towards the beam's right end).</summary>
+      public double GetLenghtBEdge(int i) { return LenSuppRight[i]; }
+      public double GetLenghtLeftEdge(int i) { return LenSuppLeft[i]; }
+      public double GetLenghtRightEdge(int i) { return LenSuppRight[i]; }
+      public double GetLenghtLeftCenter(int i) { return LenSpanLeft[i]; }
+      public double GetLenghtRightCenter(int i) { return LenSpanRight[i]; }
+
+      /// <summary>Bar, parameters and hook of group j (set 1 of span j; for the top face the same).</summary>
+      public void GetRexObjects(int j, bool top, out REXBar bar, out REXBarParam param, out REXHook hook)
+      {
+        bar = j < Rebar1.Length ? Rebar1[j] : null;
+        param = j < ParamBar1.Length ? ParamBar1[j] : null;
+        hook = j < Hook1.Length ? Hook1[j] : null;
+      }
+    }
+
+    /// <summary>Stirrups: type, cover, lap, bars and hooks of the stirrups and of the additional (shrinkage) stirrups and bars.</summary>
+    public class UserCntrlStirr : UserCntrl
+    {
+      public RnfStirType TypeReinf = RnfStirType.CLOSED;
+      public double Cover = 0.025;
+      public double LapS;
+      /// <summary>Additional (shrinkage) reinforcement on; its stirrups spaced apart from the main ones.</summary>
+      public bool CheckBox;
+      public bool AddStirDistrDiffrent;
+      public double AddStirSpacing = 0.3;
+      public REXBar RebarStr, RebarAddStr, RebarAddBar;
+      public REXBarParam ParamStirrup, ParamAddStr, ParamAddBar;
+      public REXHook HookStr1, HookStr11, HookStr2, HookStr21, HookAddStr;
+
+      public UserCntrlStirr(Data owner) : base(owner) { }
+
+      public void SetDefault(REXInterfaceType type, REXUnitsSystemType units, string steel, string addSteel)
+      {
+        if (RebarStr == null)
+          RebarStr = PickBar(steel, 0.008, out ParamStirrup);
+        if (RebarAddStr == null)
+          RebarAddStr = PickBar(addSteel, 0.008, out ParamAddStr);
+        if (RebarAddBar == null)
+          RebarAddBar = PickBar(addSteel, 0.010, out ParamAddBar);
+        SetDefault();
+      }
+
+      public override void SetDefault()
+      {
+        if (HookStr1 == null) HookStr1 = NoHook;
+        if (HookStr11 == null) HookStr11 = NoHook;
+        if (HookStr2 == null) HookStr2 = NoHook;
+        if (HookStr21 == null) HookStr21 = NoHook;
+        if (HookAddStr == null) HookAddStr = NoHook;
+      }
+    }
+
+    /// <summary>
+    /// Stirrup zones per span: the distance of the first and last stirrup from the support faces (SL, SR), the
+    /// distribution type and its zones (lengths L1..L3, spacings D1..D3; a free one as text "n*s n*s ..."),
+    /// and the stirrups over the end supports (left/right: distance DpL/DpR, spacing SpL/SpR).
+    /// </summary>
+    public class UserCntrlZoneStirr : UserCntrl
+    {
+      public int numSpan;
+      public bool CheckL, CheckR;
+      public double DpL, SpL, DpR, SpR;
+      public RnfStirDistType[] TypeZone = new RnfStirDistType[0];
+      public string[] AnyDistr = new string[0];
+      public double[] SL = new double[0], SR = new double[0];
+      public double[] L1 = new double[0], L2 = new double[0], L3 = new double[0];
+      public double[] D1 = new double[0], D2 = new double[0], D3 = new double[0];
+
+      public UserCntrlZoneStirr(Data owner) : base(owner) { }
+
+      public void Clear(int spans)
+      {
+        numSpan = spans;
+        TypeZone = new RnfStirDistType[spans];
+        AnyDistr = new string[spans];
+        SL = new double[spans]; SR = new double[spans];
+        L1 = new double[spans]; L2 = new double[spans]; L3 = new double[spans];
+        D1 = new double[spans]; D2 = new double[spans]; D3 = new double[spans];
+        for (int i = 0; i < spans; i++)
+        {
+          TypeZone[i] = RnfStirDistType.BOTH_DENSE;
+          AnyDistr[i] = "";
+          SL[i] = SR[i] = 0.05;
+          L1[i] = L3[i] = 0.8;
+          D1[i] = D3[i] = 0.1;
+          D2[i] = 0.2;
+        }
+      }
+
+      public double GetSL(int i) { return SL[i]; }
+      public double GetSR(int i) { return SR[i]; }
+      public double GetL1(int i) { return L1[i]; }
+      public double GetL2(int i) { return L2[i]; }
+      public double GetL3(int i) { return L3[i]; }
+      public double GetD1(int i) { return D1[i]; }
+      public double GetD2(int i) { return D2[i]; }
+      public double GetD3(int i) { return D3[i]; }
+
+      /// <summary>Reads "n*s n*s ..." (count times spacing) into counts and spacings; false if a part does not read.</summary>
+      public bool EncodeAnyValues(string text, out List<int> numbers, out List<double> spacings)
+      {
+        numbers = new List<int>();
+        spacings = new List<double>();
+        if (string.IsNullOrEmpty(text))
+          return false;
+        foreach (string part in text.Split(new[] { ' ', ';', '+' }, System.StringSplitOptions.RemoveEmptyEntries))
+        {
+          string[] ns = part.Split('*', 'x');
+          int n;
+          double s;
+          if (ns.Length != 2 || !int.TryParse(ns[0], NumberStyles.Integer, CultureInfo.InvariantCulture, out n)
+            || !double.TryParse(ns[1], NumberStyles.Float, CultureInfo.InvariantCulture, out s) || n <= 0 || s <= 0)
+            return false;
+          numbers.Add(n);
+          spacings.Add(s);
+        }
+        return numbers.Count > 0;
+      }
+    }
+  }
+}
