@@ -10,6 +10,11 @@ namespace REX.Common.Structural.Concrete
 	{
 		private readonly List<REXBarParam> m_Params = new List<REXBarParam>();
 
+		public REXBar()
+			: this("", 0)
+		{
+		}
+
 		public REXBar(string name, double diameter, params REXBarParam[] parameters)
 		{
 			Name = name;

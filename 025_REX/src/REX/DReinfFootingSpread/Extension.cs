@@ -11,7 +11,6 @@ using REX.API.Reinforcement.FootingSpread;
 using REX.Common;
 using REX.Common.Revit.Geometry;
 using REX.DReinfFootingSpread.Resources.Dialogs;
-using REX.DReinfFootingSpread.Resources.Images;
 using REX.DReinfFootingSpread.Resources.Strings;
 using REX.Common.Revit;
 using REX.Common.Revit.Storage;
@@ -557,9 +556,9 @@ namespace REX.DReinfFootingSpread
         /// </summary>
         /// <param name="CommandStruct">Structure of command's data.</param>
         /// <returns>Value depends on command name.</returns>
-        public override Object Command(ref REXCommand CommandStruct)
+        public override Object OnCommand(ref REXCommand CommandStruct)
         {
-            return base.Command(ref CommandStruct);
+            return base.OnCommand(ref CommandStruct);
         }
 
         /// <summary>
