@@ -82,7 +82,14 @@ namespace Autodesk.REX.Framework
 	/// <summary>Why the framework asks a module whether it may close.</summary>
 	public enum REXCanCloseType { DEFAULT = 0, OK = 1, CANCEL = 2, Cancel = CANCEL, LOAD = 3 }
 
-	public enum REXErrorLevel { INFO = 0, WARNING = 1, ERROR = 2, CRITICAL = 3, Critical = CRITICAL }
+	public enum REXErrorLevel
+	{
+		INFO = 0, Information = INFO,
+		WARNING = 1, Warning = WARNING,
+		ERROR = 2, Error = ERROR,
+		/// <summary>An error that stops the run.</summary>
+		CRITICAL = 3, Critical = CRITICAL, STOP = CRITICAL, Abort = CRITICAL, Fail = CRITICAL, Fatal = CRITICAL, LEVEL_STRONG = CRITICAL,
+	}
 
 	/// <summary>How a unit category is shown: a number (PT_FT_IN, which the unit controls take as a
 	/// float), a fraction, degrees-minutes-seconds, or as text only.</summary>

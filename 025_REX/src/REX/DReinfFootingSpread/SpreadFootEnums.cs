@@ -22,9 +22,13 @@ namespace REX.DReinfFootingSpread
   public enum eSourceProgram
   {
     NotSet = 0,
+    None = NotSet,
+    NULL = NotSet,
     RST = 1,
     RSA = 2,
-    ASD = 3
+    ASD = 3,
+    /// <summary>The module itself (data made by its own pages).</summary>
+    REX = 4
   }
 
   enum eSpreadFoot

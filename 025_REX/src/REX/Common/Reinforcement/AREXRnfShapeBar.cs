@@ -41,6 +41,7 @@ namespace REX.Common.Reinforcement
 		public void Transform(TransformDbl tran)
 		{
 			m_Bar.dblPoints = tran.OfPoints(m_Bar.dblPoints);
+			m_Bar.dblOutline = tran.OfPoints(m_Bar.dblOutline);
 			m_Bar.dblHookDirStart = AREXRnfShapeIO.OfVector(tran, m_Bar.dblHookDirStart);
 			m_Bar.dblHookDirEnd = AREXRnfShapeIO.OfVector(tran, m_Bar.dblHookDirEnd);
 			m_Bar.dblDistributionDir = AREXRnfShapeIO.OfVector(tran, m_Bar.dblDistributionDir);
@@ -77,6 +78,10 @@ namespace REX.Common.Reinforcement
 			AREXRnfShapeIO.Write(data, m_Bar.dblDistributionDir);
 			AREXRnfShapeIO.Write(data, m_Bar.dblNormal);
 			data.Write(m_Bar.intMaterialIdx);
+			data.Write(m_Bar.dblCover);
+			data.Write(m_Bar.Visible);
+			data.Write(m_Bar.intNumOutlnPts);
+			AREXRnfShapeIO.Write(data, m_Bar.dblOutline);
 		}
 
 		/// <summary>
@@ -103,6 +108,10 @@ namespace REX.Common.Reinforcement
 				b.dblDistributionDir = AREXRnfShapeIO.Read(data);
 				b.dblNormal = AREXRnfShapeIO.Read(data);
 				b.intMaterialIdx = data.ReadInt32();
+				b.dblCover = data.ReadDouble();
+				b.Visible = data.ReadBoolean();
+				b.intNumOutlnPts = data.ReadInt32();
+				b.dblOutline = AREXRnfShapeIO.Read(data);
 				m_Bar = b;
 				return true;
 			}

@@ -41,6 +41,9 @@ namespace REX.Common.Reinforcement
 		public void Transform(TransformDbl tran)
 		{
 			m_Stirrup.dblPoints = tran.OfPoints(m_Stirrup.dblPoints);
+			m_Stirrup.dblOutline = tran.OfPoints(m_Stirrup.dblOutline);
+			m_Stirrup.dblHookDirStart = AREXRnfShapeIO.OfVector(tran, m_Stirrup.dblHookDirStart);
+			m_Stirrup.dblHookDirEnd = AREXRnfShapeIO.OfVector(tran, m_Stirrup.dblHookDirEnd);
 			m_Stirrup.dblDistributionDir = AREXRnfShapeIO.OfVector(tran, m_Stirrup.dblDistributionDir);
 			m_Stirrup.dblNormal = AREXRnfShapeIO.OfVector(tran, m_Stirrup.dblNormal);
 		}
@@ -76,6 +79,10 @@ namespace REX.Common.Reinforcement
 			AREXRnfShapeIO.Write(data, m_Stirrup.dblDistributionDir);
 			AREXRnfShapeIO.Write(data, m_Stirrup.dblNormal);
 			data.Write(m_Stirrup.intMaterialIdx);
+			AREXRnfShapeIO.Write(data, m_Stirrup.dblHookDirStart);
+			AREXRnfShapeIO.Write(data, m_Stirrup.dblHookDirEnd);
+			data.Write(m_Stirrup.intNumOutlnPts);
+			AREXRnfShapeIO.Write(data, m_Stirrup.dblOutline);
 		}
 
 		/// <summary>
@@ -103,6 +110,10 @@ namespace REX.Common.Reinforcement
 				s.dblDistributionDir = AREXRnfShapeIO.Read(data);
 				s.dblNormal = AREXRnfShapeIO.Read(data);
 				s.intMaterialIdx = data.ReadInt32();
+				s.dblHookDirStart = AREXRnfShapeIO.Read(data);
+				s.dblHookDirEnd = AREXRnfShapeIO.Read(data);
+				s.intNumOutlnPts = data.ReadInt32();
+				s.dblOutline = AREXRnfShapeIO.Read(data);
 				m_Stirrup = s;
 				return true;
 			}

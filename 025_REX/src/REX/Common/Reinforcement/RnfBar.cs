@@ -21,5 +21,9 @@ namespace REX.Common.Reinforcement
     public double[] dblDistributionDir;
     public double[] dblNormal;
     public int intMaterialIdx;
+    public double dblCover;
+    public bool Visible;
+    public double[] dblOutline;
+    public int intNumOutlnPts;
   }
 }

@@ -22,5 +22,9 @@ namespace REX.Common.Reinforcement
     public double[] dblDistributionDir;
     public double[] dblNormal;
     public int intMaterialIdx;
+    public double[] dblHookDirStart;
+    public double[] dblHookDirEnd;
+    public double[] dblOutline;
+    public int intNumOutlnPts;
   }
 }
