@@ -147,5 +147,116 @@ namespace REX.Common.Geometry
 			REXxyz foot = start + line * (along / length);
 			return (point - foot).GetLength() <= EpsilonLength && along >= -EpsilonLength && along <= length + EpsilonLength;
 		}
+
+		public static double[] Add(double[] a, double[] b)
+		{
+			return new double[] { a[0] + b[0], a[1] + b[1], a[2] + b[2] };
+		}
+
+		public static double GetDistance(double[] a, double[] b)
+		{
+			return GetLength(Subtract(a, b));
+		}
+
+		public static double MinVal(double[] values)
+		{
+			double min = values[0];
+			foreach (double v in values)
+				min = System.Math.Min(min, v);
+			return min;
+		}
+
+		public static double DegreesToRadians(double degrees)
+		{
+			return degrees * System.Math.PI / 180.0;
+		}
+
+		/// <summary>
+		/// The angle in whole degrees (rounded).
+		/// </summary>
+		public static int RadiansToDegrees(double radians)
+		{
+			return (int)System.Math.Round(radians * 180.0 / System.Math.PI);
+		}
+
+		/// <summary>
+		/// Turns the vector anticlockwise about the Z axis (seen from +Z) by the angle in radians.
+		/// </summary>
+		public static double[] RotateXYAntiClockwise(double[] vector, double angle)
+		{
+			return RotateXYClockwise(vector, -angle);
+		}
+
+		/// <summary>
+		/// True if the two points (or vectors) differ by no more than EpsilonRadian in each coordinate.
+		/// </summary>
+		public static bool PointsAreAlmostEqual(double[] a, double[] b)
+		{
+			for (int i = 0; i < 3; i++)
+				if (System.Math.Abs(a[i] - b[i]) > EpsilonRadian)
+					return false;
+			return true;
+		}
+
+		/// <summary>
+		/// The unit normal of the face through three points: (p2 - p1) x (p3 - p2), made one long.
+		/// </summary>
+		public static double[] CrossProductFace(double[] p1, double[] p2, double[] p3)
+		{
+			return GetUnitVector(CrossProduct(Subtract(p2, p1), Subtract(p3, p2)));
+		}
+
+		/// <summary>
+		/// True if the polygon (flat x, y, z list, seen from +Z) runs clockwise: its signed area is negative.
+		/// </summary>
+		public static bool IsClockwiseOrientation(double[] polygon)
+		{
+			int n = polygon.Length / 3;
+			double area = 0.0;
+			for (int i = 0; i < n; i++)
+			{
+				int j = (i + 1) % n;
+				area += polygon[3 * i] * polygon[3 * j + 1] - polygon[3 * j] * polygon[3 * i + 1];
+			}
+			return area < 0.0;
+		}
+
+		/// <summary>
+		/// The side of the line start-end the point lies on, in XY: 1 left (anticlockwise), -1 right,
+		/// 0 on the line.
+		/// </summary>
+		public static int IsPointOnLineXY(double[] start, double[] end, double[] point)
+		{
+			double cross = (end[0] - start[0]) * (point[1] - start[1]) - (end[1] - start[1]) * (point[0] - start[0]);
+			if (System.Math.Abs(cross) <= EpsilonLength)
+				return 0;
+			return cross > 0 ? 1 : -1;
+		}
+
+		/// <summary>
+		/// The vector's components along the placement's basis (the basis is orthonormal).
+		/// </summary>
+		public static double[] TransformVector2Local(double[] vector, TransformDbl transform)
+		{
+			return new double[] { Dot(vector, transform.BasisX), Dot(vector, transform.BasisY), Dot(vector, transform.BasisZ) };
+		}
+
+		public static double[] TransformVector2Global(double[] vector, TransformDbl transform)
+		{
+			return transform.OfVector(vector);
+		}
+
+		/// <summary>
+		/// The point in the placement's own coordinates.
+		/// </summary>
+		public static double[] TransformSinglePt2Local(double[] point, TransformDbl transform)
+		{
+			return TransformVector2Local(Subtract(point, transform.Origin), transform);
+		}
+
+		private static double Dot(double[] a, double[] b)
+		{
+			return a[0] * b[0] + a[1] * b[1] + a[2] * b[2];
+		}
 	}
 }
