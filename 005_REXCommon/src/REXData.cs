@@ -17,7 +17,7 @@ namespace REX.Common
         /// <summary>
         /// How the last load went: OK, or which stored page data did not match the data in hand.
         /// </summary>
-        public enum OperationStatus { OperationStatusOK, OperationStatusForm4Damage, OperationStatusForm5Damage }
+        public enum OperationStatus { OperationStatusOK = 0, opNoError = OperationStatusOK, OperationStatusForm4Damage = 1, OperationStatusForm5Damage = 2, opTemplateInvalidFile = 3, opTemplateInvalidDifference = 4 }
 
         public REXData(REXExtension Ext)
             : base(Ext)

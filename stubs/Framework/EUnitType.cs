@@ -42,6 +42,7 @@ namespace Autodesk.REX.Framework
 
 		UT_Angle = 3,
 		IU_ANGLE = UT_Angle,
+		ANGLE = UT_Angle,
 		UT_Force = 4,
 		Force = UT_Force,
 		UT_Moment = 5,

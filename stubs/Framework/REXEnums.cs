@@ -41,15 +41,17 @@ namespace Autodesk.REX.Framework
 		REXInterfaceTypeVBA = 11,
 		/// <summary>The content generator (families of the CAD host).</summary>
 		REXInterfaceTypeCONTENT_GENERATOR = 12,
+		/// <summary>Any host (defaults that do not depend on the host).</summary>
+		ALL = 13,
 	}
 
-	public enum REXResultType { UNDEFINED = 0, OK = 1, CANCEL = 2, UserAbort = CANCEL, ERROR = 3, RunError = ERROR }
+	public enum REXResultType { UNDEFINED = 0, OK = 1, CANCEL = 2, UserAbort = CANCEL, Cancel = CANCEL, ERROR = 3, RunError = ERROR, Exit = 4 }
 
-	public enum REXMode { RT = 0, Extension = RT, Standalone = 1, REX_MODE_STANDALONE = Standalone }
+	public enum REXMode { RT = 0, Extension = RT, Standalone = 1, REX_MODE_STANDALONE = Standalone, AddinService = 2 }
 
-	public enum REXControlMode { Full = 0, DirectAPIAccess = Full, Silent = 1 }
+	public enum REXControlMode { Full = 0, DirectAPIAccess = Full, ServiceDirectAccess = Full, Silent = 1 }
 
-	public enum REXUnitsSystemType { METRIC = 0, SI = METRIC, IMPERIAL = 1, US = IMPERIAL, IMP = IMPERIAL, REXUnitsSystemMetric = METRIC, REXUnitsSystemImperial = IMPERIAL }
+	public enum REXUnitsSystemType { METRIC = 0, SI = METRIC, IMPERIAL = 1, US = IMPERIAL, IMP = IMPERIAL, REXUnitsSystemMetric = METRIC, REXUnitsSystemImperial = IMPERIAL, REXSI = METRIC, Italian = 2 }
 
 	public enum REXVersionType
 	{

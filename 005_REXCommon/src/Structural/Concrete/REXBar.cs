@@ -31,6 +31,11 @@ namespace REX.Common.Structural.Concrete
 			get { return m_Params.AsReadOnly(); }
 		}
 
+		public void AddParameter(REXBarParam param)
+		{
+			m_Params.Add(param);
+		}
+
 		public int CountParameter
 		{
 			get { return m_Params.Count; }

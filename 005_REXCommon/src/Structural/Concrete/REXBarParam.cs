@@ -11,12 +11,17 @@ namespace REX.Common.Structural.Concrete
 			BendDiameter = bendDiameter;
 			BendStirrupDiameter = bendStirrupDiameter;
 			BendHookDiameter = bendHookDiameter;
+			BendStirrupHookDiameter = bendStirrupDiameter;
 			Material = material;
 		}
 
 		public double BendDiameter { get; set; }
 		public double BendStirrupDiameter { get; set; }
 		public double BendHookDiameter { get; set; }
+		/// <summary>
+		/// The bend diameter of a stirrup's hooks; the stirrup bend diameter unless set.
+		/// </summary>
+		public double BendStirrupHookDiameter { get; set; }
 		public REXBarMaterial Material { get; set; }
 
 		public override string ToString()

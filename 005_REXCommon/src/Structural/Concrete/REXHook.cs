@@ -22,6 +22,15 @@ namespace REX.Common.Structural.Concrete
 		public double Angle { get; set; }
 		public double Length { get; set; }
 
+		/// <summary>
+		/// The same straight length factor (bar diameters).
+		/// </summary>
+		public double LenFactor
+		{
+			get { return Length; }
+			set { Length = value; }
+		}
+
 		public override string ToString()
 		{
 			return Name;

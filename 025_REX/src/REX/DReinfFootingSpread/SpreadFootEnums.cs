@@ -3,6 +3,7 @@ namespace REX.DReinfFootingSpread
   public enum TypeColumn
   {
     NULL = 0,
+    NONE = NULL,
     CIRCLE = 1,
     RECTANGLE = 2,
     OTHER = 3
@@ -11,6 +12,7 @@ namespace REX.DReinfFootingSpread
   public enum TypeFooting
   {
     NULL = 0,
+    None = NULL,
     RECTANGLE = 1,
     T_SECTION = 2,
     TRAPEZOID = 3
