@@ -25,7 +25,7 @@ namespace REX.Common.Structural.Concrete
 		/// <summary>
 		/// The same straight length factor (bar diameters).
 		/// </summary>
-		public double LenFactor
+		public double LenFactory
 		{
 			get { return Length; }
 			set { Length = value; }
