@@ -1,20 +1,13 @@
 namespace REX.Common.Structural.Concrete
 {
 	/// <summary>
-	/// The steel grade of a reinforcing bar.
+	/// The steel grade of a reinforcing bar (a material by name).
 	/// </summary>
-	public class REXBarMaterial
+	public class REXBarMaterial : REX.Common.Structural.Material.REXMaterial
 	{
 		public REXBarMaterial(string name)
+			: base(name)
 		{
-			Name = name;
-		}
-
-		public string Name { get; set; }
-
-		public override string ToString()
-		{
-			return Name;
 		}
 	}
 }

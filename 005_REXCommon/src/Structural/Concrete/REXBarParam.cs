@@ -6,7 +6,7 @@ namespace REX.Common.Structural.Concrete
 	/// </summary>
 	public class REXBarParam
 	{
-		public REXBarParam(double bendDiameter, double bendStirrupDiameter, double bendHookDiameter, REXBarMaterial material)
+		public REXBarParam(double bendDiameter, double bendStirrupDiameter, double bendHookDiameter, REX.Common.Structural.Material.REXMaterial material)
 		{
 			BendDiameter = bendDiameter;
 			BendStirrupDiameter = bendStirrupDiameter;
@@ -22,7 +22,7 @@ namespace REX.Common.Structural.Concrete
 		/// The bend diameter of a stirrup's hooks; the stirrup bend diameter unless set.
 		/// </summary>
 		public double BendStirrupHookDiameter { get; set; }
-		public REXBarMaterial Material { get; set; }
+		public REX.Common.Structural.Material.REXMaterial Material { get; set; }
 
 		public override string ToString()
 		{
