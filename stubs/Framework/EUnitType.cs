@@ -50,6 +50,7 @@ namespace Autodesk.REX.Framework
 		UT_LENGTH_CONSTANTS = UT_SectionDim,
 
 		UT_ANGLE = UT_Angle,
+		ANGLE = UT_Angle,
 		UT_Force = 4,
 		Force = UT_Force,
 		UT_Moment = 5,

@@ -51,15 +51,17 @@ namespace Autodesk.REX.Framework
 		REXInterfaceTypeVBA = 11,
 		/// <summary>The content generator (families of the CAD host).</summary>
 		REXInterfaceTypeCONTENT_GENERATOR = 12,
+		/// <summary>Any host (defaults that do not depend on the host).</summary>
+		ALL = 13,
 	}
 
-	public enum REXResultType { UNDEFINED = 0, OK = 1, CANCEL = 2, UserAbort = CANCEL, ERROR = 3, RunError = ERROR }
+	public enum REXResultType { UNDEFINED = 0, OK = 1, CANCEL = 2, UserAbort = CANCEL, Cancel = CANCEL, ERROR = 3, RunError = ERROR, Exit = 4 }
 
-	public enum REXMode { RT = 0, Extension = RT, Standalone = 1, REX_MODE_STANDALONE = Standalone }
+	public enum REXMode { RT = 0, Extension = RT, Standalone = 1, REX_MODE_STANDALONE = Standalone, AddinService = 2 }
 
-	public enum REXControlMode { Full = 0, DirectAPIAccess = Full, Silent = 1 }
+	public enum REXControlMode { Full = 0, DirectAPIAccess = Full, ServiceDirectAccess = Full, Silent = 1 }
 
-	public enum REXUnitsSystemType { METRIC = 0, SI = METRIC, IMPERIAL = 1, US = IMPERIAL, IMP = IMPERIAL, REXUnitsSystemMetric = METRIC, REXUnitsSystemImperial = IMPERIAL }
+	public enum REXUnitsSystemType { METRIC = 0, SI = METRIC, IMPERIAL = 1, US = IMPERIAL, IMP = IMPERIAL, REXUnitsSystemMetric = METRIC, REXUnitsSystemImperial = IMPERIAL, REXSI = METRIC, Italian = 2 }
 
 	public enum REXVersionType
 	{
@@ -92,7 +94,14 @@ namespace Autodesk.REX.Framework
 	/// <summary>Why the framework asks a module whether it may close.</summary>
 	public enum REXCanCloseType { DEFAULT = 0, OK = 1, CANCEL = 2, Cancel = CANCEL, LOAD = 3 }
 
-	public enum REXErrorLevel { INFO = 0, WARNING = 1, ERROR = 2, CRITICAL = 3, Critical = CRITICAL }
+	public enum REXErrorLevel
+	{
+		INFO = 0, Information = INFO,
+		WARNING = 1, Warning = WARNING,
+		ERROR = 2, Error = ERROR,
+		/// <summary>An error that stops the run.</summary>
+		CRITICAL = 3, Critical = CRITICAL, STOP = CRITICAL, Abort = CRITICAL, Fail = CRITICAL, Fatal = CRITICAL, LEVEL_STRONG = CRITICAL,
+	}
 
 	/// <summary>How a unit category is shown: a number (PT_FT_IN, which the unit controls take as a
 	/// float), a fraction, degrees-minutes-seconds, or as text only.</summary>

@@ -3,11 +3,12 @@ using REX.Common.Structural.Material;
 namespace REX.Common.Structural.Concrete
 {
 	/// <summary>
-	/// The steel grade of a reinforcing bar.
+	/// The steel grade of a reinforcing bar (a material by name).
 	/// </summary>
 	public class REXBarMaterial : REXMaterial
 	{
 		public REXBarMaterial(string name)
+			: base(name)
 		{
 			Name = name;
 		}

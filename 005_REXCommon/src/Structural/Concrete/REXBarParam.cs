@@ -13,6 +13,7 @@ namespace REX.Common.Structural.Concrete
 			BendDiameter = bendDiameter;
 			BendStirrupDiameter = bendStirrupDiameter;
 			BendHookDiameter = bendHookDiameter;
+			BendStirrupHookDiameter = bendStirrupDiameter;
 			Material = material;
 		}
 
@@ -30,6 +31,10 @@ namespace REX.Common.Structural.Concrete
 		public double Area { get; set; }
 		public double MaxLength { get; set; }
 		public REXMaterial Material { get; set; }
+		/// <summary>
+		/// The bend diameter of a stirrup's hooks; the stirrup bend diameter unless set.
+		/// </summary>
+		public double BendStirrupHookDiameter { get; set; }
 
 		public override string ToString()
 		{

@@ -3,6 +3,7 @@ namespace REX.DReinfFootingSpread
   public enum TypeColumn
   {
     NULL = 0,
+    NONE = NULL,
     CIRCLE = 1,
     RECTANGLE = 2,
     OTHER = 3
@@ -11,6 +12,7 @@ namespace REX.DReinfFootingSpread
   public enum TypeFooting
   {
     NULL = 0,
+    None = NULL,
     RECTANGLE = 1,
     T_SECTION = 2,
     TRAPEZOID = 3
@@ -22,9 +24,13 @@ namespace REX.DReinfFootingSpread
   public enum eSourceProgram
   {
     NotSet = 0,
+    None = NotSet,
+    NULL = NotSet,
     RST = 1,
     RSA = 2,
-    ASD = 3
+    ASD = 3,
+    /// <summary>The module itself (data made by its own pages).</summary>
+    REX = 4
   }
 
   enum eSpreadFoot
