@@ -99,6 +99,28 @@ namespace REX.Common
             return form != null ? form.Icon : null;
         }
 
+        /// <summary>The framework's environment: the folders the module reads and writes.</summary>
+        public REXEnvironment GetREXEnvironment()
+        {
+            return new REXEnvironment(ThisApplication != null ? ThisApplication.GetVersion(REXVersionType.eAppVersion) : "");
+        }
+
+        /// <summary>
+        /// A new report document for the module's notes; the document stays the module's until
+        /// ROHTMLReleaseDocument.
+        /// </summary>
+        public ROHTMLLib.IXHTMLDocument ROHTMLDocument()
+        {
+            m_HTMLDocument = new ROHTMLLib.XHTMLDocument();
+            return m_HTMLDocument;
+        }
+
+        public void ROHTMLReleaseDocument()
+        {
+            m_HTMLDocument = null;
+        }
+        private ROHTMLLib.IXHTMLDocument m_HTMLDocument;
+
         #endregion
 
         #region Run

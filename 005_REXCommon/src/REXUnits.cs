@@ -100,6 +100,7 @@ namespace REX.Common
                 case EUnitType.UT_Coefficient: return "UC_Coefficient";
                 case EUnitType.UT_SectionArea: return "UC_SectionArea";
                 case EUnitType.UT_Mass: return "UC_Mass";
+                case EUnitType.UT_Percent: return "UC_Percent";
                 default: return "";
             }
         }

@@ -81,5 +81,9 @@ namespace Autodesk.REX.Framework
 
 		UT_SectionArea = 9,
 		UT_Mass = 10,
+
+		/// <summary>Percentages (UC_Percent): the base value is the fraction, 0.25 shows as 25 %.</summary>
+		UT_Percent = 11,
+		kUT_PERCENT = UT_Percent,
 	}
 }

@@ -36,5 +36,16 @@ namespace Autodesk.REX.Framework
 				path = Path.Combine(path, moduleName ?? "");
 			return path + Path.DirectorySeparatorChar;
 		}
+
+		/// <summary>The user's folder the modules write their notes and reports to (REX_DATA or the program's folder, "User").</summary>
+		public string GetUserLocation()
+		{
+			string root = Environment.GetEnvironmentVariable("REX_DATA");
+			if (string.IsNullOrEmpty(root))
+				root = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "REXData");
+			string path = Path.Combine(root, "User");
+			Directory.CreateDirectory(path);
+			return path;
+		}
 	}
 }

@@ -1,0 +1,68 @@
+using REX.Common;
+using REX.DM2008ConcentricBracings.Resources.Dialogs;
+using REX.DM2008ConcentricBracings.Resources.Strings;
+
+namespace REX.DM2008ConcentricBracings
+{
+    /// <summary>
+    /// The concentric bracing check's extension: it reads the host's concentric bracing frames, SLV
+    /// combinations and storeys into Data and owns the pages columns (L1) and bracings and storeys
+    /// check (L2). The storeys results page a storeys-only check turns to (L3) is not in this module.
+    /// </summary>
+    public class Extension : REXExtension
+    {
+        private SubControlColumnSelection m_CtrlColumns;
+        private SubControlBracingVerifications m_CtrlBracings;
+
+        public Extension(REXApplication App)
+            : base(App)
+        {
+        }
+
+        public Data Data { get; private set; }
+
+        public SubControlColumnSelection CtrlColumns { get { return m_CtrlColumns; } }
+        public SubControlBracingVerifications CtrlBracings { get { return m_CtrlBracings; } }
+
+        public override void OnCreate()
+        {
+            base.OnCreate();
+
+            Data = new Data(this);
+        }
+
+        public override void OnCreateDialogs()
+        {
+            base.OnCreateDialogs();
+
+            m_CtrlColumns = new SubControlColumnSelection(this);
+            m_CtrlBracings = new SubControlBracingVerifications(this);
+        }
+
+        public override void OnCreateLayout()
+        {
+            base.OnCreateLayout();
+
+            Layout.AddLayout(new REXLayoutItem(REXLayoutItem.LayoutType.BOTTOM_WINDOW, "L1", "", Texts.Layout_Columns, 2, m_CtrlColumns, null, 0));
+            Layout.AddLayout(new REXLayoutItem(REXLayoutItem.LayoutType.BOTTOM_WINDOW, "L2", "", Texts.Layout_Bracings, 2, m_CtrlBracings, null, 1));
+        }
+
+        public override void OnSetDialogs()
+        {
+            base.OnSetDialogs();
+
+            m_CtrlColumns.SetDialog();
+            Layout.SelectLayout("L1");
+        }
+
+        public override string OnGetText(string Name)
+        {
+            return Texts.ResourceManager.GetString(Name);
+        }
+
+        public override REXData GetData()
+        {
+            return Data;
+        }
+    }
+}
