@@ -478,8 +478,8 @@ namespace REX.DM2008ConcentricBracings.Resources.Dialogs
                 ImagesFunction.AddImageVerified(tabl.get_Cell(cptRow, 2), GetBracing(theDefinition).Verified);
                 tabl.get_Cell(cptRow, 3).AddText(theRow.Cells[2].Value.ToString());
                 tabl.get_Cell(cptRow, 4).AddText(theRow.Cells[3].Value.ToString());
-                tabl.get_Cell(cptRow, 5).AddText(theRow.Cells[4].Value.ToString());
-                tabl.get_Cell(cptRow, 6).AddText(theRow.Cells[5].Value.ToString());
+                tabl.get_Cell(cptRow, 5).AddText(theRow.Cells[5].Value.ToString());
+                tabl.get_Cell(cptRow, 6).AddText(theRow.Cells[4].Value.ToString());
                 tabl.get_Cell(cptRow, 7).AddText(theRow.Cells[6].Value.ToString());
                 tabl.get_Cell(cptRow, 8).AddText(theRow.Cells[7].Value.ToString());
                 cptRow++;

@@ -42,10 +42,14 @@ namespace ROHTMLLib
 		int Columns { get; set; }
 		int Rows { get; set; }
 		IXHTMLElement get_Cell(int row, int column);
-		void AutoFormat(ROHTMLTableFormats format);
+
+		/// <summary>The cell, as get_Cell.</summary>
+		IXHTMLElement this[int row, int column] { get; }
 
 		/// <summary>Adds a row at the end.</summary>
 		void AddRow();
+		void AutoFormat(ROHTMLTableFormats format);
+
 
 		/// <summary>The cells as Cell[row, column].</summary>
 		XHTMLCells Cell { get; }
@@ -75,6 +79,11 @@ namespace ROHTMLLib
 		tfPaddedList3 = 64,
 		kTF_Arc = 128,
 		ROHTMLTableFormatColorful2 = 256,
+		ROHTMLTableFormatAuto = 512,
+		ROHTMLTableFormat_Simple3 = 1024,
+		ROXFDHTML_TableHdr = tfHeaderRow,
+		ttfGrid3_Acent1 = 2048,
+		xhtmlTableFormatListGrid2 = 4096,
 	}
 
 	public class XHTMLDocument : IXHTMLDocument
@@ -114,6 +123,11 @@ namespace ROHTMLLib
 
 		public void AddLineBreak() { content.Add("<br/>"); }
 
+		/// <summary>Text in the Symbol font (its letters are Greek: "B" is Β, "W" is Ω).</summary>
+		public void AddSymbol(string text) { content.Add("<span style=\"font-family:Symbol\">" + WebUtility.HtmlEncode(text ?? "") + "</span>"); }
+
+		public void AddSubscript(string text) { content.Add("<sub>" + WebUtility.HtmlEncode(text ?? "") + "</sub>"); }
+
 		public IXHTMLElement AddBlockquote(string text)
 		{
 			XHTMLElement blockquote = new XHTMLElement("blockquote");
@@ -144,9 +158,7 @@ namespace ROHTMLLib
 
 		public void AddAttribute(string name, string value) { attributes.Add(" " + name + "=\"" + WebUtility.HtmlEncode(value) + "\""); }
 
-		public void AddSubscript(string text) { content.Add("<sub>" + WebUtility.HtmlEncode(text ?? "") + "</sub>"); }
 
-		public void AddSymbol(string text) { content.Add("<font face=\"Symbol\">" + WebUtility.HtmlEncode(text ?? "") + "</font>"); }
 
 		internal void Write(StringBuilder html, bool embedPictures)
 		{
@@ -187,9 +199,12 @@ namespace ROHTMLLib
 			return cell;
 		}
 
-		public void AutoFormat(ROHTMLTableFormats format) { this.format = format; }
+		public IXHTMLElement this[int row, int column] { get { return get_Cell(row, column); } }
 
 		public void AddRow() { Rows++; }
+
+		public void AutoFormat(ROHTMLTableFormats format) { this.format = format; }
+
 
 		public XHTMLCells Cell { get { return new XHTMLCells(this); } }
 

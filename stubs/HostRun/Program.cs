@@ -35,6 +35,8 @@ namespace HostRun
 			{ "DSteelConnB2C", Analysis<REX.DSteelConnB2C.Application> },
 			{ "DSteelConnGussBracing", Analysis<REX.DSteelConnGussBracing.Application> },
 			{ "DM2008MRFVerifications", Analysis<REX.DM2008MRFVerifications.Application> },
+			{ "DM2008SteelMembersDefinition", Analysis<REX.DM2008SteelMembersDefinition.Application> },
+			{ "DM2008SteelMembersCodeParameters", Analysis<REX.DM2008SteelMembersCodeParameters.Application> },
 		};
 
 		/// <summary>The start of a module the analysis host runs through its start object.</summary>

@@ -16,6 +16,7 @@
 //   extparam "<schema>" <name>=<value> ...  the project's extension parameters (printed back the same way)
 //   case <number> "<name>" Nature=<IRobotCaseNature>      a load case (see RobotModel.Results.cs for the
 //   storey "<name>" Level=.. Height=..                     storeys and the analysis results)
+//   group "<name>" <bars>                  a group of bars ("1 2 5to8")
 // A value is a number, a word (enum member), true/false, "quoted text", or a,b,c for a list of values.
 // Joints are written into the project with SetToRobot once the whole file is read. '#' starts a comment.
 using System;
@@ -169,6 +170,9 @@ namespace HostRun
 							Assign(target, new[] { assignment });
 					}
 					break;
+				case "group":
+					structure.Groups.Create(IRobotObjectType.I_OT_BAR, words[1], string.Join(" ", words.Skip(2)));
+					break;
 				case "extparam":
 					RobotParamSchema extSchema = Project.Structure.ExtParams.Schemas.Create(words[1]);
 					foreach (string assignment in words.Skip(2))
@@ -205,6 +209,8 @@ namespace HostRun
 					lines.Add("set " + info.Number + " ceb:" + check + "=" + columnBase.IsTurnedOnVerificationCEBFailure(check).ToString().ToLowerInvariant());
 			}
 			lines.Add("select joint " + Project.Connections.Current);
+			foreach (var group in Project.Structure.Groups.All)
+				lines.Add("group \"" + group.Value.Name + "\" " + group.Value.SelList);
 			foreach (RobotParamSchema schema in ((RobotParamServer)Project.Structure.ExtParams).Schemas.All)
 				foreach (var value in schema.Values)
 					lines.Add("extparam \"" + schema.Name + "\" " + value.Key + "=" + value.Value);
@@ -296,6 +302,8 @@ namespace HostRun
 				return line.Substring(0, line.IndexOf(' ', 6));
 			if (line.StartsWith("select "))
 				return "select";
+			if (line.StartsWith("group "))
+				return line.Substring(0, line.IndexOf('"', 7) + 1);
 			return equals > 0 ? line.Substring(0, equals) : line;
 		}
 

@@ -10,8 +10,11 @@ namespace REX.Controls.Common
         /// </summary>
         NoData = 0,
         ASCIIString = NoData,
+        eControlTypeString = NoData,
         ctNone = NoData,
         Text = NoData,
+        ControlNcrSelection = NoData,
+        ctStandard = NoData,
         Float_Data = 1,
         Double = Float_Data,
         ctDouble = Float_Data,
@@ -37,6 +40,11 @@ namespace REX.Controls.Common
         CONTROL_FLOAT = Float_Data,
         DECIMAL = Float_Data,
         Length = Float_Data,
+        Str = Float_Data,
+        CT_String = Float_Data,
+        ecTextString = Float_Data,
+        ecTSelection = Float_Data,
+        Int = Float_Data,
         Fraction_Data = 2,
         DMS_Data = 3,
         /// <summary>

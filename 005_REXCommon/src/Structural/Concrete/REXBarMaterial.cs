@@ -1,16 +1,16 @@
+using REX.Common.Structural.Material;
+
 namespace REX.Common.Structural.Concrete
 {
 	/// <summary>
 	/// The steel grade of a reinforcing bar.
 	/// </summary>
-	public class REXBarMaterial
+	public class REXBarMaterial : REXMaterial
 	{
 		public REXBarMaterial(string name)
 		{
 			Name = name;
 		}
-
-		public string Name { get; set; }
 
 		public override string ToString()
 		{
