@@ -81,6 +81,8 @@ namespace REX.DM2008ConcentricBracings.Resources.Dialogs
                 // before AutoResizeColumns may shrink it.
                 if (i==1)
                 {
+                    // FormatColumns gives every column a minimum of 50; the icon column is narrower.
+                    column.MinimumWidth = 22;
                     column.Width = 22;
                 }
                 else

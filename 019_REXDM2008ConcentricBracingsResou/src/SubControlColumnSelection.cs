@@ -206,6 +206,8 @@ namespace REX.DM2008ConcentricBracings.Resources.Dialogs
         {
             Data da = ((Extension)this.ThisExtension).Data;
             DataGridViewRow row = this.dataGridViewColumns.Rows[e.RowIndex];
+            // Mono raises the event while Rows.Add fills the row, before the number cell is set.
+            if (row.Cells[2].Value == null) return;
             // FindAssociateIndex returns -1 when no element's Definition matches the text in
             // column 2.
             int index = this.FindAssociateIndex(row);

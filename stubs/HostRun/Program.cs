@@ -37,6 +37,7 @@ namespace HostRun
 			{ "DM2008MRFVerifications", Analysis<REX.DM2008MRFVerifications.Application> },
 			{ "DM2008SteelMembersDefinition", Analysis<REX.DM2008SteelMembersDefinition.Application> },
 			{ "DM2008SteelMembersCodeParameters", Analysis<REX.DM2008SteelMembersCodeParameters.Application> },
+			{ "DM2008ConcentricBracings", Analysis<REX.DM2008ConcentricBracings.Application> },
 		};
 
 		/// <summary>The start of a module the analysis host runs through its start object.</summary>
