@@ -81,6 +81,8 @@ namespace REX.DM2008ConcentricBracings.Resources.Dialogs
                 // before AutoResizeColumns may shrink it.
                 if (i==1)
                 {
+                    // FormatColumns gives every column a minimum of 50; the icon column is narrower.
+                    column.MinimumWidth = 22;
                     column.Width = 22;
                 }
                 else
@@ -478,8 +480,8 @@ namespace REX.DM2008ConcentricBracings.Resources.Dialogs
                 ImagesFunction.AddImageVerified(tabl.get_Cell(cptRow, 2), GetBracing(theDefinition).Verified);
                 tabl.get_Cell(cptRow, 3).AddText(theRow.Cells[2].Value.ToString());
                 tabl.get_Cell(cptRow, 4).AddText(theRow.Cells[3].Value.ToString());
-                tabl.get_Cell(cptRow, 5).AddText(theRow.Cells[4].Value.ToString());
-                tabl.get_Cell(cptRow, 6).AddText(theRow.Cells[5].Value.ToString());
+                tabl.get_Cell(cptRow, 5).AddText(theRow.Cells[5].Value.ToString());
+                tabl.get_Cell(cptRow, 6).AddText(theRow.Cells[4].Value.ToString());
                 tabl.get_Cell(cptRow, 7).AddText(theRow.Cells[6].Value.ToString());
                 tabl.get_Cell(cptRow, 8).AddText(theRow.Cells[7].Value.ToString());
                 cptRow++;

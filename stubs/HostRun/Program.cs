@@ -38,6 +38,7 @@ namespace HostRun
 			{ "DM2008SteelMembersDefinition", Analysis<REX.DM2008SteelMembersDefinition.Application> },
 			{ "DM2008SteelMembersCodeParameters", Analysis<REX.DM2008SteelMembersCodeParameters.Application> },
 			{ "DReinfColumn", ReinfColumnRun.Run },
+			{ "DM2008ConcentricBracings", Analysis<REX.DM2008ConcentricBracings.Application> },
 		};
 
 		/// <summary>The start of a module the analysis host runs through its start object.</summary>

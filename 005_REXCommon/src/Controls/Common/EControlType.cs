@@ -10,6 +10,7 @@ namespace REX.Controls.Common
         /// </summary>
         NoData = 0,
         ASCIIString = NoData,
+        eControlTypeString = NoData,
         ctNone = NoData,
         Text = NoData,
         ControlNcrSelection = NoData,

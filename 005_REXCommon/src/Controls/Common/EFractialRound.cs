@@ -21,6 +21,7 @@ namespace REX.Controls.Common
         Standard = 1,
         Base = Standard,
         efrDefault = Standard,
+        eRoundDecimalDefault = Standard,
         TOEL = Standard,
         Default = Standard,
         RoundStandard = Standard,

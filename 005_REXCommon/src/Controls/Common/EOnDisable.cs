@@ -54,6 +54,7 @@ namespace REX.Controls.Common
         Hide = Clear,
         DIS_ACTION_EMPTY = Clear,
         ClearText = Clear,
+        eOnDisable_ClearText = Clear,
         DISABLED_CLEAR = Clear,
         DISABLE_INVISIBLE = Clear,
         OnDisableInvisible = Clear,
