@@ -124,10 +124,12 @@ namespace RobotOM
 		{
 			Bars = new RobotBarResultServer(structure);
 			Storeys = new RobotStoreyResultServer();
+			Nodes = new RobotNodeResultServer();
 		}
 
 		public RobotBarResultServer Bars { get; private set; }
 		public RobotStoreyResultServer Storeys { get; private set; }
+		public RobotNodeResultServer Nodes { get; private set; }
 	}
 
 	public class RobotBarResultServer

@@ -29,7 +29,7 @@ namespace ROHTMLLib
 
 		/// <summary>A heading of the level (1 = largest); its element takes attributes.</summary>
 		IXHTMLElement AddHeader(int level, string text);
-		void AddAttribute(string name, string value);
+		void AddAttribute(string name, object value);
 		void AddSubscript(string text);
 
 		/// <summary>A letter of the Symbol font (e.g. "q" = theta).</summary>
@@ -156,7 +156,7 @@ namespace ROHTMLLib
 			return header;
 		}
 
-		public void AddAttribute(string name, string value) { attributes.Add(" " + name + "=\"" + WebUtility.HtmlEncode(value) + "\""); }
+		public void AddAttribute(string name, object value) { attributes.Add(" " + name + "=\"" + WebUtility.HtmlEncode(System.Convert.ToString(value, System.Globalization.CultureInfo.InvariantCulture)) + "\""); }
 
 
 

@@ -11,6 +11,7 @@ namespace Autodesk.REX.Framework
 
 		/// <summary>Lengths of the structure (UC_Length).</summary>
 		UT_Length = 1,
+		U_NODETOLERANCE = UT_Length,
 		U_LENGTH = UT_Length,
 		utLength = UT_Length,
 		length = UT_Length,
@@ -59,6 +60,8 @@ namespace Autodesk.REX.Framework
 
 		/// <summary>Plain numbers with no unit (UC_Number).</summary>
 		UT_Number = 7,
+		U_NUMBER = UT_Number,
+		U_INTEGER = UT_Number,
 		UT_Unitless = UT_Number,
 		Integers = UT_Number,
 		EU_None = UT_Number,
@@ -88,6 +91,7 @@ namespace Autodesk.REX.Framework
 
 		/// <summary>Percentages (UC_Percent): the base value is the fraction, 0.25 shows as 25 %.</summary>
 		UT_Percent = 11,
+		EU_PERCENTAGE = UT_Percent,
 		kUT_PERCENT = UT_Percent,
 	}
 }

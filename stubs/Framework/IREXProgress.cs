@@ -9,7 +9,7 @@ namespace Autodesk.REX.Framework
 		int Position { get; set; }
 		string Header { get; set; }
 		string Text { get; set; }
-		void Show(IWin32Window owner);
+		void Show(object owner);
 		void Step();
 		void Hide();
 	}

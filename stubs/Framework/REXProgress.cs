@@ -11,7 +11,7 @@ namespace Autodesk.REX.Framework
 		public string Text { get; set; }
 		public bool Visible { get; private set; }
 
-		public void Show(IWin32Window owner) { Visible = true; }
+		public void Show(object owner) { Visible = true; }
 		public void Step() { if (Position < Steps) Position++; }
 		public void Hide() { Visible = false; }
 	}

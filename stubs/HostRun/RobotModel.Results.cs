@@ -4,6 +4,7 @@
 //   storey "<name>" Level=<floor level> Height=<height>          numbered from 1 in file order
 //   forces <bar> <case> FX=<at start>,<at end> FY=.. FZ=.. [MX=.. MY=.. MZ=..]   the bar's internal forces
 //   storeyforces <storey> <case> FX=.. FY=.. [FZ=..]              the storey's reduced forces
+//   displacements <node> <case> UX=.. UY=.. UZ=.. [RX=.. RY=.. RZ=..]   the node's displacements (m, rad)
 using System;
 using System.Globalization;
 using System.Linq;
@@ -45,6 +46,11 @@ namespace HostRun
 					RobotStoreyReducedForces reduced = new RobotStoreyReducedForces();
 					Assign(reduced, words.Skip(3));
 					structure.Results.Storeys.Set(int.Parse(words[1]), int.Parse(words[2]), reduced);
+					break;
+				case "displacements":
+					RobotDisplacementData displacement = new RobotDisplacementData();
+					Assign(displacement, words.Skip(3));
+					structure.Results.Nodes.Displacements.Set(int.Parse(words[1]), int.Parse(words[2]), displacement);
 					break;
 			}
 		}

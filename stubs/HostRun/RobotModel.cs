@@ -182,6 +182,7 @@ namespace HostRun
 				case "storey":
 				case "forces":
 				case "storeyforces":
+				case "displacements":
 					ApplyResults(words);
 					break;
 				default:

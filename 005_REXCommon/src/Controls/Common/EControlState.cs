@@ -12,6 +12,7 @@ namespace REX.Controls.Common
         STANDARD = CS_OK,
         Okay = CS_OK,
         eControlOk = CS_OK,
+        Standard = CS_OK,
         CS_ENTERED = CS_OK,
         CS_Standard = CS_OK,
         STATE_OK = CS_OK,

@@ -15,6 +15,7 @@ namespace REX.Controls.Common
         Text = NoData,
         ControlNcrSelection = NoData,
         ctStandard = NoData,
+        CCT_TEXT_SELECTION = NoData,
         Float_Data = 1,
         Double = Float_Data,
         ctDouble = Float_Data,
@@ -45,6 +46,7 @@ namespace REX.Controls.Common
         ecTextString = Float_Data,
         ecTSelection = Float_Data,
         Int = Float_Data,
+        CT_NUMBER = Float_Data,
         Fraction_Data = 2,
         DMS_Data = 3,
         /// <summary>

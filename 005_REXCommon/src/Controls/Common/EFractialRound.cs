@@ -15,6 +15,7 @@ namespace REX.Controls.Common
         NoRound = None,
         FRACTION_NONE = None,
         NoFracRound = None,
+        FR_NO = None,
         /// <summary>
         /// To the nearest increment.
         /// </summary>
@@ -47,6 +48,7 @@ namespace REX.Controls.Common
         FR_ROUNDING = Standard,
         Auto = Standard,
         ROUNDING_1 = Standard,
+        FR_NEAR = Standard,
         /// <summary>
         /// Up to the next increment.
         /// </summary>

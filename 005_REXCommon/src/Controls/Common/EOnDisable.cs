@@ -41,6 +41,7 @@ namespace REX.Controls.Common
         /// The text is hidden and comes back when the control is enabled.
         /// </summary>
         SelectAllOnly = None,
+        ODA_DONOTHING = None,
         Clear = 1,
         CLEAR = Clear,
         Blank = Clear,
@@ -58,6 +59,7 @@ namespace REX.Controls.Common
         DISABLED_CLEAR = Clear,
         DISABLE_INVISIBLE = Clear,
         OnDisableInvisible = Clear,
+        ODA_CLEAR = Clear,
         /// <summary>
         /// The text is hidden and the value is dropped.
         /// </summary>

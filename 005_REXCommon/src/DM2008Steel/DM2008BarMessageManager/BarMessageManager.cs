@@ -20,6 +20,12 @@ namespace DM2008Steel.DM2008BarMessageManager
             bars.Add(barNumber);
         }
 
+        /// <summary>Forgets the messages of the last pass.</summary>
+        public void Clear()
+        {
+            warnings.Clear();
+        }
+
         /// <summary>The messages, one a line; empty when there is none.</summary>
         public string ToString(RobotApplication robotApp)
         {

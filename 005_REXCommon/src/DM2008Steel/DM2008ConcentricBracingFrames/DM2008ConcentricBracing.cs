@@ -79,7 +79,6 @@ namespace DM2008Steel.DM2008ConcentricBracingFrames
         public double Omega { get { return Ned > 0 ? NplRd / Ned : double.PositiveInfinity; } }
         public SectionClass SectionClass { get; private set; }
         public bool MoreThanTwoStoreys { get; private set; }
-        public bool Verified { get; private set; }
 
         public bool ResistanceVerified { get { return NedOnNplRd <= 1; } }
 

@@ -49,6 +49,9 @@ namespace DM2008Steel.DM2008GenericBar
         public string MaterialName { get; private set; }
         public DM2008SteelElementType? ElementType { get; private set; }
 
+        /// <summary>The bar passed its check (set by the check of its kind).</summary>
+        public bool Verified { get; protected set; }
+
         /// <summary>Area (m2), plastic moduli (m3) and yield strength (Pa).</summary>
         public double A { get; private set; }
         public double Wply { get; private set; }

@@ -47,8 +47,8 @@ namespace REX.DM2008EccentricBracings.Resources.Dialogs
 
     private void AddDataGridViewColumns()
     {
-      REX.DM2008Steel.DM2008GlobalFunctions.DataGridFormatFunction.FormatDataGridView(this.dataGridViewLinksVerifications);
-      REX.DM2008Steel.DM2008GlobalFunctions.DataGridFormatFunction.SetAutoSizeModeFill(this.dataGridViewLinksVerifications);
+      DM2008Steel.DM2008GlobalFunctions.DataGridFormatFunction.FormatDataGridView(this.dataGridViewLinksVerifications);
+      DM2008Steel.DM2008GlobalFunctions.DataGridFormatFunction.SetAutoSizeModeFill(this.dataGridViewLinksVerifications);
       this.dataGridViewLinksVerifications.Columns.Add("ColBracingNum", Texts.COLUMN_member);
       DataGridViewColumn column = new DataGridViewColumn((DataGridViewCell) new DataGridViewImageCell());
       column.HeaderText = "";
@@ -69,7 +69,7 @@ namespace REX.DM2008EccentricBracings.Resources.Dialogs
       for (int index = 0; index < this.dataGridViewLinksVerifications.Columns.Count; ++index)
       {
         column1 = this.dataGridViewLinksVerifications.Columns[index];
-        REX.DM2008Steel.DM2008GlobalFunctions.DataGridFormatFunction.FormatColumns(column1, false);
+        DM2008Steel.DM2008GlobalFunctions.DataGridFormatFunction.FormatColumns(column1, false);
         // Index 1 is the verified/not-verified image column, so it is kept narrow and centred.
         if (index == 1)
         {
@@ -94,7 +94,7 @@ namespace REX.DM2008EccentricBracings.Resources.Dialogs
       }
       // Columns are sized in fill mode and then switched to fixed widths, so the final widths come
       // from AutoResizeColumns.
-      REX.DM2008Steel.DM2008GlobalFunctions.DataGridFormatFunction.SetAutoSizeModeNone(this.dataGridViewLinksVerifications);
+      DM2008Steel.DM2008GlobalFunctions.DataGridFormatFunction.SetAutoSizeModeNone(this.dataGridViewLinksVerifications);
       this.dataGridViewLinksVerifications.AutoResizeColumns();
     }
 
@@ -116,7 +116,7 @@ namespace REX.DM2008EccentricBracings.Resources.Dialogs
       this.labelOmegaVerified.Text = "n.a.";
       this.labelDeltaOmegaVal.Text = "n.a";
       this.dataGridViewLinksVerifications.Rows.Clear();
-      REX.DM2008Steel.DM2008GlobalFunctions.DataGridFormatFunction.SetAutoSizeModeFill(this.dataGridViewLinksVerifications);
+      DM2008Steel.DM2008GlobalFunctions.DataGridFormatFunction.SetAutoSizeModeFill(this.dataGridViewLinksVerifications);
       Data data = this.ThisMainExtension.Data;
       data.messageManager.Clear();
       Autodesk.REX.Framework.IREXProgress progress = this.ThisExtension.System.SystemBase.Tools.Progress;
@@ -124,16 +124,16 @@ namespace REX.DM2008EccentricBracings.Resources.Dialogs
       // The element verifications are built once and reused by later runs. Changing the
       // combinations or schema in Data after that does not rebuild them here.
       if (data.dm2008ElementsVerifications == null)
-        data.dm2008ElementsVerifications = new REX.DM2008Steel.DM2008EccentricBracingsFrames.DM2008ECCElementsVerifications(data.robotApp, data.slvCombinationsList, data.schema, data.NodeTolerance, data.messageManager, progress);
+        data.dm2008ElementsVerifications = new DM2008Steel.DM2008EccentricBracingsFrames.DM2008ECCElementsVerifications(data.robotApp, data.slvCombinationsList, data.schema, data.NodeTolerance, data.messageManager, progress);
       progress.Show((object) this.ThisExtension.GetWindowForParent());
       data.dm2008LinksVerifications.CheckEccentricBracingLinks(data.dm2008ElementsVerifications, data.NumOfDivisionPoint, data.slvCombinationsList, data.ductilityClass, data.Qx, data.Qy, data.Qz, data.NodeTolerance, data.schema, data.messageManager, progress);
-      foreach (REX.DM2008Steel.DM2008EccentricBracingsFrames.DM2008Link dm2008Link in data.dm2008LinksVerifications.LinksList)
+      foreach (DM2008Steel.DM2008EccentricBracingsFrames.DM2008Link dm2008Link in data.dm2008LinksVerifications.LinksList)
         this.dataGridViewLinksVerifications.Rows.Add((object[]) dm2008Link.ToDataGridViewLinkVerification(this.ThisExtension.Units));
       this.pictureBoxOmega.Visible = true;
       // The grid rows must be filled before this point, because the Omega labels and the warnings
       // read results that are set by CheckEccentricBracingLinks.
       double maxDeltaPercentOmega = data.dm2008LinksVerifications.MaxDeltaPercentOmega;
-      this.labelDeltaOmegaVal.Text = REX.DM2008Steel.DM2008GlobalFunctions.FormatFunctions.FormatValue(this.ThisExtension.Units, maxDeltaPercentOmega, Autodesk.REX.Framework.EUnitType.EU_PERCENTAGE, false);
+      this.labelDeltaOmegaVal.Text = DM2008Steel.DM2008GlobalFunctions.FormatFunctions.FormatValue(this.ThisExtension.Units, maxDeltaPercentOmega, Autodesk.REX.Framework.EUnitType.EU_PERCENTAGE, false);
       bool omegaVerified = data.dm2008LinksVerifications.OmegaVerified;
       this.labelOmegaVerified.Text = omegaVerified ? Texts.Verified : Texts.NotVerified;
       this.pictureBoxOmega.Image = omegaVerified ? (Image) Resources.Other.Images.Verified : (Image) Resources.Other.Images.NotVerified;
@@ -144,7 +144,7 @@ namespace REX.DM2008EccentricBracings.Resources.Dialogs
       progress.Hide();
       data.FormDeactivated = false;
       this.UpdateWarningsMessage();
-      REX.DM2008Steel.DM2008GlobalFunctions.DataGridFormatFunction.SetAutoSizeModeNone(this.dataGridViewLinksVerifications);
+      DM2008Steel.DM2008GlobalFunctions.DataGridFormatFunction.SetAutoSizeModeNone(this.dataGridViewLinksVerifications);
       this.buttonCalculation.Enabled = true;
     }
 
@@ -191,7 +191,7 @@ namespace REX.DM2008EccentricBracings.Resources.Dialogs
     {
       Data data = this.ThisMainExtension.Data;
       int num = 0;
-      using (System.Collections.Generic.List<REX.DM2008Steel.DM2008EccentricBracingsFrames.DM2008Link>.Enumerator enumerator = data.dm2008LinksVerifications.LinksList.GetEnumerator())
+      using (System.Collections.Generic.List<DM2008Steel.DM2008EccentricBracingsFrames.DM2008Link>.Enumerator enumerator = data.dm2008LinksVerifications.LinksList.GetEnumerator())
       {
         while (enumerator.MoveNext())
         {

@@ -9,7 +9,6 @@ using REX.Controls;
 using RobotOM;
 using ROHTMLLib;
 using REX.DM2008EccentricBracings.Resources.Strings;
-using REX.Controls.Extensions;
 using REX.Controls.Forms;
 using DM2008Steel.DM2008EccentricBracingsFrames;
 using DM2008Steel.DM2008SLVCombinations.SLV;

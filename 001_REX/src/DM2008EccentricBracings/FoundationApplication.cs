@@ -1,0 +1,38 @@
+using System;
+using REX.Common;
+
+namespace REX.DM2008EccentricBracings
+{
+    /// <summary>
+    /// The module's application object: it owns the one extension and passes text lookups to it.
+    /// </summary>
+    public class FoundationApplication : REXApplication
+    {
+        private Extension AppExtension;
+
+        public FoundationApplication()
+        {
+            AppExtension = new Extension(this);
+        }
+
+        public override REXExtension GetExtension()
+        {
+            return AppExtension;
+        }
+
+        public override string GetText(string Name)
+        {
+            return GetExtension().OnGetText(Name);
+        }
+
+        public override string GetVersion(Autodesk.REX.Framework.REXVersionType Version)
+        {
+            return "1.0";
+        }
+
+        public override Guid GetUniqueId()
+        {
+            return new Guid("00000000-3d8e-4b6a-8c1f-5e3a9b1c0001");
+        }
+    }
+}
