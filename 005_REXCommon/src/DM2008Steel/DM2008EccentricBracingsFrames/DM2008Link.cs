@@ -17,7 +17,8 @@ namespace DM2008Steel.DM2008EccentricBracingsFrames
     /// and Vl,Rd = fy / √3 tw (h − tf), reduced when NEd / Npl,Rd passes 0.15 (Vl,Rd √(1 − n²),
     /// Ml,Rd (1 − n)); the ratios NEd / Npl,Rd, VEd / Vl,Rd ≤ 1, MEd / Ml,Rd ≤ 1 over the SLV
     /// combinations; the link's rotation θ (the chord rotation of the link from its end nodes'
-    /// displacements, each component amplified by the behaviour factor q of its direction) within θmax:
+    /// displacements, amplified by the behaviour factor q of the frame's horizontal direction, NTC 2008
+    /// §7.3.3.3) within θmax:
     /// 0.08 rad for a short link (e ≤ 0.8 (1 + α) Ml,Rd / Vl,Rd), 0.02 rad for a long one
     /// (e ≥ 1.5 (1 + α) Ml,Rd / Vl,Rd), linear between, α the ratio of the smaller to the larger end
     /// moment; the section class the ductility class asks for (CDA 1, CDB 2). Its overstrength is
@@ -94,7 +95,7 @@ namespace DM2008Steel.DM2008EccentricBracingsFrames
         }
 
         /// <summary>Reads the forces and rotations over the combinations and checks the link.</summary>
-        public void Check(List<int> combinations, int divisionPoints, DM2008DuctilityType ductility, double qx, double qy, double qz)
+        public void Check(List<int> combinations, int divisionPoints, DM2008DuctilityType ductility, double qx, double qy)
         {
             int combination;
             Ned = MaxAbs(robotApp, combinations, divisionPoints, f => f.FX, out combination);
@@ -117,10 +118,14 @@ namespace DM2008Steel.DM2008EccentricBracingsFrames
             {
                 IRobotDisplacementData a = robotApp.Project.Structure.Results.Nodes.Displacements.Value(StartNode, c);
                 IRobotDisplacementData b = robotApp.Project.Structure.Results.Nodes.Displacements.Value(EndNode, c);
-                double[] u = { qx * (b.UX - a.UX), qy * (b.UY - a.UY), qz * (b.UZ - a.UZ) };
+                double[] u = { b.UX - a.UX, b.UY - a.UY, b.UZ - a.UZ };
                 double along = u[0] * x[0] + u[1] * x[1] + u[2] * x[2];
-                double across = Math.Sqrt(Math.Max(Sq(u[0]) + Sq(u[1]) + Sq(u[2]) - along * along, 0));
-                double theta = Length > 0 ? across / Length : 0;
+                double[] across = { u[0] - along * x[0], u[1] - along * x[1], u[2] - along * x[2] };
+                // The frame's horizontal direction: a horizontal link's axis, else the way its ends move apart.
+                double[] h = Math.Abs(x[2]) < 0.5 ? x : across;
+                double hl = Math.Sqrt(Sq(h[0]) + Sq(h[1]));
+                double q = hl > 0 ? Math.Sqrt(Sq(qx * h[0] / hl) + Sq(qy * h[1] / hl)) : qx;
+                double theta = Length > 0 ? q * Math.Sqrt(Sq(across[0]) + Sq(across[1]) + Sq(across[2])) / Length : 0;
                 if (theta > Theta || ThetaCombination == 0)
                 {
                     Theta = Math.Max(theta, Theta);

@@ -43,7 +43,8 @@ namespace DM2008Steel.DM2008EccentricBracingsFrames
         /// <summary>
         /// Checks every link over the selected SLV combinations (forces read at the division points)
         /// for the ductility class and the behaviour factors, then the spread of Ω. A link without a
-        /// valid section is reported to the message manager.
+        /// valid section is reported to the message manager. The links take no vertical action, so qz
+        /// does not enter.
         /// </summary>
         public void CheckEccentricBracingLinks(DM2008ECCElementsVerifications elements, int numOfDivisionPoint, List<SLVCombination> slvCombinationsList, StructureDuctility ductility, double qx, double qy, double qz, double nodeTolerance, DM2008RobotSchema schema, BarMessageManager messageManager, IREXProgress progress)
         {
@@ -58,7 +59,7 @@ namespace DM2008Steel.DM2008EccentricBracingsFrames
             {
                 if ((link.NplRd <= 0 || link.VlRd <= 0) && messageManager != null)
                     messageManager.AddWarning(link.BarNumber, BAR_MESSAGE_CODE.BAR_WARNING_DM2008_SECTION_NOT_VALID);
-                link.Check(combinations, numOfDivisionPoint, ductility.ductilityType, qx, qy, qz);
+                link.Check(combinations, numOfDivisionPoint, ductility.ductilityType, qx, qy);
                 if (link.OmegaActive && !double.IsInfinity(link.Omega))
                 {
                     min = Math.Min(min, link.Omega);

@@ -73,6 +73,7 @@ namespace REX.DM2008EccentricBracings.Resources.Dialogs
         // Index 1 is the verified/not-verified image column, so it is kept narrow and centred.
         if (index == 1)
         {
+          column1.MinimumWidth = 26;
           column1.Width = 26;
           column1.CellTemplate.Style.Alignment = DataGridViewContentAlignment.MiddleCenter;
         }
@@ -271,12 +272,12 @@ namespace REX.DM2008EccentricBracings.Resources.Dialogs
         DM2008Steel.DM2008GlobalFunctions.ImagesFunction.AddImageVerified(ixhtmlTable.Cell[num, 2], ((DM2008Steel.DM2008GenericBar.GenericBar) data.dm2008LinksVerifications.LinksList[this.GetLinkIndex(Text1)]).Verified);
         ixhtmlTable.Cell[num, 3].AddText(row.Cells[2].Value.ToString());
         ixhtmlTable.Cell[num, 4].AddText(row.Cells[3].Value.ToString());
-        ixhtmlTable.Cell[num, 5].AddText(row.Cells[4].Value.ToString());
-        ixhtmlTable.Cell[num, 6].AddText(row.Cells[5].Value.ToString());
-        ixhtmlTable.Cell[num, 7].AddText(row.Cells[6].Value.ToString());
-        ixhtmlTable.Cell[num, 8].AddText(row.Cells[7].Value.ToString());
+        ixhtmlTable.Cell[num, 5].AddText(row.Cells[6].Value.ToString());
+        ixhtmlTable.Cell[num, 6].AddText(row.Cells[7].Value.ToString());
+        ixhtmlTable.Cell[num, 7].AddText(row.Cells[4].Value.ToString());
+        ixhtmlTable.Cell[num, 8].AddText(row.Cells[5].Value.ToString());
         ixhtmlTable.Cell[num, 9].AddText(row.Cells[8].Value.ToString());
-        ixhtmlTable.Cell[num, 10].AddText(row.Cells[9].Value.ToString());
+        ixhtmlTable.Cell[num, 10].AddText(row.Cells[10].Value.ToString());
         ++num;
       }
       ixhtmlTable.AutoFormat(ROHTMLLib.ROHTMLTableFormats.tfPaddedList3);

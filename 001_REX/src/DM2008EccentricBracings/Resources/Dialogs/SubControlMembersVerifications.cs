@@ -85,6 +85,7 @@ namespace REX.DM2008EccentricBracings.Resources.Dialogs
                 // Index 1 is the image column, which gets the very small width.
                 if (i == 1)
                 {
+                    column.MinimumWidth = GlobalCostants.COLUMNS_WIDTH_VERY_SMALL;
                     column.Width = GlobalCostants.COLUMNS_WIDTH_VERY_SMALL;
                     column.DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleCenter;
                 }
