@@ -288,6 +288,8 @@ namespace REX.DM2008EccentricBracings.Resources.Dialogs
 		{
       Data data = (this.ThisExtension as Extension).Data;
       DataGridViewRow row = dataGridViewElements.Rows[e.RowIndex];
+      // Mono raises the event while Rows.Add fills the row, before the member cell is set.
+      if (row.Cells[1].Value == null) return;
       // The element is found by matching the column 1 text to Definition, not by row position.
       int EleIdx = FindAssociateIndex(row);
 			if ((bool)((DataGridViewCheckBoxCell)row.Cells[0]).Value == true)
