@@ -20,5 +20,13 @@ namespace REX.Common.Geometry
 		public const int REXSectionTypeUNKNOWN = scNOSHAPE;
 		public const int REXSectionTypeRectangular = scRECT;
 		public const int REXSectionTypeCircular = scROUND;
+		// Shapes of a concrete element's cut (ParamSection.type): none found, a rectangle, a
+		// circle, a trapezoid (sloped sides), a stepped (T) outline, any other outline.
+		public const int NULL = scNOSHAPE;
+		public const int RECTANGLE = scRECT;
+		public const int CIRCLE = scROUND;
+		public const int TRAPEZOID = 9;
+		public const int SHAPE = 10;
+		public const int CUSTOM = scCUSTOM;
 	}
 }

@@ -18,6 +18,7 @@ using System.Linq;
 using System.Windows.Forms;
 using Autodesk.REX.Framework;
 using Rcad.Common;
+using ParameterState = REX.Common.REXParameter.ParameterState;
 
 namespace REX.DReinfFootingSpread
 {

@@ -38,15 +38,15 @@ namespace REX.DReinfFootingSpread {
 			geom.typeFooting = OnTypeFooting;
 			// H
 			double h = sWall.Dimens.tf;
-			// The thickness comes from the wall section unless its type is 2. Otherwise it comes
-			// from the footing section, and that only when the footing type is also not 2. Each
+			// The thickness comes from the wall section unless it has none (NULL). Otherwise it comes
+			// from the footing section, and that only when the footing section is not NULL either. Each
 			// fallback runs only while h is still exactly 0.
-			if (sWall.type != (REX.Common.Geometry.REXSectionType)2) {
+			if (sWall.type != REX.Common.Geometry.REXSectionType.NULL) {
 				// When tf is 0, the thickness is the total height minus tf2. For example, h = 0.8
 				// and tf2 = 0.3 give H = 0.5.
 				if (h == 0) h = sWall.Dimens.h - sWall.Dimens.tf2;
 			} else {
-				if (sFoot.type != (REX.Common.Geometry.REXSectionType)2) {
+				if (sFoot.type != REX.Common.Geometry.REXSectionType.NULL) {
 					if (h == 0) h = sFoot.Dimens.tf;
 					if (h == 0) h = sFoot.Dimens.h - sFoot.Dimens.tf2;
 				}

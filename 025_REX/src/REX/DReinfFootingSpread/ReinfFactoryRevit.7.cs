@@ -18,6 +18,7 @@ using REX.Common.Revit.Parameters;
 using REX.Common.Revit;
 
 using Autodesk.REX.Framework;
+using ParameterState = REX.Common.REXParameter.ParameterState;
 
 namespace REX.DReinfFootingSpread
 {

@@ -18,6 +18,7 @@ using REX.Common.Reinforcement;
 using REX.Common.Geometry;
 using REX.Common.Revit.Geometry;
 using REX.ContentGenerator.Converters;
+using ParameterState = REX.Common.REXParameter.ParameterState;
 
 namespace REX.DReinfFootingSpread
 {
