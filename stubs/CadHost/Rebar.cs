@@ -18,11 +18,13 @@ namespace Autodesk.Revit.DB.Structure
 		public double StirrupTieBendDiameter { get; set; }
 	}
 
-	/// <summary>A hook: its bend angle (radians) and the style of bars it fits.</summary>
+	/// <summary>A hook: its bend angle (radians), the style of bars it fits and its straight length.</summary>
 	public class RebarHookType : ElementType
 	{
 		public double HookAngle { get; set; }
 		public RebarStyle Style { get; set; }
+		/// <summary>The hook's straight length as a multiple of the bar diameter.</summary>
+		public double StraightLineMultiplier { get; set; }
 	}
 
 	public class RebarCoverType : ElementType
