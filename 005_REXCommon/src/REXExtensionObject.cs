@@ -15,6 +15,12 @@ namespace REX.Common
 
         public REXExtension ThisExtension { get; protected set; }
 
+        /// <summary>The application the extension belongs to.</summary>
+        public REXApplication ThisApplication
+        {
+            get { return ThisExtension.ThisApplication; }
+        }
+
         public REXContext ThisContext
         {
             get { return ThisExtension.Context; }

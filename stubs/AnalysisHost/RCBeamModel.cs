@@ -73,7 +73,7 @@ namespace bbm
 		}
 
 		public string Name { get; set; }
-		public string UniqueId { get; set; }
+		public int UniqueId { get; set; }
 		public int NumberOfElements { get; set; }
 		public RCBeamGeometry Geometry { get; private set; }
 		public butl.RCSteel Steel { get; private set; }
@@ -89,9 +89,25 @@ namespace bbm
 
 namespace butl
 {
-	public enum IRCBarType { BT_LONGITUDINAL = 0, BT_TRANSVERSAL = 1 }
+	public enum IRCBarType { BT_LONGITUDINAL = 0, BT_TRANSVERSAL = 1, BT_TRANSVERSE = BT_TRANSVERSAL, BT_LONGITUDINAL_SHRINK = 2, BT_TRANSVERSE_SHRINK = 3 }
 
-	public enum IRCBarSubType { BST_NONE = 0, BST_LONG_MAIN_INTERNAL = 1, BST_LONG_MAIN_EXTERNAL = 2, BST_LONG_SHRINK = 3, BST_TRANS_MAIN = 4, BST_TRANS_SHRINK = 5 }
+	public enum IRCBarSubType { BST_NONE = 0, BST_LONG_MAIN_INTERNAL = 1, BST_LONG_MAIN_EXTERNAL = 2, BST_LONG_SHRINK = 3, BST_TRANS_MAIN = 4, BST_TRANS_SHRINK = 5, BST_LONG_MAIN_TOP = 6 }
+
+	/// <summary>The bar kinds as named constants.</summary>
+	public static class BarTypes
+	{
+		public const IRCBarType BT_LONGITUDINAL = IRCBarType.BT_LONGITUDINAL;
+		public const IRCBarType BT_LONGITUDINAL_SHRINK = IRCBarType.BT_LONGITUDINAL_SHRINK;
+		public const IRCBarType BT_TRANSVERSE = IRCBarType.BT_TRANSVERSE;
+		public const IRCBarType BT_TRANSVERSE_SHRINK = IRCBarType.BT_TRANSVERSE_SHRINK;
+	}
+
+	/// <summary>The longitudinal bar sub-kinds as named constants.</summary>
+	public static class BarSubTypes
+	{
+		public const IRCBarSubType BST_LONG_MAIN_INTERNAL = IRCBarSubType.BST_LONG_MAIN_INTERNAL;
+		public const IRCBarSubType BST_LONG_MAIN_TOP = IRCBarSubType.BST_LONG_MAIN_TOP;
+	}
 
 	public class RCSteel : IRConcrSteel
 	{
@@ -111,7 +127,12 @@ namespace butl
 	/// <summary>One bar the beam carries: its shape code, diameter, steel, kind and its points.</summary>
 	public class RCBar
 	{
-		public RCBar() { Points = new List<double[]>(); }
+		public RCBar()
+		{
+			Points = new List<double[]>();
+			Segments = new List<double[]>();
+			Spans = new List<short>();
+		}
 
 		public string ShapeCode { get; set; }
 		public double Diameter { get; set; }
@@ -122,7 +143,15 @@ namespace butl
 		public bool Parametric { get; set; }
 		public int Count { get; set; }
 		public double Spacing { get; set; }
+		/// <summary>Where the copies start: one point a copy.</summary>
 		public List<double[]> Points { get; private set; }
+		/// <summary>The bar's shape: its segments (length, bend angle in radians from the previous one, bend diameter)
+		/// in the plane of DirY (the first segment's direction) and DirZ.</summary>
+		public List<double[]> Segments { get; private set; }
+		public double[] DirY { get; set; }
+		public double[] DirZ { get; set; }
+		/// <summary>The span (from 1) of each copy.</summary>
+		public List<short> Spans { get; private set; }
 	}
 
 	public class RCReinforcingBars : IRConcrReinforcingBars
@@ -143,5 +172,7 @@ namespace butl
 		IRConcrReinforcingBars IRConcrReinforcement.Bars { get { return Bars; } }
 
 		public void RemoveParametric() { Bars.Items.RemoveAll(b => b.Parametric); }
+
+		public void RemoveAll() { Bars.Items.Clear(); }
 	}
 }

@@ -16,7 +16,7 @@ namespace RobotOM
 	public interface IRConcrBeam
 	{
 		string Name { get; }
-		string UniqueId { get; }
+		int UniqueId { get; }
 		int NumberOfElements { get; }
 		IRConcrBeamGeometry Geometry { get; }
 		IRConcrSteel Steel { get; }

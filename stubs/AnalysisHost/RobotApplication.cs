@@ -8,6 +8,7 @@ namespace RobotOM
 		{
 			Project = new RobotProject();
 			Interactive = 1;
+			Running = this;
 		}
 
 		public RobotProject Project { get; private set; }

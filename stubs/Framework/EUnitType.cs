@@ -51,6 +51,7 @@ namespace Autodesk.REX.Framework
 
 		UT_ANGLE = UT_Angle,
 		ANGLE = UT_Angle,
+		UT_ROTATION = UT_Angle,
 		UT_Force = 4,
 		Force = UT_Force,
 		UT_Moment = 5,

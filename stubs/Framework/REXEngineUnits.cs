@@ -18,6 +18,7 @@ namespace Autodesk.REX.Framework
 
 		/// <summary>The unit system the display units follow.</summary>
 		public REXUnitsSystemType System { get; set; }
+		public REXUnitsSystemType UnitsSystem { get { return System; } set { System = value; } }
 		public string DecimalSeparator { get; set; }
 		/// <summary>The unit categories by name, with their display settings.</summary>
 		public Dictionary<string, REXUnitsCategorySettingsEventArgs> Categories { get; private set; }

@@ -28,6 +28,8 @@ namespace Autodesk.REX.Framework
 		AUTODESK_AUTOCAD = ASD,
 		I_IT_DESIGNER = ASD,
 		REX_IF_RSAP = Robot,
+		/// <summary>The analysis host's RC element (beam, column, footing) module.</summary>
+		RIF_CELL = Robot,
 		/// <summary>Values exchanged with the analysis host: its base units.</summary>
 		MEASURE = Robot,
 		AUTODESK_INVENTOR = ASD,
@@ -100,7 +102,7 @@ namespace Autodesk.REX.Framework
 		WARNING = 1, Warning = WARNING,
 		ERROR = 2, Error = ERROR,
 		/// <summary>An error that stops the run.</summary>
-		CRITICAL = 3, Critical = CRITICAL, STOP = CRITICAL, Abort = CRITICAL, Fail = CRITICAL, Fatal = CRITICAL, LEVEL_STRONG = CRITICAL,
+		CRITICAL = 3, Critical = CRITICAL, STOP = CRITICAL, Abort = CRITICAL, Fail = CRITICAL, Fatal = CRITICAL, FATAL = CRITICAL, LEVEL_STRONG = CRITICAL,
 	}
 
 	/// <summary>How a unit category is shown: a number (PT_FT_IN, which the unit controls take as a

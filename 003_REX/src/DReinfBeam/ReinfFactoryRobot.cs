@@ -1403,7 +1403,7 @@ namespace REX.DReinfBeam
 
             // The origin's x is 0 when the first support is separate. Otherwise it is offset by
             // the outline value.
-            if (((REXTypeSupportConnect[])GeomPar.objSupport)[0] != REXTypeSupportConnect.DOWN_SEPERATE)
+            if (((TypeSupportConnect[])GeomPar.objSupport)[0] != TypeSupportConnect.DOWN_SEPERATE)
                 tran.Origin = new double[] { -geometry.OutlineContur[2], 0.5 * GeomPar.dblB, GeomPar.dblH };
             else
                 tran.Origin = new double[] { 0, 0.5 * GeomPar.dblB, GeomPar.dblH };

@@ -180,6 +180,15 @@ namespace REX.Common.Geometry
 		}
 
 		/// <summary>
+		/// A point given in the placement's basis (coordinates along BasisX, BasisY, BasisZ from its
+		/// origin) as a point of the frame the placement sits in.
+		/// </summary>
+		public static double[] TransformSinglePt2Global(double[] point, TransformDbl tran)
+		{
+			return tran.OfPoint(point);
+		}
+
+		/// <summary>
 		/// Turns the vector anticlockwise about the Z axis (seen from +Z) by the angle in radians.
 		/// </summary>
 		public static double[] RotateXYAntiClockwise(double[] vector, double angle)

@@ -10,5 +10,10 @@ namespace REX.Common.Reinforcement
     public AREXRnfDividedBar()
     {
     }
+
+    public int SegmentCount
+    {
+      get { return Segments.Count; }
+    }
   }
 }

@@ -24,6 +24,32 @@ namespace REX.ContentGenerator.Converters
 	/// </summary>
 	public class REXFamilyConverter
 	{
+		public REXFamilyConverter()
+		{
+			Settings = new REXFamilyConverterSettings();
+		}
+
+		/// <summary>How the databases are opened.</summary>
+		public REXFamilyConverterSettings Settings { get; private set; }
+
+		/// <summary>
+		/// The bar type a rebar description names (its database, steel and size); null for other
+		/// categories.
+		/// </summary>
+		public REXFamilyType GetFamily(REXRebarBarTypeDescription description, EElementType elementType, EMaterial material, ECategoryType category)
+		{
+			if (category != ECategoryType.REBAR || description == null)
+				return null;
+			return new REXFamilyType_RebarBarType { FamilyName = description.DBName, BarSize = description.BarSize, Steel = description.Steel };
+		}
+
+		/// <summary>
+		/// Ends the work with the databases (each read opens and closes its file).
+		/// </summary>
+		public void Close()
+		{
+		}
+
 		/// <summary>
 		/// All types of the category in the database file.
 		/// </summary>

@@ -19,6 +19,7 @@ namespace REX.ContentGenerator.Families
 		RebarShape = 6,
 		ctRebarShape = 6,
 		Rebar = 7,
+		REBAR = Rebar,
 		Material = 8,
 		Fitting = 9,
 		Accessory = 10,

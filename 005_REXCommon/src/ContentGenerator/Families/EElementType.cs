@@ -8,5 +8,7 @@ namespace REX.ContentGenerator.Families
 		BEAM = 0,
 		Beam = 0,
 		Column = 1,
+		/// <summary>A structural element of any kind (reinforcing bar types).</summary>
+		STRUCTURAL_ELEMENT = 2,
 	}
 }

@@ -9,5 +9,6 @@ namespace REX.ContentGenerator.Families
 		etSteel = 1,
 		etConcrete = 2,
 		etWood = 3,
+		REINFORCING_STEEL = 4,
 	}
 }

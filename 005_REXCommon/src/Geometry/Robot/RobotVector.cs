@@ -21,5 +21,10 @@ namespace REX.Geometry.Robot
         public double Y { get; set; }
 
         public double Z { get; set; }
+
+        public double[] GetDoubleArray()
+        {
+            return new double[] { X, Y, Z };
+        }
     }
 }

@@ -15,6 +15,8 @@ namespace REX.Common.Robot.Reinforcement
             DirY = new RobotVector();
             DirZ = new RobotVector();
             Segments = new List<RobotRebarSegment>();
+            InsertionPoints = new List<RobotVector>();
+            Spans = new List<short>();
         }
 
         public int ShapeCode { get; set; }
@@ -26,5 +28,19 @@ namespace REX.Common.Robot.Reinforcement
         public RobotVector DirZ { get; set; }
 
         public List<RobotRebarSegment> Segments { get; set; }
+
+        /// <summary>Where copies of the bar start (the start of its first segment), one a copy.</summary>
+        public List<RobotVector> InsertionPoints { get; set; }
+
+        /// <summary>Longitudinal (main, shrinkage) or transverse (stirrups, ties).</summary>
+        public butl.IRCBarType BarType { get; set; }
+
+        public butl.IRCBarSubType BarSubType { get; set; }
+
+        /// <summary>The span (from 1) a bar lies in; 0 for none.</summary>
+        public ushort Span { get; set; }
+
+        /// <summary>The span (from 1) of each insertion point that lies in one (stirrups).</summary>
+        public List<short> Spans { get; set; }
     }
 }

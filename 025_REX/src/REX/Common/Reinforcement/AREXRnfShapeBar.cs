@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.IO;
 using REX.Common.Geometry;
 
@@ -23,7 +24,38 @@ namespace REX.Common.Reinforcement
 			ShapeCode = "";
 		}
 
+		/// <summary>
+		/// A bar divided into segments (lap/over-support division): the whole bar runs from the first
+		/// segment's start to the last one's end; each segment is a shape of its own.
+		/// </summary>
+		internal AREXRnfShapeBar(AREXRnfDividedBar divided)
+		{
+			ShapeCode = "";
+			ShapeSegments = new List<AREXRnfShapeBar>();
+			foreach (RnfBar segment in divided.Segments)
+				ShapeSegments.Add(new AREXRnfShapeBar(segment));
+			m_Bar = divided.Segments.Count > 0 ? divided.Segments[0] : new RnfBar();
+			if (divided.Segments.Count > 1)
+			{
+				RnfBar last = divided.Segments[divided.Segments.Count - 1];
+				int n = last.dblPoints.Length;
+				m_Bar.dblPoints = new double[] { m_Bar.dblPoints[0], m_Bar.dblPoints[1], m_Bar.dblPoints[2], last.dblPoints[n - 3], last.dblPoints[n - 2], last.dblPoints[n - 1] };
+				m_Bar.intNumPts = 2;
+				m_Bar.intHookEnd = last.intHookEnd;
+				m_Bar.dblHookEndLen = last.dblHookEndLen;
+				m_Bar.dblHookDirEnd = last.dblHookDirEnd;
+			}
+		}
+
 		public string ShapeCode { get; set; }
+
+		/// <summary>The segments of a divided bar; empty for a bar in one piece.</summary>
+		public List<AREXRnfShapeBar> ShapeSegments { get; private set; } = new List<AREXRnfShapeBar>();
+
+		public int SegmentCount
+		{
+			get { return ShapeSegments.Count; }
+		}
 
 		public RnfBar GetBar()
 		{

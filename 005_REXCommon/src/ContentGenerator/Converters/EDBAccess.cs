@@ -1,0 +1,11 @@
+namespace REX.ContentGenerator.Converters
+{
+	/// <summary>
+	/// How the converter opens its databases.
+	/// </summary>
+	public enum EDBAccess
+	{
+		READ = 0,
+		READ_WRITE = 1,
+	}
+}

@@ -1,0 +1,16 @@
+namespace REX.ContentGenerator.Families
+{
+	/// <summary>
+	/// A bar type of a rebar database: its size (the type name) and steel grade.
+	/// </summary>
+	public class REXFamilyType_RebarBarType : REXFamilyType
+	{
+		public string BarSize = "";
+		public string Steel = "";
+
+		public override string GetTypeName()
+		{
+			return BarSize;
+		}
+	}
+}
