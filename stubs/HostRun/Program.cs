@@ -39,6 +39,7 @@ namespace HostRun
 			{ "DM2008SteelMembersCodeParameters", Analysis<REX.DM2008SteelMembersCodeParameters.Application> },
 			{ "DReinfColumn", ReinfColumnRun.Run },
 			{ "DM2008ConcentricBracings", Analysis<REX.DM2008ConcentricBracings.Application> },
+			{ "DReinfBeam", ReinfBeamRun.Run },
 		};
 
 		/// <summary>The start of a module the analysis host runs through its start object.</summary>

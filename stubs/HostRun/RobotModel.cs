@@ -41,6 +41,7 @@ namespace HostRun
 		public static RobotModel Load(string path)
 		{
 			RobotModel model = new RobotModel();
+			Folder = Path.GetDirectoryName(Path.GetFullPath(path));
 			List<string[]> lines = File.ReadAllLines(path).Select(Split).Where(words => words.Length > 0).ToList();
 			SortedDictionary<int, KeyValuePair<RJointConnectionInfo, RJointConnection>> joints = new SortedDictionary<int, KeyValuePair<RJointConnectionInfo, RJointConnection>>();
 			foreach (string[] words in lines.Where(w => w[0] != "select"))
@@ -185,6 +186,8 @@ namespace HostRun
 					ApplyResults(words);
 					break;
 				default:
+					if (ApplyConcrete(words))
+						break;
 					throw new FormatException("unknown model line: " + string.Join(" ", words));
 			}
 		}

@@ -1,0 +1,71 @@
+// Part of HostRun: the analysis host's RC beam in a model file, and the print of the bars it carries.
+//   version <host version>                          the host's version ("24.7.0.3700")
+//   rcbeam <id> "<name>" b=.. h=.. cover=.. long=<steel> trans=<steel> bars=<bar database file, beside the model>
+//   rcspan length=<clear span> left=<support width> right=<support width>   spans in order (a rectangular section)
+using System;
+using System.Collections.Generic;
+using System.Globalization;
+using System.IO;
+using System.Linq;
+using RobotOM;
+
+namespace HostRun
+{
+	public partial class RobotModel
+	{
+		/// <summary>The folder of the model file being read (bar databases are beside it).</summary>
+		public static string Folder = "";
+
+		private bool ApplyConcrete(string[] words)
+		{
+			Dictionary<string, string> v = words.Skip(1).Where(w => w.Contains("=")).ToDictionary(w => w.Substring(0, w.IndexOf('=')), w => w.Substring(w.IndexOf('=') + 1).Trim('"'));
+			switch (words[0])
+			{
+				case "version":
+					Application.Version = words[1];
+					return true;
+				case "rcbeam":
+					bbm.RCBeam beam = new bbm.RCBeam { UniqueId = int.Parse(words[1]), Name = words[2].Trim('"'), NumberOfElements = 1 };
+					beam.CalculationOptions.CoverBottom = Num(v["cover"]);
+					beam.Steel.set_SelectedName(IRConcrSteelType.I_RCBST_LONGMAT, v["long"]);
+					beam.Steel.set_SelectedName(IRConcrSteelType.I_RCBST_TRANSMAT, v["trans"]);
+					beam.Steel.BarsDatabasePath = Path.Combine(Folder, v["bars"]);
+					concreteDims = new double[] { Num(v["b"]), Num(v["h"]) };
+					Application.CurrentConcreteBeam = beam;
+					return true;
+				case "rcspan":
+					bbm.RCBeamGeometry g = Application.CurrentConcreteBeam.Geometry;
+					bbm.RCBeamSupport left = g.Spans.Count > 0 ? (bbm.RCBeamSupport)g.Spans[g.Spans.Count - 1].RightSupport : new bbm.RCBeamSupport { Width = Num(v["left"]) };
+					bbm.RCBeamSpan span = new bbm.RCBeamSpan(left, new bbm.RCBeamSupport { Width = Num(v["right"]) }) { Length = Num(v["length"]) };
+					bbm.RCBeamSegment segment = new bbm.RCBeamSegment { SectionType = IRConcrBeamSectionType.I_RCBSECTION_RECTANGLE };
+					segment.set_Dim(IRConcrBeamSectionDimType.I_RCBDT_b, concreteDims[0]);
+					segment.set_Dim(IRConcrBeamSectionDimType.I_RCBDT_h, concreteDims[1]);
+					span.Segments.Add(segment);
+					g.Spans.Add(span);
+					return true;
+			}
+			return false;
+		}
+
+		private double[] concreteDims = new double[2];
+
+		private static double Num(string s) { return double.Parse(s, CultureInfo.InvariantCulture); }
+
+		/// <summary>The bars the current RC beam carries: one line a bar.</summary>
+		public void PrintConcreteBars(TextWriter output)
+		{
+			bbm.RCBeam beam = Application.CurrentConcreteBeam;
+			if (beam == null)
+				return;
+			output.WriteLine("rcbeam " + beam.UniqueId + " bars: " + beam.Reinforcement.Bars.Count);
+			foreach (butl.RCBar bar in beam.Reinforcement.Bars.Items)
+			{
+				double length = bar.Segments.Sum(s => s[0]);
+				double[] p = bar.Points.Count > 0 ? bar.Points[0] : new double[3];
+				output.WriteLine(string.Format(CultureInfo.InvariantCulture, "  {0} {1} shape={2} d={3:0.###} steel={4} count={5} spacing={6:0.###} length={7:0.###} at=({8:0.###},{9:0.###},{10:0.###}) spans={11}{12}",
+					bar.Type, bar.SubType, bar.ShapeCode, bar.Diameter, bar.Steel, bar.Count, bar.Spacing, length, p[0], p[1], p[2],
+					string.Join(",", bar.Spans.Distinct()), bar.Parametric ? "" : " arbitrary"));
+			}
+		}
+	}
+}
