@@ -1,0 +1,54 @@
+using System;
+using System.IO;
+using System.Linq;
+using Autodesk.REX.Framework;
+using HostRun;
+using Xunit;
+
+namespace Modules.Tests.DReinfBeam
+{
+	/// <summary>The beam reinforcement (DReinfBeam) in the analysis host, started on models/beam-rc-robot.txt
+	/// (a 0.30 x 0.50 RC beam over spans of 5.0 and 4.0 on 0.30 wide supports) as HostRun's analysis start does.</summary>
+	[Collection("Framework window")]
+	public class RobotBeamReinfTests : IDisposable
+	{
+		private readonly string store = Path.Combine(Path.GetTempPath(), "reinfbeam-" + Guid.NewGuid().ToString("N"));
+
+		public RobotBeamReinfTests()
+		{
+			Environment.SetEnvironmentVariable("REX_STORE", store);
+			Environment.SetEnvironmentVariable("HOSTRUN_PRESS", "run,ok");
+		}
+
+		public void Dispose()
+		{
+			Environment.SetEnvironmentVariable("HOSTRUN_PRESS", null);
+			Environment.SetEnvironmentVariable("REX_STORE", null);
+			if (Directory.Exists(store))
+				Directory.Delete(store, true);
+		}
+
+		[Fact]
+		public void RunWritesBarsAndStirrupsToTheHostBeam()
+		{
+			RobotModel model = RobotModel.Load("models/beam-rc-robot.txt");
+			REXResultType result = AnalysisRun.Run(model, new REX.DReinfBeam.Application(), TextWriter.Null);
+
+			Assert.Equal(REXResultType.OK, result);
+			butl.RCReinforcement rnf = model.Application.CurrentConcreteBeam.Reinforcement;
+			var longitudinal = rnf.Bars.Items.Where(b => b.Type == butl.IRCBarType.BT_LONGITUDINAL).ToList();
+			var stirrups = rnf.Bars.Items.Where(b => b.Type == butl.IRCBarType.BT_TRANSVERSE).ToList();
+			Assert.NotEmpty(longitudinal.Where(b => b.SubType == butl.IRCBarSubType.BST_LONG_MAIN_TOP));
+			Assert.NotEmpty(longitudinal.Where(b => b.SubType == butl.IRCBarSubType.BST_LONG_MAIN_INTERNAL));
+			Assert.All(rnf.Bars.Items, b => Assert.True(b.Parametric));
+			// main bars run the beam's length (9.9) less the covers, inside it
+			Assert.All(longitudinal, b => Assert.InRange(b.Segments.Sum(s => s[0]), 9.8, 9.9));
+			// the stirrups are spread over both spans, inside the beam, with one span number a copy
+			butl.RCBar stirrup = Assert.Single(stirrups);
+			Assert.True(stirrup.Count > 20);
+			Assert.Equal(stirrup.Count, stirrup.Spans.Count);
+			Assert.Equal(new short[] { 1, 2 }, stirrup.Spans.Distinct().OrderBy(s => s).ToArray());
+			Assert.All(stirrup.Points, p => Assert.InRange(p[0], 0.3, 9.6));
+		}
+	}
+}
