@@ -40,6 +40,7 @@ namespace HostRun
 			{ "DReinfColumn", ReinfColumnRun.Run },
 			{ "DM2008ConcentricBracings", Analysis<REX.DM2008ConcentricBracings.Application> },
 			{ "DM2008EccentricBracings", Analysis<REX.DM2008EccentricBracings.Application> },
+			{ "DReinfBeam", ReinfBeamRun.Run },
 		};
 
 		/// <summary>The start of a module the analysis host runs through its start object.</summary>
