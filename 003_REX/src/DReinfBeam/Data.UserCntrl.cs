@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using System.Globalization;
+using System.IO;
 using Autodesk.REX.Framework;
 using REX.Common.Reinforcement;
 using REX.Common.Structural.Concrete;
@@ -81,6 +82,22 @@ namespace REX.DReinfBeam
 
       public UserCntrlBarMain(Data owner) : base(owner) { }
 
+      public void Save(BinaryWriter w)
+      {
+        w.Write(CountTop); w.Write(CountBot); w.Write(NumSpan);
+        w.Write(LengthA); w.Write(LengthB); w.Write(BottomLengthA); w.Write(BottomLengthB);
+        WriteBar(w, RebarTop, ParamTop); WriteBar(w, RebarBot, ParamBot);
+        WriteHook(w, HookTop); WriteHook(w, HookBot);
+      }
+
+      public void Load(BinaryReader r)
+      {
+        CountTop = r.ReadInt32(); CountBot = r.ReadInt32(); NumSpan = r.ReadInt32();
+        LengthA = r.ReadDouble(); LengthB = r.ReadDouble(); BottomLengthA = r.ReadDouble(); BottomLengthB = r.ReadDouble();
+        RebarTop = ReadBar(r, out ParamTop); RebarBot = ReadBar(r, out ParamBot);
+        HookTop = ReadHook(r); HookBot = ReadHook(r);
+      }
+
       public void Clear(int numSpan)
       {
         NumSpan = numSpan;
@@ -121,6 +138,35 @@ namespace REX.DReinfBeam
       public double[] LenSpanLeft = new double[0], LenSpanRight = new double[0];
 
       public UserCntrlBarAdd(Data owner) : base(owner) { }
+
+      /// <summary>The sets of each span, then the lengths at the supports and in the spans.</summary>
+      public void Save(BinaryWriter w)
+      {
+        w.Write(Rebar1.Length);
+        for (int i = 0; i < Rebar1.Length; i++)
+        {
+          w.Write(CheckBox1[i]); w.Write(CheckBox2[i]); w.Write(CheckBox3[i]);
+          w.Write(Count1[i]); w.Write(Count2[i]); w.Write(Count3[i]);
+          WriteBar(w, Rebar1[i], ParamBar1[i]); WriteBar(w, Rebar2[i], ParamBar2[i]); WriteBar(w, Rebar3[i], ParamBar3[i]);
+          WriteHook(w, Hook1[i]); WriteHook(w, Hook2[i]); WriteHook(w, Hook3[i]);
+        }
+        WriteDoubles(w, LenSuppLeft); WriteDoubles(w, LenSuppRight);
+        WriteDoubles(w, LenSpanLeft); WriteDoubles(w, LenSpanRight);
+      }
+
+      public void Load(BinaryReader r)
+      {
+        Clear(r.ReadInt32());
+        for (int i = 0; i < Rebar1.Length; i++)
+        {
+          CheckBox1[i] = r.ReadBoolean(); CheckBox2[i] = r.ReadBoolean(); CheckBox3[i] = r.ReadBoolean();
+          Count1[i] = r.ReadInt32(); Count2[i] = r.ReadInt32(); Count3[i] = r.ReadInt32();
+          Rebar1[i] = ReadBar(r, out ParamBar1[i]); Rebar2[i] = ReadBar(r, out ParamBar2[i]); Rebar3[i] = ReadBar(r, out ParamBar3[i]);
+          Hook1[i] = ReadHook(r); Hook2[i] = ReadHook(r); Hook3[i] = ReadHook(r);
+        }
+        LenSuppLeft = ReadDoubles(r); LenSuppRight = ReadDoubles(r);
+        LenSpanLeft = ReadDoubles(r); LenSpanRight = ReadDoubles(r);
+      }
 
       public void Clear(int numSpan)
       {
@@ -198,6 +244,22 @@ namespace REX.DReinfBeam
 
       public UserCntrlStirr(Data owner) : base(owner) { }
 
+      public void Save(BinaryWriter w)
+      {
+        w.Write((int)TypeReinf); w.Write(Cover); w.Write(LapS);
+        w.Write(CheckBox); w.Write(AddStirDistrDiffrent); w.Write(AddStirSpacing);
+        WriteBar(w, RebarStr, ParamStirrup); WriteBar(w, RebarAddStr, ParamAddStr); WriteBar(w, RebarAddBar, ParamAddBar);
+        WriteHook(w, HookStr1); WriteHook(w, HookStr11); WriteHook(w, HookStr2); WriteHook(w, HookStr21); WriteHook(w, HookAddStr);
+      }
+
+      public void Load(BinaryReader r)
+      {
+        TypeReinf = (RnfStirType)r.ReadInt32(); Cover = r.ReadDouble(); LapS = r.ReadDouble();
+        CheckBox = r.ReadBoolean(); AddStirDistrDiffrent = r.ReadBoolean(); AddStirSpacing = r.ReadDouble();
+        RebarStr = ReadBar(r, out ParamStirrup); RebarAddStr = ReadBar(r, out ParamAddStr); RebarAddBar = ReadBar(r, out ParamAddBar);
+        HookStr1 = ReadHook(r); HookStr11 = ReadHook(r); HookStr2 = ReadHook(r); HookStr21 = ReadHook(r); HookAddStr = ReadHook(r);
+      }
+
       public void SetDefault(REXInterfaceType type, REXUnitsSystemType units, string steel, string addSteel)
       {
         if (RebarStr == null)
@@ -236,6 +298,35 @@ namespace REX.DReinfBeam
       public double[] D1 = new double[0], D2 = new double[0], D3 = new double[0];
 
       public UserCntrlZoneStirr(Data owner) : base(owner) { }
+
+      /// <summary>The end supports' stirrups, then the zones of each span.</summary>
+      public void Save(BinaryWriter w)
+      {
+        w.Write(CheckL); w.Write(CheckR);
+        w.Write(DpL); w.Write(SpL); w.Write(DpR); w.Write(SpR);
+        w.Write(numSpan);
+        for (int i = 0; i < numSpan; i++)
+        {
+          w.Write((int)TypeZone[i]); w.Write(AnyDistr[i] ?? "");
+          w.Write(SL[i]); w.Write(SR[i]);
+          w.Write(L1[i]); w.Write(L2[i]); w.Write(L3[i]);
+          w.Write(D1[i]); w.Write(D2[i]); w.Write(D3[i]);
+        }
+      }
+
+      public void Load(BinaryReader r)
+      {
+        CheckL = r.ReadBoolean(); CheckR = r.ReadBoolean();
+        DpL = r.ReadDouble(); SpL = r.ReadDouble(); DpR = r.ReadDouble(); SpR = r.ReadDouble();
+        Clear(r.ReadInt32());
+        for (int i = 0; i < numSpan; i++)
+        {
+          TypeZone[i] = (RnfStirDistType)r.ReadInt32(); AnyDistr[i] = r.ReadString();
+          SL[i] = r.ReadDouble(); SR[i] = r.ReadDouble();
+          L1[i] = r.ReadDouble(); L2[i] = r.ReadDouble(); L3[i] = r.ReadDouble();
+          D1[i] = r.ReadDouble(); D2[i] = r.ReadDouble(); D3[i] = r.ReadDouble();
+        }
+      }
 
       public void Clear(int spans)
       {

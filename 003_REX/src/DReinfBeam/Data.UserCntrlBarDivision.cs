@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.IO;
 
 namespace REX.DReinfBeam
 {
@@ -62,6 +63,30 @@ namespace REX.DReinfBeam
         BottomLapSplice = 0.0;
         BottomLengthOverSupport = 1.0;
         ResetBottomLapSpliceDivision();
+      }
+
+      public void Save(BinaryWriter w)
+      {
+        w.Write(TopBarDivision); w.Write(TopBarDivisionType); w.Write(TopLmax);
+        w.Write(TopLapSpliceMultiplierSet); w.Write(TopLapSpliceLengthSet);
+        w.Write(TopLapSpliceMultiplier); w.Write(TopLapSpliceLength);
+        WriteDoubles(w, TopSegmentLength); w.Write(TopLapSplice); w.Write(TopLengthOverSupport);
+        w.Write(BottomBarDivision); w.Write(BottomBarDivisionType); w.Write(BottomLmax);
+        w.Write(BottomLapSpliceMultiplierSet); w.Write(BottomLapSpliceLengthSet);
+        w.Write(BottomLapSpliceMultiplier); w.Write(BottomLapSpliceLength);
+        WriteDoubles(w, BottomSegmentLength); w.Write(BottomLapSplice); w.Write(BottomLengthOverSupport);
+      }
+
+      public void Load(BinaryReader r)
+      {
+        TopBarDivision = r.ReadBoolean(); TopBarDivisionType = r.ReadInt32(); TopLmax = r.ReadDouble();
+        TopLapSpliceMultiplierSet = r.ReadBoolean(); TopLapSpliceLengthSet = r.ReadBoolean();
+        TopLapSpliceMultiplier = r.ReadDouble(); TopLapSpliceLength = r.ReadDouble();
+        TopSegmentLength = new List<double>(ReadDoubles(r) ?? new double[0]); TopLapSplice = r.ReadDouble(); TopLengthOverSupport = r.ReadDouble();
+        BottomBarDivision = r.ReadBoolean(); BottomBarDivisionType = r.ReadInt32(); BottomLmax = r.ReadDouble();
+        BottomLapSpliceMultiplierSet = r.ReadBoolean(); BottomLapSpliceLengthSet = r.ReadBoolean();
+        BottomLapSpliceMultiplier = r.ReadDouble(); BottomLapSpliceLength = r.ReadDouble();
+        BottomSegmentLength = new List<double>(ReadDoubles(r) ?? new double[0]); BottomLapSplice = r.ReadDouble(); BottomLengthOverSupport = r.ReadDouble();
       }
 
       /// <summary>Drops the top segments, so the page divides the bars again.</summary>

@@ -12,6 +12,8 @@ namespace REX.DReinfBeam
     public Data(REXExtension Ext)
       : base(Ext)
     {
+      // 2: OnSave writes the data after the version (1 wrote the version only).
+      VersionCurrent = 2;
       GeomData = new DataGeometry();
       InfoData = new InfoContx();
       Sections = new SectionsData();

@@ -50,5 +50,23 @@ namespace Modules.Tests.DReinfBeam
 			Assert.Equal(new short[] { 1, 2 }, stirrup.Spans.Distinct().OrderBy(s => s).ToArray());
 			Assert.All(stirrup.Points, p => Assert.InRange(p[0], 0.3, 9.6));
 		}
+
+		[Fact]
+		public void SecondRunReadsTheStoredDataAndWritesTheBarsAgain()
+		{
+			// first run: four top bars in place of two; OK stores the data
+			AnalysisRun.Run(RobotModel.Load("models/beam-rc-robot.txt"), new REX.DReinfBeam.Application(), TextWriter.Null, ext =>
+			{
+				object main = ext.GetData().GetType().GetProperty("FormsMain").GetValue(ext.GetData());
+				main.GetType().GetField("CountTop").SetValue(main, 4);
+			});
+
+			// second start on the same beam (a new session): the stored data is loaded, the bar database matches
+			RobotModel model = RobotModel.Load("models/beam-rc-robot.txt");
+			Assert.Equal(REXResultType.OK, AnalysisRun.Run(model, new REX.DReinfBeam.Application(), TextWriter.Null));
+			butl.RCReinforcement rnf = model.Application.CurrentConcreteBeam.Reinforcement;
+			Assert.Equal(4, rnf.Bars.Items.Count(b => b.SubType == butl.IRCBarSubType.BST_LONG_MAIN_TOP));
+			Assert.Single(rnf.Bars.Items, b => b.Type == butl.IRCBarType.BT_TRANSVERSE);
+		}
 	}
 }
