@@ -33,6 +33,8 @@ namespace Autodesk.REX.Framework
 		public REXControlMode ControlMode { get; set; }
 		public REXUnitsSystemType UnitsSystem { get; set; }
 		public IWin32Window Parent { get; set; }
+		/// <summary>The culture the framework's user interface runs in ("en-US" …; empty for the invariant culture).</summary>
+		public string CultureInfoName { get { return System.Globalization.CultureInfo.CurrentUICulture.Name; } }
 	}
 
 	public class REXProductContext
@@ -51,7 +53,11 @@ namespace Autodesk.REX.Framework
 
 	public class REXExtensionResult
 	{
+		public REXExtensionResult() { Name = ""; }
+
 		public REXResultType Result { get; set; }
+		/// <summary>The extension's name, under which it keeps its data on host elements; set by the one that loads it.</summary>
+		public string Name { get; set; }
 	}
 
 	/// <summary>The loaded engine: its unit settings.</summary>
@@ -70,6 +76,8 @@ namespace Autodesk.REX.Framework
 		public REXSystemContext() { Resources = new REXSystemResources(); }
 
 		public REXSystemResources Resources { get; private set; }
+		/// <summary>The licence level the framework runs at. The stand-in has no licence to grant: it runs at the demo level.</summary>
+		public REXLevel Level { get { return REXLevel.DEMO; } }
 	}
 
 	/// <summary>The framework's resources: the icon its windows carry.</summary>

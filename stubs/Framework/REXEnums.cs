@@ -57,6 +57,9 @@ namespace Autodesk.REX.Framework
 		ALL = 13,
 	}
 
+	/// <summary>The licence level the framework runs at.</summary>
+	public enum REXLevel { DEMO = 0 }
+
 	public enum REXResultType { UNDEFINED = 0, OK = 1, CANCEL = 2, UserAbort = CANCEL, Cancel = CANCEL, ERROR = 3, RunError = ERROR, Exit = 4 }
 
 	public enum REXMode { RT = 0, Extension = RT, Standalone = 1, REX_MODE_STANDALONE = Standalone, AddinService = 2 }

@@ -20,7 +20,7 @@ namespace Autodesk.REX.Framework
 	{
 		public REXRegionalSettings()
 		{
-			Selected = "";
+			Selected = new REXRegion { Name = "" };
 			Catalogues = new REXCatalogues();
 			// Beside the framework's assembly where it was installed (its code base), also when the
 			// running copy was shadow-copied elsewhere.
@@ -29,12 +29,20 @@ namespace Autodesk.REX.Framework
 			{
 				string path = Path.Combine(folder, name + ".xml");
 				if (File.Exists(path))
-					Catalogues.GetOne(name).Databases.Add(new REXDatabase { Name = name.ToString(), Region = Selected, FullPath = path });
+					Catalogues.GetOne(name).Databases.Add(new REXDatabase { Name = name.ToString(), Region = Selected.Name, FullPath = path });
 			}
 		}
 
-		public string Selected { get; set; }
+		/// <summary>The selected region; through IREXRegionalSettings, its name.</summary>
+		public REXRegion Selected { get; set; }
+		string IREXRegionalSettings.Selected { get { return Selected.Name; } set { Selected = new REXRegion { Name = value }; } }
 		public REXCatalogues Catalogues { get; private set; }
+	}
+
+	/// <summary>A region of the regional settings.</summary>
+	public class REXRegion
+	{
+		public string Name { get; set; }
 	}
 
 	public class REXCatalogues
