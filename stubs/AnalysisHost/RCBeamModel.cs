@@ -89,9 +89,17 @@ namespace bbm
 
 namespace butl
 {
-	public enum IRCBarType { BT_LONGITUDINAL = 0, BT_TRANSVERSAL = 1, BT_TRANSVERSE = BT_TRANSVERSAL, BT_LONGITUDINAL_SHRINK = 2, BT_TRANSVERSE_SHRINK = 3 }
+	/// <summary>The bar kinds; a longitudinal bar is 1 and a transverse one 2 (as callers that name the numbers write them).</summary>
+	public enum IRCBarType { BT_LONGITUDINAL = 1, BT_TRANSVERSAL = 2, BT_TRANSVERSE = BT_TRANSVERSAL, BT_LONGITUDINAL_SHRINK = 3, BT_TRANSVERSE_SHRINK = 4 }
 
-	public enum IRCBarSubType { BST_NONE = 0, BST_LONG_MAIN_INTERNAL = 1, BST_LONG_MAIN_EXTERNAL = 2, BST_LONG_SHRINK = 3, BST_TRANS_MAIN = 4, BST_TRANS_SHRINK = 5, BST_LONG_MAIN_TOP = 6 }
+	/// <summary>The bar sub-kinds. A footing's bars combine flags (as callers that name the numbers write them):
+	/// top 1, bottom 4, along the one direction (multiply) 128 or the other (plus) 256, dowel 8192; its stirrups have none.</summary>
+	public enum IRCBarSubType
+	{
+		BST_NONE = 0, BST_LONG_MAIN_INTERNAL = 1, BST_LONG_MAIN_EXTERNAL = 2, BST_LONG_SHRINK = 3, BST_TRANS_MAIN = 4, BST_TRANS_SHRINK = 5, BST_LONG_MAIN_TOP = 6,
+		I_CBST_SpreadBottom = 4 | 256, I_CBST_SpreadBottomReprise = 4 | 128, I_CBST_SpreadReprise = 1 | 256, I_CBST_SpreadTop = 1 | 128,
+		I_CBST_SpreadDowel = 8192, I_CBST_SpreadStyrrup = BST_NONE,
+	}
 
 	/// <summary>The bar kinds as named constants.</summary>
 	public static class BarTypes
@@ -172,6 +180,8 @@ namespace butl
 		IRConcrReinforcingBars IRConcrReinforcement.Bars { get { return Bars; } }
 
 		public void RemoveParametric() { Bars.Items.RemoveAll(b => b.Parametric); }
+
+		public void Freeze(bool freeze) { IsFrozen = freeze; }
 
 		public void RemoveAll() { Bars.Items.Clear(); }
 	}

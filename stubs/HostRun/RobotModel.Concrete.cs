@@ -1,7 +1,12 @@
-// Part of HostRun: the analysis host's RC beam in a model file, and the print of the bars it carries.
+// Part of HostRun: the analysis host's RC beam and RC footing in a model file, and the print of the bars they carry.
 //   version <host version>                          the host's version ("24.7.0.3700")
 //   rcbeam <id> "<name>" b=.. h=.. cover=.. long=<steel> trans=<steel> bars=<bar database file, beside the model>
 //   rcspan length=<clear span> left=<support width> right=<support width>   spans in order (a rectangular section)
+//   rcfoot <id> "<name>" shape=rectangular|trapezoidal type=rectangular|complicated pier=infmt|rmt|custompr
+//          length=.. width=.. bandng=.. bandhg=.. bandlg=.. height=.. exlen=.. exwd=.. exlenn=.. exwdn=.. exlenh=.. exwdh=..
+//          cover=<nominal> piercover=<nominal pier cover> long=<steel> trans=<steel> bars=<bar database file> [elements=1] [rotation=0]
+//       the RC footing open in the RC module: its dimensions by the host's names (a dimension left out is 0), printed
+//       back the same way with the bars it carries
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -33,6 +38,21 @@ namespace HostRun
 					concreteDims = new double[] { Num(v["b"]), Num(v["h"]) };
 					Application.CurrentConcreteBeam = beam;
 					return true;
+				case "rcfoot":
+					bsf.RCFoot foot = new bsf.RCFoot { UniqueId = int.Parse(words[1]), Name = words[2], NumberOfElements = v.ContainsKey("elements") ? int.Parse(v["elements"]) : 1, FootRotation = v.ContainsKey("rotation") ? Num(v["rotation"]) : 0 };
+					foot.Geometry.Shape = (IRConcrFootingShapeType)Enum.Parse(typeof(IRConcrFootingShapeType), "I_CFST_" + v["shape"].ToUpperInvariant());
+					foot.Geometry.Type = (IRConcrFootingType)Enum.Parse(typeof(IRConcrFootingType), "I_CFT_" + (v.ContainsKey("type") ? v["type"] : "rectangular").ToUpperInvariant());
+					foot.Geometry.PierType = (IRConcrFootingPierType)Enum.Parse(typeof(IRConcrFootingPierType), "I_CFPT_" + v["pier"].ToUpperInvariant());
+					foreach (IRConcrFootingDimType dim in Enum.GetValues(typeof(IRConcrFootingDimType)))
+						if (v.ContainsKey(DimName(dim)))
+							foot.Geometry.SetDim(dim, Num(v[DimName(dim)]));
+					foot.CalculationOptions.NominalCover = Num(v["cover"]);
+					foot.CalculationOptions.NominalPierCover = Num(v["piercover"]);
+					foot.Steel.set_SelectedName(IRConcrSteelType.I_RCBST_LONGMAT, v["long"]);
+					foot.Steel.set_SelectedName(IRConcrSteelType.I_RCBST_TRANSMAT, v["trans"]);
+					foot.Steel.BarsDatabasePath = Path.Combine(Folder, v["bars"]);
+					Application.CurrentConcreteFooting = foot;
+					return true;
 				case "rcspan":
 					bbm.RCBeamGeometry g = Application.CurrentConcreteBeam.Geometry;
 					bbm.RCBeamSupport left = g.Spans.Count > 0 ? (bbm.RCBeamSupport)g.Spans[g.Spans.Count - 1].RightSupport : new bbm.RCBeamSupport { Width = Num(v["left"]) };
@@ -51,6 +71,33 @@ namespace HostRun
 
 		private static double Num(string s) { return double.Parse(s, CultureInfo.InvariantCulture); }
 
+		private static string DimName(IRConcrFootingDimType dim) { return dim.ToString().Substring("I_CFDT_".Length).ToLowerInvariant(); }
+
+		/// <summary>The current RC footing as a model line (none without one).</summary>
+		private IEnumerable<string> DescribeConcrete()
+		{
+			bsf.RCFoot foot = Application.CurrentConcreteFooting;
+			if (foot == null)
+				yield break;
+			yield return string.Format(CultureInfo.InvariantCulture, "rcfoot {0} \"{1}\" shape={2} type={3} pier={4} {5} cover={6} piercover={7} long={8} trans={9} bars={10} elements={11} rotation={12}",
+				foot.UniqueId, foot.Name, foot.Geometry.Shape.ToString().Substring(7).ToLowerInvariant(), foot.Geometry.Type.ToString().Substring(6).ToLowerInvariant(),
+				foot.Geometry.PierType.ToString().Substring(7).ToLowerInvariant(),
+				string.Join(" ", Enum.GetValues(typeof(IRConcrFootingDimType)).Cast<IRConcrFootingDimType>().Select(d => DimName(d) + "=" + Text(foot.Geometry.GetDim(d)))),
+				Text(foot.CalculationOptions.NominalCover), Text(foot.CalculationOptions.NominalPierCover),
+				foot.Steel.get_SelectedName(IRConcrSteelType.I_RCBST_LONGMAT), foot.Steel.get_SelectedName(IRConcrSteelType.I_RCBST_TRANSMAT),
+				Path.GetFileName(foot.Steel.BarsDatabasePath ?? ""), foot.NumberOfElements, Text(foot.FootRotation));
+		}
+
+		/// <summary>The bars the current RC footing carries: one line a bar.</summary>
+		private void PrintFootingBars(TextWriter output)
+		{
+			bsf.RCFoot foot = Application.CurrentConcreteFooting;
+			if (foot == null)
+				return;
+			output.WriteLine("rcfoot " + foot.UniqueId + " bars: " + foot.Reinforcement.Bars.Count + (foot.Reinforcement.IsFrozen ? " (frozen)" : ""));
+			PrintBars(output, foot.Reinforcement);
+		}
+
 		/// <summary>The bars the current RC beam carries: one line a bar.</summary>
 		public void PrintConcreteBars(TextWriter output)
 		{
@@ -58,7 +105,12 @@ namespace HostRun
 			if (beam == null)
 				return;
 			output.WriteLine("rcbeam " + beam.UniqueId + " bars: " + beam.Reinforcement.Bars.Count);
-			foreach (butl.RCBar bar in beam.Reinforcement.Bars.Items)
+			PrintBars(output, beam.Reinforcement);
+		}
+
+		private static void PrintBars(TextWriter output, butl.RCReinforcement reinforcement)
+		{
+			foreach (butl.RCBar bar in reinforcement.Bars.Items)
 			{
 				double length = bar.Segments.Sum(s => s[0]);
 				double[] p = bar.Points.Count > 0 ? bar.Points[0] : new double[3];

@@ -1,5 +1,5 @@
 // Part of HostRun, the example that plays the host's part: fills the analysis host stand-in's project
-// (RobotOM) from a model file, and prints the joints the host holds. One item a line:
+// (RobotOM) from a model file, and prints the joints the host holds (and the RC footing with its bars). One item a line:
 //   code joint <number> "<name>"                       the active joint design code
 //   unit <IRobotUnitType> "<name>" <decimals>
 //   database "<section>" Type=... ShapeType=<code> I_BSDV_D=<value> ...   a section of the host's database
@@ -86,6 +86,7 @@ namespace HostRun
 			}
 			foreach (string key in loaded.Keys.Where(k => !lines.Any(l => Key(l) == k)))
 				output.WriteLine("# removed: " + loaded[key]);
+			PrintFootingBars(output);
 		}
 
 		private void Apply(string[] words, SortedDictionary<int, KeyValuePair<RJointConnectionInfo, RJointConnection>> joints)
@@ -220,6 +221,7 @@ namespace HostRun
 					lines.Add("extparam \"" + schema.Name + "\" " + value.Key + "=" + value.Value);
 			foreach (var group in Project.Structure.Groups.All)
 				lines.Add("group " + group.Key + " \"" + group.Value.Name + "\" " + group.Value.SelList);
+			lines.AddRange(DescribeConcrete());
 			return lines;
 		}
 
