@@ -16,6 +16,8 @@ namespace Autodesk.Revit.DB
 		}
 
 		public string Title { get; set; }
+		/// <summary>The application the document is open in (set when a UIApplication opens it).</summary>
+		public Autodesk.Revit.ApplicationServices.Application Application { get; internal set; }
 		public ProjectInfo ProjectInformation { get { return elements.Values.OfType<ProjectInfo>().FirstOrDefault(); } }
 		public BindingMap ParameterBindings { get; private set; }
 

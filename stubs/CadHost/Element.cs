@@ -36,8 +36,12 @@ namespace Autodesk.Revit.DB
 
 		public Parameter get_Parameter(BuiltInParameter builtInParameter)
 		{
-			return parameters.FirstOrDefault(p => p.Definition is InternalDefinition && ((InternalDefinition)p.Definition).BuiltInParameter == builtInParameter);
+			return parameters.FirstOrDefault(p => p.Definition is InternalDefinition && ((InternalDefinition)p.Definition).BuiltInParameter == builtInParameter)
+				?? OwnValue(builtInParameter);
 		}
+
+		/// <summary>A built-in parameter the element answers from its own values (read only); null for none.</summary>
+		internal virtual Parameter OwnValue(BuiltInParameter builtInParameter) { return null; }
 
 		public AnalyticalModel GetAnalyticalModel() { return AnalyticalModel; }
 
@@ -133,6 +137,20 @@ namespace Autodesk.Revit.DB
 		public StructuralWallUsage StructuralUsage { get; set; }
 	}
 
+	/// <summary>A group of elements.</summary>
+	public class Group : Element
+	{
+		public List<ElementId> Members { get; } = new List<ElementId>();
+
+		public ICollection<ElementId> GetMemberIds() { return new List<ElementId>(Members); }
+	}
+
+	/// <summary>An opening cut in a wall, floor or roof.</summary>
+	public class Opening : Element { }
+
+	/// <summary>A strip footing under a wall.</summary>
+	public class WallFoundation : Element { }
+
 	public class Level : Element
 	{
 		public double Elevation { get; set; }
@@ -150,6 +168,9 @@ namespace Autodesk.Revit.DB
 		public int Transparency { get; set; }
 		public StructuralAssetClass StructuralAssetClass { get; set; }
 	}
+
+	/// <summary>How much detail a view (or a geometry query) shows.</summary>
+	public enum ViewDetailLevel { Fine = 3 }
 
 	public enum ViewType { Undefined = 0, FloorPlan = 1, CeilingPlan = 2, Elevation = 3, ThreeD = 4, Section = 117 }
 

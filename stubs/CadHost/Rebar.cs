@@ -52,6 +52,8 @@ namespace Autodesk.Revit.DB.Structure
 		public ElementId BarTypeId { get { return TypeId; } }
 		public ElementId HookStartTypeId { get; private set; }
 		public ElementId HookEndTypeId { get; private set; }
+		/// <summary>The rebar shape the set follows; none for bars laid along free curves.</summary>
+		public ElementId ShapeId { get; set; }
 		public XYZ Normal { get; private set; }
 		public int Quantity { get; private set; }
 		public double Spacing { get; private set; }
@@ -92,6 +94,26 @@ namespace Autodesk.Revit.DB.Structure
 		}
 
 		public ElementId GetHostId() { return HostId ?? ElementId.InvalidElementId; }
+
+		public ElementId GetShapeId() { return ShapeId ?? ElementId.InvalidElementId; }
+
+		/// <summary>The hook types, the number of bars and their spacing (positive), as the set has them.</summary>
+		internal override Parameter OwnValue(BuiltInParameter builtInParameter)
+		{
+			switch (builtInParameter)
+			{
+				case BuiltInParameter.REBAR_ELEM_HOOK_START_TYPE: return Own(builtInParameter, StorageType.ElementId, HookStartTypeId ?? ElementId.InvalidElementId);
+				case BuiltInParameter.REBAR_ELEM_HOOK_END_TYPE: return Own(builtInParameter, StorageType.ElementId, HookEndTypeId ?? ElementId.InvalidElementId);
+				case BuiltInParameter.REBAR_ELEM_QUANTITY_OF_BARS: return Own(builtInParameter, StorageType.Integer, Quantity);
+				case BuiltInParameter.REBAR_ELEM_BAR_SPACING: return Own(builtInParameter, StorageType.Double, System.Math.Abs(Spacing));
+				default: return null;
+			}
+		}
+
+		private static Parameter Own(BuiltInParameter builtInParameter, StorageType storage, object value)
+		{
+			return new Parameter(new InternalDefinition { Name = builtInParameter.ToString(), BuiltInParameter = builtInParameter }, storage, value) { IsReadOnly = true };
+		}
 
 		public bool IsUnobscuredInView(View view)
 		{

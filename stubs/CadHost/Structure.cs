@@ -1,6 +1,7 @@
 // Stand-in for the CAD host's structural classes (Autodesk.Revit.DB.Structure): analytical models,
 // boundary conditions and loads, as plain objects.
 using System.Collections.Generic;
+using System.Linq;
 
 namespace Autodesk.Revit.DB.Structure
 {
@@ -25,6 +26,13 @@ namespace Autodesk.Revit.DB.Structure
 		public bool IsSingleCurve() { return Curve != null; }
 		public Curve GetCurve() { return Curve; }
 		public AnalyzeAs GetAnalyzeAs() { return AnalyzeAs; }
+
+		/// <summary>The element this is the analytical model of (in the same document); invalid when none is.</summary>
+		public ElementId GetElementId()
+		{
+			Element element = Document != null ? Document.Elements.FirstOrDefault(e => e.AnalyticalModel == this) : null;
+			return element != null ? element.Id : ElementId.InvalidElementId;
+		}
 	}
 
 	public class BoundaryConditions : Element { }

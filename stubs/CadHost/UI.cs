@@ -27,6 +27,8 @@ namespace Autodesk.Revit.UI
 		{
 			Application = application;
 			ActiveUIDocument = activeUIDocument;
+			if (activeUIDocument != null)
+				activeUIDocument.Document.Application = application;
 		}
 
 		public ApplicationServices.Application Application { get; private set; }

@@ -5,6 +5,8 @@
 //   param <id> "<name>" <StorageType> <value> [builtin=NAME | shared]
 //   binding "<parameter name>" <Instance|Type> <ParameterGroup> <ParameterType> <Category>...
 //   select <id>...
+//   rebar host=@id type=@bar type [style=Standard|StirrupTie] [hooks=@start,@end (- for none)] [shape=@id] normal=x,y,z
+//         [count=<n> spacing=<s>] line(x,y,z;x,y,z)...     a bar set the user made in its host (the next free id)
 // '#' starts a comment. Categories are written OST_Name or OST_Name|Display name.
 using System;
 using System.Collections.Generic;
@@ -13,6 +15,7 @@ using System.IO;
 using System.Linq;
 using System.Text.RegularExpressions;
 using Autodesk.Revit.DB;
+using Autodesk.Revit.DB.Structure;
 
 namespace HostRun
 {
@@ -56,6 +59,17 @@ namespace HostRun
 					break;
 				case "select":
 					Selected.AddRange(words.Skip(1).Select(w => new ElementId(int.Parse(w))));
+					break;
+				case "rebar":
+					Dictionary<string, string> v = words.Skip(1).Where(w => w.Contains("=")).ToDictionary(w => w.Substring(0, w.IndexOf('=')), w => w.Substring(w.IndexOf('=') + 1));
+					string[] hooks = v.ContainsKey("hooks") ? v["hooks"].Split(',') : new[] { "-", "-" };
+					Rebar rebar = Rebar.CreateFromCurves(Document, v.ContainsKey("style") ? Parse<RebarStyle>(v["style"]) : RebarStyle.Standard, (RebarBarType)Find(v["type"]),
+						hooks[0] == "-" ? null : (RebarHookType)Find(hooks[0]), hooks[1] == "-" ? null : (RebarHookType)Find(hooks[1]), Find(v["host"]), ToPoint(v["normal"]),
+						words.Skip(1).Where(w => w.StartsWith("line(")).Select(w => (Curve)Convert(typeof(Curve), w)).ToList(), RebarHookOrientation.Left, RebarHookOrientation.Left, true, false);
+					if (v.ContainsKey("count"))
+						rebar.SetLayoutAsNumberWithSpacing(int.Parse(v["count"]), double.Parse(v["spacing"], CultureInfo.InvariantCulture), true, true, true);
+					if (v.ContainsKey("shape"))
+						rebar.ShapeId = Find(v["shape"]).Id;
 					break;
 				default:
 					Element element = Find(words[0]);
