@@ -58,6 +58,17 @@ namespace Modules.Tests.DM2008EccentricBracings
 		}
 
 		[Fact]
+		public void AQTypedOnTheLinksPageIsTheOneTheProjectKeeps()
+		{
+			Extension extension = Start();
+			Field<CheckBox>(extension.CtrlLinks, "checkBoxQy").Checked = false;
+			Field<REX.Controls.Forms.REXEditBox>(extension.CtrlLinks, "rexEditBoxQy").Text = "2.5";
+			Assert.Equal(2.5, extension.Data.Qy);
+			Assert.True(extension.OnCanClose(REXCanCloseType.OK));
+			Assert.Equal(2.5, new QCalculatorSchema(model.Application).GetParameterDefinitionDefaultValue("Qy", 1));
+		}
+
+		[Fact]
 		public void LinkCheckGivesRatiosRotationAndOmegaSpread()
 		{
 			Extension extension = Start();
