@@ -53,6 +53,15 @@ namespace Modules.Tests.DM2008MRFVerifications
 		}
 
 		[Fact]
+		public void DivisionPointsTypedOnTheBeamPageAreTheOnesOkKeeps()
+		{
+			Extension extension = Start();
+			Field<REX.Controls.Forms.REXEditBox>(extension.CtrlBeams, "rexEditBoxPointDivision").Text = "7";
+			Assert.True(extension.OnCanClose(REXCanCloseType.OK));
+			Assert.Equal(7, extension.Data.NumOfDivisionPoint);
+		}
+
+		[Fact]
 		public void ColumnPageTicksAndUnticksColumnsByTheHostsBarList()
 		{
 			Extension extension = Start();
