@@ -611,7 +611,7 @@ namespace REX.DSteelConnTie.Resources.Dialogs
                     case Data.StiffenersParams.Type.VerticalAndHorizontal:
                         return 3;
                     case Data.StiffenersParams.Type.Radial:
-                        return 4;
+                        return stiffenersTypesComboBox.Items.Count > 4 ? 4 : 0;
                     default:
                         return 0;
                 }
