@@ -190,6 +190,8 @@ namespace REX.Common
             m_Window.ClearPressed = () => Guard(Clear);
             m_Window.CancelPressed = () => Guard(() => { OnCanClose(REXCanCloseType.CANCEL); OnClose(); SetResult(REXResultType.CANCEL); });
             m_Window.PageSelected = name => Guard(() => SelectPage(name));
+            if (!UI.HiddenCommands.Contains("MenuItemCalculations"))
+                m_Window.NotesPressed = () => Guard(Notes);
             UI.MainForm = m_Window;
             ShowLayout();
             m_Failure = null;
@@ -228,6 +230,23 @@ namespace REX.Common
                 throw new OperationCanceledException();
             OnClose();
             SetResult(REXResultType.OK);
+        }
+
+        /// <summary>
+        /// The calculation notes command: the module writes its notes into a new report document
+        /// (OnCreateNotes), saved as one HTML file in the user's folder; the context tells where.
+        /// </summary>
+        private void Notes()
+        {
+            ROHTMLLib.IXHTMLDocument doc = ROHTMLDocument();
+            if (OnCreateNotes(doc))
+            {
+                string path = Path.Combine(GetREXEnvironment().GetUserLocation(), GetType().Namespace + ".Notes.html");
+                doc.SaveAsSingleFile(path);
+                if (Context != null)
+                    Context.Extension.Notes = path;
+            }
+            ROHTMLReleaseDocument();
         }
 
         private bool Guard(Action work)
@@ -425,6 +444,14 @@ namespace REX.Common
         /// </summary>
         public virtual void SetContext()
         {
+        }
+
+        /// <summary>
+        /// Writes the module's calculation notes into Doc; false when the module has none.
+        /// </summary>
+        public virtual bool OnCreateNotes(ROHTMLLib.IXHTMLDocument Doc)
+        {
+            return false;
         }
 
         public virtual void OnActivateLayout(REXLayoutItem LItem, bool Activate)

@@ -1,13 +1,16 @@
 using Autodesk.REX.Framework;
 using REX.Common;
+using REX.DM2008EccentricBracings;
 using REX.NTC2008QCalculator.Resources.Dialogs;
 using REX.NTC2008QCalculator.Resources.Strings;
+using RobotOM;
 
 namespace REX.NTC2008QCalculator
 {
     /// <summary>
     /// The q calculator's extension: it owns the data and the three tabs (reinforced concrete,
-    /// steel, masonry). Each tab saves its q into Data.Qx/Qy/Qz; the framework keeps Data on OK.
+    /// steel, masonry). Each tab saves its q into Data.Qx/Qy/Qz; on OK they go to the project, and
+    /// the framework keeps Data.
     /// </summary>
     public class Extension : REXExtension
     {
@@ -77,8 +80,19 @@ namespace REX.NTC2008QCalculator
             m_CtrlMasonry.SetData();
         }
 
+        /// <summary>
+        /// On OK the saved factors go to the project (schema "NTC2008QCalculator"), where the
+        /// eccentric bracing checks read q.
+        /// </summary>
         public override bool OnCanClose(REXCanCloseType Type)
         {
+            if (Type == REXCanCloseType.OK)
+            {
+                QCalculatorSchema schema = new QCalculatorSchema((RobotApplication)Robot.RobotApplication);
+                schema.SaveParameterDefinitionDefaultValue("Qx", Data.Qx);
+                schema.SaveParameterDefinitionDefaultValue("Qy", Data.Qy);
+                schema.SaveParameterDefinitionDefaultValue("Qz", Data.Qz);
+            }
             return true;
         }
 

@@ -1,3 +1,6 @@
+using System.Windows.Forms;
+using DM2008Steel.DM2008GlobalFunctions;
+using ROHTMLLib;
 using Autodesk.REX.Framework;
 using DM2008Steel.DM2008GlobalCostants;
 using DM2008Steel.DM2008SteelElement;
@@ -125,6 +128,31 @@ namespace REX.DM2008SteelMembersDefinition
 
 		public override bool OnCanClose(REXCanCloseType Type)
 		{
+			return true;
+		}
+
+		/// <summary>
+		/// The checks are for steel: a project of another kind (concrete, timber …) gets the module's
+		/// refusal, and the module stops.
+		/// </summary>
+		public override bool OnInitialize()
+		{
+			string message = "";
+			if (ControlFunctions.CheckProjectType(ref message, ((RobotApplication)Robot.RobotApplication).Project))
+				return true;
+			MessageBox.Show(message);
+			return false;
+		}
+
+		/// <summary>
+		/// The calculation notes: the members page's notes in a report, with the project's file name
+		/// and the date at its foot.
+		/// </summary>
+		public override bool OnCreateNotes(IXHTMLDocument Doc)
+		{
+			Doc.Body.AddHeader(1, Texts.Layout_Members).AddAttribute("align", "center");
+			m_CtrlMembers.CreateNotes(Doc.Body);
+			NotesFunction.AddFileNameDate(Data.robotApp, Doc);
 			return true;
 		}
 

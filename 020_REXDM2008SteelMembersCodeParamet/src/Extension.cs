@@ -1,3 +1,7 @@
+using System.Windows.Forms;
+using DM2008Steel.DM2008GlobalFunctions;
+using ROHTMLLib;
+using RobotOM;
 using Autodesk.REX.Framework;
 using REX.Common;
 using REX.DM2008SteelMembersCodeParameters.Resources.Dialogs;
@@ -87,6 +91,19 @@ namespace REX.DM2008SteelMembersCodeParameters
 		public override bool OnCanClose(REXCanCloseType Type)
 		{
 			return true;
+		}
+
+		/// <summary>
+		/// The checks are for steel: a project of another kind (concrete, timber …) gets the module's
+		/// refusal, and the module stops.
+		/// </summary>
+		public override bool OnInitialize()
+		{
+			string message = "";
+			if (ControlFunctions.CheckProjectType(ref message, ((RobotApplication)Robot.RobotApplication).Project))
+				return true;
+			MessageBox.Show(message);
+			return false;
 		}
 
 		public override string OnGetText(string Name)

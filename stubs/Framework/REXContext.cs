@@ -52,6 +52,8 @@ namespace Autodesk.REX.Framework
 	public class REXExtensionResult
 	{
 		public REXResultType Result { get; set; }
+		/// <summary>Where the calculation notes command saved the module's report (null: not run).</summary>
+		public string Notes { get; set; }
 	}
 
 	/// <summary>The loaded engine: its unit settings.</summary>

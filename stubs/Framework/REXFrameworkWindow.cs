@@ -1,6 +1,7 @@
 // Stand-in for the extension framework's main window: it hosts a module's pages (a list of the
 // layout items, the selected page beside it) and the buttons Calculate, OK, Clear and Cancel, which
-// call back into the module. HOSTRUN_PRESS=ok|cancel|run|clear (or a comma list, e.g. "run,ok")
+// call back into the module, and Notes (the calculation notes command, where the module keeps it).
+// HOSTRUN_PRESS=ok|cancel|run|clear|notes (or a comma list, e.g. "run,ok")
 // presses the buttons once the window shows, for runs without a user.
 using System;
 using System.Collections.Generic;
@@ -31,6 +32,7 @@ namespace Autodesk.REX.Framework
 		private readonly Button ok = new Button { Text = "OK", Width = 90 };
 		private readonly Button cancel = new Button { Text = "Cancel", Width = 90 };
 		private readonly Button clear = new Button { Text = "Clear", Width = 90 };
+		private readonly Button notes = new Button { Text = "Notes", Width = 90, Visible = false };
 		private List<REXFrameworkPage> pages = new List<REXFrameworkPage>();
 		private bool filling;
 		private bool closing;
@@ -43,6 +45,8 @@ namespace Autodesk.REX.Framework
 		/// <summary>Clear (remove what the module made in the host): true when the window may close.</summary>
 		public Func<bool> ClearPressed;
 		public Action<string> PageSelected;
+		/// <summary>Notes (the calculation notes command); the button shows only when it is set.</summary>
+		public Func<bool> NotesPressed;
 
 		public REXFrameworkWindow(string title)
 		{
@@ -50,7 +54,7 @@ namespace Autodesk.REX.Framework
 			Size = new Size(900, 640);
 			StartPosition = FormStartPosition.CenterScreen;
 			FlowLayoutPanel buttons = new FlowLayoutPanel { Dock = DockStyle.Bottom, Height = 36, FlowDirection = FlowDirection.RightToLeft };
-			buttons.Controls.AddRange(new Control[] { cancel, ok, run, clear });
+			buttons.Controls.AddRange(new Control[] { cancel, ok, run, clear, notes });
 			Controls.Add(page);
 			Controls.Add(list);
 			Controls.Add(buttons);
@@ -59,6 +63,8 @@ namespace Autodesk.REX.Framework
 			ok.Click += (s, e) => { if (OkPressed == null || OkPressed()) Finish(DialogResult.OK); };
 			cancel.Click += (s, e) => Cancel();
 			clear.Click += (s, e) => { if (ClearPressed != null && ClearPressed()) Finish(DialogResult.OK); };
+			notes.Click += (s, e) => { if (NotesPressed != null) NotesPressed(); };
+			Load += (s, e) => notes.Visible = NotesPressed != null;
 			FormClosing += (s, e) => { if (!closing) { closing = true; if (CancelPressed != null) CancelPressed(); } };
 			Shown += (s, e) => PressFromEnvironment();
 		}
@@ -136,6 +142,7 @@ namespace Autodesk.REX.Framework
 						case "ok": ok.PerformClick(); break;
 						case "cancel": cancel.PerformClick(); break;
 						case "clear": clear.PerformClick(); break;
+						case "notes": notes.PerformClick(); break;
 					}
 				}
 				if (!closing)

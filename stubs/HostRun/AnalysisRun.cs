@@ -5,6 +5,8 @@
 // HOSTRUN_PRESS=ok|cancel (see the framework window) lets runs without a user close the window.
 using System;
 using System.IO;
+using System.Linq;
+using System.Reflection;
 using Autodesk.REX.Framework;
 using REX.Common;
 
@@ -33,6 +35,7 @@ namespace HostRun
 		public static REXResultType Run(RobotModel model, REXFoundationApplication application, TextWriter output, Action<REXExtension> user = null)
 		{
 			REXContext context;
+			System.Windows.Forms.Timer messages = AnswerMessages(output);
 			if (Start(model, application, REXControlMode.Full, out context))
 			{
 				if (user != null)
@@ -40,9 +43,31 @@ namespace HostRun
 				application.Show();
 			}
 
+			messages.Dispose();
 			output.WriteLine("Result: " + context.Extension.Result);
+			if (context.Extension.Notes != null)
+				output.WriteLine("Notes: " + context.Extension.Notes);
 			model.Print(output);
 			return context.Extension.Result;
+		}
+
+		/// <summary>For runs without a user (HOSTRUN_PRESS): a message box the module opens is printed
+		/// and closed, as the user would read and close it.</summary>
+		private static System.Windows.Forms.Timer AnswerMessages(TextWriter output)
+		{
+			System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 100 };
+			timer.Tick += (s, e) =>
+			{
+				foreach (System.Windows.Forms.Form open in System.Windows.Forms.Application.OpenForms.Cast<System.Windows.Forms.Form>().ToList())
+					if (open.Modal && !(open is REXFrameworkWindow))
+					{
+						FieldInfo text = open.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
+						output.WriteLine("Message: " + open.Text + (text != null ? " " + text.GetValue(open) : ""));
+						open.Close();
+					}
+			};
+			timer.Enabled = !string.IsNullOrEmpty(Environment.GetEnvironmentVariable("HOSTRUN_PRESS"));
+			return timer;
 		}
 	}
 }

@@ -17,6 +17,7 @@
 //   case <number> "<name>" Nature=<IRobotCaseNature>      a load case (see RobotModel.Results.cs for the
 //   storey "<name>" Level=.. Height=..                     storeys and the analysis results)
 //   group "<name>" <bars>                  a group of bars ("1 2 5to8")
+//   project Type=<IRobotProjectType>       the kind of project (else a 3D structure); its file is the model file
 // A value is a number, a word (enum member), true/false, "quoted text", or a,b,c for a list of values.
 // Joints are written into the project with SetToRobot once the whole file is read. '#' starts a comment.
 using System;
@@ -42,6 +43,7 @@ namespace HostRun
 		{
 			RobotModel model = new RobotModel();
 			Folder = Path.GetDirectoryName(Path.GetFullPath(path));
+			model.Project.FileName = Path.GetFullPath(path);
 			List<string[]> lines = File.ReadAllLines(path).Select(Split).Where(words => words.Length > 0).ToList();
 			SortedDictionary<int, KeyValuePair<RJointConnectionInfo, RJointConnection>> joints = new SortedDictionary<int, KeyValuePair<RJointConnectionInfo, RJointConnection>>();
 			foreach (string[] words in lines.Where(w => w[0] != "select"))
@@ -170,6 +172,9 @@ namespace HostRun
 						else
 							Assign(target, new[] { assignment });
 					}
+					break;
+				case "project":
+					Assign(Project, words.Skip(1));
 					break;
 				case "group":
 					structure.Groups.Create(IRobotObjectType.I_OT_BAR, words[1], string.Join(" ", words.Skip(2)));
@@ -307,7 +312,7 @@ namespace HostRun
 			if (line.StartsWith("select "))
 				return "select";
 			if (line.StartsWith("group "))
-				return line.Substring(0, line.IndexOf('"', 7) + 1);
+				return line.Substring(0, line.IndexOf('"', line.IndexOf('"') + 1) + 1);
 			return equals > 0 ? line.Substring(0, equals) : line;
 		}
 

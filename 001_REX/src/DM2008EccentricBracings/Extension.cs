@@ -1,3 +1,7 @@
+using System.Windows.Forms;
+using DM2008Steel.DM2008GlobalFunctions;
+using ROHTMLLib;
+using RobotOM;
 using Autodesk.REX.Framework;
 using REX.Common;
 using REX.DM2008EccentricBracings.Main.Robot;
@@ -82,6 +86,35 @@ namespace REX.DM2008EccentricBracings
         public override bool OnCanClose(REXCanCloseType Type)
         {
             return m_ExtensionRobot.OnCanClose(Type);
+        }
+
+        /// <summary>
+        /// The checks are for steel: a project of another kind (concrete, timber …) gets the module's
+        /// refusal, and the module stops.
+        /// </summary>
+        public override bool OnInitialize()
+        {
+            string message = "";
+            if (ControlFunctions.CheckProjectType(ref message, ((RobotApplication)Robot.RobotApplication).Project))
+                return true;
+            MessageBox.Show(message);
+            return false;
+        }
+
+        /// <summary>
+        /// The calculation notes: every page's notes in one report, with the project's file name and
+        /// the date at its foot.
+        /// </summary>
+        public override bool OnCreateNotes(IXHTMLDocument Doc)
+        {
+            m_CtrlMembers.SetDialog();
+            m_CtrlMembersVerifications.SetDialog();
+            m_CtrlLinks.CreateNotes(Doc);
+            m_CtrlLinksVerifications.CreateNotes(Doc);
+            m_CtrlMembers.CreateNotes(Doc);
+            m_CtrlMembersVerifications.CreateNotes(Doc);
+            NotesFunction.AddFileNameDate(Data.robotApp, Doc);
+            return true;
         }
 
         public override string OnGetText(string Name)

@@ -14,6 +14,10 @@ namespace REX.NTC2008SecondaryElements.Main.NTC2008
 	{
 		private readonly RobotApplication robotAppl;
 
+		/// <summary>Levels closer than this are the same level (the rounding the module's edit boxes use):
+		/// a storey at 6.4 + 3.2 = 9.600000000000001 still holds the columns ending at 9.6.</summary>
+		private const double LevelTolerance = 1E-08;
+
 		public Structure(RobotApplication robot)
 		{
 			robotAppl = robot;
@@ -82,7 +86,7 @@ namespace REX.NTC2008SecondaryElements.Main.NTC2008
 			IRobotBar bar = (IRobotBar)robotAppl.Project.Structure.Bars.Get(barNumber);
 			double zStart = ((IRobotNode)robotAppl.Project.Structure.Nodes.Get(bar.StartNode)).Z;
 			double zEnd = ((IRobotNode)robotAppl.Project.Structure.Nodes.Get(bar.EndNode)).Z;
-			return Math.Min(zStart, zEnd) < level && level <= Math.Max(zStart, zEnd);
+			return Math.Min(zStart, zEnd) < level - LevelTolerance && level <= Math.Max(zStart, zEnd) + LevelTolerance;
 		}
 	}
 }

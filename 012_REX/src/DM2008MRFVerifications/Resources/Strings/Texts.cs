@@ -46,5 +46,15 @@ namespace REX.DM2008MRFVerifications.Resources.Strings
         internal static string Layout_Columns { get { return Get("Layout_Columns"); } }
         internal static string Layout_Nodes { get { return Get("Layout_Nodes"); } }
         internal static string REX_ModuleDescription { get { return Get("REX_ModuleDescription"); } }
+        internal static string Layout_NodesResults { get { return Get("Layout_NodesResults"); } }
+        internal static string Tab_Results { get { return Get("Tab_Results"); } }
+        internal static string Tab_Warnings { get { return Get("Tab_Warnings"); } }
+        internal static string COLUMN_node_verified { get { return Get("COLUMN_node_verified"); } }
+        internal static string COLUMN_node_ratio_y { get { return Get("COLUMN_node_ratio_y"); } }
+        internal static string COLUMN_node_combination_y { get { return Get("COLUMN_node_combination_y"); } }
+        internal static string COLUMN_node_ratio_z { get { return Get("COLUMN_node_ratio_z"); } }
+        internal static string COLUMN_node_combination_z { get { return Get("COLUMN_node_combination_z"); } }
+        internal static string Verified { get { return Get("Verified"); } }
+        internal static string NotVerified { get { return Get("NotVerified"); } }
     }
 }
