@@ -82,8 +82,11 @@ namespace REX.NTC2008SecondaryElements.Main
 				m_CtrlResults.SetDialog();
 		}
 
+		/// <summary>On OK a changed list of secondary elements goes to the project.</summary>
 		public override bool OnCanClose(REXCanCloseType Type)
 		{
+			if (Type == REXCanCloseType.OK && Data.listModified)
+				Data.secElementsList.SaveToRobot();
 			return true;
 		}
 

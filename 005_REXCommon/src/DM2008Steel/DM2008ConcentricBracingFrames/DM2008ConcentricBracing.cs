@@ -52,8 +52,8 @@ namespace DM2008Steel.DM2008ConcentricBracingFrames
                     iz = 2 * tf * Math.Pow(bf, 3) / 12 + hw * Math.Pow(tw, 3) / 12;
             }
             DM2008RobotSchema schema = new DM2008RobotSchema(robotApp);
-            BetaY = Parse(schema, barNumber, "BucklingBetaY");
-            BetaZ = Parse(schema, barNumber, "BucklingBetaZ");
+            BetaY = Parse(schema, barNumber, "BetaY");
+            BetaZ = Parse(schema, barNumber, "BetaZ");
             string value = "";
             schema.GetElementParameterValue(barNumber, "Landa", ref value);
             LambdaActive = value != "False";
@@ -138,7 +138,7 @@ namespace DM2008Steel.DM2008ConcentricBracingFrames
             body.AddLineBreak();
             IXHTMLTable table = body.AddBlockquote("").AddTable();
             table.Columns = 2;
-            Row(table, "Type", Type.ToString());
+            Row(table, "Type", ElementTypeFunctions.DM2008ElementTypeToGUIString(Type));
             Row(table, "Storey", Storey.ToString());
             Row(table, "Section", SectionName + " (class " + ClassText + ")");
             Row(table, "Material", MaterialName);

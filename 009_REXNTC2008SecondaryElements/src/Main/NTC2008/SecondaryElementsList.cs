@@ -9,16 +9,31 @@ namespace REX.NTC2008SecondaryElements.Main.NTC2008
 {
 	/// <summary>
 	/// The bars of the analysis host the user takes as secondary elements, each once, in the order
-	/// added.
+	/// added. The project keeps them (its extension parameters, schema "NTC2008SecondaryElements"):
+	/// a new list starts with the ones kept there.
 	/// </summary>
 	public class SecondaryElementsList : IEnumerable<SecondaryElement>
 	{
+		private const string SchemaName = "NTC2008SecondaryElements";
+
 		private readonly RobotApplication robotAppl;
 		private readonly List<SecondaryElement> elements = new List<SecondaryElement>();
 
 		public SecondaryElementsList(RobotApplication robot)
 		{
 			robotAppl = robot;
+			if (robot != null)
+			{
+				string kept;
+				robot.Project.Structure.ExtParams.Schemas.Create(SchemaName).GetParam(0, "Elements", out kept);
+				AddElements(kept);
+			}
+		}
+
+		/// <summary>Keeps the list in the project, the bars' numbers in order.</summary>
+		public void SaveToRobot()
+		{
+			robotAppl.Project.Structure.ExtParams.Schemas.Create(SchemaName).SetParam(0, "Elements", string.Join(" ", elements.Select(e => e.elementNumber)));
 		}
 
 		public int Count
