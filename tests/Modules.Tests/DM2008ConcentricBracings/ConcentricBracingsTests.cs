@@ -80,5 +80,72 @@ namespace Modules.Tests.DM2008ConcentricBracings
 			Assert.False(check.StoreysVerified);
 			Assert.Contains("Storey 3, direction X", check.Warnings);
 		}
+
+		[Fact]
+		public void StoreysOnlyCheckShowsTheStoreysOnTheBracingsPage()
+		{
+			Extension extension = Start();
+			Field<ComboBox>(extension.CtrlBracings, "comboBoxVerifications").SelectedIndex = 2;
+			Click(extension.CtrlBracings, "buttonCalculation_Click");
+			Assert.Equal("L3", extension.Layout.Current.Name);
+			Assert.Same(extension.CtrlBracings, extension.Layout.Current.Control);
+			Assert.Equal("Verified", Field<Label>(extension.CtrlBracings, "labelStoreysVerified").Text);
+		}
+
+		/// <summary>β typed on the code parameters' bracings page (020) is the one the check reads, shown
+		/// there with its decimals; the CBF beams and columns page keeps its own β.</summary>
+		[Fact]
+		public void BetaSetOnTheBracingsPageChangesTheSlenderness()
+		{
+			REXContext context;
+			REX.DM2008SteelMembersCodeParameters.Application parameters = new REX.DM2008SteelMembersCodeParameters.Application();
+			Assert.True(AnalysisRun.Start(model, parameters, REXControlMode.Full, out context));
+			REX.DM2008SteelMembersCodeParameters.Extension codes = (REX.DM2008SteelMembersCodeParameters.Extension)parameters.ApplicationRef.GetExtension();
+			using (Form form = new Form())
+			{
+				form.Controls.Add(codes.CtrlConcentricBracings);
+				form.Show();
+				codes.CtrlConcentricBracings.Controls.Find("rexEditBoxBracingBetaZ", true)[0].Text = "0.5";
+				codes.CtrlConcentricBracings.Controls.Find("rexEditBoxBarList", true)[0].Text = "10";
+				((Button)codes.CtrlConcentricBracings.Controls.Find("buttonApplyTo", true)[0]).PerformClick();
+				DataGridView grid = (DataGridView)codes.CtrlConcentricBracings.Controls.Find("dataGridViewBracingBuckling", true)[0];
+				Assert.Equal("0.50", grid.Rows[0].Cells[2].Value);
+				Assert.Equal(1, codes.Data.ConcentricBracingElementBetaZ);
+			}
+
+			Extension extension = Start();
+			Click(extension.CtrlBracings, "buttonCalculation_Click");
+			Assert.Equal(1.98 * 0.5, extension.Data.concentricBracingVerifications.XConcentricBracingList[0].LambdaZ, 2);
+			Assert.Equal(1.98, extension.Data.concentricBracingVerifications.XConcentricBracingList[1].LambdaZ, 2);
+		}
+
+		[Fact]
+		public void BracingNotesNameTheTypeInWords()
+		{
+			Extension extension = Start();
+			Click(extension.CtrlBracings, "buttonCalculation_Click");
+			ROHTMLLib.XHTMLDocument doc = new ROHTMLLib.XHTMLDocument();
+			DM2008ConcentricBracing bracing = extension.Data.concentricBracingVerifications.XConcentricBracingList[0];
+			bracing.CreateNotes(doc, true, extension.Units);
+			Assert.Contains(DM2008Steel.DM2008GlobalFunctions.ElementTypeFunctions.DM2008ElementTypeToGUIString(bracing.Type), doc.Html);
+			Assert.DoesNotContain(bracing.Type.ToString(), doc.Html);
+		}
+
+		/// <summary>A concrete project gets the module's refusal at the start, and the module stops.</summary>
+		[Fact]
+		public void RefusesAProjectThatIsNotSteel()
+		{
+			System.IO.StringWriter output = new System.IO.StringWriter();
+			System.Environment.SetEnvironmentVariable("HOSTRUN_PRESS", "ok");
+			try
+			{
+				Assert.Equal(REXResultType.ERROR, AnalysisRun.Run(RobotModel.Load("models/cbf-concrete-robot.txt"), new REX.DM2008ConcentricBracings.Application(), output));
+			}
+			finally
+			{
+				System.Environment.SetEnvironmentVariable("HOSTRUN_PRESS", null);
+			}
+			Assert.Contains("not a steel project", output.ToString());
+		}
 	}
 }

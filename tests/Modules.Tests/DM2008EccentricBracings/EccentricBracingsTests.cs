@@ -126,5 +126,30 @@ namespace Modules.Tests.DM2008EccentricBracings
 			Assert.True(diagonal.Verified);
 			Assert.Equal(12, Field<DataGridView>(extension.CtrlMembersVerifications, "dataGridViewElements").Rows.Count);
 		}
+
+		/// <summary>q worked out and saved in the q calculator (007) is the q the links check reads
+		/// from the project once the calculator is closed with OK.</summary>
+		[Fact]
+		public void ReadsTheQTheCalculatorSavedOnOk()
+		{
+			REXContext context;
+			REX.NTC2008QCalculator.Application calculator = new REX.NTC2008QCalculator.Application();
+			Assert.True(AnalysisRun.Start(model, calculator, REXControlMode.Full, out context));
+			REX.NTC2008QCalculator.Extension q = (REX.NTC2008QCalculator.Extension)calculator.ApplicationRef.GetExtension();
+			using (Form form = new Form())
+			{
+				form.Controls.Add(q.CtrlRC);
+				form.Show();
+				((RadioButton)q.CtrlRC.Controls.Find("radioButtonRCGroup1Type3", true)[0]).Checked = true;
+				((RadioButton)q.CtrlRC.Controls.Find("radioButtonRCGroup2Type1", true)[0]).Checked = true;
+				((RadioButton)q.CtrlRC.Controls.Find("radioButtonRCGroup3aType3", true)[0]).Checked = true;
+				((Button)q.CtrlRC.Controls.Find("buttonSaveQx", true)[0]).PerformClick();
+			}
+			Assert.True(q.OnCanClose(REXCanCloseType.OK));
+
+			Extension extension = Start();
+			Assert.Equal(5.85, extension.Data.Qx, 6);
+			Assert.Equal(q.Data.Qz, extension.Data.Qz, 6);
+		}
 	}
 }

@@ -92,5 +92,41 @@ namespace Modules.Tests.DM2008MRFVerifications
 			Assert.Equal("1 3 5 7", groups.Get(IRobotObjectType.I_OT_BAR, groups.Find(IRobotObjectType.I_OT_BAR, "MRF node 3")).SelList);
 			Assert.Equal(4, groups.All.Count());
 		}
+
+		[Fact]
+		public void NodeCheckShowsItsResultsAndWarningsOnTheResultsPage()
+		{
+			Extension extension = Start();
+			extension.CtrlNodes.SetDialog();
+			extension.Data.messageManager.AddWarning(7, DM2008Steel.DM2008BarMessageManager.BAR_MESSAGE_CODE.BAR_WARNING_DM2008_SECTION_NOT_VALID);
+			Click(extension.CtrlNodes, "buttonCalculation_Click");
+			Assert.Equal("L10", extension.Layout.Current.Name);
+			DataGridView grid = Field<DataGridView>(extension.CtrlNodesResults, "dataGridViewNodesResults");
+			Assert.Equal(new[] { "3", "4", "5", "6" }, grid.Rows.Cast<DataGridViewRow>().Select(r => (string)r.Cells[0].Value));
+			Assert.Equal(extension.Data.mrfNodeVerification.GetMRFNodeList[0].RatioY.ToString("0.000"), grid.Rows[0].Cells[2].Value);
+			Assert.Contains(" 7", Field<RichTextBox>(extension.CtrlNodesResults, "richTextBoxWarnings").Text);
+		}
+
+		/// <summary>The framework window's notes command: one report of every page's notes, with the
+		/// project's file at its foot, saved where the run's context says.</summary>
+		[Fact]
+		public void NotesCommandWritesOneReportOfEveryPage()
+		{
+			System.Environment.SetEnvironmentVariable("HOSTRUN_PRESS", "notes,ok");
+			try
+			{
+				REXContext context;
+				REX.DM2008MRFVerifications.Application start = new REX.DM2008MRFVerifications.Application();
+				Assert.True(AnalysisRun.Start(model, start, REXControlMode.Full, out context));
+				start.Show();
+				string html = System.IO.File.ReadAllText(context.Extension.Notes);
+				foreach (string title in new[] { "Moment resisting frames: beams", "Moment resisting frames: columns", "Moment resisting frames: nodes", "mrf-robot.txt" })
+					Assert.Contains(title, html);
+			}
+			finally
+			{
+				System.Environment.SetEnvironmentVariable("HOSTRUN_PRESS", null);
+			}
+		}
 	}
 }

@@ -110,5 +110,41 @@ namespace Modules.Tests.DM2008SteelMembersDefinition
 			Assert.Equal("1to4", groups.Get(IRobotObjectType.I_OT_BAR, groups.Find(IRobotObjectType.I_OT_BAR, "MRF columns")).SelList);
 			Assert.Equal("7 8", groups.Get(IRobotObjectType.I_OT_BAR, groups.Find(IRobotObjectType.I_OT_BAR, "CBF X bracings")).SelList);
 		}
+
+		/// <summary>A bar the secondary elements check (009) made secondary in this project, closed with OK,
+		/// is refused as a seismic member.</summary>
+		[Fact]
+		public void RefusesABarThatTheSecondaryElementsCheckMadeSecondary()
+		{
+			REXContext context = new REXContext();
+			context.Product.Type = REXInterfaceType.Robot;
+			context.Product.Objects["RobotApplication"] = model.Application;
+			REX.NTC2008SecondaryElements.Application secondary = new REX.NTC2008SecondaryElements.Application();
+			Assert.True(secondary.Create(ref context));
+			REX.NTC2008SecondaryElements.Main.Extension check = (REX.NTC2008SecondaryElements.Main.Extension)secondary.ApplicationRef.GetExtension();
+			using (Form page = new Form())
+			{
+				page.Controls.Add(check.CtrlSecondary);
+				page.Show();
+				Find<TextBox>(check.CtrlSecondary, "rexEditBox1").Text = "6";
+				Find<Button>(check.CtrlSecondary, "buttonAdd").PerformClick();
+			}
+			Assert.True(check.OnCanClose(REXCanCloseType.OK));
+
+			REX.DM2008SteelMembersDefinition.Application start = new REX.DM2008SteelMembersDefinition.Application();
+			Assert.True(start.Create(ref context));
+			Extension second = (Extension)start.ApplicationRef.GetExtension();
+			using (Form page = new Form())
+			{
+				page.Controls.Add(second.CtrlMembers);
+				page.Show();
+				Find<ComboBox>(second.CtrlMembers, "comboBoxDM2008FrameType").SelectedIndex = 0;
+				Find<ComboBox>(second.CtrlMembers, "comboBoxDM2008ElementType").SelectedIndex = 0;
+				Find<TextBox>(second.CtrlMembers, "rexEditBoxSelection").Text = "6";
+				Press(second.CtrlMembers, "buttonAdd");
+			}
+			Assert.Equal(new[] { "Warning" }, messages);
+			Assert.DoesNotContain(6, second.Data.steelElementList.Select(e => e.elementNumber));
+		}
 	}
 }
