@@ -58,6 +58,8 @@ namespace Autodesk.REX.Framework
 		public REXResultType Result { get; set; }
 		/// <summary>The extension's name, under which it keeps its data on host elements; set by the one that loads it.</summary>
 		public string Name { get; set; }
+		/// <summary>Where the calculation notes command saved the module's report (null: not run).</summary>
+		public string Notes { get; set; }
 	}
 
 	/// <summary>The loaded engine: its unit settings.</summary>
