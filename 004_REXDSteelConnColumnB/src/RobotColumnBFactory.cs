@@ -139,7 +139,11 @@ namespace REX.DSteelConnColumnB
             FactoryErrors += new FacotryEventHandler(ThisMainExtension.GenerateError);
 
             LoadDB();
-            ReadData();
+            if (!ReadData())
+            {
+                AddError(Resources.Strings.Texts.ErrorSelectType, Autodesk.REX.Framework.REXErrorLevel.CRITICAL);
+                ThisMainExtension.SetCreateFail();
+            }
 
             // Clears events
             FactoryErrors -= new FacotryEventHandler(ThisMainExtension.GenerateError);
@@ -1558,17 +1562,17 @@ namespace REX.DSteelConnColumnB
             Extension ext = (Extension)ThisExtension;
             Data data = ext.ThisData;
 
+            // Connection presence
+            if (ColumnBTypes.Fixed == m_ColumnBType && m_JointFixedColumn == null ||
+                ColumnBTypes.Pinned == m_ColumnBType && m_JointPinnedColumn == null)
+                return false;
+
             // Loads the connection parameters
             if (WasSavedToHost())
                 ((REX.Common.Parameters.REXParametersControl<RobotOM.RobotApplication, int>)ThisExtension.Robot.Parameters).LoadFromHost(m_JointInfo.UniqueId);
 
             // General parameters
             data.Global.code = m_CodeNumber;
-
-            // Connection presence
-            if (ColumnBTypes.Fixed == m_ColumnBType && m_JointFixedColumn == null ||
-                ColumnBTypes.Pinned == m_ColumnBType && m_JointPinnedColumn == null)
-                return false;
             switch (m_ColumnBType)
             {
                 case ColumnBTypes.Pinned: data.Global.columnBaseType = Data.ColumnBaseType.PINNED; break;

@@ -138,6 +138,8 @@ namespace REX.Common
                 Preferences.UnitsSystem = Context.Control.UnitsSystem;
             }
             OnCreate();
+            if (CreateFailed)
+                return false;
             OnCreateDialogs();
             OnCreateLayout();
             Setup();
@@ -149,6 +151,15 @@ namespace REX.Common
 
         public virtual void Setup()
         {
+        }
+
+        /// <summary>
+        /// True when OnCreate found that the module cannot start on what the host holds: Create then
+        /// stops there and fails.
+        /// </summary>
+        protected virtual bool CreateFailed
+        {
+            get { return false; }
         }
 
         /// <summary>

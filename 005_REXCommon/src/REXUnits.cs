@@ -31,6 +31,12 @@ namespace REX.Common
 
         private static readonly Dictionary<string, Unit> units = new Dictionary<string, Unit>();
         private static readonly Dictionary<string, Category> categories = new Dictionary<string, Category>();
+        /// <summary>The analysis host's unit type of a category (its ExternalUnitId there).</summary>
+        private static readonly Dictionary<string, string> hostUnits = new Dictionary<string, string>
+        {
+            { "UC_Length", "I_UT_LENGTH" }, { "UC_SectionDim", "I_UT_SECTION_DIMENSION" }, { "UC_Force", "I_UT_FORCE" },
+            { "UC_Moment", "I_UT_MOMENT" }, { "UC_Stress", "I_UT_STRESS" }, { "UC_Angle", "I_UT_ANGLE" },
+        };
         private static readonly Category none = new Category { Metric = U(""), Imperial = U(""), Revit = U(""), MetricPrecision = 0.01, ImperialPrecision = 0.01 };
 
         static REXUnits()
@@ -66,7 +72,8 @@ namespace REX.Common
 
         private readonly REXEngineUnits engine;
 
-        /// <summary>Units over the engine's settings; the categories are made known to the engine.</summary>
+        /// <summary>Units over the engine's settings; the categories are made known to the engine. A
+        /// category the host has set (its "Units" and Precision, see SetCategories) shows in the host's unit.</summary>
         public REXUnits(REXEngineUnits engine)
         {
             this.engine = engine;
@@ -74,9 +81,8 @@ namespace REX.Common
             foreach (string name in categories.Keys)
                 if (!engine.Categories.ContainsKey(name))
                 {
-                    REXUnitsCategorySettingsEventArgs e = new REXUnitsCategorySettingsEventArgs { Name = name, ExternalUnitId = name };
-                    e.Data["Units"] = DisplayUnit(name).Symbol;
-                    engine.Categories[name] = e;
+                    string host;
+                    engine.Categories[name] = new REXUnitsCategorySettingsEventArgs { Name = name, ExternalUnitId = hostUnits.TryGetValue(name, out host) ? host : name };
                 }
         }
 
@@ -115,8 +121,20 @@ namespace REX.Common
             return none;
         }
 
+        /// <summary>The category's settings as the host set them; null when it set none.</summary>
+        internal REXUnitsCategorySettingsEventArgs HostSettings(string name)
+        {
+            REXUnitsCategorySettingsEventArgs e;
+            if (name == "UC_SectionArea" || name == "UC_Surface")
+                name = "UC_SectionDim";
+            return name != null && engine.Categories.TryGetValue(name, out e) && e.Data.ContainsKey("Units") ? e : null;
+        }
+
         internal Unit DisplayUnit(string name)
         {
+            REXUnitsCategorySettingsEventArgs host = HostSettings(name);
+            if (host != null)
+                return U(((string)host.Data["Units"]).Replace(';', '*'));
             Category category = GetCategory(name);
             return System == REXUnitsSystemType.IMPERIAL ? category.Imperial : category.Metric;
         }

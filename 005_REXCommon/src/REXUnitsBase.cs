@@ -22,6 +22,9 @@ namespace REX.Common
         /// <summary>The rounding increment in display units.</summary>
         public double Precision(string unitName, double power)
         {
+            REXUnitsCategorySettingsEventArgs host = owner.HostSettings(unitName);
+            if (host != null)
+                return host.Precision;
             REXUnits.Category category = REXUnits.GetCategory(unitName);
             return owner.System == REXUnitsSystemType.IMPERIAL ? category.ImperialPrecision : category.MetricPrecision;
         }

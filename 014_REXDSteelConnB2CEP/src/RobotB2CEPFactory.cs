@@ -180,7 +180,11 @@ namespace REX.DSteelConnB2CEP
             LoadDB();
             LoadBolts();
 
-            ReadData();
+            if (!ReadData())
+            {
+                AddError(Resources.Strings.Texts.ErrorSelectType, REXErrorLevel.CRITICAL);
+                thisMainExtension.SetCreateFail();
+            }
             #endregion
 
             FactoryErrors -= new FacotryEventHandler(thisMainExtension.GenerateError);

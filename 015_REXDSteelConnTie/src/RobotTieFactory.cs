@@ -142,7 +142,11 @@ namespace REX.DSteelConnTie
             FactoryErrors += new FacotryEventHandler(ThisExtension.GenerateError);
             LoadDB();
             LoadBolts();
-            ReadData();
+            if (!ReadData())
+            {
+                AddError(Resources.Strings.Texts.ErrorSelectType, REXErrorLevel.CRITICAL);
+                ThisExtension.SetCreateFail();
+            }
             FactoryErrors -= new FacotryEventHandler(ThisExtension.GenerateError);
         }
 

@@ -8,6 +8,8 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
+using System.Reflection;
 
 namespace HostRun
 {
@@ -70,6 +72,8 @@ namespace HostRun
 		[STAThread]
 		public static int Main(string[] args)
 		{
+			if (!string.IsNullOrEmpty(Environment.GetEnvironmentVariable("HOSTRUN_PRESS")))
+				System.Windows.Forms.Application.Idle += AnswerMessages;
 			string[] rest = new string[Math.Max(args.Length - 3, 0)];
 			Array.Copy(args, Math.Min(3, args.Length), rest, 0, rest.Length);
 			if (args.Length >= 3 && args[0] == "analysis" && analysisStarts.ContainsKey(args[1]))
@@ -82,6 +86,21 @@ namespace HostRun
 			}
 			CadModel model = CadModel.Load(args[2]);
 			return cadStarts[args[1]](model, rest);
+		}
+
+		/// <summary>Runs without a user (HOSTRUN_PRESS) answer a module's message boxes with their first
+		/// button, and print their text.</summary>
+		private static void AnswerMessages(object sender, EventArgs e)
+		{
+			foreach (System.Windows.Forms.Form form in System.Windows.Forms.Application.OpenForms.Cast<System.Windows.Forms.Form>().ToList())
+			{
+				if (!form.Visible || form.GetType().Name != "MessageBoxForm")
+					continue;
+				IEnumerable<object> texts = form.GetType().GetFields(BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.DeclaredOnly)
+					.Where(f => f.FieldType == typeof(string)).Select(f => f.GetValue(form));
+				Console.WriteLine("Message: " + form.Text + ": " + string.Join(" ", texts.Where(t => t != null && (string)t != form.Text)));
+				form.Close();
+			}
 		}
 
 		/// <summary>The dump's start: a public call the host makes with the open document.

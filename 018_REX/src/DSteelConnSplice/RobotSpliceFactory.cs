@@ -96,7 +96,10 @@ namespace REX.DSteelConnSplice {
 			// values that are matched against them.
 			LoadDB();
 			LoadBolts();
-			ReadData();
+			if (!ReadData()) {
+				AddError(Resources.Strings.Texts.ErrorSelectType, REXErrorLevel.CRITICAL);
+				ThisExtension.SetCreateFail();
+			}
 			
 			FactoryErrors -= new FacotryEventHandler(ThisExtension.GenerateError);
 		}

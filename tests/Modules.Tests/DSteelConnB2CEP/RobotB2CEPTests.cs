@@ -87,5 +87,13 @@ namespace Modules.Tests.DSteelConnB2CEP
 			Assert.Equal(0, result);
 			Assert.Equal(10.0, knee.Beam.Angle, 6);
 		}
+
+		[Fact]
+		public void AJointOfAnotherTypeStopsTheStartWithTheModulesMessage()
+		{
+			System.Collections.Generic.List<string> messages;
+			Assert.False(Modules.Tests.Common.Robot.OtherJointStart.Start(new REX.DSteelConnB2CEP.Application(), out messages));
+			Assert.Contains(messages, m => m.Contains("wrong type"));
+		}
 	}
 }

@@ -171,5 +171,13 @@ namespace Modules.Tests.DSteelConnColumnB
 			Assert.True(AnalysisRun.Start(model, second, REXControlMode.Silent, out context));
 			Assert.Equal("S355", ((Data)Get(second.ApplicationRef.GetExtension(), "ThisData")).Anchors.Washer.materialName);
 		}
+
+		[Fact]
+		public void AJointOfAnotherTypeStopsTheStartWithTheModulesMessage()
+		{
+			System.Collections.Generic.List<string> messages;
+			Assert.False(Modules.Tests.Common.Robot.OtherJointStart.Start(new REX.DSteelConnColumnB.Application(), out messages));
+			Assert.Contains(messages, m => m.Contains("Select a connection type"));
+		}
 	}
 }

@@ -212,5 +212,13 @@ namespace Modules.Tests.DSteelConnSplice
 			Call(factory, "Reset");
 			Assert.Null(Call(factory, "Execute"));
 		}
+
+		[Fact]
+		public void AJointOfAnotherTypeStopsTheStartWithTheModulesMessage()
+		{
+			System.Collections.Generic.List<string> messages;
+			Assert.False(Modules.Tests.Common.Robot.OtherJointStart.Start(new REX.DSteelConnSplice.Application(), out messages));
+			Assert.Contains(messages, m => m.Contains("not a splice"));
+		}
 	}
 }

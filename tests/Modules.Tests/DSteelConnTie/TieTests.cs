@@ -178,5 +178,27 @@ namespace Modules.Tests.DSteelConnTie
 			Assert.Same(control("secondaryBarGroup"), control("b2EditBox").Parent);
 			Assert.Equal(0.1, extension.DFM.GetDataBase((REX.Controls.Forms.REXEditBox)control("b1EditBox")), 9);
 		}
+
+		[Fact]
+		public void AJointOfAnotherTypeStopsTheStartWithTheModulesMessage()
+		{
+			System.Collections.Generic.List<string> messages;
+			Assert.False(Modules.Tests.Common.Robot.OtherJointStart.Start(new REX.DSteelConnTie.Application(), out messages));
+			Assert.Contains(messages, m => m.Contains("not a tie joint"));
+		}
+
+		[Fact]
+		public void PagesShowTheProjectsUnits()
+		{
+			// The plate is 20 mm thick; the project shows section dimensions in cm.
+			RobotModel inCm = RobotModel.Load("models/tie-robot.txt");
+			inCm.Application.Project.Preferences.Units.Set(new RobotUnitData { Type = IRobotUnitType.I_UT_SECTION_DIMENSION, Name = "cm", Precision = 2 });
+			REXContext context = Context(inCm);
+			REX.DSteelConnTie.Application start = new REX.DSteelConnTie.Application();
+			Assert.True(start.Create(ref context));
+			object page = Get(start.ApplicationRef.GetExtension(), "ControlPlates");
+			System.Windows.Forms.Control thickness = (System.Windows.Forms.Control)page.GetType().GetField("thicknessEditBox", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(page);
+			Assert.Equal("2", thickness.Text);
+		}
 	}
 }

@@ -16,6 +16,7 @@ namespace REX.Common.Steel.Connections
         private REXConnectionBaseFactory<TData, TExtension> m_FactoryRevit;
         private REXConnectionBaseFactory<TData, TExtension> m_FactoryRobot;
         private bool m_FactoryMade;
+        private bool m_CreateFail;
 
         protected ConnectionExtension(REXApplication App)
             : base(App)
@@ -132,16 +133,32 @@ namespace REX.Common.Steel.Connections
         }
 
         /// <summary>
-        /// Makes the data, empty with its defaults, and lets the host's factory load its catalogues
+        /// In the analysis host, takes the project's units first. Makes the data, empty with its defaults, and lets the host's factory load its catalogues
         /// into it.
         /// </summary>
         public override void OnCreate()
         {
             base.OnCreate();
+            if (GetCurrentContext() == ESteelConnectionContext.Robot)
+                new REX.Common.Robot.Units.REXUnitsControl(this).Setup();
             ThisData = CreateEmptyData();
             ThisData.SetDefaults();
             if (CurrentFactory != null)
                 CurrentFactory.LoadDB();
+        }
+
+        /// <summary>
+        /// The host's factory could not read the connection it was started on (it has given the
+        /// module's message): the start stops after OnCreate.
+        /// </summary>
+        public void SetCreateFail()
+        {
+            m_CreateFail = true;
+        }
+
+        protected override bool CreateFailed
+        {
+            get { return m_CreateFail; }
         }
 
         /// <summary>

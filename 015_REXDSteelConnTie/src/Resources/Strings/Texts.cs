@@ -31,6 +31,7 @@ namespace REX.DSteelConnTie.Resources.Strings
 		internal static string DistanceFromHorizontalEdgeSection { get { return ResourceManager.GetString("DistanceFromHorizontalEdgeSection", Culture); } }
 		internal static string DistanceFromVerticalEdgePlate { get { return ResourceManager.GetString("DistanceFromVerticalEdgePlate", Culture); } }
 		internal static string DistanceFromVerticalEdgeSection { get { return ResourceManager.GetString("DistanceFromVerticalEdgeSection", Culture); } }
+		internal static string ErrorSelectType { get { return ResourceManager.GetString("ErrorSelectType", Culture); } }
 		internal static string HorizontalSpacing { get { return ResourceManager.GetString("HorizontalSpacing", Culture); } }
 		internal static string Layout_CodeParams { get { return ResourceManager.GetString("Layout_CodeParams", Culture); } }
 		internal static string Layout_Connectors { get { return ResourceManager.GetString("Layout_Connectors", Culture); } }

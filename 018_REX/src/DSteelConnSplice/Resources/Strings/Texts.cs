@@ -60,6 +60,7 @@ namespace REX.DSteelConnSplice.Resources.Strings
         internal static string Layout_FlangeBolts { get { return Get("Layout_FlangeBolts"); } }
         internal static string Layout_FlangePlates { get { return Get("Layout_FlangePlates"); } }
         internal static string Layout_GeneralSettings { get { return Get("Layout_GeneralSettings"); } }
+        internal static string ErrorSelectType { get { return Get("ErrorSelectType"); } }
         internal static string Layout_Geometry { get { return Get("Layout_Geometry"); } }
         internal static string Layout_LeftBolts { get { return Get("Layout_LeftBolts"); } }
         internal static string Layout_LeftPlates { get { return Get("Layout_LeftPlates"); } }
