@@ -196,6 +196,17 @@ namespace REX.Common
         {
             REXExtensionForm form = GetForm();
             m_Window = new REXFrameworkWindow(form != null ? form.Text : GetType().Namespace);
+            if (form != null)
+            {
+                // The window stands for the module's form: it opens where the module placed its form,
+                // and the form follows the window's moves.
+                if (form.Location != global::System.Drawing.Point.Empty)
+                {
+                    m_Window.StartPosition = FormStartPosition.Manual;
+                    m_Window.Location = form.Location;
+                }
+                m_Window.LocationChanged += (s, e) => form.Location = m_Window.Location;
+            }
             m_Window.RunPressed = () => Guard(() => { if (OnCanRun()) { OnSetData(); OnRun(); OnShowResults(); } });
             m_Window.OkPressed = () => Guard(Ok);
             m_Window.ClearPressed = () => Guard(Clear);

@@ -14,5 +14,17 @@ namespace REX.DSteelConnB2CEP
 		{
 			Text = Texts.REX_ModuleDescription;
 		}
+
+		/// <summary>
+		/// The window's place goes into the data, which the analysis host's factory stores when the
+		/// window closes (LocateDialog).
+		/// </summary>
+		protected override void OnLocationChanged(System.EventArgs e)
+		{
+			base.OnLocationChanged(e);
+			Extension extension = ThisExtension as Extension;
+			if (extension != null && extension.ThisData != null)
+				extension.ThisData.Global.Location = Location;
+		}
 	}
 }

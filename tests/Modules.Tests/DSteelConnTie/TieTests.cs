@@ -200,5 +200,27 @@ namespace Modules.Tests.DSteelConnTie
 			System.Windows.Forms.Control thickness = (System.Windows.Forms.Control)page.GetType().GetField("thicknessEditBox", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(page);
 			Assert.Equal("2", thickness.Text);
 		}
+
+		[Fact]
+		public void TheWindowsPlaceIsKeptInTheProjectForTheNextStart()
+		{
+			Environment.SetEnvironmentVariable("HOSTRUN_PRESS", "ok");
+			try
+			{
+				RobotModel project = RobotModel.Load("models/tie-robot.txt");
+				System.IO.StringWriter printed = new System.IO.StringWriter();
+				AnalysisRun.Run(project, new REX.DSteelConnTie.Application(), printed, ext => ext.GetForm().Location = new System.Drawing.Point(300, 200));
+				Assert.Contains("location-rasspropdialog\" LocationX=300", printed.ToString());
+
+				REXContext context = Context(project);
+				REX.DSteelConnTie.Application next = new REX.DSteelConnTie.Application();
+				Assert.True(next.Create(ref context));
+				Assert.Equal(new System.Drawing.Point(300, 200), next.ApplicationRef.GetExtension().GetForm().Location);
+			}
+			finally
+			{
+				Environment.SetEnvironmentVariable("HOSTRUN_PRESS", null);
+			}
+		}
 	}
 }

@@ -162,6 +162,17 @@ namespace REX.Common.Steel.Connections
         }
 
         /// <summary>
+        /// The window closes: the host's factory keeps the window's place (in the analysis host's
+        /// project), where LocateComponent puts it at the next start.
+        /// </summary>
+        public override void OnClose()
+        {
+            base.OnClose();
+            if (CurrentFactory != null)
+                CurrentFactory.LocateDialog(true);
+        }
+
+        /// <summary>
         /// In the analysis host a connection keeps its data with the host's joints (Robot.Parameters),
         /// not in the framework.
         /// </summary>
