@@ -215,9 +215,9 @@ namespace REX.DSteelConnColumnB
             {
                 Connection.Column.Element = el.GetElem(fi , REXAnalizeType.rat_ELEMENT);
                 // Sections other than box tube, round tube and round are checked again through the
-                // family. A non-tapered I, U or Custom family is retyped to scROUND here, so it
-                // passes the section check in SetColumnParameters and goes down the round (O)
-                // branch there.
+                // family. A non-tapered I, U or Custom family is retyped to scTUB_box here, so it
+                // passes the section check in SetColumnParameters and keeps its own widths there
+                // (shape I).
                 if ((REXSectionType.scTUB_box != Connection.Column.Element.sectionBase.type)
                     && (REXSectionType.scTUB_round != Connection.Column.Element.sectionBase.type)
                     && (REXSectionType.scROUND != Connection.Column.Element.sectionBase.type))
@@ -229,7 +229,7 @@ namespace REX.DSteelConnColumnB
                         ESectionType stype = fam.Parameters.SectionType;
                         if ((stype == ESectionType.I) || (stype == ESectionType.U) || (stype == ESectionType.Custom))
                         {
-                            Connection.Column.Element.sectionBase.type = REXSectionType.scROUND;
+                            Connection.Column.Element.sectionBase.type = REXSectionType.scTUB_box;
                         }
                     }
                 }

@@ -145,6 +145,21 @@ namespace Modules.Tests.DSteelConnColumnB
 		}
 
 		[Fact]
+		public void ColumnPageShowsTheISectionsOwnWidthsAndThicknesses()
+		{
+			string[] shown = null;
+			Run(null, window =>
+			{
+				shown = new[] { "hcEditBox", "bfcEditBox", "tfcEditBox", "twcEditBox" }.Select(box => Find(window, "Column", box).Text).ToArray();
+				Press(window, "Cancel");
+			});
+
+			// The model's HEA 300: h 290, b 300, tf 14, tw 8.5 mm (the page shows metres).
+			double[] values = shown.Select(t => double.Parse(t, System.Globalization.CultureInfo.InvariantCulture)).ToArray();
+			Assert.Equal(new[] { 0.29, 0.3, 0.014, 0.0085 }, values.Select(v => Math.Round(v, 5)));
+		}
+
+		[Fact]
 		public void ClearRemovesTheBaseAndTheColumnsLink()
 		{
 			Run("ok");
