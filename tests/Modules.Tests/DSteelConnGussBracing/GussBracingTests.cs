@@ -123,5 +123,20 @@ namespace Modules.Tests.DSteelConnGussBracing
 			Assert.Equal("8.8", connector.ClassName);
 			Assert.Equal("M16", connector.DiameterName);
 		}
+
+		[Fact]
+		public void PlatePageEditsTheGussetPlatesData()
+		{
+			REXExtension extension = Start();
+			Data data = (Data)extension.GetData();
+			Assert.Equal("0.4", Find<Control>(extension, "L6", "lpEditBox").Text);
+			Find<Control>(extension, "L6", "tpEditBox").Text = "0.012";
+			Find<ComboBox>(extension, "L6", "MaterialComboBox").SelectedItem = "S355";
+
+			PressOk();
+
+			Assert.Equal(0.012, data.gussetPlate.tp, 9);
+			Assert.Equal("S355", data.gussetPlate.materialName);
+		}
 	}
 }
