@@ -1,7 +1,10 @@
+using System.Drawing;
+using System.Windows.Forms;
 using Autodesk.REX.Framework;
 using REX.Common;
 using REX.Common.Steel.Connections;
 using REX.DSteelConnTubeTruss.Resources.Dialogs;
+using REX.DSteelConnTubeTruss.Resources.Dialogs.Robot;
 using REX.DSteelConnTubeTruss.Resources.Strings;
 
 namespace REX.DSteelConnTubeTruss
@@ -9,7 +12,8 @@ namespace REX.DSteelConnTubeTruss
 	/// <summary>
 	/// Connection extension of the tube-truss joint. It runs in the analysis host: the Robot factory
 	/// reads the host's tube-truss joint into the data and writes it back; the extension owns the
-	/// pages (geometry, diagonals, brackets/stiffeners/plates).
+	/// pages (geometry, diagonals, brackets/stiffeners/plates, the members' panels, the plates'
+	/// panels, welds).
 	/// </summary>
 	public sealed class Extension : ConnectionExtension<Data, Extension>
 	{
@@ -19,6 +23,11 @@ namespace REX.DSteelConnTubeTruss
 		private UsrCtrlGeometry m_CtrlGeometry;
 		private UsrCtrlDiagonals m_CtrlDiagonals;
 		private UsrCtrlBrackets m_CtrlBrackets;
+		private UsrCtrlWelds m_CtrlWelds;
+		private REXExtensionControl m_CtrlMembers;
+		private UserControlRobotElem[] m_Members;
+		private REXExtensionControl m_CtrlPlates;
+		private UsrCtrlPlate[] m_Plates;
 
 		public Extension(REXApplication App)
 			: base(App)
@@ -63,6 +72,39 @@ namespace REX.DSteelConnTubeTruss
 			m_CtrlGeometry = new UsrCtrlGeometry(this);
 			m_CtrlDiagonals = new UsrCtrlDiagonals(this);
 			m_CtrlBrackets = new UsrCtrlBrackets(this);
+			m_CtrlWelds = new UsrCtrlWelds(this);
+
+			// A member panel for each member of the joint: the chord, the post and the diagonals.
+			m_Members = new[] { new UserControlRobotElem(this, UserControlRobotElem.ElemType.COLUMN), new UserControlRobotElem(this, UserControlRobotElem.ElemType.BEAM),
+				new UserControlRobotElem(this, UserControlRobotElem.ElemType.BEAM), new UserControlRobotElem(this, UserControlRobotElem.ElemType.BEAM), new UserControlRobotElem(this, UserControlRobotElem.ElemType.BEAM) };
+			m_CtrlMembers = Panels(new Control[] { m_Members[0], m_Members[1], m_Members[2], m_Members[3], m_Members[4] },
+				new[] { Texts.Geometry_Chord, Texts.TUBE_Post, Texts.ROBOT_DiagonalLeft, Texts.ROBOT_DiagonalRight, Texts.ROBOT_DiagonalLower });
+
+			// A plate panel for each plate of the joint: the brackets and the transverse plates.
+			Data.Plate[] plates = { ThisData.brackets.bracketH, ThisData.brackets.bracketV, ThisData.transversePlate, ThisData.tranPlateDiagLeftPost };
+			m_Plates = new UsrCtrlPlate[plates.Length];
+			for (int i = 0; i < plates.Length; i++)
+			{
+				m_Plates[i] = new UsrCtrlPlate();
+				m_Plates[i].Initialize(this, plates[i]);
+			}
+			m_CtrlPlates = Panels(m_Plates, new[] { Texts.TUBE_BracketHorizontal, Texts.TUBE_BracketVertical, Texts.TUBE_TransversePlate, Texts.TUBE_LeftTransversePlate });
+		}
+
+		/// <summary>A page of panels, each in a group box with its caption.</summary>
+		private REXExtensionControl Panels(Control[] panels, string[] captions)
+		{
+			FlowLayoutPanel flow = new FlowLayoutPanel { Dock = DockStyle.Fill, AutoScroll = true };
+			for (int i = 0; i < panels.Length; i++)
+			{
+				GroupBox box = new GroupBox { Text = captions[i], Size = new Size(panels[i].Width + 12, panels[i].Height + 24) };
+				panels[i].Location = new Point(6, 18);
+				box.Controls.Add(panels[i]);
+				flow.Controls.Add(box);
+			}
+			REXExtensionControl page = new REXExtensionControl(this);
+			page.Controls.Add(flow);
+			return page;
 		}
 
 		public override void OnCreateLayout()
@@ -72,10 +114,18 @@ namespace REX.DSteelConnTubeTruss
 			m_CtrlGeometry.SetLayout();
 			m_CtrlDiagonals.SetLayout();
 			m_CtrlBrackets.SetLayout();
+			m_CtrlWelds.SetLayout();
+			foreach (UserControlRobotElem member in m_Members)
+				member.SetLayout();
+			foreach (UsrCtrlPlate plate in m_Plates)
+				plate.SetLayout();
 
 			Layout.AddLayout(new REXLayoutItem(REXLayoutItem.LayoutType.BOTTOM_WINDOW, "Geometry", "", Texts.Layout_Geometry, 2, m_CtrlGeometry, null, 0));
 			Layout.AddLayout(new REXLayoutItem(REXLayoutItem.LayoutType.BOTTOM_WINDOW, "Diagonals", "", Texts.Layout_Diagonals, 2, m_CtrlDiagonals, null, 1));
 			Layout.AddLayout(new REXLayoutItem(REXLayoutItem.LayoutType.BOTTOM_WINDOW, "Brackets", "", Texts.Layout_Brackets, 2, m_CtrlBrackets, null, 2));
+			Layout.AddLayout(new REXLayoutItem(REXLayoutItem.LayoutType.BOTTOM_WINDOW, "Members", "", Texts.Layout_Members, 2, m_CtrlMembers, null, 3));
+			Layout.AddLayout(new REXLayoutItem(REXLayoutItem.LayoutType.BOTTOM_WINDOW, "Plates", "", Texts.Layout_Plates, 2, m_CtrlPlates, null, 4));
+			Layout.AddLayout(new REXLayoutItem(REXLayoutItem.LayoutType.BOTTOM_WINDOW, "Welds", "", Texts.Layout_Welds, 2, m_CtrlWelds, null, 5));
 
 			CurrentFactory.OnCreateLayout();
 		}
@@ -92,6 +142,10 @@ namespace REX.DSteelConnTubeTruss
 			m_CtrlGeometry.SetDialog();
 			m_CtrlDiagonals.SetDialog();
 			m_CtrlBrackets.SetDialog();
+			m_CtrlWelds.SetDialog();
+			foreach (UserControlRobotElem member in m_Members)
+				member.SetDialog();
+			SetPlatesDialog();
 
 			Layout.SelectLayout("Geometry");
 			CurrentFactory.OnSetDialogs();
@@ -103,9 +157,53 @@ namespace REX.DSteelConnTubeTruss
 
 			m_CtrlGeometry.SetData();
 			m_CtrlDiagonals.SetData();
-			m_CtrlBrackets.SetData();
+			// The brackets page and the plates page edit the same plates: the one shown gives its values last.
+			bool platesShown = Layout.Current != null && Layout.Current.Name == "Plates";
+			if (platesShown)
+				m_CtrlBrackets.SetData();
+			foreach (UsrCtrlPlate plate in m_Plates)
+				plate.SetData();
+			if (!platesShown)
+				m_CtrlBrackets.SetData();
+			m_CtrlWelds.SetData();
+			foreach (UserControlRobotElem member in m_Members)
+				member.SetData();
 
 			CurrentFactory.OnSetData();
+		}
+
+		private void SetPlatesDialog()
+		{
+			Data.Plate[] plates = { ThisData.brackets.bracketH, ThisData.brackets.bracketV, ThisData.transversePlate, ThisData.tranPlateDiagLeftPost };
+			for (int i = 0; i < m_Plates.Length; i++)
+			{
+				m_Plates[i].SetDialog();
+				m_Plates[i].SetEnabled(plates[i].exist);
+			}
+		}
+
+		/// <summary>
+		/// The brackets page and the plates page edit the same plates: the page left gives its values
+		/// to the data, the page shown takes them.
+		/// </summary>
+		public override void OnActivateLayout(REXLayoutItem LItem, bool Activate)
+		{
+			base.OnActivateLayout(LItem, Activate);
+			if (LItem.Name == "Plates")
+			{
+				if (Activate)
+					SetPlatesDialog();
+				else
+					foreach (UsrCtrlPlate plate in m_Plates)
+						plate.SetData();
+			}
+			else if (LItem.Name == "Brackets")
+			{
+				if (Activate)
+					m_CtrlBrackets.SetDialog();
+				else
+					m_CtrlBrackets.SetData();
+			}
 		}
 
 		public override bool OnCanRun()

@@ -123,5 +123,21 @@ namespace Modules.Tests.DSteelConnTubeTruss
 			Assert.Equal(Gap(0.5 * Hf + 0.01), joint.DiagonalRight.Gap, 6);
 			Assert.Equal(0.004, joint.WeldBrackets, 6);
 		}
+
+		[Fact]
+		public void PlatesPanelsEditThePlatesAndOkWritesThemToTheHost()
+		{
+			Data data = Start().Data;
+			UsrCtrlPlate vertical = Field<UsrCtrlPlate[]>(extension, "m_Plates")[1];
+			Assert.Equal(0.01, extension.DFM.GetDataBase(Field<REXEditBox>(vertical, "tpEditBox")), 9);
+
+			extension.Layout.SelectLayout("Plates");
+			Field<REXEditBox>(vertical, "tpEditBox").Text = "0.012";
+			extension.OnSetData();
+			extension.OnRun();
+
+			Assert.Equal(0.012, data.brackets.bracketV.thick, 9);
+			Assert.Equal(0.012, ((RJointTubeTruss)model.Application.Project.Connections.Get(1)).BracketVertical.Thickness, 9);
+		}
 	}
 }

@@ -24,6 +24,13 @@ namespace REX.DSteelConnTubeTruss.Resources.Strings
 
 		internal static string Geometry_Chord { get { return ResourceManager.GetString("Geometry_Chord", Culture); } }
 		internal static string Geometry_JointType { get { return ResourceManager.GetString("Geometry_JointType", Culture); } }
+		internal static string Layout_Members { get { return ResourceManager.GetString("Layout_Members", Culture); } }
+		internal static string Layout_Plates { get { return ResourceManager.GetString("Layout_Plates", Culture); } }
+		internal static string Layout_Welds { get { return ResourceManager.GetString("Layout_Welds", Culture); } }
+		internal static string TUBE_Post { get { return ResourceManager.GetString("TUBE_Post", Culture); } }
+		internal static string TUBE_BracketHorizontal { get { return ResourceManager.GetString("TUBE_BracketHorizontal", Culture); } }
+		internal static string TUBE_BracketVertical { get { return ResourceManager.GetString("TUBE_BracketVertical", Culture); } }
+		internal static string TUBE_LeftTransversePlate { get { return ResourceManager.GetString("TUBE_LeftTransversePlate", Culture); } }
 		internal static string Layout_Brackets { get { return ResourceManager.GetString("Layout_Brackets", Culture); } }
 		internal static string Layout_Diagonals { get { return ResourceManager.GetString("Layout_Diagonals", Culture); } }
 		internal static string Layout_Geometry { get { return ResourceManager.GetString("Layout_Geometry", Culture); } }
