@@ -11,7 +11,7 @@ using Xunit;
 namespace Modules.Tests.DSteelConnColumnC
 {
 	/// <summary>The footing page of the column base on a concrete footing, started through the module's
-	/// Application: the footing's type, dimensions and concrete go into Data, the fields the type does
+	/// Application in the analysis host's context as HostRun's start does: the footing's type, dimensions and concrete go into Data, the fields the type does
 	/// not use are disabled, and the sketches follow the type.</summary>
 	public class FootingPageTests : IDisposable
 	{
@@ -33,7 +33,8 @@ namespace Modules.Tests.DSteelConnColumnC
 		private static Extension Start()
 		{
 			REXContext context = new REXContext();
-			context.Product.Type = REXInterfaceType.Revit;
+			context.Product.Type = REXInterfaceType.Robot;
+			context.Product.Objects["RobotApplication"] = new RobotOM.RobotApplication();
 			REX.DSteelConnColumnC.Application start = new REX.DSteelConnColumnC.Application();
 			Assert.True(start.Create(ref context));
 			return (Extension)start.ApplicationRef.GetExtension();
