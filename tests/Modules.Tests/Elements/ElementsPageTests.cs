@@ -81,6 +81,27 @@ namespace Modules.Tests.Elements
 			Assert.Contains("Col-", columns.Items.Cast<string>());
 		}
 
+		/// <summary>HostRun's example joins the page as a caller does: an element of two possible types gets a
+		/// type choice; picking one retypes the caller's element through ElementTypeChanged and renames its
+		/// group, and the next page preselects the type ElementTypeGetCurrent reports.</summary>
+		[Fact]
+		public void TypeChoiceRetypesTheCallersElementAndIsPreselectedNextTime()
+		{
+			List<HostRun.ElementsRun.Element> elements = HostRun.ElementsRun.Read("models/elements.txt");
+			ElementsPage page = HostRun.ElementsRun.Page(elements);
+			page.CreateControl();
+			DataGridView grid = Find<DataGridView>(page, "dataGridView");
+			Assert.Equal("Beam, Column|||", Rows(page)[6]);
+			Assert.Equal("|B30|1|30", Rows(page)[7]);
+			grid.Rows[6].Cells[1].Value = "Column";
+			Assert.Equal(ElementType.Column, elements.Last().Current);
+			Assert.Equal("|C30|1|30", Rows(page)[7]);
+
+			ElementsPage next = HostRun.ElementsRun.Page(elements);
+			next.CreateControl();
+			Assert.Equal(new[] { "Column|||", "|C30|1|30" }, Rows(next).Skip(6).ToArray());
+		}
+
 		[Fact]
 		public void NamingPageShowsALabelAndComboPerSettingFromXml()
 		{
