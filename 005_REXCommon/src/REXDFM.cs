@@ -526,6 +526,40 @@ namespace REX.Common
         }
 
         /// <summary>
+        /// A combo box with a value: its edit box is the unit object; in list mode the combo shows the
+        /// edit box's text and a typed text goes back to the edit box when read.
+        /// </summary>
+        public bool AddUnitObject(REX.Controls.Forms.REXComboBox myComboBox, EUnitType UnitType, int power)
+        {
+            return AddUnitObject(myComboBox.EditBox, UnitType, power);
+        }
+
+        public bool SetBaseMaxValue(REX.Controls.Forms.REXComboBox myComboBox, bool CheckVal, double baseVal)
+        {
+            return SetBaseMaxValue(myComboBox.EditBox, CheckVal, baseVal);
+        }
+
+        public bool SetBaseMinValue(REX.Controls.Forms.REXComboBox myComboBox, bool CheckVal, double baseVal)
+        {
+            return SetBaseMinValue(myComboBox.EditBox, CheckVal, baseVal);
+        }
+
+        public bool SetDataBase(REX.Controls.Forms.REXComboBox myComboBox, double Value)
+        {
+            bool result = SetDataBase(myComboBox.EditBox, Value);
+            if (!myComboBox.TextBoxMode)
+                myComboBox.Text = myComboBox.EditBox.Text;
+            return result;
+        }
+
+        public double GetDataBase(REX.Controls.Forms.REXComboBox myComboBox)
+        {
+            if (!myComboBox.TextBoxMode && myComboBox.EditBox.Text != myComboBox.Text)
+                myComboBox.EditBox.Text = myComboBox.Text;
+            return GetDataBase(myComboBox.EditBox);
+        }
+
+        /// <summary>
         /// Funktion für erzeugen neue Unitobjekte aus myUnitObject mit bestimmte UnitName und PowerFactor mit DisplayDefinition
         /// </summary>
         /// <param name="myUnitObject"></param>

@@ -8,6 +8,7 @@ namespace Autodesk.REX.Framework
 		FT_NONE = UT_Undefined,
 		UT_Text = UT_Undefined,
 		UT_NONE = UT_Undefined,
+		utNone = UT_Undefined,
 
 		/// <summary>Lengths of the structure (UC_Length).</summary>
 		UT_Length = 1,
@@ -19,6 +20,7 @@ namespace Autodesk.REX.Framework
 		UT_LENGTH = UT_Length,
 		Length = UT_Length,
 		UT_Distance = UT_Length,
+		UT_LENGTH_MID = UT_Length,
 		UT_GEN_L_LARGE = UT_Length,
 		UT_General_Length = UT_Length,
 		UT_Length_3dDistance = UT_Length,
@@ -39,6 +41,8 @@ namespace Autodesk.REX.Framework
 		UT_SectionDim = 2,
 		kPutOnPlaneInGlobalCoordSystem = UT_SectionDim,
 		I_UT_GEOMETRY_SMALL_STEEL = UT_SectionDim,
+		UT_Distance_Small = UT_SectionDim,
+		UT_LENGTH_REBAR = UT_SectionDim,
 		euLengthMill = UT_SectionDim,
 		Dimensions_SectionDim = UT_SectionDim,
 		utDimSection = UT_SectionDim,
@@ -64,6 +68,7 @@ namespace Autodesk.REX.Framework
 		U_NUMBER = UT_Number,
 		U_INTEGER = UT_Number,
 		UT_Unitless = UT_Number,
+		NonDimensional = UT_Number,
 		Integers = UT_Number,
 		EU_None = UT_Number,
 		kUT_Double_NoneUnit = UT_Number,

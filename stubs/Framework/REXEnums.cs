@@ -10,6 +10,7 @@ namespace Autodesk.REX.Framework
 		RevitNative = 1,
 		IT_Revit = RevitNative,
 		REVIT = RevitNative,
+		kRevit = RevitNative,
 		mcTimes = RevitNative,
 		Revit = RevitNative,
 		REXInterfaceApp_Revit = RevitNative,
@@ -25,6 +26,9 @@ namespace Autodesk.REX.Framework
 		REX_IT_ROBOT = Robot,
 		ASD = 3,
 		ADSK = ASD,
+		kASD = ASD,
+		/// <summary>The detailing host (its RC detailing).</summary>
+		RCAD = ASD,
 		AUTODESK_AUTOCAD = ASD,
 		I_IT_DESIGNER = ASD,
 		REX_IF_RSAP = Robot,
@@ -55,6 +59,8 @@ namespace Autodesk.REX.Framework
 		REXInterfaceTypeCONTENT_GENERATOR = 12,
 		/// <summary>Any host (defaults that do not depend on the host).</summary>
 		ALL = 13,
+		/// <summary>The detailing host's RC edition run as an extension.</summary>
+		REA = 14,
 	}
 
 	public enum REXResultType { UNDEFINED = 0, OK = 1, CANCEL = 2, UserAbort = CANCEL, Cancel = CANCEL, ERROR = 3, RunError = ERROR, Exit = 4 }

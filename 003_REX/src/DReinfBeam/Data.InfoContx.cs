@@ -35,6 +35,11 @@ namespace REX.DReinfBeam
       public REXHook Get_ReinfStirrupTieHook(int index) { return Get(stirrupTieHooks, index); }
       public REXCover Get_ReinfCover(int index) { return Get(covers, index); }
 
+      /// <summary>The index of the entry in its list; -1 when it is not there.</summary>
+      public int Get_ReinfBar(REXBar bar) { return bars.IndexOf(bar); }
+      public int Get_ReinfStirrupTieHook(REXHook hook) { return stirrupTieHooks.IndexOf(hook); }
+      public int Get_ReinfCover(REXCover cover) { return covers.IndexOf(cover); }
+
       public ReadOnlyCollection<REXBar> CollectionReinfBar { get { return bars.AsReadOnly(); } }
       public ReadOnlyCollection<REXHook> CollectionReinfHook { get { return hooks.AsReadOnly(); } }
       public ReadOnlyCollection<REXHook> CollectionReinfStirrupTieHook { get { return stirrupTieHooks.AsReadOnly(); } }

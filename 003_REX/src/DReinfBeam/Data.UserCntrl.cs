@@ -45,6 +45,34 @@ namespace REX.DReinfBeam
         return best;
       }
 
+      /// <summary>The catalogue's bar of the same name (loaded data holds copies) and its parameters of the same steel.</summary>
+      protected REXBar FromCatalogue(REXBar bar, ref REXBarParam param)
+      {
+        if (bar == null)
+          return null;
+        foreach (REXBar b in Owner.InfoData.CollectionReinfBar)
+          if (b.Name == bar.Name)
+          {
+            REXBarParam found = null;
+            foreach (REXBarParam p in b.CollectionParameter)
+              if (found == null && param != null && param.Material != null && p.Material != null && p.Material.Name == param.Material.Name)
+                found = p;
+            param = found ?? (b.CountParameter > 0 ? b.GetParameter(0) : param);
+            return b;
+          }
+        return bar;
+      }
+
+      /// <summary>The catalogue's hook of the same name (loaded data holds copies).</summary>
+      protected static REXHook FromCatalogue(REXHook hook, IEnumerable<REXHook> hooks)
+      {
+        if (hook != null)
+          foreach (REXHook h in hooks)
+            if (h.Name == hook.Name)
+              return h;
+        return hook;
+      }
+
       protected REXHook NoHook
       {
         get { return Owner.InfoData.Get_ReinfHook(0); }
@@ -114,6 +142,10 @@ namespace REX.DReinfBeam
 
       public override void SetDefault()
       {
+        RebarTop = FromCatalogue(RebarTop, ref ParamTop);
+        RebarBot = FromCatalogue(RebarBot, ref ParamBot);
+        HookTop = FromCatalogue(HookTop, Owner.InfoData.CollectionReinfHook);
+        HookBot = FromCatalogue(HookBot, Owner.InfoData.CollectionReinfHook);
         if (HookTop == null)
           HookTop = NoHook;
         if (HookBot == null)
@@ -204,6 +236,12 @@ namespace REX.DReinfBeam
       {
         for (int i = 0; i < Hook1.Length; i++)
         {
+          Rebar1[i] = FromCatalogue(Rebar1[i], ref ParamBar1[i]);
+          Rebar2[i] = FromCatalogue(Rebar2[i], ref ParamBar2[i]);
+          Rebar3[i] = FromCatalogue(Rebar3[i], ref ParamBar3[i]);
+          Hook1[i] = FromCatalogue(Hook1[i], Owner.InfoData.CollectionReinfHook);
+          Hook2[i] = FromCatalogue(Hook2[i], Owner.InfoData.CollectionReinfHook);
+          Hook3[i] = FromCatalogue(Hook3[i], Owner.InfoData.CollectionReinfHook);
           if (Hook1[i] == null) Hook1[i] = NoHook;
           if (Hook2[i] == null) Hook2[i] = NoHook;
           if (Hook3[i] == null) Hook3[i] = NoHook;
@@ -241,8 +279,39 @@ namespace REX.DReinfBeam
       public REXBar RebarStr, RebarAddStr, RebarAddBar;
       public REXBarParam ParamStirrup, ParamAddStr, ParamAddBar;
       public REXHook HookStr1, HookStr11, HookStr2, HookStr21, HookAddStr;
+      /// <summary>The cover chosen from the host's covers (null: the value of Cover).</summary>
+      public REXCover NewCover;
+      /// <summary>Limits of the cover and of the stirrup's lap.</summary>
+      public double CoverMin = 0.01, CoverMax = 0.15, LapSMin = 0.0, LapSMax = 1.0;
+      public int SpanStirr;
+      /// <summary>The page's choices as list indexes (-1: none): hooks 1_1, 1_2, 3_1, 3_2, 11; bars 2, 5, 8; steels 4, 7, 10; cover.</summary>
+      public int Cntr_ComboIndx1_1, Cntr_ComboIndx1_2, Cntr_ComboIndx2, Cntr_ComboIndx3_1, Cntr_ComboIndx3_2, Cntr_ComboIndx4,
+        Cntr_ComboIndx5, Cntr_ComboIndx7, Cntr_ComboIndx8, Cntr_ComboIndx10, Cntr_ComboIndx11, Cntr_ComboCover;
+      /// <summary>The same choices by name (the host's family types and steels).</summary>
+      public string Cntr_FamiliesIndx1_1, Cntr_FamiliesIndx1_2, Cntr_FamiliesIndx2, Cntr_FamiliesIndx3_1, Cntr_FamiliesIndx3_2, Cntr_FamiliesIndx4,
+        Cntr_FamiliesIndx5, Cntr_FamiliesIndx7, Cntr_FamiliesIndx8, Cntr_FamiliesIndx10, Cntr_FamiliesIndx11, Cntr_FamiliesCover;
 
       public UserCntrlStirr(Data owner) : base(owner) { }
+
+      /// <summary>The shape in the page's list: closed, seismic, four legs, U (the order of TypeReinf's page).</summary>
+      public int Cntr_ComboImageIndx1
+      {
+        get
+        {
+          switch (TypeReinf)
+          {
+            case RnfStirType.SEISMIC: return 1;
+            case RnfStirType.FOUR_LEG: return 2;
+            case RnfStirType.U_LETTER: return 3;
+            default: return 0;
+          }
+        }
+        set
+        {
+          RnfStirType[] types = { RnfStirType.CLOSED, RnfStirType.SEISMIC, RnfStirType.FOUR_LEG, RnfStirType.U_LETTER };
+          TypeReinf = value >= 0 && value < types.Length ? types[value] : RnfStirType.CLOSED;
+        }
+      }
 
       public void Save(BinaryWriter w)
       {
@@ -273,11 +342,20 @@ namespace REX.DReinfBeam
 
       public override void SetDefault()
       {
-        if (HookStr1 == null) HookStr1 = NoHook;
-        if (HookStr11 == null) HookStr11 = NoHook;
-        if (HookStr2 == null) HookStr2 = NoHook;
-        if (HookStr21 == null) HookStr21 = NoHook;
-        if (HookAddStr == null) HookAddStr = NoHook;
+        RebarStr = FromCatalogue(RebarStr, ref ParamStirrup);
+        RebarAddStr = FromCatalogue(RebarAddStr, ref ParamAddStr);
+        RebarAddBar = FromCatalogue(RebarAddBar, ref ParamAddBar);
+        HookStr1 = FromCatalogue(HookStr1, Owner.InfoData.CollectionReinfStirrupTieHook);
+        HookStr11 = FromCatalogue(HookStr11, Owner.InfoData.CollectionReinfStirrupTieHook);
+        HookStr2 = FromCatalogue(HookStr2, Owner.InfoData.CollectionReinfStirrupTieHook);
+        HookStr21 = FromCatalogue(HookStr21, Owner.InfoData.CollectionReinfStirrupTieHook);
+        HookAddStr = FromCatalogue(HookAddStr, Owner.InfoData.CollectionReinfStirrupTieHook);
+        REXHook none = Owner.InfoData.Get_ReinfStirrupTieHook(0);
+        if (HookStr1 == null) HookStr1 = none;
+        if (HookStr11 == null) HookStr11 = none;
+        if (HookStr2 == null) HookStr2 = none;
+        if (HookStr21 == null) HookStr21 = none;
+        if (HookAddStr == null) HookAddStr = none;
       }
     }
 

@@ -99,6 +99,21 @@ namespace REX.DReinfBeam
       return GeomData.GeomSupp[i];
     }
 
+    /// <summary>Lists the covers in the combo and selects the chosen one (by name); false when none is selected.</summary>
+    public bool FillCoverComboBox(REX.Controls.Forms.REXComboBox combo, System.Collections.ObjectModel.ReadOnlyCollection<REX.Common.Structural.Concrete.REXCover> covers, REX.Common.Structural.Concrete.REXCover selected)
+    {
+      combo.Items.Clear();
+      foreach (REX.Common.Structural.Concrete.REXCover cover in covers)
+        combo.Items.Add(cover);
+      foreach (REX.Common.Structural.Concrete.REXCover cover in covers)
+        if (selected != null && (cover == selected || cover.Name == selected.Name))
+        {
+          combo.SelectedItem = cover;
+          return true;
+        }
+      return false;
+    }
+
     /// <summary>The sections of the beam the drawings show (one flag per section).</summary>
     public class SectionsData
     {

@@ -1,6 +1,8 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
 using Autodesk.REX.Framework;
 using HostRun;
 using Xunit;
@@ -52,14 +54,17 @@ namespace Modules.Tests.DReinfBeam
 		}
 
 		[Fact]
-		public void SecondRunReadsTheStoredDataAndWritesTheBarsAgain()
+		public void APageValueChangesWhatOkWritesAndASecondRunReadsIt()
 		{
-			// first run: four top bars in place of two; OK stores the data
-			AnalysisRun.Run(RobotModel.Load("models/beam-rc-robot.txt"), new REX.DReinfBeam.Application(), TextWriter.Null, ext =>
+			// first run: the user sets four top bars in place of two on the main bars page; OK writes them and stores the data
+			RobotModel first = RobotModel.Load("models/beam-rc-robot.txt");
+			AnalysisRun.Run(first, new REX.DReinfBeam.Application(), TextWriter.Null, ext =>
 			{
-				object main = ext.GetData().GetType().GetProperty("FormsMain").GetValue(ext.GetData());
-				main.GetType().GetField("CountTop").SetValue(main, 4);
+				const BindingFlags all = BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic;
+				object page = ext.GetType().GetField("userControlBarsMain", all).GetValue(ext);
+				((NumericUpDown)page.GetType().GetField("nudTop", all).GetValue(page)).Value = 4;
 			});
+			Assert.Equal(4, first.Application.CurrentConcreteBeam.Reinforcement.Bars.Items.Count(b => b.SubType == butl.IRCBarSubType.BST_LONG_MAIN_TOP));
 
 			// second start on the same beam (a new session): the stored data is loaded, the bar database matches
 			RobotModel model = RobotModel.Load("models/beam-rc-robot.txt");

@@ -18,6 +18,7 @@ namespace REX.Controls.Common
         STATE_OK = CS_OK,
         ecsCorrect = CS_OK,
         Ok = CS_OK,
+        Neutral = CS_OK,
         CS_TextChanged = 1,
         CS_Empty = 2,
         CS_Format = 3,

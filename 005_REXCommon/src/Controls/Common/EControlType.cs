@@ -47,6 +47,7 @@ namespace REX.Controls.Common
         ecTSelection = Float_Data,
         Int = Float_Data,
         CT_NUMBER = Float_Data,
+        DatatypeDouble = Float_Data,
         Fraction_Data = 2,
         DMS_Data = 3,
         /// <summary>

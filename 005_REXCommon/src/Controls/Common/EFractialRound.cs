@@ -49,6 +49,8 @@ namespace REX.Controls.Common
         Auto = Standard,
         ROUNDING_1 = Standard,
         FR_NEAR = Standard,
+        Hundredth = Standard,
+        Rounding = Standard,
         /// <summary>
         /// Up to the next increment.
         /// </summary>

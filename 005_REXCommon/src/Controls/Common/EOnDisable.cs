@@ -42,6 +42,7 @@ namespace REX.Controls.Common
         /// </summary>
         SelectAllOnly = None,
         ODA_DONOTHING = None,
+        OnDisableButtonEnableEdit = None,
         Clear = 1,
         CLEAR = Clear,
         Blank = Clear,
@@ -60,6 +61,7 @@ namespace REX.Controls.Common
         DISABLE_INVISIBLE = Clear,
         OnDisableInvisible = Clear,
         ODA_CLEAR = Clear,
+        DISABLE_CONTENT = Clear,
         /// <summary>
         /// The text is hidden and the value is dropped.
         /// </summary>

@@ -1,8 +1,5 @@
 using System;
 using Autodesk.REX.Framework;
-using Autodesk.RSBIM.ResourcesControl;
-using REX.ControlsBIM.Forms;
-using REX.DReinfBeam.Resources.ResourceStringsDReinfBeam;
 
 namespace REX.DReinfBeam.Resources.Dialogs
 {

@@ -1,8 +1,5 @@
 using System.Drawing;
 using REX.Common.Engine.Controls;
-using REX.Common.Extensions;
-using REX.Common.Properties;
-using REX.DReinfBeam.Resources.Properties;
 using REX.Geometry;
 
 namespace REX.DReinfBeam.Resources.Dialogs

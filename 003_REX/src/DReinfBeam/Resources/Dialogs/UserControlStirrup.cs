@@ -10,7 +10,7 @@ using REX.Controls.Common;
 using REX.Controls.Forms;
 using REX.DReinfBeam.Resources.Images;
 using REX.Common.Reinforcement;
-using REX.Common.Structural.Data;
+using REX.DReinfColumn.Resources.Dialogs;
 
 namespace REX.DReinfBeam.Resources.Dialogs
 {
@@ -1054,7 +1054,7 @@ namespace REX.DReinfBeam.Resources.Dialogs
       this.components = new System.ComponentModel.Container();
       System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(UserControlStirrup));
       this.groupBox1 = new System.Windows.Forms.GroupBox();
-      this.comboBox3 = new REX.DReinfBeam.Resources.Dialogs.UserComboBox();
+      this.comboBox3 = new REX.DReinfColumn.Resources.Dialogs.UserComboBox();
       this.edMainStirDiam = new REX.Controls.Forms.REXEditBox();
       this.edMainStirA = new REX.Controls.Forms.REXEditBox();
       this.edMainStirCover = new REX.Controls.Forms.REXComboBox();
@@ -1066,9 +1066,9 @@ namespace REX.DReinfBeam.Resources.Dialogs
       this.label5 = new System.Windows.Forms.Label();
       this.label4 = new System.Windows.Forms.Label();
       this.label1 = new System.Windows.Forms.Label();
-      this.comboBox4 = new REX.DReinfBeam.Resources.Dialogs.UserComboBox();
-      this.comboBox1 = new REX.DReinfBeam.Resources.Dialogs.UserComboBox();
-      this.comboBox2 = new REX.DReinfBeam.Resources.Dialogs.UserComboBox();
+      this.comboBox4 = new REX.DReinfColumn.Resources.Dialogs.UserComboBox();
+      this.comboBox1 = new REX.DReinfColumn.Resources.Dialogs.UserComboBox();
+      this.comboBox2 = new REX.DReinfColumn.Resources.Dialogs.UserComboBox();
       this.label3 = new System.Windows.Forms.Label();
       this.label9 = new System.Windows.Forms.Label();
       this.groupBox2 = new System.Windows.Forms.GroupBox();
@@ -1079,7 +1079,7 @@ namespace REX.DReinfBeam.Resources.Dialogs
       this.edAddStirDiam = new REX.Controls.Forms.REXEditBox();
       this.edAddBarDiam = new REX.Controls.Forms.REXEditBox();
       this.label24 = new System.Windows.Forms.Label();
-      this.comboBox11 = new REX.DReinfBeam.Resources.Dialogs.UserComboBox();
+      this.comboBox11 = new REX.DReinfColumn.Resources.Dialogs.UserComboBox();
       this.pictureBox1 = new REX.Controls.Forms.REXPictureBox();
       this.label22 = new System.Windows.Forms.Label();
       this.label21 = new System.Windows.Forms.Label();
@@ -1087,10 +1087,10 @@ namespace REX.DReinfBeam.Resources.Dialogs
       this.label19 = new System.Windows.Forms.Label();
       this.label18 = new System.Windows.Forms.Label();
       this.label2 = new System.Windows.Forms.Label();
-      this.comboBox10 = new REX.DReinfBeam.Resources.Dialogs.UserComboBox();
-      this.comboBox8 = new REX.DReinfBeam.Resources.Dialogs.UserComboBox();
-      this.comboBox7 = new REX.DReinfBeam.Resources.Dialogs.UserComboBox();
-      this.comboBox5 = new REX.DReinfBeam.Resources.Dialogs.UserComboBox();
+      this.comboBox10 = new REX.DReinfColumn.Resources.Dialogs.UserComboBox();
+      this.comboBox8 = new REX.DReinfColumn.Resources.Dialogs.UserComboBox();
+      this.comboBox7 = new REX.DReinfColumn.Resources.Dialogs.UserComboBox();
+      this.comboBox5 = new REX.DReinfColumn.Resources.Dialogs.UserComboBox();
       this.checkBox1 = new System.Windows.Forms.CheckBox();
       this.imageList1 = new System.Windows.Forms.ImageList(this.components);
       this.imageList2 = new System.Windows.Forms.ImageList(this.components);

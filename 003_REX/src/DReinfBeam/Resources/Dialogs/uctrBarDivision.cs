@@ -235,9 +235,9 @@ namespace REX.DReinfBeam.Resources.Dialogs
       _bottomParam = _ext.userControlBarsMain.BottomParam;
 
       // get max length when is finite length and has not been defined yet
-      if (_ext.ThisProduct == REXInterfaceType.kRevit)
+      if (_ext.ThisApplication.Context2.Product.Type == REXInterfaceType.kRevit)
       {
-        ReinfFactoryRevit factory = _ext.ReinfFactory as ReinfFactoryRevit;
+        ReinfFactoryRevit factory = _ext.Factory as ReinfFactoryRevit;
 
         // A MaxLength below epsilon means it has not been defined yet, so it is filled from the
         // Revit factory. Other products leave it as is.
@@ -255,7 +255,7 @@ namespace REX.DReinfBeam.Resources.Dialogs
         {
           _ext.userControlBarsMain.SetData();
 
-          if (ThisProduct == REXInterfaceType.kASD)
+          if (_ext.ThisApplication.Context2.Product.Type == REXInterfaceType.kASD)
           {
             _ext.userControlGeomAsd.SetData();
           }
@@ -830,7 +830,7 @@ namespace REX.DReinfBeam.Resources.Dialogs
       {
         _ext.OnSetData();
         // Fills _barParam and _reinf by reference.
-        _ext.ReinfFactory.GetReinforcementParameters(ref _barParam, ref _reinf);
+        _ext.Factory.GetReinforcementParameters(ref _barParam, ref _reinf);
       }
     }
 
