@@ -88,8 +88,8 @@ namespace HostRun
 			return cadStarts[args[1]](model, rest);
 		}
 
-		/// <summary>Runs without a user (HOSTRUN_PRESS) answer a module's message boxes with their first
-		/// button, and print their text.</summary>
+		/// <summary>Runs without a user (HOSTRUN_PRESS) print a module's message boxes and close them, as
+		/// their close box does.</summary>
 		private static void AnswerMessages(object sender, EventArgs e)
 		{
 			foreach (System.Windows.Forms.Form form in System.Windows.Forms.Application.OpenForms.Cast<System.Windows.Forms.Form>().ToList())
