@@ -31,11 +31,10 @@ namespace REX.Common
 
         private static readonly Dictionary<string, Unit> units = new Dictionary<string, Unit>();
         private static readonly Dictionary<string, Category> categories = new Dictionary<string, Category>();
-        /// <summary>The analysis host's unit type of a category (its ExternalUnitId there).</summary>
+        /// <summary>The analysis host's unit type of a category (its ExternalUnitId there; none for the others).</summary>
         private static readonly Dictionary<string, string> hostUnits = new Dictionary<string, string>
         {
-            { "UC_Length", "I_UT_LENGTH" }, { "UC_SectionDim", "I_UT_SECTION_DIMENSION" }, { "UC_Force", "I_UT_FORCE" },
-            { "UC_Moment", "I_UT_MOMENT" }, { "UC_Stress", "I_UT_STRESS" }, { "UC_Angle", "I_UT_ANGLE" },
+            { "UC_Length", "I_UT_LENGTH" }, { "UC_SectionDim", "I_UT_SECTION_DIMENSION" },
         };
         private static readonly Category none = new Category { Metric = U(""), Imperial = U(""), Revit = U(""), MetricPrecision = 0.01, ImperialPrecision = 0.01 };
 
@@ -82,7 +81,7 @@ namespace REX.Common
                 if (!engine.Categories.ContainsKey(name))
                 {
                     string host;
-                    engine.Categories[name] = new REXUnitsCategorySettingsEventArgs { Name = name, ExternalUnitId = hostUnits.TryGetValue(name, out host) ? host : name };
+                    engine.Categories[name] = new REXUnitsCategorySettingsEventArgs { Name = name, ExternalUnitId = hostUnits.TryGetValue(name, out host) ? host : null };
                 }
         }
 

@@ -25,7 +25,8 @@ namespace Autodesk.REX.Framework
 
 		public event REXUnitsCategoryEventHandler CategoryEventHandler;
 
-		/// <summary>Raises CategoryEventHandler for each category, so the host may set its units.</summary>
+		/// <summary>Raises CategoryEventHandler for each category the host has a unit of its own for (an
+		/// ExternalUnitId), so the host may set its units.</summary>
 		public void SetCategories(REXInterfaceType type)
 		{
 			if (CategoryEventHandler == null)
@@ -33,6 +34,8 @@ namespace Autodesk.REX.Framework
 			foreach (string name in new List<string>(Categories.Keys))
 			{
 				REXUnitsCategorySettingsEventArgs e = Categories[name];
+				if (e.ExternalUnitId == null)
+					continue;
 				CategoryEventHandler(this, ref e);
 				Categories[name] = e;
 			}
