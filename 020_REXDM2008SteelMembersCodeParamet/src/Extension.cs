@@ -106,6 +106,22 @@ namespace REX.DM2008SteelMembersCodeParameters
 			return false;
 		}
 
+		/// <summary>
+		/// The calculation notes: every page's table in one report, with the project's file name and
+		/// the date at its foot.
+		/// </summary>
+		public override bool OnCreateNotes(IXHTMLDocument Doc)
+		{
+			m_CtrlConcentricBracings.CreateNotesTubes(Doc.Body);
+			m_CtrlConcentricBracings.CreateNotes(Doc.Body);
+			m_CtrlConcentricElements.CreateNotes(Doc.Body);
+			m_CtrlEccentricElements.CreateNotes(Doc.Body);
+			m_CtrlEccentricLinks.CreateNotes(Doc.Body);
+			m_CtrlMRFColumns.CreateNotes(Doc.Body);
+			NotesFunction.AddFileNameDate(Data.robotApp, Doc);
+			return true;
+		}
+
 		public override string OnGetText(string Name)
 		{
 			if (Name == "REX_ModuleDescription")

@@ -32,7 +32,8 @@ namespace HostRun
 			return context.Extension.Result;
 		}
 
-		/// <summary>The q calculator: prints the saved behaviour factors.</summary>
+		/// <summary>The q calculator: prints the saved behaviour factors, and the project (OK keeps them
+		/// there, schema "NTC2008QCalculator").</summary>
 		public static int QCalculator(RobotModel model, string[] args)
 		{
 			REX.NTC2008QCalculator.Application start = new REX.NTC2008QCalculator.Application();
@@ -44,6 +45,7 @@ namespace HostRun
 			output.WriteLine("Qx = " + Text(data.Qx) + "   " + data.QxNotes);
 			output.WriteLine("Qy = " + Text(data.Qy) + "   " + data.QyNotes);
 			output.WriteLine("Qz = " + Text(data.Qz) + "   " + data.QzNotes);
+			model.Print(output);
 			return result == REXResultType.OK ? 0 : 1;
 		}
 
@@ -69,6 +71,7 @@ namespace HostRun
 				foreach (string line in grids.SelectMany(g => g()))
 					output.WriteLine(line);
 			}
+			model.Print(output, true);
 			return result == REXResultType.OK ? 0 : 1;
 		}
 
