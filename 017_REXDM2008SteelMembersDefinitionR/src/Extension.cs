@@ -1,12 +1,12 @@
 using System.Windows.Forms;
-using DM2008Steel.DM2008GlobalFunctions;
-using ROHTMLLib;
 using Autodesk.REX.Framework;
 using DM2008Steel.DM2008GlobalCostants;
+using DM2008Steel.DM2008GlobalFunctions;
 using DM2008Steel.DM2008SteelElement;
 using REX.Common;
 using REX.DM2008SteelMembersDefinition.Resources.Dialogs;
 using REX.DM2008SteelMembersDefinition.Resources.Strings;
+using ROHTMLLib;
 using RobotOM;
 
 namespace REX.DM2008SteelMembersDefinition

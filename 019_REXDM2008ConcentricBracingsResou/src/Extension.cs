@@ -1,10 +1,10 @@
 using System.Windows.Forms;
 using DM2008Steel.DM2008GlobalFunctions;
-using ROHTMLLib;
-using RobotOM;
 using REX.Common;
 using REX.DM2008ConcentricBracings.Resources.Dialogs;
 using REX.DM2008ConcentricBracings.Resources.Strings;
+using ROHTMLLib;
+using RobotOM;
 
 namespace REX.DM2008ConcentricBracings
 {

@@ -1,12 +1,12 @@
 using System.Windows.Forms;
-using DM2008Steel.DM2008GlobalFunctions;
-using ROHTMLLib;
-using RobotOM;
 using Autodesk.REX.Framework;
+using DM2008Steel.DM2008GlobalFunctions;
 using REX.Common;
 using REX.DM2008EccentricBracings.Main.Robot;
 using REX.DM2008EccentricBracings.Resources.Dialogs;
 using REX.DM2008EccentricBracings.Resources.Strings;
+using ROHTMLLib;
+using RobotOM;
 
 namespace REX.DM2008EccentricBracings
 {
