@@ -1,11 +1,11 @@
 using System.Windows.Forms;
-using DM2008Steel.DM2008GlobalFunctions;
-using ROHTMLLib;
-using RobotOM;
 using Autodesk.REX.Framework;
+using DM2008Steel.DM2008GlobalFunctions;
 using REX.Common;
 using REX.DM2008SteelMembersCodeParameters.Resources.Dialogs;
 using REX.DM2008SteelMembersCodeParameters.Resources.Strings;
+using ROHTMLLib;
+using RobotOM;
 
 namespace REX.DM2008SteelMembersCodeParameters
 {
@@ -104,6 +104,22 @@ namespace REX.DM2008SteelMembersCodeParameters
 				return true;
 			MessageBox.Show(message);
 			return false;
+		}
+
+		/// <summary>
+		/// The calculation notes: every page's table in one report, with the project's file name and
+		/// the date at its foot.
+		/// </summary>
+		public override bool OnCreateNotes(IXHTMLDocument Doc)
+		{
+			m_CtrlConcentricBracings.CreateNotesTubes(Doc.Body);
+			m_CtrlConcentricBracings.CreateNotes(Doc.Body);
+			m_CtrlConcentricElements.CreateNotes(Doc.Body);
+			m_CtrlEccentricElements.CreateNotes(Doc.Body);
+			m_CtrlEccentricLinks.CreateNotes(Doc.Body);
+			m_CtrlMRFColumns.CreateNotes(Doc.Body);
+			NotesFunction.AddFileNameDate(Data.robotApp, Doc);
+			return true;
 		}
 
 		public override string OnGetText(string Name)
