@@ -27,7 +27,7 @@ namespace Autodesk.REX.Framework
 		ADSK = ASD,
 		AUTODESK_AUTOCAD = ASD,
 		I_IT_DESIGNER = ASD,
-		REX_IF_RSAP = Robot,
+		REX_IF_RSAP = ASD,
 		/// <summary>The analysis host's RC element (beam, column, footing) module.</summary>
 		RIF_CELL = Robot,
 		/// <summary>Values exchanged with the analysis host: its base units.</summary>

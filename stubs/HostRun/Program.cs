@@ -2,6 +2,7 @@
 // calls the module's start as the host would, and prints what came of it.
 //   HostRun cad <module> <model file> [module arguments]
 //   HostRun analysis <module> <model file> [module arguments]    (analysis host: RobotModel)
+//   HostRun detailing DSteelConnB2CEP <model file> [create|modify|mcopy|update ...]    (detailing host: DetailingModel)
 //   HostRun example Elements <input file>    (a caller of the elements library: ElementsRun)
 // A module with an IExternalCommand start is registered through Command<T> (see CommandRun);
 //   HostRun cad <module> <model file> [presses for run 1] [presses for run 2] ...
@@ -76,12 +77,15 @@ namespace HostRun
 			Array.Copy(args, Math.Min(3, args.Length), rest, 0, rest.Length);
 			if (args.Length >= 3 && args[0] == "analysis" && analysisStarts.ContainsKey(args[1]))
 				return analysisStarts[args[1]](RobotModel.Load(args[2]), rest);
+			if (args.Length >= 3 && args[0] == "detailing" && args[1] == "DSteelConnB2CEP")
+				return StartB2CEP.Detailing(args[2], rest);
 			if (args.Length >= 3 && args[0] == "example" && args[1] == "Elements")
 				return ElementsRun.Run(args[2]);
 			if (args.Length < 3 || args[0] != "cad" || !cadStarts.ContainsKey(args[1]))
 			{
 				Console.Error.WriteLine("usage: HostRun cad <" + string.Join("|", cadStarts.Keys) + "> <model file> [arguments]");
 				Console.Error.WriteLine("       HostRun analysis <" + string.Join("|", analysisStarts.Keys) + "> <model file> [arguments]");
+				Console.Error.WriteLine("       HostRun detailing DSteelConnB2CEP <model file> [create|modify|mcopy|update ...]");
 				Console.Error.WriteLine("       HostRun example Elements <input file>");
 				return 2;
 			}

@@ -146,11 +146,11 @@ namespace REX.Common.Steel.Connections
 
         /// <summary>
         /// In the analysis host a connection keeps its data with the host's joints (Robot.Parameters),
-        /// not in the framework.
+        /// in the detailing host as the connection's stored text, not in the framework.
         /// </summary>
         protected override bool KeepsData
         {
-            get { return Context == null || Context.Product.Type != Autodesk.REX.Framework.REXInterfaceType.Robot; }
+            get { return Context == null || (Context.Product.Type != Autodesk.REX.Framework.REXInterfaceType.Robot && Context.Product.Type != Autodesk.REX.Framework.REXInterfaceType.ASD); }
         }
     }
 }
