@@ -6,10 +6,10 @@ namespace REX.DRevitContentGenerator.Main
 {
 	/// <summary>
 	/// The content databases: one SingleDBManager per category and the parametric sections. As a
-	/// subject it sends the trees a database's whole content (SendDatabase); each tree shows its
-	/// category's part.
+	/// subject it sends the trees a database's whole content (SendDatabase, or the database chosen in
+	/// the database selection it observes); each tree shows its category's part.
 	/// </summary>
-	public class DBManager : Subject
+	public class DBManager : Subject, Observer
 	{
 		private readonly Extension ext;
 		private readonly List<Observer> observers = new List<Observer>();
@@ -29,8 +29,8 @@ namespace REX.DRevitContentGenerator.Main
 		}
 
 		/// <summary>
-		/// The category's databases, by region: the framework's steel profile catalogues and the
-		/// dialog's own database.
+		/// The category's databases, by region: the dialog's own database first (the one it shows
+		/// first), then the framework's steel profile catalogues.
 		/// </summary>
 		public SingleDBManager GetDBManager(ECategoryType type)
 		{
@@ -40,7 +40,7 @@ namespace REX.DRevitContentGenerator.Main
 				List<REXDatabase> databases = new List<REXDatabase>(new REXRegionalSettings().Catalogues.GetOne(REXCatalogues.KnownNames.SteelProfiles).Databases);
 				string path = ext.Manager.DialogSettings.DatabasePath;
 				if (!string.IsNullOrEmpty(path) && !databases.Exists(d => d.FullPath == path))
-					databases.Add(new REXDatabase { Name = System.IO.Path.GetFileNameWithoutExtension(path), Region = "", FullPath = path });
+					databases.Insert(0, new REXDatabase { Name = System.IO.Path.GetFileNameWithoutExtension(path), Region = "", FullPath = path });
 				managers[type] = manager = new SingleDBManager(type, databases);
 			}
 			return manager;
@@ -51,6 +51,15 @@ namespace REX.DRevitContentGenerator.Main
 			if (paramSectionManager == null)
 				paramSectionManager = new ParamSectionManager(ext);
 			return paramSectionManager;
+		}
+
+		/// <summary>
+		/// A database's content chosen in the database selection goes on to the trees.
+		/// </summary>
+		public void sendMessage(object message, Subject subject)
+		{
+			foreach (Observer o in observers)
+				o.sendMessage(message, this);
 		}
 
 		/// <summary>

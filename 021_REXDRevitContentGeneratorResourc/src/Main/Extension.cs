@@ -18,6 +18,7 @@ namespace REX.DRevitContentGenerator.Main
 		internal Control_Shape CtrlShape;
 		internal Control_Rebars CtrlRebars;
 		internal Control_Material CtrlMaterial;
+		internal ControlDataBaseSelection CtrlDataBase;
 
 		public Extension(REXApplication App)
 			: base(App)
@@ -44,15 +45,19 @@ namespace REX.DRevitContentGenerator.Main
 			CtrlShape = new Control_Shape(this);
 			CtrlRebars = new Control_Rebars(this);
 			CtrlMaterial = new Control_Material(this);
+			CtrlDataBase = new ControlDataBaseSelection();
 			Layout.AddLayout(new REXLayoutItem(REXLayoutItem.LayoutType.BOTTOM_WINDOW, "DBSection", "", "Catalogue sections", 2, CtrlDBSection, null, 0));
 			Layout.AddLayout(new REXLayoutItem(REXLayoutItem.LayoutType.BOTTOM_WINDOW, "ParamSection", "", "Parametric sections", 2, CtrlParamSection, null, 1));
 			Layout.AddLayout(new REXLayoutItem(REXLayoutItem.LayoutType.BOTTOM_WINDOW, "Shape", "", "Rebar shapes", 2, CtrlShape, null, 2));
 			Layout.AddLayout(new REXLayoutItem(REXLayoutItem.LayoutType.BOTTOM_WINDOW, "Rebars", "", "Rebar bar types", 2, CtrlRebars, null, 3));
 			Layout.AddLayout(new REXLayoutItem(REXLayoutItem.LayoutType.BOTTOM_WINDOW, "Material", "", "Materials", 2, CtrlMaterial, null, 4));
+			Layout.AddLayout(new REXLayoutItem(REXLayoutItem.LayoutType.BOTTOM_WINDOW, "DataBase", "", "Database", 2, CtrlDataBase, null, 5));
 		}
 
 		/// <summary>
-		/// Joins each page's tree to the database manager and sends the database to the trees.
+		/// Joins each page's tree to the database manager and sends the database to the trees; the
+		/// database chosen in the region/database selection goes through the manager to the trees fed
+		/// from the databases (not the parametric sections').
 		/// </summary>
 		public override void OnSetDialogs()
 		{
@@ -61,6 +66,8 @@ namespace REX.DRevitContentGenerator.Main
 			CtrlShape.Initialize();
 			CtrlRebars.Initialize();
 			CtrlMaterial.Initialize();
+			CtrlDataBase.registerInterest(Manager.DBManager);
+			CtrlDataBase.Initialize(this, ECategoryType.DatabaseSection);
 			Manager.DBManager.SendDatabase(Manager.DialogSettings.DatabasePath);
 		}
 

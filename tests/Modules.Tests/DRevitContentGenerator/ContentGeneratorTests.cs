@@ -42,6 +42,36 @@ namespace Modules.Tests.DRevitContentGenerator
 			return type == null ? f : f.Nodes.Cast<TreeNode>().First(n => n.Text == type);
 		}
 
+		/// <summary>Started as HostRun's CAD-host start does: the module's own database fills every
+		/// database-fed page; choosing another database in the region/database selection refills those
+		/// trees, and the parametric sections stay.</summary>
+		[Fact]
+		public void ShippedDatabaseFillsThePagesAndTheDatabaseChoiceRefillsThem()
+		{
+			REXContext context = new REXContext();
+			context.Product.Type = REXInterfaceType.RevitNative;
+			REX.DRevitContentGenerator.Application start = new REX.DRevitContentGenerator.Application();
+			Assert.True(start.Create(ref context));
+			Extension extension = (Extension)start.ApplicationRef.GetExtension();
+			Func<ECategoryType, string[]> families = c => Tree(Page(extension, c)).Nodes.Cast<TreeNode>().Select(n => n.Text).ToArray();
+			Assert.Equal(new[] { "HEA", "HEB", "IPE" }, families(ECategoryType.DatabaseSection));
+			Assert.NotEmpty(families(ECategoryType.RebarShape));
+			Assert.Equal(new[] { "CSA", "ASTM" }, families(ECategoryType.Rebar));
+			Assert.Equal(new[] { "Steel", "Concrete" }, families(ECategoryType.Material));
+			extension.Manager.DBManager.GetParamSectionManager().AddSection(false, EMaterial.etConcrete, ESectionType.stCircle);
+
+			Control selection = (Control)typeof(Extension).GetField("CtrlDataBase", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(extension);
+			ComboBox databases = (ComboBox)selection.Controls.Find("comboBox_db", true).Single();
+			Assert.Equal(new object[] { "Content", "SteelProfiles" }, databases.Items.Cast<object>().ToArray());
+			databases.SelectedItem = "SteelProfiles";
+			Assert.Contains("CAE", families(ECategoryType.DatabaseSection));
+			Assert.Empty(families(ECategoryType.Rebar));
+			Assert.Contains("Circle 1", Node(Tree(Page(extension, ECategoryType.ParametricSection)), "Concrete", null).Nodes.Cast<TreeNode>().Select(n => n.Text));
+			HostRun.ContentRun.Check(extension, new[] { "CAE", "CAE 80x8" });
+			extension.OnRun();
+			Assert.Equal("CAE 80x8", ((REXFamilyType_DBSection)extension.Manager.SelectedFamilies.First().family).Parameters.Description.Name);
+		}
+
 		[Fact]
 		public void CatalogueSectionsGiveBeamAndColumnCopiesNamedAsChosen()
 		{
