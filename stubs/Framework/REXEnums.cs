@@ -27,6 +27,7 @@ namespace Autodesk.REX.Framework
 		ADSK = ASD,
 		AUTODESK_AUTOCAD = ASD,
 		I_IT_DESIGNER = ASD,
+		/// <summary>The detailing host, as the beam-to-column end plate's detailing factory names it.</summary>
 		REX_IF_RSAP = ASD,
 		/// <summary>The analysis host's RC element (beam, column, footing) module.</summary>
 		RIF_CELL = Robot,
