@@ -31,7 +31,8 @@ namespace Autodesk.REX.Framework
 		RCAD = ASD,
 		AUTODESK_AUTOCAD = ASD,
 		I_IT_DESIGNER = ASD,
-		REX_IF_RSAP = Robot,
+		/// <summary>The detailing host, as the beam-to-column end plate's detailing factory names it.</summary>
+		REX_IF_RSAP = ASD,
 		/// <summary>The analysis host's RC element (beam, column, footing) module.</summary>
 		RIF_CELL = Robot,
 		/// <summary>Values exchanged with the analysis host: its base units.</summary>
