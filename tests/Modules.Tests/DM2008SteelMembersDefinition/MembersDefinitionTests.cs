@@ -110,5 +110,16 @@ namespace Modules.Tests.DM2008SteelMembersDefinition
 			Assert.Equal("1to4", groups.Get(IRobotObjectType.I_OT_BAR, groups.Find(IRobotObjectType.I_OT_BAR, "MRF columns")).SelList);
 			Assert.Equal("7 8", groups.Get(IRobotObjectType.I_OT_BAR, groups.Find(IRobotObjectType.I_OT_BAR, "CBF X bracings")).SelList);
 		}
+
+		[Fact]
+		public void AGroupNameTypedOnTheGroupsPageIsTheNameOfTheGroupMade()
+		{
+			extension.CtrlGroups.SetDialog();
+			Find<CheckBox>(extension.CtrlGroups, "checkBoxMRFColumns").Checked = true;
+			Find<TextBox>(extension.CtrlGroups, "rexEditBoxGroupMRFColumns").Text = "Pillars";
+			extension.OnRun();
+			RobotGroupServer groups = model.Application.Project.Structure.Groups;
+			Assert.Equal("1to4", groups.Get(IRobotObjectType.I_OT_BAR, groups.Find(IRobotObjectType.I_OT_BAR, "Pillars")).SelList);
+		}
 	}
 }
