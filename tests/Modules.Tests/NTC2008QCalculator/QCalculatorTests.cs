@@ -98,5 +98,20 @@ namespace Modules.Tests.NTC2008QCalculator
 			Assert.Equal(4.8, next.Data.Qy, 6);
 			Assert.Equal(DuctilityClass.MasonryReinf, next.Data.ductilityClass);
 		}
+
+		[Fact]
+		public void AQTypedByHandIsTheOneSaved()
+		{
+			Extension extension = Start();
+			using (Form form = new Form())
+			{
+				form.Controls.Add(extension.CtrlRC);
+				form.Show();
+				Uncheck(extension.CtrlRC, "checkBoxRCAutoQxy");
+				extension.CtrlRC.Controls.Find("rexEditBoxRCQxy", true)[0].Text = "3.2";
+				Press(extension.CtrlRC, "buttonSaveQy");
+				Assert.Equal(3.2, extension.Data.Qy, 6);
+			}
+		}
 	}
 }
