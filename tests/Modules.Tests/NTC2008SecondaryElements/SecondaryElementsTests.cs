@@ -114,5 +114,15 @@ namespace Modules.Tests.NTC2008SecondaryElements
 				"Level 1 | Ex | 7.50",
 				"red Level 2 | Ex | 22.00" }, Rows(Find<DataGridView>(extension.CtrlResults, "dataGridViewStoreyResults")));
 		}
+
+		[Fact]
+		public void ALimitTypedOnTheCheckPageIsTheOneUsedAndKept()
+		{
+			Add("10");
+			Find<TextBox>(extension.CtrlResults, "rexEditBoxMaxShearForElement").Text = "20";
+			Find<Button>(extension.CtrlResults, "buttonCheck").PerformClick();
+			Assert.Equal(20, extension.Data.MaxShearForElement, 6);
+			Assert.DoesNotContain(Rows(Find<DataGridView>(extension.CtrlResults, "dataGridViewSecondaryColumns")), r => r.StartsWith("red 10"));
+		}
 	}
 }
