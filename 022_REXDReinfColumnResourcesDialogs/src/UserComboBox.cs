@@ -57,6 +57,16 @@ namespace REX.DReinfColumn.Resources.Dialogs
 			set { Fill(value); }
 		}
 
+		/// <summary>The designer makes the list owner-drawn: each item is drawn as its text.</summary>
+		protected override void OnDrawItem(DrawItemEventArgs e)
+		{
+			e.DrawBackground();
+			if (e.Index >= 0)
+				TextRenderer.DrawText(e.Graphics, GetItemText(Items[e.Index]), e.Font, e.Bounds, e.ForeColor, TextFormatFlags.Left | TextFormatFlags.VerticalCenter);
+			e.DrawFocusRectangle();
+			base.OnDrawItem(e);
+		}
+
 		private void Fill<T>(ReadOnlyCollection<T> items)
 		{
 			Items.Clear();

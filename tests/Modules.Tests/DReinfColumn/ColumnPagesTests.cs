@@ -193,5 +193,20 @@ namespace Modules.Tests.DReinfColumn
 			}));
 			Assert.Equal(kept, stirrup);
 		}
+
+		[Fact]
+		public void ADowelLengthTypedOnTheDowelPageIsTheOneOkKeeps()
+		{
+			Extension ext = Start();
+			Control dowels = ext.Layout.GetItem("Dowels").Control;
+			using (Form form = new Form())
+			{
+				form.Controls.Add(dowels);
+				form.Show();
+				Find<TextBox>(dowels, "edDowelLength").Text = "50";
+				ext.OnSetData();
+				Assert.Equal(50, ext.Data.FormsRnfB.DowelLen, 9);
+			}
+		}
 	}
 }
