@@ -21,5 +21,8 @@ namespace REX.Common
         public bool ShowErrorsDialog { get; set; }
 
         public bool RegionalSettingsSupport { get; set; }
+
+        /// <summary>The run shows no window (a caller's own run of the module).</summary>
+        public bool NoUI { get; set; }
     }
 }

@@ -8,6 +8,8 @@ namespace bbm
 	public class RCBeamCalcOptions : IRConcrBeamCalcOptions
 	{
 		public double CoverBottom { get; set; }
+		public double CoverTop { get; set; }
+		public double CoverSide { get; set; }
 	}
 
 	public class RCBeamSupport : IRConcrBeamSupport
@@ -89,9 +91,21 @@ namespace bbm
 
 namespace butl
 {
-	public enum IRCBarType { BT_LONGITUDINAL = 0, BT_TRANSVERSAL = 1, BT_TRANSVERSE = BT_TRANSVERSAL, BT_LONGITUDINAL_SHRINK = 2, BT_TRANSVERSE_SHRINK = 3 }
+	public enum IRCBarType
+	{
+		BT_LONGITUDINAL = 0, BT_TRANSVERSAL = 1, BT_TRANSVERSE = BT_TRANSVERSAL, BT_LONGITUDINAL_SHRINK = 2, BT_TRANSVERSE_SHRINK = 3,
+		I_BT_BAR = BT_LONGITUDINAL, I_BT_STIRRUP = BT_TRANSVERSE, I_BT_BEAM_CRACKED_WIDTH_BAR = BT_LONGITUDINAL_SHRINK,
+		I_BT_BEAM_CRACKED_WIDTH_STIRRUP = BT_TRANSVERSE_SHRINK
+	}
 
-	public enum IRCBarSubType { BST_NONE = 0, BST_LONG_MAIN_INTERNAL = 1, BST_LONG_MAIN_EXTERNAL = 2, BST_LONG_SHRINK = 3, BST_TRANS_MAIN = 4, BST_TRANS_SHRINK = 5, BST_LONG_MAIN_TOP = 6 }
+	public enum IRCBarSubType
+	{
+		BST_NONE = 0, BST_LONG_MAIN_INTERNAL = 1, BST_LONG_MAIN_EXTERNAL = 2, BST_LONG_SHRINK = 3, BST_TRANS_MAIN = 4, BST_TRANS_SHRINK = 5, BST_LONG_MAIN_TOP = 6,
+		I_BST_NOT_DEFINED = BST_NONE, I_BST_BOTTOM = BST_LONG_MAIN_INTERNAL, I_BST_TOP = BST_LONG_MAIN_TOP
+	}
+
+	/// <summary>The steel grades of a member (the same kinds as IRConcrSteelType).</summary>
+	public enum IRCSteelType { I_ST_LONGITUDINAL_BARS = 0, I_ST_TRANSVERSE_BARS = 1 }
 
 	/// <summary>The bar kinds as named constants.</summary>
 	public static class BarTypes
@@ -122,6 +136,8 @@ namespace butl
 		}
 
 		public void set_SelectedName(IRConcrSteelType type, string name) { names[type] = name; }
+
+		public void set_SelectedName(IRCSteelType type, string name) { names[(IRConcrSteelType)(int)type] = name; }
 	}
 
 	/// <summary>One bar the beam carries: its shape code, diameter, steel, kind and its points.</summary>
@@ -168,6 +184,8 @@ namespace butl
 		public RCReinforcement() { Bars = new RCReinforcingBars(); }
 
 		public bool IsFrozen { get; set; }
+
+		public void Freeze(bool freeze) { IsFrozen = freeze; }
 		public RCReinforcingBars Bars { get; private set; }
 		IRConcrReinforcingBars IRConcrReinforcement.Bars { get { return Bars; } }
 

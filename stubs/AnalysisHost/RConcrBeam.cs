@@ -17,7 +17,7 @@ namespace RobotOM
 	{
 		string Name { get; }
 		int UniqueId { get; }
-		int NumberOfElements { get; }
+		int NumberOfElements { get; set; }
 		IRConcrBeamGeometry Geometry { get; }
 		IRConcrSteel Steel { get; }
 		IRConcrReinforcement Reinforcement { get; }

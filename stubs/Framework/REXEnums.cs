@@ -106,7 +106,9 @@ namespace Autodesk.REX.Framework
 	{
 		INFO = 0, Information = INFO,
 		WARNING = 1, Warning = WARNING,
-		ERROR = 2, Error = ERROR,
+		ERROR = 2, Error = ERROR, REXERROR = ERROR,
+		/// <summary>The user stopped the run.</summary>
+		Cancel = 4,
 		/// <summary>An error that stops the run.</summary>
 		CRITICAL = 3, Critical = CRITICAL, STOP = CRITICAL, Abort = CRITICAL, Fail = CRITICAL, Fatal = CRITICAL, FATAL = CRITICAL, LEVEL_STRONG = CRITICAL,
 	}

@@ -49,6 +49,9 @@ namespace REX.DReinfBeam
       FormsStrr.Save(Data);
       FormsZone.Save(Data);
       FormsBarDivision.Save(Data);
+      Data.Write(RebarIds.Count);
+      foreach (int id in RebarIds)
+        Data.Write(id);
       return true;
     }
 
@@ -96,6 +99,10 @@ namespace REX.DReinfBeam
       FormsStrr.Load(Data);
       FormsZone.Load(Data);
       FormsBarDivision.Load(Data);
+      RebarIds.Clear();
+      if (VersionLoaded >= 3)
+        for (int i = Data.ReadInt32(); i > 0; i--)
+          RebarIds.Add(Data.ReadInt32());
       return true;
     }
 

@@ -107,6 +107,8 @@ namespace REX.DReinfBeam
       public REXHook HookTop;
       public REXHook HookBot;
       public int NumSpan;
+      /// <summary>The bars by name as the host holds them: bottom hook 1, bar 2, steel 4; top bar 5, steel 7, hook 8.</summary>
+      public string Cntr_FamiliesIndx1, Cntr_FamiliesIndx2, Cntr_FamiliesIndx4, Cntr_FamiliesIndx5, Cntr_FamiliesIndx7, Cntr_FamiliesIndx8;
 
       public UserCntrlBarMain(Data owner) : base(owner) { }
 
@@ -256,6 +258,24 @@ namespace REX.DReinfBeam
       public double GetLenghtRightEdge(int i) { return LenSuppRight[i]; }
       public double GetLenghtLeftCenter(int i) { return LenSpanLeft[i]; }
       public double GetLenghtRightCenter(int i) { return LenSpanRight[i]; }
+
+      /// <summary>The bar of group j by name as the host holds it: size, steel, hook.</summary>
+      public readonly Dictionary<int, string[]> BarTypes = new Dictionary<int, string[]>();
+
+      public void SetBarType(int j, bool top, string size, string steel, string hook)
+      {
+        BarTypes[j] = new[] { size, steel, hook };
+      }
+
+      /// <summary>Sets what GetRexObjects gives for group j.</summary>
+      public void SetRexObjects(int j, bool top, REXBar bar, REXBarParam param, REXHook hook)
+      {
+        if (j >= Rebar1.Length)
+          return;
+        Rebar1[j] = bar;
+        ParamBar1[j] = param;
+        Hook1[j] = hook;
+      }
 
       /// <summary>Bar, parameters and hook of group j (set 1 of span j; for the top face the same).</summary>
       public void GetRexObjects(int j, bool top, out REXBar bar, out REXBarParam param, out REXHook hook)

@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using REX.Common;
 
 namespace REX.DReinfBeam
@@ -12,8 +13,8 @@ namespace REX.DReinfBeam
     public Data(REXExtension Ext)
       : base(Ext)
     {
-      // 2: OnSave writes the data after the version (1 wrote the version only).
-      VersionCurrent = 2;
+      // 2: OnSave writes the data after the version (1 wrote the version only); 3: and the ids of the rebar made.
+      VersionCurrent = 3;
       GeomData = new DataGeometry();
       InfoData = new InfoContx();
       Sections = new SectionsData();
@@ -29,6 +30,7 @@ namespace REX.DReinfBeam
       ArbitRnf = new ArbitraryReinf();
       Arbitrary = new ArbitraryInfo();
       Ident = new IdentData();
+      FormsMountParts = new MountParts();
       SourceProgram = eSourceProgram.NONE;
       BarDbName = "";
       ShapeDbName = "";
@@ -71,6 +73,12 @@ namespace REX.DReinfBeam
       FormsAdd2.Clear(spanNum);
       InitializeData = true;
     }
+
+    /// <summary>The ids of the rebar the last run made in the CAD host (the module's; Clear deletes them).</summary>
+    public readonly List<int> RebarIds = new List<int>();
+
+    /// <summary>The mounting parts of the cage.</summary>
+    public MountParts FormsMountParts { get; private set; }
 
     /// <summary>Division of the long main bars.</summary>
     public UserCntrlBarDivision FormsBarDivision { get; private set; }

@@ -96,6 +96,8 @@ namespace REX.DReinfBeam
       base.OnCreate();
       if (RnfFactory == null && ThisApplication.Context2.Product.Type == REXInterfaceType.Robot)
         RnfFactory = new ReinfFactoryRobot(this);
+      else if (RnfFactory == null && ThisApplication.Context2.Product.Type == REXInterfaceType.Revit)
+        RnfFactory = new ReinfFactoryRevit(this);
       if (RnfFactory != null)
         RnfFactory.OnCreate();
     }
@@ -213,6 +215,13 @@ namespace REX.DReinfBeam
     {
       base.OnRun();
       RnfFactory.OnRun();
+    }
+
+    /// <summary>Clear: the factory deletes the reinforcement it made.</summary>
+    public override bool OnClear(out bool Implemented)
+    {
+      Implemented = RnfFactory != null && CreateFailMessage == null && RnfFactory.OnClear();
+      return Implemented;
     }
 
     public override void OnClose()

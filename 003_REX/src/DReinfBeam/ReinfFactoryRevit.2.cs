@@ -1,4 +1,3 @@
-using REX.API.Structural.Material;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -13,16 +12,14 @@ namespace REX.DReinfBeam
     using Autodesk.Revit.DB.Structure;
     using REX.Common;
     using REX.Common.Reinforcement;
-    using Structural;
     using System.Windows.Forms;
-    using REX.Common.Structural.Geometry;
     using REX.Common.Structural.Material;
-    using REX.Common.Structural.Cutting;
     using REX.Common.Revit.Concrete;
-    using REX.Common.Structural.Regulation;
     using Rcad.Common;
     using REX.Common.Robot;
     using REX.Common.Robot.Reinforcement;
+    using REX.Common.Revit.Geometry;
+    using Rebar = Autodesk.Revit.DB.Structure.Rebar;
 
     /// <summary>
     /// Модуль армирования балки в среде Autodesk Revit 
@@ -150,7 +147,7 @@ namespace REX.DReinfBeam
                 // that came from RSA with the same database is reused as it is.
                 if (arbitRnf.Exist && ext.Data.SourceProgram == eSourceProgram.RSA && ext.Data.ShapeDbName != import.GetShapeDbName() ||
                     ext.Data.SourceProgram != eSourceProgram.RSA)
-                    GetArbitraryShapes(SteelPar, import.GetShapeDbName());
+                    GetArbitraryShapes(ext.Data.BarDbName, import.GetShapeDbName(), m_REXRebarMng.GetDbPath());
             }
 
             #region 1. Экспорт схемы армирования в РСА
@@ -484,7 +481,7 @@ namespace REX.DReinfBeam
                                 // gets insertion points from the zone array alone. Otherwise the
                                 // stirrup's own geometry is passed in as well.
                                 if (stir.GetStirrup().dblPoints[2] < 1e-3)
-                                    r2rbar.SetInsPnts(tempBar, arbitRnf.StirZones[iStir].GetZonesArray(), false);
+                                    r2rbar.SetInsPnts(tempBar, new[] { arbitRnf.StirZones[iStir].GetZonesArray() }, false);
                                 else
                                     r2rbar.SetInsPnts(stir.GetStirrup(), tempBar, arbitRnf.StirZones[iStir].GetZonesArray());
                             }
@@ -601,7 +598,7 @@ namespace REX.DReinfBeam
                 ext.Data.InfoData.Clear();
 
                 RobotOM.IRConcrBeam irBeam = beam as RobotOM.IRConcrBeam;
-                (ext.Robot.Parameters as REX.Common.Parameters.REXParametersControl<RobotOM.RobotApplication, int>).SaveToHost(irBeam.UniqueId, REX.Common.REXSystem.DataOperationType.Write);
+                (ext.Robot.Parameters as REX.Common.Parameters.REXParametersControl<RobotOM.RobotApplication, int>).SaveToHost(irBeam.UniqueId);
 
                 if (m_flagProgressRevit)
                     ext.System.SystemBase.Tools.Prograss.Step();
@@ -921,7 +918,7 @@ namespace REX.DReinfBeam
                 REX.ContentGenerator.Converters.RVTFamilyConverter rvtFamConv = m_REXRebarMng.GetRvtFamilyConverter();
                 // If the manager has no converter, a new one is created from the command data.
                 if (rvtFamConv == null)
-                    rvtFamConv = new ContentGenerator.Converters.RVTFamilyConverter(m_commandData, true);
+                    rvtFamConv = new ContentGenerator.Converters.RVTFamilyConverter(m_activeDocument, true);
 
                 // Absolute components are used so that a bar pointing in either direction along
                 // the axis compares as parallel.

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 
 using Autodesk.Revit.DB.Structure;
 using Autodesk.Revit.DB;
-using Autodesk.Revit.DB.Structure.StructuralSections;
 
 using REX.Common;
 using REX.Common.Structural.Concrete;
@@ -153,7 +152,7 @@ namespace REX.DReinfBeam
         var mf = m_REXRebarMng.GetRvtFamilyConverter();
         // Falls back to a fresh converter when the manager has none, because GetRebarContour is
         // needed below.
-        if (mf == null) mf = new REX.ContentGenerator.Converters.RVTFamilyConverter(m_commandData, true);
+        if (mf == null) mf = new REX.ContentGenerator.Converters.RVTFamilyConverter(m_activeDocument, true);
         // Absolute components are used so a bar running in the opposite direction still matches.
         // For example, (0,0,-1) and (0,0,1) both become (0,0,1).
         double[] vRebarPrime = { Math.Abs(dirPrimeX.BasisZ[0]), Math.Abs(dirPrimeX.BasisZ[1]), Math.Abs(dirPrimeX.BasisZ[2]) };

@@ -13,28 +13,12 @@ using REX.Common.Revit.Concrete;
 using REX.Common.Revit.Geometry;
 using REX.Common.Structural;
 using REX.Common.Structural.Concrete;
-using REX.Common.Revit.Reinforcement;
 using REX.Common.Reinforcement;
 using REX.Common.Geometry;
-using REX.PlanSection.Forms.UserControls;
-using REX.System.SystemBase.Tools;
-using REX.System.SystemBase;
-using REX.System.SystemBase.Concrete;
-using REX.Common.Reinforcement.Forms.UserControls;
 
-using REX.DReinfBeam.Forms.UserControls;
-using REX.DReinfBeam.Data;
+using static REX.DReinfBeam.Data;
 using Rcad.Common;
 using REX.DReinfBeam.Resources.Strings;
-using RE = REX.ContentGenerator.CGRebar;
-using TC = REX.ContentGenerator.CGTypeCover;
-using RS = REX.ContentGenerator.CGRebarShape;
-using RH = REX.ContentGenerator.CGRebarHook;
-using REX.System.SystemBase.Settings;
-using REX.Common.Reinforcement.Forms;
-using REX.Controls.Controls.Forms;
-using REX.DReinfBeam.Forms.UserControls.ElementDescription;
-using REX.Common.Revit.RebarShape;
 
 namespace REX.DReinfBeam
 {
@@ -176,11 +160,11 @@ namespace REX.DReinfBeam
                                                                                                             norm, contgenerRebar,
                                                                                                             hookStart, hookEnd,
                                                                                                             hookStartOrient, hookEndOrient,
-                                                                                                            param, mngShapeStirr.ShapeCode);
+                                                                                                            param, norm, mngShapeStirr.ShapeCode);
                             else NReinfRebarRevit = m_REXRebarMng.DefineStirrup(GetPointStirr(stirr.dblPoints, rebarTypeRevit),
                                                                                     norm, rebarTypeRevit,
                                                                                     rebarhookTypeRevitStart, rebarhookTypeRevitEnd,
-                                                                                    hookStartOrient, hookEndOrient);
+                                                                                    hookStartOrient, hookEndOrient, norm);
                         }
                         else
                         {
@@ -191,7 +175,7 @@ namespace REX.DReinfBeam
                                                                                                             norm, mngShapeStirr.ShapeCode);
                             else NReinfRebarRevit = m_REXRebarMng.DefineStirrup(stirr.dblPoints, norm, rebarTypeRevit,
                                                                                     rebarhookTypeRevitStart, rebarhookTypeRevitEnd,
-                                                                                    hookStartOrient, hookEndOrient);
+                                                                                    hookStartOrient, hookEndOrient, norm);
                         }
                         // Zone lists are paired with stirrups by index i. A missing list, a null
                         // list, a null zone set or a null array leaves the stirrup defined but not

@@ -1014,7 +1014,7 @@ namespace REX.DReinfBeam
         /// Builds the generator geometry from the dialog data. Supports are positioned at their
         /// centres, measured from the outer face of the first support.
         /// </summary>
-        private static RnfBeamGeomParam CreateBeamGeomParam(Extension MyExt)
+        internal static RnfBeamGeomParam CreateBeamGeomParam(Extension MyExt)
         {
             RnfBeamGeomParam BeamGeomParam = new RnfBeamGeomParam();
             double parToleranceOne = 0.00001; //for comparing two dimensions in [m]

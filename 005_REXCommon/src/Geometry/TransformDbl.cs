@@ -11,6 +11,19 @@ namespace REX.Common.Geometry
 		public double[] BasisY = new double[] { 0, 1, 0 };
 		public double[] BasisZ = new double[] { 0, 0, 1 };
 
+		public TransformDbl()
+		{
+		}
+
+		/// <summary>A copy of the placement.</summary>
+		public TransformDbl(TransformDbl other)
+		{
+			Origin = (double[])other.Origin.Clone();
+			BasisX = (double[])other.BasisX.Clone();
+			BasisY = (double[])other.BasisY.Clone();
+			BasisZ = (double[])other.BasisZ.Clone();
+		}
+
 		/// <summary>
 		/// The vector v in this placement's basis (no shift).
 		/// </summary>

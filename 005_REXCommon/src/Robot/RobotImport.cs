@@ -43,6 +43,13 @@ namespace REX.Common.Robot
 			m_Settings = Settings ?? new RobotReinfSettings();
 		}
 
+		/// <summary>Whether the host shows its work to the user while the module writes to it.</summary>
+		public bool RobotInteractive
+		{
+			get { return m_App != null && m_App.Interactive != 0; }
+			set { if (m_App != null) m_App.Interactive = value ? 1 : 0; }
+		}
+
 		/// <summary>The host's version; empty when it is not known.</summary>
 		public string ProgramVersion
 		{

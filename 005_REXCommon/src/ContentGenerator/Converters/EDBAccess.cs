@@ -7,5 +7,7 @@ namespace REX.ContentGenerator.Converters
 	{
 		READ = 0,
 		READ_WRITE = 1,
+		/// <summary>Through the content generator (read).</summary>
+		ContentGenerator = READ,
 	}
 }

@@ -43,6 +43,12 @@ namespace REX.ContentGenerator.Converters
 			return new REXFamilyType_RebarBarType { FamilyName = description.DBName, BarSize = description.BarSize, Steel = description.Steel };
 		}
 
+		/// <summary>The bar type of a rebar description.</summary>
+		public REXFamilyType GetFamily(REXRebarBarTypeDescription description, EElementType elementType, EMaterial material)
+		{
+			return GetFamily(description, elementType, material, ECategoryType.REBAR);
+		}
+
 		/// <summary>
 		/// Ends the work with the databases (each read opens and closes its file).
 		/// </summary>

@@ -19,6 +19,30 @@ namespace REX.ContentGenerator.Converters
 		{
 			this.document = document;
 			this.loadGeometry = loadGeometry;
+			Settings = new RVTFamilyConverterSettings();
+		}
+
+		/// <summary>How the converter makes rebar.</summary>
+		public RVTFamilyConverterSettings Settings { get; private set; }
+
+		public class RVTFamilyConverterSettings
+		{
+			/// <summary>Rebar made later is corrected against the rebar the user made in the element.</summary>
+			public bool RebarPostGenerateCorrection { get; set; }
+		}
+
+		/// <summary>
+		/// A rebar set's layout: the direction it is laid out along (its normal), the bar's radius, its number of
+		/// legs (curves) and the start of its first leg.
+		/// </summary>
+		public void GetRebarContour(Autodesk.Revit.DB.Structure.Rebar rebar, ref REXxyz direction, ref double radius, ref int legs, ref REXxyz start)
+		{
+			Autodesk.Revit.DB.Structure.RebarBarType type = document.GetElement(rebar.BarTypeId) as Autodesk.Revit.DB.Structure.RebarBarType;
+			direction = rebar.Normal != null ? new REXxyz(rebar.Normal.X, rebar.Normal.Y, rebar.Normal.Z) : new REXxyz(0, 0, 0);
+			radius = type != null ? 0.5 * type.BarDiameter : 0.0;
+			legs = rebar.Curves.Count;
+			XYZ first = legs > 0 ? rebar.Curves[0].GetEndPoint(0) : XYZ.Zero;
+			start = new REXxyz(first.X, first.Y, first.Z);
 		}
 
 		/// <summary>

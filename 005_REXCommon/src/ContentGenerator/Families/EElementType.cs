@@ -10,5 +10,6 @@ namespace REX.ContentGenerator.Families
 		Column = 1,
 		/// <summary>A structural element of any kind (reinforcing bar types).</summary>
 		STRUCTURAL_ELEMENT = 2,
+		Slab = 3,
 	}
 }

@@ -18,5 +18,9 @@ namespace REX.Common.Revit.Geometry
 		public double angle;
 		public XYZArray rvtContourFaceCoord = new XYZArray();
 		public double[] dblContourFaceCoord = new double[0];
+		/// <summary>A cut across a beam: its outline in the section's plane (x across, y up, z 0; metres) and the cut's
+		/// face placed along the beam (Origin.X: its distance from the beam's start).</summary>
+		public double[] dblContour = new double[0];
+		public Transform transformFace = Transform.Identity;
 	}
 }

@@ -17,5 +17,15 @@ namespace REX.Common.Revit.Geometry
 		public REXxyz AxisY = new REXxyz(0, 1, 0);
 		public REXxyz AxisZ = new REXxyz(0, 0, 1);
 		public double Length;
+
+		/// <summary>The member's axes and origin as the host's placement.</summary>
+		public Autodesk.Revit.DB.Transform rvtTransform
+		{
+			get
+			{
+				return new Autodesk.Revit.DB.Transform(new Autodesk.Revit.DB.XYZ(Origin.x, Origin.y, Origin.z), new Autodesk.Revit.DB.XYZ(AxisX.x, AxisX.y, AxisX.z),
+					new Autodesk.Revit.DB.XYZ(AxisY.x, AxisY.y, AxisY.z), new Autodesk.Revit.DB.XYZ(AxisZ.x, AxisZ.y, AxisZ.z));
+			}
+		}
 	}
 }

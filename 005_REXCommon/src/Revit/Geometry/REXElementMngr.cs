@@ -94,6 +94,8 @@ namespace REX.Common.Revit.Geometry
 				m_Exceptions.Add(new REXRevitException(REX.Common.Revit.Concrete.REXError.SPAN_NOT_EXIST, ""));
 				return false;
 			}
+			if (m_Type == REXObjectType.BEAM)
+				return AnalizeBeam(footing, supports);
 			Box box = ReadBox(footing);
 			if (box == null)
 			{
@@ -132,6 +134,8 @@ namespace REX.Common.Revit.Geometry
 		/// </summary>
 		public REXElement REXElement()
 		{
+			if (m_Type == REXObjectType.BEAM)
+				return m_Elements.Count > 0 ? new REXAnalyseElement(m_Elements[0].Document).GetElem(m_Elements[0], REXAnalizeType.rat_ELEMENT) : null;
 			FamilyInstance footing = m_Elements.FirstOrDefault();
 			Box box = footing != null ? ReadBox(footing) : null;
 			if (box == null)
@@ -157,6 +161,8 @@ namespace REX.Common.Revit.Geometry
 		public ParamSection SectionParam(REXSectionTypeCut cut)
 		{
 			ParamSection section = new ParamSection();
+			if (m_Type == REXObjectType.BEAM)
+				return BeamCut(cut);
 			FamilyInstance footing = m_Elements.FirstOrDefault();
 			Box box = footing != null ? ReadBox(footing) : null;
 			if (box == null || cut == REXSectionTypeCut.NONE)
@@ -416,6 +422,64 @@ namespace REX.Common.Revit.Geometry
 			Parameter p = footing.LookupParameter(name)
 				?? footing.AddParameter(new Parameter(new InternalDefinition { Name = name }, StorageType.ElementId, ElementId.InvalidElementId));
 			p.Set(type.Id);
+		}
+
+		/// <summary>
+		/// A beam's supports: the columns under it whose axis meets its line (within half the beam's width) and whose
+		/// top is at its underside or above, in order along the beam. False, with a fault, for a beam without b and h.
+		/// </summary>
+		private bool AnalizeBeam(FamilyInstance beam, bool supports)
+		{
+			REXElement el = REXElement();
+			if (el == null || el.sectionBase.Dimens.b <= 0 || el.sectionBase.Dimens.h <= 0)
+			{
+				m_Exceptions.Add(new REXRevitException(REX.Common.Revit.Concrete.REXError.DIFFERENT_SECT, beam.Name ?? ""));
+				return false;
+			}
+			if (!supports)
+				return true;
+			REXAnalyseElement analyse = new REXAnalyseElement(beam.Document);
+			double underside = el.Origin.z - el.sectionBase.Dimens.h;
+			List<KeyValuePair<double, KeyValuePair<FamilyInstance, REXElement>>> found = new List<KeyValuePair<double, KeyValuePair<FamilyInstance, REXElement>>>();
+			foreach (FamilyInstance column in beam.Document.Elements.OfType<FamilyInstance>())
+			{
+				if (column.StructuralType != StructuralType.Column)
+					continue;
+				REXElement c = analyse.GetElem(column, REXAnalizeType.rat_ELEMENT);
+				if (c == null)
+					continue;
+				REXxyz top = c.Origin + c.AxisZ * c.Length;
+				REXxyz d = top - el.Origin;
+				double along = d.DotProduct(el.AxisZ), across = d.DotProduct(el.AxisY);
+				if (top.z >= underside - 1e-4 && c.Origin.z <= underside + 1e-4 && System.Math.Abs(across) <= 0.5 * el.sectionBase.Dimens.b + EPS
+					&& along >= -EPS && along <= el.Length + EPS)
+					found.Add(new KeyValuePair<double, KeyValuePair<FamilyInstance, REXElement>>(along, new KeyValuePair<FamilyInstance, REXElement>(column, c)));
+			}
+			foreach (var s in found.OrderBy(f => f.Key))
+				m_Support.Add(s.Value.Key, s.Value.Value);
+			return true;
+		}
+
+		/// <summary>
+		/// A cut across the first element, a beam: its rectangle b x h (x across, y up from its top face at 0; metres)
+		/// and the cut's face, whose Origin.X is its distance from the beam's start (Start: 0, MiddleSpan: half its
+		/// length; metres).
+		/// </summary>
+		private ParamSection BeamCut(REXSectionTypeCut cut)
+		{
+			ParamSection section = new ParamSection();
+			REXElement el = REXElement();
+			if (el == null || (cut != REXSectionTypeCut.Start && cut != REXSectionTypeCut.MiddleSpan))
+				return section;
+			const double m = 0.3048;
+			double b = el.sectionBase.Dimens.b * m, h = el.sectionBase.Dimens.h * m;
+			section.type = REXSectionType.RECTANGLE;
+			section.Dimens.b = el.sectionBase.Dimens.b;
+			section.Dimens.h = el.sectionBase.Dimens.h;
+			section.dblContour = new double[] { 0.5 * b, 0, 0, 0.5 * b, -h, 0, -0.5 * b, -h, 0, -0.5 * b, 0, 0 };
+			double at = cut == REXSectionTypeCut.MiddleSpan ? 0.5 * el.Length * m : 0.0;
+			section.transformFace = new Transform(new XYZ(at, 0, 0), new XYZ(1, 0, 0), new XYZ(0, 1, 0), new XYZ(0, 0, 1));
+			return section;
 		}
 
 		/// <summary>A footing's plan box: centre, turn, width (X), length (Y), top and bottom.</summary>

@@ -42,6 +42,17 @@ namespace REX.Common.Revit.Geometry
 			found.Set(value);
 		}
 
+		/// <summary>The host's placement as origin and basis arrays.</summary>
+		public static TransformDbl GetTransformDbl(this Transform transform)
+		{
+			TransformDbl t = new TransformDbl();
+			t.Origin = new[] { transform.Origin.X, transform.Origin.Y, transform.Origin.Z };
+			t.BasisX = new[] { transform.BasisX.X, transform.BasisX.Y, transform.BasisX.Z };
+			t.BasisY = new[] { transform.BasisY.X, transform.BasisY.Y, transform.BasisY.Z };
+			t.BasisZ = new[] { transform.BasisZ.X, transform.BasisZ.Y, transform.BasisZ.Z };
+			return t;
+		}
+
 		public static XYZ ToXYZ(REXxyz point)
 		{
 			return new XYZ(point.x, point.y, point.z);

@@ -17,5 +17,9 @@ namespace REX.Common.Revit.Geometry
 		O_X_UP = 6,
 		O_Y_DOWN = 7,
 		O_Y_UP = 8,
+		/// <summary>Cuts of a beam across its axis: at its start (its first section), in the middle of its span.</summary>
+		Start = 9,
+		First = Start,
+		MiddleSpan = 10,
 	}
 }

@@ -77,6 +77,13 @@ namespace REX.Common.Robot.Reinforcement
 			AddPoints(Bar, REXGeometry.GetXYZ(Stirrup.dblPoints, 0), Unit(Stirrup.dblDistributionDir ?? Stirrup.dblNormal), Zones);
 		}
 
+		/// <summary>The copies of the bar at the positions of the zones.</summary>
+		public void SetInsPnts(RnfBar Bar, RobotRebarNew Rebar, RnfDistZone[] Zones)
+		{
+			Rebar.InsertionPoints.Clear();
+			AddPoints(Rebar, REXGeometry.GetXYZ(Bar.dblPoints, 0), Unit(Bar.dblDistributionDir ?? Bar.dblNormal), Zones);
+		}
+
 		/// <summary>
 		/// The beam's geometry for the host: its width and height from the outline, the supports'
 		/// centres and widths along it.

@@ -25,5 +25,16 @@ namespace REX.Common.Reinforcement
     public int intNumOutlnPts;
     public double[] dblOutline;
     public bool Visible;
+
+    /// <summary>Places the bar: its points and outline, and turns its directions.</summary>
+    public void Transform(REX.Common.Geometry.TransformDbl tr)
+    {
+      dblPoints = tr.OfPoints(dblPoints);
+      dblOutline = tr.OfPoints(dblOutline);
+      if (dblNormal != null) dblNormal = tr.OfVector(dblNormal);
+      if (dblDistributionDir != null) dblDistributionDir = tr.OfVector(dblDistributionDir);
+      if (dblHookDirStart != null) dblHookDirStart = tr.OfVector(dblHookDirStart);
+      if (dblHookDirEnd != null) dblHookDirEnd = tr.OfVector(dblHookDirEnd);
+    }
   }
 }

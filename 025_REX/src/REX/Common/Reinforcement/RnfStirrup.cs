@@ -26,5 +26,16 @@ namespace REX.Common.Reinforcement
     public double[] dblHookDirEnd;
     public int intNumOutlnPts;
     public double[] dblOutline;
+
+    /// <summary>Places the stirrup: its points and outline, and turns its directions.</summary>
+    public void Transform(REX.Common.Geometry.TransformDbl tr)
+    {
+      dblPoints = tr.OfPoints(dblPoints);
+      dblOutline = tr.OfPoints(dblOutline);
+      if (dblNormal != null) dblNormal = tr.OfVector(dblNormal);
+      if (dblDistributionDir != null) dblDistributionDir = tr.OfVector(dblDistributionDir);
+      if (dblHookDirStart != null) dblHookDirStart = tr.OfVector(dblHookDirStart);
+      if (dblHookDirEnd != null) dblHookDirEnd = tr.OfVector(dblHookDirEnd);
+    }
   }
 }
