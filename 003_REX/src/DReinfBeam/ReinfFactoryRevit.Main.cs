@@ -54,6 +54,7 @@ namespace REX.DReinfBeam
       m_REXRebarMng = new REXRebarMngr(Ext);
       m_REXSectMng = new REXElementMngr(Ext, REXObjectType.BEAM);
       m_REXRebarMng.REXElementMngr = m_REXSectMng;
+      m_REXRebarMng.ZoneLengthUnit = 1 / FOOT;
       m_REXMountPartMng = new REXMountPartMngr(m_REXRebarMng);
       m_Settings = new ReinforcementSettings();
       m_flagProgressRevit = false;

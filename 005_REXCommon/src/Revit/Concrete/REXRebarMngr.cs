@@ -63,6 +63,9 @@ namespace REX.Common.Revit.Concrete
 		/// <summary>Whether each made set is reported (GenerateReinfForElement) for a progress bar.</summary>
 		public bool ProgressBarVisit { get; set; }
 
+		/// <summary>The host length of one unit of the zones' starts and spacings the module gives (1: host units).</summary>
+		public double ZoneLengthUnit { get; set; } = 1.0;
+
 		/// <summary>The faults the last Initialize found.</summary>
 		public List<REXRevitException> REXException { get { return m_Exceptions; } }
 
@@ -261,12 +264,13 @@ namespace REX.Common.Revit.Concrete
 			if (definition < 0 || definition >= m_Definitions.Count || count <= 0)
 				return false;
 			BarDefinition d = m_Definitions[definition];
+			start *= ZoneLengthUnit;
 			XYZ shift = new XYZ(d.Direction.X * start, d.Direction.Y * start, d.Direction.Z * start);
 			Rebar rebar = Create(d, d.Curves.Select(c => Move(c, shift)).ToList(), d.Direction);
 			if (rebar == null)
 				return false;
 			if (count > 1)
-				rebar.SetLayoutAsNumberWithSpacing(count, spacing, true, true, true);
+				rebar.SetLayoutAsNumberWithSpacing(count, spacing * ZoneLengthUnit, true, true, true);
 			return true;
 		}
 
