@@ -22,6 +22,9 @@ namespace REX.Common
                 object application;
                 if (ThisExtension.Context != null && ThisExtension.Context.Product.Objects.TryGetValue("RobotApplication", out application))
                     return application;
+                // In the CAD host a module attaches to the analysis host that runs beside it, if one does.
+                if (ThisExtension.Context != null && ThisExtension.Context.Product.Type == Autodesk.REX.Framework.REXInterfaceType.RevitNative)
+                    return RobotOM.RobotApplication.Running;
                 return null;
             }
         }

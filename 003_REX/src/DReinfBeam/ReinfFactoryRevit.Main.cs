@@ -13,6 +13,7 @@ using REX.Common.Revit.Concrete;
 using REX.Common.Revit.Geometry;
 using REX.Common.Structural.Concrete;
 using Rcad.Common;
+using REX.Common.Robot;
 using REX.DReinfBeam.Resources.Strings;
 using Rebar = Autodesk.Revit.DB.Structure.Rebar;
 
@@ -119,6 +120,9 @@ namespace REX.DReinfBeam
       data.FormsMain.SetDefault(REXInterfaceType.RevitNative, units, steel);
       data.FormsAdd.SetDefault(REXInterfaceType.RevitNative, units, steel);
       data.FormsAdd2.SetDefault(REXInterfaceType.RevitNative, units, steel);
+      if (data.FormsStrr.NewCover == null)
+        data.FormsStrr.NewCover = data.InfoData.CollectionReinfCover.OrderBy(c => Math.Abs(c.Distance - data.FormsStrr.Cover)).FirstOrDefault()
+          ?? new REXCover("", data.FormsStrr.Cover);
       m_Ext.IsArbitrary = false;
     }
 
@@ -130,7 +134,11 @@ namespace REX.DReinfBeam
     {
       Data data = m_Ext.Data;
       RnfBeamSteelElemParam steelPar;
-      RnfBeamReinforcement reinf = Reinforcement(out steelPar);
+      RnfBeamGeomParam geom;
+      RnfBeamStirParam stir;
+      RnfBeamBarParam bar;
+      RnfBeamShrParam shr;
+      RnfBeamReinforcement reinf = Reinforcement(out geom, out stir, out bar, out shr, out steelPar);
       data.ParamRnf.Clear();
       data.ParamRnf.Exist = true;
       data.BarDbName = m_REXRebarMng.DbNameCG;
@@ -144,6 +152,14 @@ namespace REX.DReinfBeam
       data.RebarIds.AddRange(m_REXRebarMng.GetDrawRebar.Select(r => r.Id.IntegerValue));
       m_delRebarREX.Clear();
       m_delRebarREX.AddRange(m_REXRebarMng.GetDrawRebar);
+
+      // the analysis host, where it is open in the run: the beam and its bars go to its current RC beam
+      RobotImport import = new RobotImport((RobotOM.RobotApplication)ThisExtension.Robot.RobotApplication, new RobotReinfSettings());
+      m_RobotBeam = import.GetCurrentRnfBeam();
+      m_Settings.LongSteelName = data.FormsMain.ParamBot != null ? data.FormsMain.ParamBot.Material.Name : "";
+      m_Settings.TranSteelName = data.FormsStrr.ParamStirrup != null ? data.FormsStrr.ParamStirrup.Material.Name : "";
+      int errCode;
+      ExportToRobot(import, geom, stir, bar, shr, steelPar, reinf, new RCAD_DB_Bar[0], m_Ext, true, true, true, true, m_REXSectMng.REXMaterial(), out errCode);
     }
 
     /// <summary>Deletes the module's rebar of the beam (the user's and other rebar stay) and forgets their ids.</summary>
@@ -170,22 +186,23 @@ namespace REX.DReinfBeam
     #endregion
 
     /// <summary>The generator's reinforcement of what the pages hold, and the steel of each of its parts.</summary>
-    private RnfBeamReinforcement Reinforcement(out RnfBeamSteelElemParam steelPar)
+    private RnfBeamReinforcement Reinforcement(out RnfBeamGeomParam geom, out RnfBeamStirParam stir, out RnfBeamBarParam bar,
+      out RnfBeamShrParam shr, out RnfBeamSteelElemParam steelPar)
     {
       Data data = m_Ext.Data;
-      RnfBeamGeomParam geom = ReinfFactoryRobot.CreateBeamGeomParam(m_Ext);
+      geom = ReinfFactoryRobot.CreateBeamGeomParam(m_Ext);
       SortedList<int, RnfSteelElem> steel = new SortedList<int, RnfSteelElem>();
       int n = 0;
-      RnfBeamStirParam stir = new RnfBeamStirParam();
+      stir = new RnfBeamStirParam();
       SetBaseBeamStirParam(ref stir, ref n);
       Data.UserCntrlStirr s = data.FormsStrr;
       bool u = s.TypeReinf == RnfStirType.U_LETTER;
       steel.Add(stir.intStirIdx, Steel(s.RebarStr, s.ParamStirrup, u ? s.HookStr2 : s.HookStr1, u ? s.HookStr21 : s.HookStr11, true));
-      RnfBeamShrParam shr = new RnfBeamShrParam();
+      shr = new RnfBeamShrParam();
       SetBaseBeamShrinkParam(ref shr, ref n);
       steel.Add(shr.intShrStirIdx, Steel(s.RebarAddStr, s.ParamAddStr, s.HookAddStr, s.HookAddStr, true));
       steel.Add(shr.intShrBarIdx, Steel(s.RebarAddBar, s.ParamAddBar, null, null, false));
-      RnfBeamBarParam bar = new RnfBeamBarParam();
+      bar = new RnfBeamBarParam();
       Data.UserCntrlBarMain main = data.FormsMain;
       SetBaseBeamBarMainParam(ref bar, geom, ref n);
       steel[bar.intDownBarIdx[0]] = Steel(main.RebarBot, main.ParamBot, main.HookBot, main.HookBot, false);

@@ -23,6 +23,7 @@ namespace Modules.Tests.DReinfBeam
 		public RevitBeamReinfTests()
 		{
 			Environment.SetEnvironmentVariable("REX_STORE", store);
+			RobotOM.RobotApplication.Running = null;
 		}
 
 		public void Dispose()
@@ -81,6 +82,20 @@ namespace Modules.Tests.DReinfBeam
 
 			Assert.True(Run("clear") == Result.Succeeded, output.ToString());
 			Assert.Equal(new[] { user }, BeamRebar());
+		}
+
+		[Fact]
+		public void WithTheAnalysisHostOpenOkAlsoExportsTheBeamAndItsBarsToItsCurrentRcBeam()
+		{
+			RobotModel robot = RobotModel.Load("models/beam-rc-robot.txt");
+			Assert.True(Run("ok") == Result.Succeeded, output.ToString());
+
+			butl.RCReinforcement rnf = robot.Application.CurrentConcreteBeam.Reinforcement;
+			Assert.Equal(3, rnf.Bars.Items.Count(b => b.SubType == butl.IRCBarSubType.BST_LONG_MAIN_INTERNAL));
+			Assert.Equal(2, rnf.Bars.Items.Count(b => b.SubType == butl.IRCBarSubType.BST_LONG_MAIN_TOP));
+			Assert.Single(rnf.Bars.Items, b => b.Type == butl.IRCBarType.BT_TRANSVERSE);
+			// the CAD beam's length: 9.9 m between the end columns' centres and half a column at each end, less the covers
+			Assert.All(rnf.Bars.Items.Where(b => b.Type == butl.IRCBarType.BT_LONGITUDINAL), b => Assert.Equal(10.15, b.Segments.Sum(g => g[0]), 3));
 		}
 	}
 }
