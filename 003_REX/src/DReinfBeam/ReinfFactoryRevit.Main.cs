@@ -88,6 +88,7 @@ namespace REX.DReinfBeam
       m_originalFirstSupWidth = data.GeomData.GeomSupp[0];
       FillInfoData(data.InfoData);
       SortRebar();
+      CheckDialog(new[] { m_Ext.Revit.Parameters.State(m_REXSectMng.FamilyObj()) });
     }
 
     /// <summary>The stored data is the beam's: it is read again from the host where it changed.</summary>
@@ -101,6 +102,9 @@ namespace REX.DReinfBeam
         data.GeomData = geom;
       FillInfoData(data.InfoData);
       SortRebar();
+      // data that came from the analysis host: its bars as that host's bar database gives them
+      if (data.SourceProgram == eSourceProgram.RSA)
+        DbRnfUpdate(data.BarDbName, m_Settings.RsaBarDiamName, m_Settings.RsaBarSteel, m_Settings.RsaStirDiamName, m_Settings.RsaStirSteel, true, false);
       return true;
     }
 
@@ -144,9 +148,13 @@ namespace REX.DReinfBeam
       data.BarDbName = m_REXRebarMng.DbNameCG;
       GetParametricShapesCG(reinf, steelPar, data.ShapeDbName);
 
+      RCAD_DB_Bar[] dbParm = new RCAD_DB_Bar[0];
+      if (data.ArbitRnf.Exist)
+        UpdateArbitMaterials(ref steelPar, ref dbParm);
+      m_Settings.REXdiams = GetDiamList();
       DeleteRebar(m_delRebarREX);
       m_REXRebarMng.Clear();
-      GenerateReinforcement(reinf, steelPar, new RCAD_DB_Bar[0], m_Ext, data.ArbitRnf.Exist);
+      GenerateReinforcement(reinf, steelPar, dbParm, m_Ext, data.ArbitRnf.Exist);
       GenerateMountingParts(m_Ext);
       data.RebarIds.Clear();
       data.RebarIds.AddRange(m_REXRebarMng.GetDrawRebar.Select(r => r.Id.IntegerValue));
@@ -327,7 +335,7 @@ namespace REX.DReinfBeam
       m_REXRebarMng.DbNameCG = m_REXRebarMng.REXFamilyBars.Count > 0 ? "Revit" : "";
     }
 
-    /// <summary>The rebar the beam hosts: the module's (the ids its data keeps) and the user's (the rest).</summary>
+    /// <summary>The rebar the beam hosts: the module's (the ids its data keeps), other modules' (holding their data), the user's.</summary>
     private void SortRebar()
     {
       m_delRebarREX.Clear();
@@ -338,6 +346,8 @@ namespace REX.DReinfBeam
       {
         if (m_Ext.Data.RebarIds.Contains(rebar.Id.IntegerValue))
           m_delRebarREX.Add(rebar);
+        else if (REX.Common.Revit.Parameters.REXRevitParameters.ExtensionIds(rebar).Count > 0)
+          m_delRebarOTHER.Add(rebar);
         else
           m_delRebarUSER.Add(rebar);
       }
