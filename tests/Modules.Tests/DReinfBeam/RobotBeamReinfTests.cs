@@ -73,5 +73,30 @@ namespace Modules.Tests.DReinfBeam
 			Assert.Equal(4, rnf.Bars.Items.Count(b => b.SubType == butl.IRCBarSubType.BST_LONG_MAIN_TOP));
 			Assert.Single(rnf.Bars.Items, b => b.Type == butl.IRCBarType.BT_TRANSVERSE);
 		}
+
+		[Fact]
+		public void BarsDrawnFreelyOnTheBeamAreListedOnTheArbitraryPage()
+		{
+			RobotModel model = RobotModel.Load("models/beam-rc-robot.txt");
+			butl.RCBar free = new butl.RCBar { ShapeCode = "00", Diameter = 0.012, Steel = "B500", Type = butl.IRCBarType.BT_LONGITUDINAL,
+				SubType = butl.IRCBarSubType.BST_LONG_MAIN_TOP, Count = 1, DirY = new[] { 1.0, 0, 0 }, DirZ = new[] { 0, 0, 1.0 } };
+			free.Segments.Add(new[] { 2.0, 0, 0 });
+			free.Points.Add(new[] { 4.0, 0.15, 0.46 });
+			free.Spans.Add(1);
+			model.Application.CurrentConcreteBeam.Reinforcement.Bars.Add(free);
+
+			DataGridView grid = null;
+			bool shown = false;
+			AnalysisRun.Run(model, new REX.DReinfBeam.Application(), TextWriter.Null, ext =>
+			{
+				const BindingFlags all = BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic;
+				object page = ext.GetType().GetField("userControlArbitrary", all).GetValue(ext);
+				grid = (DataGridView)page.GetType().GetField("dgvArbitrary", all).GetValue(page);
+				shown = ext.Layout.GetItem("Arbitrary").Visible;
+			});
+			Assert.True(shown);
+			DataGridViewRow row = Assert.Single(grid.Rows.Cast<DataGridViewRow>());
+			Assert.Equal("12", row.Cells[4].Value.ToString().Split(' ')[0]);
+		}
 	}
 }
