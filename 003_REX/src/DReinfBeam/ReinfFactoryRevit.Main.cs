@@ -193,6 +193,16 @@ namespace REX.DReinfBeam
 
     #endregion
 
+    /// <summary>The bar parameters and the reinforcement the pages give (the bar division's preview).</summary>
+    public override void GetReinforcementParameters(ref RnfBeamBarParam BarParam, ref RnfBeamReinforcement Rnf)
+    {
+      RnfBeamGeomParam geom;
+      RnfBeamStirParam stir;
+      RnfBeamShrParam shr;
+      RnfBeamSteelElemParam steelPar;
+      Rnf = Reinforcement(out geom, out stir, out BarParam, out shr, out steelPar);
+    }
+
     /// <summary>The generator's reinforcement of what the pages hold, and the steel of each of its parts.</summary>
     private RnfBeamReinforcement Reinforcement(out RnfBeamGeomParam geom, out RnfBeamStirParam stir, out RnfBeamBarParam bar,
       out RnfBeamShrParam shr, out RnfBeamSteelElemParam steelPar)
