@@ -49,6 +49,13 @@ namespace HostRun
 
 		private double[] concreteDims = new double[2];
 
+		/// <summary>The first name the enum declares for the value (later names are other spellings of it).</summary>
+		private static string Name(Enum value)
+		{
+			return value.GetType().GetFields(System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Static)
+				.First(f => Equals(f.GetValue(null), value)).Name;
+		}
+
 		private static double Num(string s) { return double.Parse(s, CultureInfo.InvariantCulture); }
 
 		/// <summary>The bars the current RC beam carries: one line a bar.</summary>
@@ -63,7 +70,7 @@ namespace HostRun
 				double length = bar.Segments.Sum(s => s[0]);
 				double[] p = bar.Points.Count > 0 ? bar.Points[0] : new double[3];
 				output.WriteLine(string.Format(CultureInfo.InvariantCulture, "  {0} {1} shape={2} d={3:0.###} steel={4} count={5} spacing={6:0.###} length={7:0.###} at=({8:0.###},{9:0.###},{10:0.###}) spans={11}{12}",
-					bar.Type, bar.SubType, bar.ShapeCode, bar.Diameter, bar.Steel, bar.Count, bar.Spacing, length, p[0], p[1], p[2],
+					Name(bar.Type), Name(bar.SubType), bar.ShapeCode, bar.Diameter, bar.Steel, bar.Count, bar.Spacing, length, p[0], p[1], p[2],
 					string.Join(",", bar.Spans.Distinct()), bar.Parametric ? "" : " arbitrary"));
 			}
 		}
