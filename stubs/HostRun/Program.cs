@@ -23,6 +23,7 @@ namespace HostRun
 			{ "DSteelConnColumnB", Command<REX.DSteelConnColumnB.DirectRevitAccess> },
 			{ "DSteelConnB2CEP", Command<REX.DSteelConnB2CEP.DirectRevitAccess> },
 			{ "DRevitContentGenerator", ContentRun.Run },
+			{ "DReinfBeam", ReinfBeamRun.Cad },
 		};
 
 		/// <summary>Starts in the analysis host: each gets the project read from the model file
