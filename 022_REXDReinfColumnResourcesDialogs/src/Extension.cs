@@ -1,3 +1,4 @@
+using System.Windows.Forms;
 using Autodesk.REX.Framework;
 using REX.Common;
 using REX.DReinfColumn.Resources.Dialogs;
@@ -47,6 +48,9 @@ namespace REX.DReinfColumn
 			userControlBars = new UserControlBars(this);
 			userControlDowels = new UserControlDowels(this);
 			userControlStirrupAdd = new UserControlStirrupAdditional(this);
+			FlowLayoutPanel buttons = new FlowLayoutPanel { Dock = DockStyle.Bottom, Height = 36 };
+			buttons.Controls.AddRange(new Control[] { MainForm.ButtonAdd, MainForm.ButtonModify, MainForm.ButtonDelete, MainForm.ButtonSaveTemplate });
+			userControlStirrupAdd.Controls.Add(buttons);
 		}
 
 		public override void OnCreateLayout()
@@ -79,6 +83,14 @@ namespace REX.DReinfColumn
 			}
 			else if (!show && shown)
 				Layout.RemoveLayout(LayoutStirrupAdd);
+		}
+
+		/// <summary>The additional-stirrup page shows its buttons when it is selected.</summary>
+		public override void OnActivateLayout(REXLayoutItem LItem, bool Activate)
+		{
+			base.OnActivateLayout(LItem, Activate);
+			if (Activate && LItem.Control == userControlStirrupAdd)
+				userControlStirrupAdd.SetDialog();
 		}
 
 		public override void OnSetData()

@@ -14,7 +14,7 @@ namespace REX.DReinfColumn
 			ButtonAdd = new Button { Text = "Add", Visible = false };
 			ButtonModify = new Button { Text = "Modify", Visible = false };
 			ButtonDelete = new Button { Text = "Delete", Visible = false };
-			ButtonSaveTemplate = new Button { Text = "Save template", Visible = false };
+			ButtonSaveTemplate = new Button { Text = "Save template", Visible = false, AutoSize = true };
 			ButtonAdd.Click += (s, e) => ext.userControlStirrupAdd.Add_Click(s, e);
 			ButtonModify.Click += (s, e) => ext.userControlStirrupAdd.Modify_Click(s, e);
 			ButtonDelete.Click += (s, e) => ext.userControlStirrupAdd.Delete_Click(s, e);

@@ -208,5 +208,38 @@ namespace Modules.Tests.DReinfColumn
 				Assert.Equal(50, ext.Data.FormsRnfB.DowelLen, 9);
 			}
 		}
+
+		[Fact]
+		public void AddOnTheAdditionalStirrupPageKeepsTheStirrupTheDialogDefines()
+		{
+			Extension ext = Start();
+			var item = ext.Layout.GetItem("StirrupAdd");
+			using (Form form = new Form())
+			{
+				form.Controls.Add(item.Control);
+				form.Show();
+				ext.Layout.SelectLayout("StirrupAdd");
+				ext.OnActivateLayout(item, true);
+				Assert.True(ext.MainForm.ButtonAdd.Visible);
+				Assert.Same(item.Control, ext.MainForm.ButtonAdd.Parent.Parent);
+
+				Timer timer = new Timer { Interval = 50 };
+				timer.Tick += (s, e) =>
+				{
+					StirrupsDefinitionDlg dlg = System.Windows.Forms.Application.OpenForms.OfType<StirrupsDefinitionDlg>().FirstOrDefault();
+					if (dlg == null || !dlg.Visible)
+						return;
+					timer.Stop();
+					Find<ComboBox>(dlg, "cboStirType").SelectedIndex = 0;
+					Find<Button>(dlg, "butOK").PerformClick();
+				};
+				timer.Start();
+				ext.MainForm.ButtonAdd.PerformClick();
+				timer.Dispose();
+				ext.OnSetData();
+			}
+			Assert.Single(ext.Data.FormsRnfSAdd.Stirrups);
+			Assert.Equal((int)StirType.RNF_TYPE_STIRRUP, ext.Data.FormsRnfSAdd.Stirrups[0].Type);
+		}
 	}
 }
