@@ -5,7 +5,7 @@ using System.Linq;
 using Autodesk.REX.Framework;
 using REX.ContentGenerator;
 
-using REX.DReinfFootingSpread.Controls;
+using REX.DReinfFootingSpread.Resources.Dialogs;
 using REX.Common.Geometry;
 using REX.Common.Structural.Concrete;
 using REX.Common.Structural.Material;

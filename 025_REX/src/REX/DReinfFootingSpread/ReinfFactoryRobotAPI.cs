@@ -26,7 +26,7 @@ namespace REX.DReinfFootingSpread
     /// <summary>
     /// Container for functions used by extension for JSON (Robot API)
     /// </summary>
-    internal class ReinfFactoryRobotAPI : ReinfFactoryRobot, IReinfFactoryRobotAPI
+    internal class ReinfFactoryRobotAPI : ReinfFactoryRobot, ReinfFactoryDrawingAPI
     {
         /// <summary>
         /// Conctructor

@@ -1,0 +1,38 @@
+using REX.Common;
+using REX.Common.Engine.Controls;
+
+namespace REX.DReinfFootingSpread.Resources.Dialogs
+{
+	/// <summary>
+	/// Page L6, the footing's free-form bars (Data.Arbitrary), one row a bar group; read only.
+	/// </summary>
+	public partial class UserControlArbitrary : REXExtensionControl
+	{
+		public UserControlArbitrary(REXExtension Ext)
+			: base(Ext)
+		{
+			InitializeComponent();
+			dgvArbitrary.Columns.Add("Style", "Style");
+			dgvArbitrary.Columns.Add("BarType", "Bar type");
+			dgvArbitrary.Columns.Add("Material", "Material");
+			dgvArbitrary.Columns.Add("Shape", "Shape");
+			dgvArbitrary.Columns.Add("Count", "Count");
+			dgvArbitrary.Columns.Add("Spacing", "Spacing [m]");
+			dgvArbitrary.Columns.Add("Diameter", "Diameter [m]");
+		}
+
+		public void SetDialog()
+		{
+			dgvArbitrary.Rows.Clear();
+			Data.ArbitraryInfo info = ((Extension)ThisExtension).Data.Arbitrary;
+			if (info == null)
+				return;
+			foreach (Data.ArbitraryBarInfo bar in info.ArbitraryBars)
+				dgvArbitrary.Rows.Add(bar.Style, bar.BarType, bar.Material, bar.BarShape, bar.Count, bar.Spacing, bar.Diameter);
+		}
+
+		public void SetData()
+		{
+		}
+	}
+}
