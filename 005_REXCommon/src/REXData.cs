@@ -12,12 +12,12 @@ namespace REX.Common
         /// <summary>
         /// Why the data is written or read.
         /// </summary>
-        public enum DataMode { Save, Load, Common, DataModeClient }
+        public enum DataMode { Save, Load, Common, DataModeClient, Input }
 
         /// <summary>
         /// How the last load went: OK, or which stored page data did not match the data in hand.
         /// </summary>
-        public enum OperationStatus { OperationStatusOK = 0, opNoError = OperationStatusOK, OperationStatusForm4Damage = 1, OperationStatusForm5Damage = 2, opTemplateInvalidFile = 3, opTemplateInvalidDifference = 4 }
+        public enum OperationStatus { OperationStatusOK = 0, opNoError = OperationStatusOK, OperationStatusForm4Damage = 1, OperationStatusForm5Damage = 2, opTemplateInvalidFile = 3, opTemplateInvalidDifference = 4, loadError = 5, loadErrorNotExist = 6, errorCompareGeometry = 7, errorReinforcment = 8 }
 
         public REXData(REXExtension Ext)
             : base(Ext)
@@ -55,6 +55,11 @@ namespace REX.Common
         public bool EnableDynamicUpdate { get; set; }
 
         public OperationStatus Status { get; set; }
+
+        /// <summary>
+        /// The regional settings the loaded data was made with; null when the data did not say.
+        /// </summary>
+        public REXRegionalSettings LoadedRegionalSettings { get; set; }
 
         /// <summary>
         /// Sets the defaults of the extension's unit system.

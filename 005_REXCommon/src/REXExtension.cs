@@ -137,7 +137,10 @@ namespace REX.Common
                 Units.InterfaceType = Context.Product.Type;
                 Preferences.UnitsSystem = Context.Control.UnitsSystem;
             }
+            m_CreateFail = false;
             OnCreate();
+            if (m_CreateFail)
+                return false;
             OnCreateDialogs();
             OnCreateLayout();
             Setup();
@@ -149,6 +152,25 @@ namespace REX.Common
 
         public virtual void Setup()
         {
+        }
+
+        private bool m_CreateFail;
+
+        /// <summary>
+        /// The extension's part cannot start (e.g. the host is too old): Create stops and fails.
+        /// </summary>
+        public void SetCreateFail()
+        {
+            m_CreateFail = true;
+        }
+
+        /// <summary>
+        /// As SetCreateFail(), with the reason kept as a critical error.
+        /// </summary>
+        public void SetCreateFail(string Message)
+        {
+            m_CreateFail = true;
+            System.SystemBase.Errors.AddError("CreateFail", Message, null, REXErrorLevel.CRITICAL);
         }
 
         /// <summary>
@@ -313,6 +335,14 @@ namespace REX.Common
         /// </summary>
         public virtual bool OnDataLoad()
         {
+            return LoadStoredData();
+        }
+
+        /// <summary>
+        /// Loads the data kept under DataKey (what the base OnDataLoad does).
+        /// </summary>
+        internal bool LoadStoredData()
+        {
             byte[] saved = KeepsData ? REXDataStore.Load(DataKey) : null;
             if (saved == null)
                 return false;
@@ -334,6 +364,25 @@ namespace REX.Common
         /// <summary>
         /// Saves GetData (and GetResults) under DataKey (where the framework keeps data).
         /// </summary>
+        /// <summary>
+        /// Ends the extension's run: its window closes as after OK, without saving again.
+        /// </summary>
+        public void Close()
+        {
+            OnClose();
+            SetResult(REXResultType.OK);
+            if (m_Window != null)
+                m_Window.BeginInvoke(new Action(m_Window.Close));
+        }
+
+        /// <summary>
+        /// The host the extension runs in.
+        /// </summary>
+        public REXInterfaceType ThisProduct
+        {
+            get { return ThisApplication.Context2.Product.Type; }
+        }
+
         public virtual bool OnDataSave()
         {
             if (!KeepsData)

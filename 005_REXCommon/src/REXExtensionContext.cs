@@ -8,7 +8,7 @@ namespace REX.Common
         /// <summary>
         /// The kind of run the host asked for.
         /// </summary>
-        public enum REXStandardRunContext { scNone, scConnectionEdit, REPORT, ConnectionGenerationModel }
+        public enum REXStandardRunContext { scNone, scConnectionEdit, REPORT, ConnectionGenerationModel, Diagram, Dispose, REXRun2, Forms }
 
         public REXExtensionContext()
         {

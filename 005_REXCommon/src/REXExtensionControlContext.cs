@@ -21,5 +21,15 @@ namespace REX.Common
         public bool ShowErrorsDialog { get; set; }
 
         public bool RegionalSettingsSupport { get; set; }
+
+        /// <summary>
+        /// The extension is run by another tool through its API (no window of its own).
+        /// </summary>
+        public bool APIContext { get; set; }
+
+        /// <summary>
+        /// No user interface: no messages or questions are shown.
+        /// </summary>
+        public bool NoUI { get; set; }
     }
 }

@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
 
@@ -36,5 +37,10 @@ namespace REX.Common
         public Image Image { get; private set; }
         public int Index { get; private set; }
         public bool Visible { get; set; }
+
+        /// <summary>
+        /// The framework's commands (by name) turned off while this page is shown.
+        /// </summary>
+        public List<string> DisableCommands { get; } = new List<string>();
     }
 }

@@ -353,7 +353,7 @@ namespace REX.DReinfFootingSpread
             base.OnClose();
             // Controls are disposed explicitly only in the API context; each check on IsDisposed
             // keeps a control from being disposed twice.
-            if(base.ThisApplication.ThisExtension.ExtensionContext.Control.APIContext)
+            if(base.ThisApplication.GetExtension().ExtensionContext.Control.APIContext)
             {
                 if (ControlGeom != null && !ControlGeom.IsDisposed)
                     ControlGeom.Dispose();
@@ -422,7 +422,7 @@ namespace REX.DReinfFootingSpread
         {
             // The current input is pushed onto the data stack before loading, so OnDataLoaded can
             // pop it back if the factory rejects the loaded data.
-            return base.System.DataStackPush(REXSystem.DataOperationType.LoadLocal, REXExtensionData.DataMode.Input);
+            return base.System.DataStackPush(REXSystem.DataOperationType.LoadLocal, REXData.DataMode.Input);
         }
 
         /// <summary>
@@ -443,7 +443,7 @@ namespace REX.DReinfFootingSpread
                 }
                 // On rejection the input saved by OnDataLoad is restored, and the factory is told
                 // to roll back its own state.
-                base.System.DataStackPop(REXSystem.DataOperationType.LoadLocal, REXExtensionData.DataMode.Input);
+                base.System.DataStackPop(REXSystem.DataOperationType.LoadLocal, REXData.DataMode.Input);
                 RnfFactory.OnDataBack();
             }
         }
@@ -583,7 +583,7 @@ namespace REX.DReinfFootingSpread
             // Suppresses the UI and overwrite prompts so that regeneration inside the updater
             // needs no user input.
             this.ExtensionContext.Control.NoUI = true;
-            this.ThisApplication.ContextProduct2.Objects.Add("REX_NoMessageForOverwrite", true);
+            this.ThisApplication.Context2.Product.Objects.Add("REX_NoMessageForOverwrite", true);
             UpdaterData upda = base.Revit.UpdaterData();
             List<Element> ele = new List<Element>();
             foreach (ElementId id in upda.GetModifiedElementIds())
@@ -706,7 +706,7 @@ namespace REX.DReinfFootingSpread
                             exob.Add(el);
                         }
                         if(exob.Count > 0)
-                            _automation.Execute(exob);
+                            _automation.Execute(exob, "", false);
                     }
                     _multidata.Clear();
                     _multielements.Clear();
@@ -723,7 +723,7 @@ namespace REX.DReinfFootingSpread
                         {
                             List<Object> exob = new List<Object>();
                             exob.Add(ele[0]);
-                            _automation.Execute(exob);
+                            _automation.Execute(exob, "", false);
                         }
                     }
                 }

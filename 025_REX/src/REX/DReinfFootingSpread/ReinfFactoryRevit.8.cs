@@ -728,7 +728,7 @@ namespace REX.DReinfFootingSpread
                     pConcrFootingAR.FootRotation);
 
                 RobotOM.IRConcrFooting iRCFooting = (RobotOM.IRConcrFooting)pObj;
-                ext.Robot.Parameters.SaveToHost(iRCFooting.UniqueId, DataOperationType.Replace);
+                ext.Robot.Parameters.SaveToHost(iRCFooting.UniqueId, REXSystem.DataOperationType.Replace);
 
                 if (!Progressbar) ext.System.SystemBase.Tools.Prograss.Step();
 

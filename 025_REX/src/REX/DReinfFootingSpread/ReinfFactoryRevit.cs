@@ -204,7 +204,7 @@ namespace REX.DReinfFootingSpread
                         {
                             MessageBox.Show(m_Ext.GetWindowForParent(), Resources.Strings.Texts.ErrorElement + Console.Out.NewLine + Resources.Strings.Texts.ErrorElementSpan
                                 , Resources.Strings.Texts.REX_ModuleDescription, MessageBoxButtons.OK, MessageBoxIcon.Warning);
-                            extension.System.SystemBase.Errors.AddError("WrongColumnPosition", "Wrong column position on the foot");
+                            extension.System.SystemBase.Errors.AddError("WrongColumnPosition", "Wrong column position on the foot", null);
                             return;
                         }
 
@@ -216,7 +216,7 @@ namespace REX.DReinfFootingSpread
             {
                 // Initialization failed, so an error with empty texts is recorded to mark the
                 // selection as invalid.
-                extension.System.SystemBase.Errors.AddError("", "");
+                extension.System.SystemBase.Errors.AddError("", "", null);
                 return;
             }
 
@@ -260,8 +260,8 @@ namespace REX.DReinfFootingSpread
                     {
                         if (!LoadFromHost(_elem, thisExtension))
                         {
-                            if (thisExtension.Data.Status == REXExtensionData.OperationStatus.loadError ||
-                                thisExtension.Data.Status == REXExtensionData.OperationStatus.loadErrorNotExist)
+                            if (thisExtension.Data.Status == REXData.OperationStatus.loadError ||
+                                thisExtension.Data.Status == REXData.OperationStatus.loadErrorNotExist)
                             {
                                 // Once the serializable error has returned false, later load
                                 // errors in this loop skip the call and go straight to
@@ -272,12 +272,12 @@ namespace REX.DReinfFootingSpread
                                 if (_saveSettings == false)
                                     goto INIT;
                             }
-                            else if (thisExtension.Data.Status == REXExtensionData.OperationStatus.errorCompareGeometry)
+                            else if (thisExtension.Data.Status == REXData.OperationStatus.errorCompareGeometry)
                             {
                                 thisExtension.GenerateError(Resources.Strings.Texts.ErrorCheckGeom, REXErrorLevel.Error);
                                 goto INIT;
                             }
-                            else if (thisExtension.Data.Status == REXExtensionData.OperationStatus.errorReinforcment)
+                            else if (thisExtension.Data.Status == REXData.OperationStatus.errorReinforcment)
                             {
                                 thisExtension.GenerateError(Resources.Strings.Texts.ErrorCheckReinf, REXErrorLevel.Error);
                                 goto INIT;
@@ -404,7 +404,7 @@ namespace REX.DReinfFootingSpread
 
                     bool dontShowOverwriteData = false;
                     object obj;
-                    (extension.ThisApplication.ContextProduct2.Objects).TryGetValue("REX_NoMessageForOverwrite", out obj);
+                    (extension.ThisApplication.Context2.Product.Objects).TryGetValue("REX_NoMessageForOverwrite", out obj);
                     if (obj != null)
                         dontShowOverwriteData = (bool)obj;
                     if (m_UpdatedGeometry && (!dontShowOverwriteData))

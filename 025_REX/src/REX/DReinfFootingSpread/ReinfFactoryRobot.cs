@@ -231,7 +231,7 @@ namespace REX.DReinfFootingSpread
 			using (new REX.Common.WaitCursor())
 			{
 				Extension extRobot = (Extension)ThisExtension;
-				REX.Common.Robot.RobotImport import = new REX.Common.Robot.RobotImport(extRobot.Robot.RobotApplication, m_Settings);
+				REX.Common.Robot.RobotImport import = new REX.Common.Robot.RobotImport((RobotOM.RobotApplication)extRobot.Robot.RobotApplication, m_Settings);
 				RobotOM.IRConcrFooting rcFoot = null;
 
 				// check if stored footing for reinforce is null and depending to that take it
@@ -245,7 +245,7 @@ namespace REX.DReinfFootingSpread
 				}
 					
 
-				Data.Data d = extRobot.Data;
+				Data d = extRobot.Data;
 
 				// set geometry if needed
 				if (TakeGemetryFromRXD && extRobot.CouldSaveGeomToRobot())
@@ -366,25 +366,25 @@ namespace REX.DReinfFootingSpread
 									// changing the index constants or the bar order in the
 									// generator changes which Robot subtype each bar receives.
 									case botLowSteelIndex: // Bottom reinforcement - Min X and Min Y size of footing
-										cbar.BarType = butl.IRCBarType.I_CBT_Longitudinal;
+										cbar.BarType = butl.IRCBarType.BT_LONGITUDINAL;
 										cbar.BarSubType = butl.IRCBarSubType.I_CBST_SpreadBottom;
 										break;
 									case topLowSteelIndex:
-										cbar.BarType = butl.IRCBarType.I_CBT_Longitudinal;
+										cbar.BarType = butl.IRCBarType.BT_LONGITUDINAL;
 										cbar.BarSubType = butl.IRCBarSubType.I_CBST_SpreadTop;
 										break;
 									case topUpSteelIndex:
-										cbar.BarType = butl.IRCBarType.I_CBT_Longitudinal;
+										cbar.BarType = butl.IRCBarType.BT_LONGITUDINAL;
 										cbar.BarSubType = butl.IRCBarSubType.I_CBST_SpreadReprise;
 										break;
 									case botUpSteelIndex: // Bottom reinforcement - Max X and Max Y size of footing
-										cbar.BarType = butl.IRCBarType.I_CBT_Longitudinal;
+										cbar.BarType = butl.IRCBarType.BT_LONGITUDINAL;
 										cbar.BarSubType = butl.IRCBarSubType.I_CBST_SpreadBottomReprise;
 										break;
 									// Any bar index beyond the four longitudinal slots is written
 									// as a plain bottom bar.
 									default:
-										cbar.BarType = butl.IRCBarType.I_CBT_Longitudinal;
+										cbar.BarType = butl.IRCBarType.BT_LONGITUDINAL;
 										cbar.BarSubType = butl.IRCBarSubType.I_CBST_SpreadBottom;
 										break;
 								}
@@ -409,7 +409,7 @@ namespace REX.DReinfFootingSpread
 								// Convert inputs ShapeDwls and StardardDwls into UI classes adapters to RSA data (RobotRebarNew)
 								REX.Common.Robot.Reinforcement.RobotRebarNew cDowel = converter.ConvertBar(parReinfConvert.Dowels[iDwl]);
 
-								cDowel.BarType = butl.IRCBarType.I_CBT_Longitudinal;
+								cDowel.BarType = butl.IRCBarType.BT_LONGITUDINAL;
 								cDowel.BarSubType = butl.IRCBarSubType.I_CBST_SpreadDowel;
 
 								rebarNewsBars.Add(cDowel);
@@ -424,7 +424,7 @@ namespace REX.DReinfFootingSpread
 							{
 								// Convert inputs ShapeStirrups and StardardStirrupss into UI classes adapters to RSA data (RobotRebarNew)
 								REX.Common.Robot.Reinforcement.RobotRebarNew cbar = converter.ConvertStir(parReinfConvert.Stirrups[iStir]);
-								cbar.BarType = butl.IRCBarType.I_CBT_Transverse;
+								cbar.BarType = butl.IRCBarType.BT_TRANSVERSE;
 								cbar.BarSubType = butl.IRCBarSubType.I_CBST_SpreadStyrrup;
 
 								// All generated stirrups share the single stirrup zone and vector
@@ -499,7 +499,7 @@ namespace REX.DReinfFootingSpread
 						extRobot.Data.NoReinfGeneration = false;
 						// The concrete code name stored is that of the active RC code of the
 						// current Robot project at export time.
-						extRobot.Data.RsaRcCode = import.GetRnfCodeName(extRobot.Robot.RobotApplication.Project.Preferences.GetActiveCodeNumber(IRobotCodeType.I_CT_CONCRETE_RC));
+						extRobot.Data.RsaRcCode = import.GetRnfCodeName(((RobotOM.RobotApplication)extRobot.Robot.RobotApplication).Project.Preferences.GetActiveCodeNumber(IRobotCodeType.I_CT_CONCR));
 						// Saving to the host last means the stored parameters only reflect runs
 						// that reached this point without an exception.
 						extRobot.Robot.Parameters.SaveToHost(rcFoot.UniqueId);
@@ -520,7 +520,7 @@ namespace REX.DReinfFootingSpread
 		private bool SaveGeomInRCT(RobotOM.IRConcrFooting robotFoot)
 		{
 			Extension extRobot = (Extension)ThisExtension;
-			Data.Data d = extRobot.Data;
+			Data d = extRobot.Data;
 			if (robotFoot != null)
 			{
 
@@ -529,7 +529,7 @@ namespace REX.DReinfFootingSpread
 					double length = 0, width = 0, bandng = 0, bandhg = 0, bandlg = 0, hheight = 0, extx = 0, exty = 0, extxn = 0, extyn = 0, exthx = 0, exthy = 0;
 					// Converted parameters are read before the guard, and the boolean result of
 					// the conversion is not checked here.
-					Data.Data.GetRsaGeomParams(d.GeomData, true, out length, out width, out bandng, out bandhg, out bandlg, out hheight, out extx, out exty, out extxn, out extyn, out exthx, out exthy);
+					Data.GetRsaGeomParams(d.GeomData, true, out length, out width, out bandng, out bandhg, out bandlg, out hheight, out extx, out exty, out extxn, out extyn, out exthx, out exthy);
 
 					// Robot has no pier type mapped for a circular column here, so such geometry
 					// is not written.
@@ -614,7 +614,7 @@ namespace REX.DReinfFootingSpread
 		public virtual void OnSetDialogs()
 		{
 			Extension extRobot = (Extension)ThisExtension;
-			Data.Data data = extRobot.Data;
+			Data data = extRobot.Data;
 
 			REX.Common.Robot.RobotImport import = new REX.Common.Robot.RobotImport();
 			RobotOM.IRConcrFooting rcFoot = null;
@@ -686,10 +686,10 @@ namespace REX.DReinfFootingSpread
 			data.FormsGeom.SetDefault();
 			// rcFoot is used here outside the null check above, so this part expects a current
 			// footing.
-			data.FormsRnfB.SetDefault(REXInterfaceType.ALL, ThisApplication.Context2.Engine.Units.UnitsSystem, rcFoot.Steel.get_SelectedName(RobotOM.IRConcrSteelType.I_CST_LONG));
-			data.FormsRnfT.SetDefault(REXInterfaceType.ALL, ThisApplication.Context2.Engine.Units.UnitsSystem, rcFoot.Steel.get_SelectedName(RobotOM.IRConcrSteelType.I_CST_LONG));
-			data.FormsRnfD.SetDefault(REXInterfaceType.ALL, ThisApplication.Context2.Engine.Units.UnitsSystem, rcFoot.Steel.get_SelectedName(RobotOM.IRConcrSteelType.I_CST_LONG));
-			data.FormsRnfS.SetDefault(REXInterfaceType.ALL, ThisApplication.Context2.Engine.Units.UnitsSystem, rcFoot.Steel.get_SelectedName(RobotOM.IRConcrSteelType.I_CST_TRANS));
+			data.FormsRnfB.SetDefault(REXInterfaceType.ALL, ThisApplication.Context2.Engine.Units.UnitsSystem, rcFoot.Steel.get_SelectedName(RobotOM.IRConcrSteelType.I_RCBST_LONGMAT));
+			data.FormsRnfT.SetDefault(REXInterfaceType.ALL, ThisApplication.Context2.Engine.Units.UnitsSystem, rcFoot.Steel.get_SelectedName(RobotOM.IRConcrSteelType.I_RCBST_LONGMAT));
+			data.FormsRnfD.SetDefault(REXInterfaceType.ALL, ThisApplication.Context2.Engine.Units.UnitsSystem, rcFoot.Steel.get_SelectedName(RobotOM.IRConcrSteelType.I_RCBST_LONGMAT));
+			data.FormsRnfS.SetDefault(REXInterfaceType.ALL, ThisApplication.Context2.Engine.Units.UnitsSystem, rcFoot.Steel.get_SelectedName(RobotOM.IRConcrSteelType.I_RCBST_TRANSMAT));
 			data.UsingContentGenerator = true;
 
 			data.BarDbName = import.GetDbName();
@@ -707,7 +707,7 @@ namespace REX.DReinfFootingSpread
 		{
 			// The leading true and the dimension order must match GetRsaGeomParams, which
 			// SaveGeomInRCT and SetGeomParams use for the reverse conversion.
-			return Data.Data.GetRsaGeomToRex(true,
+			return Data.GetRsaGeomToRex(true,
 				robotFoot.Geometry.GetDim(IRConcrFootingDimType.I_CFDT_LENGTH), robotFoot.Geometry.GetDim(IRConcrFootingDimType.I_CFDT_WIDTH),
 				robotFoot.Geometry.GetDim(IRConcrFootingDimType.I_CFDT_BANDNG), robotFoot.Geometry.GetDim(IRConcrFootingDimType.I_CFDT_BANDHG), robotFoot.Geometry.GetDim(IRConcrFootingDimType.I_CFDT_BANDLG), robotFoot.Geometry.GetDim(IRConcrFootingDimType.I_CFDT_HEIGHT),
 				robotFoot.Geometry.GetDim(IRConcrFootingDimType.I_CFDT_EXLEN), robotFoot.Geometry.GetDim(IRConcrFootingDimType.I_CFDT_EXWD), 
@@ -737,7 +737,7 @@ namespace REX.DReinfFootingSpread
 		private void SetGeomParams(ref RnfSpreadFootGeomParam GeomPar)
 		{
 			Extension extRobot = (Extension)ThisExtension;
-			Data.Data d = extRobot.Data;
+			Data d = extRobot.Data;
 
 			switch (d.GeomData.typeFooting)
 			{
@@ -754,7 +754,7 @@ namespace REX.DReinfFootingSpread
 			double length, width, bandng, bandhg, bandlg, hheight, extx, exty, extxn, extyn, exthx, exthy;
 			// If the geometry cannot be converted the footing shape is set but outlines stay
 			// unset.
-			if(!Data.Data.GetRsaGeomParams(extRobot.Data.GeomData, true, out length, out width, out bandng, out bandhg, out bandlg, out hheight, out extx, out exty, out extxn, out extyn, out exthx, out exthy))
+			if(!Data.GetRsaGeomParams(extRobot.Data.GeomData, true, out length, out width, out bandng, out bandhg, out bandlg, out hheight, out extx, out exty, out extxn, out extyn, out exthx, out exthy))
 				return;
 			
 			GeomPar.blnIsBottomOutlineClockwise = true;
@@ -846,7 +846,7 @@ namespace REX.DReinfFootingSpread
 		{
 
 			Extension extRobot = (Extension)ThisExtension;
-			Data.Data d = extRobot.Data;
+			Data d = extRobot.Data;
 
 			DowelPar = CreateBaseFootDowelsParam();
 
@@ -878,7 +878,7 @@ namespace REX.DReinfFootingSpread
 		private void SetStirrParams(ref RnfSpreadFootStirParam StirPar, ref RnfSpreadFootSteelElemParam SteelPar, REX.Common.Robot.Reinforcement.RobotBarNormDb barNormDb, bool IsSteelRibbed)
 		{
 			Extension extRobot = (Extension)ThisExtension;
-			Data.Data d = extRobot.Data;
+			Data d = extRobot.Data;
 
 			StirPar = CreateBaseFootStirParam();
 
@@ -908,7 +908,7 @@ namespace REX.DReinfFootingSpread
 		private void SetBarParams(ref RnfSpreadFootBarParam BarPar, ref RnfSpreadFootSteelElemParam SteelPar, REX.Common.Robot.Reinforcement.RobotBarNormDb barNormDb, bool IsSteelRibbed)
 		{
 			Extension extRobot = (Extension)ThisExtension;
-			Data.Data d = extRobot.Data;
+			Data d = extRobot.Data;
 
 			BarPar = CreateBaseFootBarParam();
 
@@ -1006,11 +1006,11 @@ namespace REX.DReinfFootingSpread
 			// read settings
 			RobotOM.IRConcrSteel steel = rcFoot.Steel;
 			REX.Common.Robot.RobotReinfSettings settings = new REX.Common.Robot.RobotReinfSettings();
-			settings.LongSteelName = steel.get_SelectedName(RobotOM.IRConcrSteelType.I_CST_LONG);
-			settings.TranSteelName = steel.get_SelectedName(RobotOM.IRConcrSteelType.I_CST_TRANS);
+			settings.LongSteelName = steel.get_SelectedName(RobotOM.IRConcrSteelType.I_RCBST_LONGMAT);
+			settings.TranSteelName = steel.get_SelectedName(RobotOM.IRConcrSteelType.I_RCBST_TRANSMAT);
 
 			// Create REX converter to common part
-			import = new REX.Common.Robot.RobotImport(ext.Robot.RobotApplication, settings);
+			import = new REX.Common.Robot.RobotImport((RobotOM.RobotApplication)ext.Robot.RobotApplication, settings);
 
 			// cast to Robot's rebar and get Arbitrary rebars from it
 			butl.RCReinforcement reinf = (butl.RCReinforcement)rcFoot.Reinforcement;
@@ -1052,7 +1052,7 @@ namespace REX.DReinfFootingSpread
 				// Now we are prepared for distribution rules annalysis
 				ext.System.SystemBase.Tools.Prograss.Step();
 				// Do the convertion -->> distribution rules (points was moved into global RCAD position)
-				List<REX.Common.Robot.Reinforcement.RobotRebarNew> RCBars = new REX.Common.Robot.Reinforcement.RobotRC2RobotRebarNew().ConvertAbtitraryBars2(reinf, (RobotOM.IRConcrReinforcingBars)bars);
+				List<REX.Common.Robot.Reinforcement.RobotRebarNew> RCBars = new REX.Common.Robot.Reinforcement.RobotRC2RobotRebarNew().ConvertAbtitraryBars(reinf, (RobotOM.IRConcrReinforcingBars)bars);
 
 				// Create mew converter from Robot's RCReinforcingBar to the REX common's structures
 				REX.Common.Robot.Reinforcement.RobotRebarNew2AREXRnf cnv = new REX.Common.Robot.Reinforcement.RobotRebarNew2AREXRnf(import.GetNewRobotReinfShapeCode(), settings, trsToStd);
@@ -1160,7 +1160,7 @@ namespace REX.DReinfFootingSpread
 		public bool FillArbitraryInfoFromArbitRnf(string BarStyleName, string StirStyleName)
 		{
 			Extension extRobot = (Extension)ThisExtension;
-			Data.Data d = extRobot.Data;
+			Data d = extRobot.Data;
 			
 			if(d.Arbitrary != null)
 			{
@@ -1168,7 +1168,7 @@ namespace REX.DReinfFootingSpread
 			}
 			else
 			{ 
-				d.Arbitrary = new ArbitraryInfo();
+				d.Arbitrary = new Data.ArbitraryInfo();
 			}
 
 
@@ -1180,7 +1180,7 @@ namespace REX.DReinfFootingSpread
 					for (int i = 0; i < d.ArbitRnf.Bars.Count; i++)
 					{
 						REX.Common.Reinforcement.AREXRnfShapeBar bar = d.ArbitRnf.Bars[i];
-						ArbitraryBarInfo ab = new ArbitraryBarInfo();
+						Data.ArbitraryBarInfo ab = new Data.ArbitraryBarInfo();
 						ab.BarShape = bar.ShapeCode;
 						ab.Style = BarStyleName;
 						ab.Diameter = bar.GetBar().dblDiam;
@@ -1239,7 +1239,7 @@ namespace REX.DReinfFootingSpread
 					for (int i = 0; i < d.ArbitRnf.Stirrups.Count; i++)
 					{
 						REX.Common.Reinforcement.AREXRnfShapeStirrup stir = d.ArbitRnf.Stirrups[i];
-						ArbitraryBarInfo ab = new ArbitraryBarInfo();
+						Data.ArbitraryBarInfo ab = new Data.ArbitraryBarInfo();
 						ab.BarShape = stir.ShapeCode;
 						ab.Style = StirStyleName;
 						ab.Diameter = stir.GetStirrup().dblDiam;
@@ -1313,7 +1313,7 @@ namespace REX.DReinfFootingSpread
 				REX.Common.Robot.RobotImport import = new REX.Common.Robot.RobotImport();
 
 				// get local variables
-				Data.Data d = extRobot.Data;
+				Data d = extRobot.Data;
 
 				RobotOM.IRConcrFooting rcFoot = null;
 

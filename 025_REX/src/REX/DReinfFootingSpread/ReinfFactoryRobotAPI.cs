@@ -55,7 +55,7 @@ namespace REX.DReinfFootingSpread
         public REXElementData GetElementData(object objElem, ref object objMappingData)
         {
             // релевантно только для Revit
-            return new REXElementData();
+            return new DataGeometry();
         }
         /// <summary>
         /// Converts highlevel element data into reinforcement dlls specific format

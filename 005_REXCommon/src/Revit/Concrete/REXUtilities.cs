@@ -1,0 +1,52 @@
+using Autodesk.REX.Framework;
+using Autodesk.Revit.DB;
+using Autodesk.Revit.DB.Structure;
+using REX.Common.Structural.Concrete;
+using REX.Common.Structural.Material;
+
+namespace REX.Common.Revit.Concrete
+{
+	/// <summary>
+	/// Conversions between the CAD host's reinforcement types and the modules' REX bars, hooks and
+	/// lengths.
+	/// </summary>
+	public static class REXUtilities
+	{
+		/// <summary>
+		/// A length of the host (a cover distance, a bar diameter) in the modules' unit, the metre.
+		/// The host's documents here keep their lengths in metres, as REXRebar reads them.
+		/// </summary>
+		public static double REXUnitChar(REXContext Context, double HostLength)
+		{
+			return HostLength;
+		}
+
+		/// <summary>
+		/// The bar type as a REX bar: its name, diameter, bend diameters (standard, stirrup, hook)
+		/// and steel (the material its "Material" parameter names). An empty bar for no type.
+		/// </summary>
+		public static REXBar ConvertToREXBar(Document Doc, RebarBarType Type)
+		{
+			if (Type == null)
+				return new REXBar();
+			REXMaterialSteel steel = null;
+			Parameter p = Type.LookupParameter(REXRebar.MATERIAL);
+			Material material = (p != null && Doc != null) ? Doc.GetElement(p.AsElementId()) as Material : null;
+			if (material != null)
+				steel = new REXMaterialSteel { Name = material.Name };
+			return new REXBar(Type.Name, Type.BarDiameter,
+				new REXBarParam(Type.StandardBendDiameter, Type.StirrupTieBendDiameter, Type.StandardHookBendDiameter, steel));
+		}
+
+		/// <summary>
+		/// The hook type as a REX hook: name, angle and straight length in bar diameters. An empty
+		/// hook (no angle) for no type.
+		/// </summary>
+		public static REXHook ConvertToREXHook(RebarHookType Type)
+		{
+			if (Type == null)
+				return new REXHook("", 0.0, 0.0);
+			return new REXHook(Type.Name, Type.HookAngle, Type.StraightLineMultiplier);
+		}
+	}
+}
