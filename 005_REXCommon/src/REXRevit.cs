@@ -29,6 +29,18 @@ namespace REX.Common
             return null;
         }
 
+        /// <summary>
+        /// What the host's updater hands the module on a dynamic update (the changed elements);
+        /// null outside an update.
+        /// </summary>
+        public UpdaterData UpdaterData()
+        {
+            object data;
+            if (ThisExtension.Context != null && ThisExtension.Context.Product.Objects.TryGetValue("UpdaterData", out data))
+                return data as UpdaterData;
+            return null;
+        }
+
         public Document ActiveDocument
         {
             get

@@ -27,6 +27,16 @@ namespace REX.Common
         }
 
         /// <summary>
+        /// Whether the analysis host is there to work with: the host handed its application over
+        /// (a project open in it).
+        /// </summary>
+        public bool Connect()
+        {
+            RobotApplication application = RobotApplication as RobotApplication;
+            return application != null && application.Project != null;
+        }
+
+        /// <summary>
         /// The module's data stored with the host's joints and elements.
         /// </summary>
         public REXParametersControl<RobotApplication, int> Parameters { get; private set; }

@@ -180,6 +180,9 @@ namespace REX.Common
         /// <summary>The display unit's symbol ("mm").</summary>
         public string DisplayName(string unitName) { return DisplayName(unitName, 1); }
 
+        /// <summary>The display unit's symbol of the unit type.</summary>
+        public string DisplayName(EUnitType type) { return DisplayName(GetUnitName(type), 1); }
+
         /// <summary>The display unit's symbol, with the power after it ("mm2").</summary>
         public string DisplayName(string unitName, double power)
         {

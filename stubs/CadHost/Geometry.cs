@@ -15,6 +15,12 @@ namespace Autodesk.Revit.DB
 		public double Y { get; private set; }
 		public double Z { get; private set; }
 
+		/// <summary>The coordinate of index 0 (X), 1 (Y) or 2 (Z).</summary>
+		public double this[int index]
+		{
+			get { return index == 0 ? X : index == 1 ? Y : index == 2 ? Z : throw new System.ArgumentOutOfRangeException("index"); }
+		}
+
 		public double DistanceTo(XYZ other)
 		{
 			return Math.Sqrt((X - other.X) * (X - other.X) + (Y - other.Y) * (Y - other.Y) + (Z - other.Z) * (Z - other.Z));

@@ -11,5 +11,7 @@ namespace REX.API
 		ElementType Type { get; }
 		string Mark { get; }
 		List<int> ElementID { get; }
+		/// <summary>The host's objects the element stands for (an analysis host's project components …).</summary>
+		List<object> Elements { get; }
 	}
 }

@@ -28,5 +28,9 @@ namespace REX.Common.Geometry
 		public const int TRAPEZOID = 9;
 		public const int SHAPE = 10;
 		public const int CUSTOM = scCUSTOM;
+		// Kinds of a member's section by its material (REXElement.sectionLong/sectionWidth, and a
+		// support's sectionBase as the footing's manager reads it).
+		public const int CONCRETE = 11;
+		public const int STEEL = 12;
 	}
 }

@@ -32,6 +32,17 @@ namespace REX.Common.Parameters
         }
 
         /// <summary>
+        /// Stores the extension's data with the element: Replace (and the others) in place of what it
+        /// stored there before; Add only where it stored nothing yet.
+        /// </summary>
+        public bool SaveToHost(TElement Element, REXSystem.DataOperationType Operation)
+        {
+            if (Operation == REXSystem.DataOperationType.Add && Read(Element, ExtensionId) != null)
+                return false;
+            return SaveToHost(Element);
+        }
+
+        /// <summary>
         /// Stores the extension's data with the element, in place of what it stored there before.
         /// </summary>
         public bool SaveToHost(TElement Element)

@@ -64,13 +64,61 @@ namespace REX.Common.Robot
 			return m_App != null ? m_App.CurrentConcreteBeam : null;
 		}
 
-		/// <summary>The name of the current beam's bar database (its file name without folder and extension).</summary>
+		/// <summary>The RC footing open in the host's RC module (the running host's when none was handed over); null when none is.</summary>
+		public IRConcrFooting GetCurrentRnfFoot()
+		{
+			RobotApplication app = m_App ?? RobotApplication.Running;
+			return app != null ? app.CurrentConcreteFooting : null;
+		}
+
+		/// <summary>
+		/// Whether the host shows its own windows while the module writes to it (a plain exchange
+		/// of values here: the host's stand-in shows none).
+		/// </summary>
+		public bool RobotInteractive { get; set; }
+
+		/// <summary>
+		/// Takes the settings' bar database from the current RC element when the settings name
+		/// none, and the code from the project's active concrete code.
+		/// </summary>
+		public void LoadSettings()
+		{
+			if (string.IsNullOrEmpty(m_Settings.BarDbName))
+				m_Settings.BarDbName = GetDbName();
+			RobotApplication app = m_App ?? RobotApplication.Running;
+			if (string.IsNullOrEmpty(m_Settings.ReinfCode) && app != null)
+				m_Settings.ReinfCode = app.Project.Preferences.GetActiveCode(IRobotCodeType.I_CT_CONCR);
+		}
+
+		/// <summary>
+		/// Writes a footing's geometry: its shape (trapezoidal or rectangular) and its dimensions in
+		/// the order of the host's footing dimensions (length, width, the bands, height, the
+		/// extensions); the concrete stays as the footing has it.
+		/// </summary>
+		public void SetFootGeom(ref bsf.RCFoot Foot, bool Trapezoid, double Length, double Width, double BandNg, double BandHg,
+			double BandLg, double Height, double ExLen, double ExWd, double ExLenN, double ExWdN, double ExLenH, double ExWdH,
+			REXMaterialConcrete Concrete)
+		{
+			if (Foot == null)
+				return;
+			Foot.Geometry.Shape = Trapezoid ? IRConcrFootingShapeType.I_CFST_TRAPEZOIDAL : IRConcrFootingShapeType.I_CFST_RECTANGULAR;
+			double[] values = { Length, Width, BandNg, BandHg, BandLg, Height, ExLen, ExWd, ExLenN, ExWdN, ExLenH, ExWdH };
+			IRConcrFootingDimType[] dims = { IRConcrFootingDimType.I_CFDT_LENGTH, IRConcrFootingDimType.I_CFDT_WIDTH, IRConcrFootingDimType.I_CFDT_BANDNG,
+				IRConcrFootingDimType.I_CFDT_BANDHG, IRConcrFootingDimType.I_CFDT_BANDLG, IRConcrFootingDimType.I_CFDT_HEIGHT, IRConcrFootingDimType.I_CFDT_EXLEN,
+				IRConcrFootingDimType.I_CFDT_EXWD, IRConcrFootingDimType.I_CFDT_EXLENN, IRConcrFootingDimType.I_CFDT_EXWDN, IRConcrFootingDimType.I_CFDT_EXLENH,
+				IRConcrFootingDimType.I_CFDT_EXWDH };
+			for (int i = 0; i < dims.Length; i++)
+				Foot.Geometry.SetDim(dims[i], values[i]);
+		}
+
+		/// <summary>The name of the current beam's (else footing's) bar database (its file name without folder and extension).</summary>
 		public string GetDbName()
 		{
 			bbm.RCBeam beam = GetCurrentRnfBeam();
-			if (beam == null || string.IsNullOrEmpty(beam.Steel.BarsDatabasePath))
+			IRConcrFooting foot = beam == null ? GetCurrentRnfFoot() : null;
+			string path = beam != null ? beam.Steel.BarsDatabasePath : foot != null ? foot.Steel.BarsDatabasePath : null;
+			if (string.IsNullOrEmpty(path))
 				return "";
-			string path = beam.Steel.BarsDatabasePath;
 			string name = path.Substring(System.Math.Max(path.LastIndexOf('\\'), path.LastIndexOf('/')) + 1);
 			int dot = name.LastIndexOf('.');
 			return dot > 0 ? name.Substring(0, dot) : name;

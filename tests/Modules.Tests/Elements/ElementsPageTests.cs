@@ -23,6 +23,7 @@ namespace Modules.Tests.Elements
 			public ElementType Type { get; private set; }
 			public string Mark { get; private set; }
 			public List<int> ElementID { get; private set; }
+			public List<object> Elements { get; } = new List<object>();
 		}
 
 		private static T Find<T>(Control root, string name) where T : Control

@@ -7,5 +7,9 @@ namespace REX.ContentGenerator.Converters
 	{
 		READ = 0,
 		READ_WRITE = 1,
+		/// <summary>The local databases only (read).</summary>
+		Local = READ,
+		/// <summary>Through the analysis host's bar database (read).</summary>
+		RobotOM = READ,
 	}
 }

@@ -33,14 +33,45 @@ namespace REX.ContentGenerator.Converters
 		public REXFamilyConverterSettings Settings { get; private set; }
 
 		/// <summary>
-		/// The bar type a rebar description names (its database, steel and size); null for other
-		/// categories.
+		/// The bar type a rebar description names (its database, steel and size), with its sizes
+		/// from the database's Rebar entry of that name (Diameter, BendBar, BendStirrup, BendHook,
+		/// BendStirrupHook, Hook90/135/180, StirrupHook90/135/180; 0 where the entry has none);
+		/// null for categories other than bars (REBAR) and bar shapes.
 		/// </summary>
 		public REXFamilyType GetFamily(REXRebarBarTypeDescription description, EElementType elementType, EMaterial material, ECategoryType category)
 		{
-			if (category != ECategoryType.REBAR || description == null)
+			if ((category != ECategoryType.REBAR && category != ECategoryType.RebarShape) || description == null)
 				return null;
-			return new REXFamilyType_RebarBarType { FamilyName = description.DBName, BarSize = description.BarSize, Steel = description.Steel };
+			REXFamilyType_RebarBarType type = new REXFamilyType_RebarBarType { FamilyName = description.DBName, BarSize = description.BarSize, Steel = description.Steel };
+			string path = Path.Combine(description.Directory ?? "", Path.HasExtension(description.DBName) ? description.DBName : description.DBName + ".xml");
+			if (description.DBName != "" && File.Exists(path))
+			{
+				XElement e = XDocument.Load(path).Root.Elements("Rebar").FirstOrDefault(r => Text(r, "Name") == description.BarSize);
+				if (e != null)
+				{
+					REXRebarBarTypeParameters p = type.Parameters;
+					p.BarDiameter = Number(e, "Diameter");
+					p.StandardBendDiamBar = Number(e, "BendBar");
+					p.StirrupBendDiamBar = Number(e, "BendStirrup");
+					p.StandardBendDiamHook = Number(e, "BendHook");
+					p.StirrupBendDiamHook = Number(e, "BendStirrupHook");
+					p.BarHook.Angle90 = Number(e, "Hook90");
+					p.BarHook.Angle135 = Number(e, "Hook135");
+					p.BarHook.Angle180 = Number(e, "Hook180");
+					p.StirrupHook.Angle90 = Number(e, "StirrupHook90");
+					p.StirrupHook.Angle135 = Number(e, "StirrupHook135");
+					p.StirrupHook.Angle180 = Number(e, "StirrupHook180");
+				}
+			}
+			return type;
+		}
+
+		/// <summary>
+		/// The bar type a rebar description names, as GetFamily with the bar category.
+		/// </summary>
+		public REXFamilyType GetFamily(REXRebarBarTypeDescription description, EElementType elementType)
+		{
+			return GetFamily(description, elementType, EMaterial.REINFORCING_STEEL, ECategoryType.REBAR);
 		}
 
 		/// <summary>

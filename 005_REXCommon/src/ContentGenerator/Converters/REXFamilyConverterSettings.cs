@@ -6,5 +6,7 @@ namespace REX.ContentGenerator.Converters
 	public class REXFamilyConverterSettings
 	{
 		public EDBAccess DatabaseAccess = EDBAccess.READ;
+		/// <summary>Whether bars made from families are corrected after they are made (the CAD host's converter).</summary>
+		public bool RebarPostGenerateCorrection;
 	}
 }

@@ -2,6 +2,7 @@ using Autodesk.Revit.DB;
 using REX.Common.Geometry;
 using REX.Common.Revit.Geometry;
 using REX.ContentGenerator.Families;
+using REX.ContentGenerator.Geometry;
 
 namespace REX.ContentGenerator.Converters
 {
@@ -19,6 +20,34 @@ namespace REX.ContentGenerator.Converters
 		{
 			this.document = document;
 			this.loadGeometry = loadGeometry;
+			Settings = new REXFamilyConverterSettings();
+		}
+
+		public REXFamilyConverterSettings Settings { get; private set; }
+
+		/// <summary>
+		/// A bar set's centre line (its first bar: the start of each curve, then the end of the
+		/// last), with the set's normal (the direction it is spread in), spacing and number of bars.
+		/// </summary>
+		public Contour_3D GetRebarContour(Autodesk.Revit.DB.Structure.Rebar Rebar, ref REXxyz Normal, ref double Spacing, ref int Number, ref REXxyz Distribution)
+		{
+			Contour_3D contour = new Contour_3D();
+			foreach (Curve c in Rebar.Curves)
+			{
+				XYZ p = c.GetEndPoint(0);
+				contour.Add(new REXxyz(p.X, p.Y, p.Z));
+			}
+			if (Rebar.Curves.Count > 0)
+			{
+				XYZ p = Rebar.Curves[Rebar.Curves.Count - 1].GetEndPoint(1);
+				contour.Add(new REXxyz(p.X, p.Y, p.Z));
+			}
+			XYZ n = Rebar.Normal ?? new XYZ(0, 0, 1);
+			Normal = new REXxyz(n.X, n.Y, n.Z);
+			Distribution = new REXxyz(n.X, n.Y, n.Z);
+			Spacing = Rebar.Spacing;
+			Number = Rebar.Quantity;
+			return contour;
 		}
 
 		/// <summary>

@@ -10,5 +10,7 @@ namespace REX.ContentGenerator.Families
 		Column = 1,
 		/// <summary>A structural element of any kind (reinforcing bar types).</summary>
 		STRUCTURAL_ELEMENT = 2,
+		RebarBarType = STRUCTURAL_ELEMENT,
+		ETSteelType = STRUCTURAL_ELEMENT,
 	}
 }

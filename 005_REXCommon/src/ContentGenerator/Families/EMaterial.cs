@@ -10,5 +10,6 @@ namespace REX.ContentGenerator.Families
 		etConcrete = 2,
 		etWood = 3,
 		REINFORCING_STEEL = 4,
+		Metal = etSteel,
 	}
 }

@@ -7,6 +7,7 @@ namespace REX.ContentGenerator.Families
 	{
 		public string BarSize = "";
 		public string Steel = "";
+		public REXRebarBarTypeParameters Parameters = new REXRebarBarTypeParameters();
 
 		public override string GetTypeName()
 		{

@@ -193,6 +193,43 @@ namespace REX.Common.Revit.Concrete
 				?? FamilyHooks.FirstOrDefault(h => h.Name == hook.Name);
 		}
 
+		/// <summary>
+		/// The host's bar and hook types as content-generator types: the bar's size (its name),
+		/// steel, diameter and bend diameters, its hook lengths (the hooks' straight length in
+		/// diameters for their angle); the hooks' angles in degrees (0 for no hook).
+		/// </summary>
+		public void GetRexFamilyTypes(RebarBarType bar, RebarHookType hookStart, RebarHookType hookEnd,
+			out REX.ContentGenerator.Families.REXFamilyType_RebarBarType barType,
+			out REX.ContentGenerator.Families.REXFamilyType_RebarHook hookStartType,
+			out REX.ContentGenerator.Families.REXFamilyType_RebarHook hookEndType)
+		{
+			barType = new REX.ContentGenerator.Families.REXFamilyType_RebarBarType();
+			if (bar != null)
+			{
+				barType.BarSize = bar.Name;
+				barType.Steel = GetSteelName(bar);
+				REX.ContentGenerator.Families.REXRebarBarTypeParameters p = barType.Parameters;
+				p.BarDiameter = bar.BarDiameter;
+				p.StandardBendDiamBar = bar.StandardBendDiameter;
+				p.StirrupBendDiamBar = bar.StirrupTieBendDiameter;
+				p.StandardBendDiamHook = bar.StandardHookBendDiameter;
+				p.StirrupBendDiamHook = bar.StirrupTieBendDiameter;
+				foreach (RebarHookType hook in FamilyHooks)
+				{
+					REX.ContentGenerator.Families.REXRebarHookLengths lengths = hook.Style == RebarStyle.StirrupTie ? p.StirrupHook : p.BarHook;
+					double length = hook.StraightLineMultiplier * bar.BarDiameter;
+					switch ((int)System.Math.Round(hook.HookAngle * 180.0 / System.Math.PI))
+					{
+						case 90: lengths.Angle90 = length; break;
+						case 135: lengths.Angle135 = length; break;
+						case 180: lengths.Angle180 = length; break;
+					}
+				}
+			}
+			hookStartType = new REX.ContentGenerator.Families.REXFamilyType_RebarHook { Angle = (int)System.Math.Round(GetHookAng(hookStart) * 180.0 / System.Math.PI) };
+			hookEndType = new REX.ContentGenerator.Families.REXFamilyType_RebarHook { Angle = (int)System.Math.Round(GetHookAng(hookEnd) * 180.0 / System.Math.PI) };
+		}
+
 		/// <summary>The document's bar type of the bar's name, made from the bar when there is none.</summary>
 		public RebarBarType SetRebar(REXBar bar)
 		{

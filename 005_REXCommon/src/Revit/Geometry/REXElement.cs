@@ -17,5 +17,13 @@ namespace REX.Common.Revit.Geometry
 		public REXxyz AxisY = new REXxyz(0, 1, 0);
 		public REXxyz AxisZ = new REXxyz(0, 0, 1);
 		public double Length;
+		/// <summary>The member's sections along its length and across its width; their type tells their material (CONCRETE, STEEL).</summary>
+		public REXSectionBase sectionLong = new REXSectionBase();
+		public REXSectionBase sectionWidth = new REXSectionBase();
+		/// <summary>The member's local axes in the host: origin, X, Y, Z as above.</summary>
+		public Autodesk.Revit.DB.Transform rvtTransform
+		{
+			get { return new Autodesk.Revit.DB.Transform(new Autodesk.Revit.DB.XYZ(Origin.x, Origin.y, Origin.z), new Autodesk.Revit.DB.XYZ(AxisX.x, AxisX.y, AxisX.z), new Autodesk.Revit.DB.XYZ(AxisY.x, AxisY.y, AxisY.z), new Autodesk.Revit.DB.XYZ(AxisZ.x, AxisZ.y, AxisZ.z)); }
+		}
 	}
 }

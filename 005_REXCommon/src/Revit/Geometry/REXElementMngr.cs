@@ -116,7 +116,7 @@ namespace REX.Common.Revit.Geometry
 				double level = place == REXPlaceSupport.DOWN ? box.Bottom : box.Top;
 				double[] local = box.ToLocal(foot.x, foot.y);
 				if (System.Math.Abs(foot.z - level) < 1e-4 && System.Math.Abs(local[0]) <= 0.5 * box.Width + EPS && System.Math.Abs(local[1]) <= 0.5 * box.Length + EPS)
-					m_Support.Add(column, el);
+					m_Support.Add(column, el, MaterialKind(column));
 			}
 			return true;
 		}
@@ -146,7 +146,25 @@ namespace REX.Common.Revit.Geometry
 			el.AxisZ = new REXxyz(0, 0, 1);
 			el.Length = box.Thickness;
 			el.dblBox = new double[] { -0.5 * box.Width, -0.5 * box.Length, 0.0, 0.5 * box.Width, 0.5 * box.Length, box.Thickness };
+			el.sectionLong.type = el.sectionWidth.type = MaterialKind(footing);
+			el.sectionLong.Dimens.h = el.sectionWidth.Dimens.h = box.Thickness;
+			el.sectionLong.Dimens.b = box.Length;
+			el.sectionWidth.Dimens.b = box.Width;
 			return el;
+		}
+
+		/// <summary>
+		/// The kind of the element's material as a section type: CONCRETE or STEEL (metal); NULL
+		/// when it has no material or another one.
+		/// </summary>
+		internal int MaterialKind(Element element)
+		{
+			Material material = GetMaterial(element) as Material;
+			if (material == null)
+				return REXSectionType.NULL;
+			if (material.StructuralAssetClass == StructuralAssetClass.Concrete)
+				return REXSectionType.CONCRETE;
+			return material.StructuralAssetClass == StructuralAssetClass.Metal ? REXSectionType.STEEL : REXSectionType.NULL;
 		}
 
 		/// <summary>

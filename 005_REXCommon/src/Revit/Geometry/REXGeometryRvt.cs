@@ -12,6 +12,56 @@ namespace REX.Common.Revit.Geometry
 	/// </summary>
 	public static class REXGeometryRvt
 	{
+		/// <summary>The points turned clockwise about the origin by the angle in the XY plane (z kept).</summary>
+		public static XYZArray RotateXYClockwiseManyPoints(IList<XYZ> points, double angle)
+		{
+			double c = System.Math.Cos(angle), s = System.Math.Sin(angle);
+			XYZArray turned = new XYZArray();
+			foreach (XYZ p in points)
+				turned.Append(new XYZ(p.X * c + p.Y * s, -p.X * s + p.Y * c, p.Z));
+			return turned;
+		}
+
+		/// <summary>The points' box: its lowest and its highest corner.</summary>
+		public static XYZArray GetBoundaryBox(IList<XYZ> points)
+		{
+			XYZArray box = new XYZArray();
+			if (points.Count == 0)
+				return box;
+			box.Append(new XYZ(points.Min(p => p.X), points.Min(p => p.Y), points.Min(p => p.Z)));
+			box.Append(new XYZ(points.Max(p => p.X), points.Max(p => p.Y), points.Max(p => p.Z)));
+			return box;
+		}
+
+		/// <summary>The points' coordinates one after the other (x, y, z, x, y, z …).</summary>
+		public static double[] XYZArrayToDoubleArray(IList<XYZ> points)
+		{
+			return REXElementMngr.ToDoubles(points);
+		}
+
+		/// <summary>The point in the transform's axes (its origin, X, Y, Z).</summary>
+		public static XYZ TransformSinglePt2Local(XYZ point, Transform transform)
+		{
+			XYZ d = new XYZ(point.X - transform.Origin.X, point.Y - transform.Origin.Y, point.Z - transform.Origin.Z);
+			return new XYZ(Dot(d, transform.BasisX), Dot(d, transform.BasisY), Dot(d, transform.BasisZ));
+		}
+
+		public static XYZ CrossProduct(XYZ a, XYZ b)
+		{
+			return new XYZ(a.Y * b.Z - a.Z * b.Y, a.Z * b.X - a.X * b.Z, a.X * b.Y - a.Y * b.X);
+		}
+
+		private static double Dot(XYZ a, XYZ b)
+		{
+			return a.X * b.X + a.Y * b.Y + a.Z * b.Z;
+		}
+
+		/// <summary>The bar set's bar type in the document; null when it has none.</summary>
+		public static RebarBarType GetRebarBarType(Rebar rebar, Document document)
+		{
+			return rebar != null && document != null ? document.GetElement(rebar.BarTypeId) as RebarBarType : null;
+		}
+
 		/// <summary>
 		/// Elements of the document that are of any of the given classes, in id order.
 		/// </summary>

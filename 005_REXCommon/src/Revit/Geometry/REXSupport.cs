@@ -11,13 +11,21 @@ namespace REX.Common.Revit.Geometry
 	{
 		private readonly List<FamilyInstance> m_Instances = new List<FamilyInstance>();
 		private readonly List<REXElement> m_Elements = new List<REXElement>();
+		private readonly List<int> m_Shapes = new List<int>();
 
 		public int Get_CountSupp { get { return m_Elements.Count; } }
 
-		internal void Add(FamilyInstance instance, REXElement element)
+		/// <summary>
+		/// Adds a support; its element's sectionBase then tells the support's material (CONCRETE,
+		/// STEEL; else its shape stays), its shape is kept for Get_SectionParam.
+		/// </summary>
+		internal void Add(FamilyInstance instance, REXElement element, int materialKind)
 		{
 			m_Instances.Add(instance);
 			m_Elements.Add(element);
+			m_Shapes.Add(element.sectionBase.type);
+			if (materialKind != REX.Common.Geometry.REXSectionType.NULL)
+				element.sectionBase.type = materialKind;
 		}
 
 		/// <summary>The index-th support; null when there is none.</summary>
@@ -38,9 +46,10 @@ namespace REX.Common.Revit.Geometry
 			if (el == null)
 				return section;
 			REXSectionBase sb = el.sectionBase;
+			int shape = m_Shapes[index];
 			section.Dimens = sb.Dimens;
 			section.angle = System.Math.Atan2(el.AxisX.y, el.AxisX.x);
-			if (sb.type == REX.Common.Geometry.REXSectionType.scROUND)
+			if (shape == REX.Common.Geometry.REXSectionType.scROUND)
 			{
 				section.type = REX.Common.Geometry.REXSectionType.CIRCLE;
 				double rad = sb.Dimens.rad > 0 ? sb.Dimens.rad : 0.5 * sb.Dimens.h;
@@ -53,7 +62,7 @@ namespace REX.Common.Revit.Geometry
 			}
 			else
 			{
-				section.type = sb.type == REX.Common.Geometry.REXSectionType.scRECT ? REX.Common.Geometry.REXSectionType.RECTANGLE : REX.Common.Geometry.REXSectionType.CUSTOM;
+				section.type = shape == REX.Common.Geometry.REXSectionType.scRECT ? REX.Common.Geometry.REXSectionType.RECTANGLE : REX.Common.Geometry.REXSectionType.CUSTOM;
 				double hx = 0.5 * sb.Dimens.h, hy = 0.5 * System.Math.Max(sb.Dimens.b, sb.Dimens.bf);
 				double[,] corners = { { -hx, -hy }, { hx, -hy }, { hx, hy }, { -hx, hy } };
 				for (int i = 0; i < 4; i++)

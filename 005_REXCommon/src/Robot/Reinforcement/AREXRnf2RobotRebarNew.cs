@@ -77,6 +77,66 @@ namespace REX.Common.Robot.Reinforcement
 			AddPoints(Bar, REXGeometry.GetXYZ(Stirrup.dblPoints, 0), Unit(Stirrup.dblDistributionDir ?? Stirrup.dblNormal), Zones);
 		}
 
+		/// <summary>The copies of a bar at the positions of the zones, along its distribution direction (else its normal).</summary>
+		public void SetInsPnts(RnfBar Bar, RobotRebarNew Rebar, RnfDistZone[] Zones)
+		{
+			SetInsPnts(Bar, Rebar, Zones, Bar.dblDistributionDir ?? Bar.dblNormal);
+		}
+
+		/// <summary>The copies of a bar at the positions of the zones, along the direction given.</summary>
+		public void SetInsPnts(RnfBar Bar, RobotRebarNew Rebar, RnfDistZone[] Zones, double[] Direction)
+		{
+			Rebar.InsertionPoints.Clear();
+			AddPoints(Rebar, REXGeometry.GetXYZ(Bar.dblPoints, 0), Unit(Direction), Zones);
+		}
+
+		/// <summary>The copies of a stirrup at the positions of the zones, along the direction given.</summary>
+		public void SetInsPnts(RnfStirrup Stirrup, RobotRebarNew Rebar, RnfDistZone[] Zones, double[] Direction)
+		{
+			Rebar.InsertionPoints.Clear();
+			AddPoints(Rebar, REXGeometry.GetXYZ(Stirrup.dblPoints, 0), Unit(Direction), Zones);
+		}
+
+		/// <summary>
+		/// The copies of a stirrup this converter made (ConvertStir, ConvertRoundStir) at the
+		/// positions of the zones, along the direction given.
+		/// </summary>
+		public void SetRoundInsPnts(RobotRebarNew Rebar, RnfDistZone[] Zones, double[] Direction)
+		{
+			double[][] b;
+			if (!m_StirBase.TryGetValue(Rebar, out b))
+				return;
+			Rebar.InsertionPoints.Clear();
+			AddPoints(Rebar, b[0], Unit(Direction), Zones);
+		}
+
+		/// <summary>
+		/// A round stirrup: a closed circle of the diameter (as a polygon of 16 sides) about the
+		/// stirrup's centre in its plane, starting at the angle (radians) from its first side.
+		/// </summary>
+		public RobotRebarNew ConvertRoundStir(AREXRnfShapeStirrup Stirrup, double Diameter, double StartAngle)
+		{
+			RnfStirrup stir = Stirrup.GetStirrup();
+			int n = stir.dblPoints.Length / 3;
+			double[] c = new double[3];
+			for (int i = 0; i < n; i++)
+				for (int k = 0; k < 3; k++)
+					c[k] += stir.dblPoints[3 * i + k] / n;
+			double[] normal = Unit(stir.dblNormal);
+			double[] u = n > 1 ? Unit(Sub(REXGeometry.GetXYZ(stir.dblPoints, 1), REXGeometry.GetXYZ(stir.dblPoints, 0))) : new double[] { 1, 0, 0 };
+			double[] v = REXGeometry.CrossProduct(normal, u);
+			double[] points = new double[16 * 3];
+			for (int i = 0; i < 16; i++)
+			{
+				double a = StartAngle + 2 * System.Math.PI * i / 16;
+				for (int k = 0; k < 3; k++)
+					points[3 * i + k] = c[k] + 0.5 * Diameter * (System.Math.Cos(a) * u[k] + System.Math.Sin(a) * v[k]);
+			}
+			RobotRebarNew r = Convert(points, true, stir.dblNormal, stir.dblDiam, stir.dblBend, Stirrup.ShapeCode);
+			m_StirBase[r] = new double[][] { REXGeometry.GetXYZ(points, 0), Unit(stir.dblDistributionDir ?? stir.dblNormal) };
+			return r;
+		}
+
 		/// <summary>
 		/// The beam's geometry for the host: its width and height from the outline, the supports'
 		/// centres and widths along it.

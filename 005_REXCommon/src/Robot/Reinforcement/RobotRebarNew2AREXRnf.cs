@@ -90,6 +90,86 @@ namespace REX.Common.Robot.Reinforcement
 		}
 
 		/// <summary>
+		/// As Convert above, with a bar (its first copy) a set: each bar and each stirrup with the
+		/// zones of its copies along their distribution direction (from its first copy to the next;
+		/// for one copy, square to the bar in plan, or up for a stirrup) and that direction.
+		/// </summary>
+		public void Convert(ref List<RobotRebarNew> Bars, out List<RnfBar> LongBars, out List<List<RnfDistZone>> BarZones, out List<double[]> BarZoneVect,
+			out List<RnfStirrup> Stirrups, out List<List<RnfDistZone>> StirZones, out List<double[]> StirZoneVect,
+			out List<AREXRnfShapeBar> ShapeBars, out List<AREXRnfShapeStirrup> ShapeStirrups)
+		{
+			LongBars = new List<RnfBar>();
+			BarZones = new List<List<RnfDistZone>>();
+			BarZoneVect = new List<double[]>();
+			List<RnfBar> longBars;
+			List<RnfStirrup> stirrups;
+			List<List<RnfDistZone>> stirZones;
+			Convert(ref Bars, out longBars, out stirrups, out stirZones, out ShapeBars, out ShapeStirrups);
+			ShapeBars = new List<AREXRnfShapeBar>();
+			Stirrups = new List<RnfStirrup>();
+			StirZones = new List<List<RnfDistZone>>();
+			StirZoneVect = new List<double[]>();
+			foreach (RobotRebarNew bar in Bars)
+			{
+				if (bar.InsertionPoints.Count == 0)
+					continue;
+				bool transverse = bar.BarType == butl.IRCBarType.BT_TRANSVERSE || bar.BarType == butl.IRCBarType.BT_TRANSVERSE_SHRINK;
+				double[] first = Points(bar, bar.InsertionPoints[0].GetDoubleArray());
+				double[] dir;
+				if (bar.InsertionPoints.Count > 1)
+					dir = Unit(Sub(ToElement(bar.InsertionPoints[1].GetDoubleArray()), ToElement(bar.InsertionPoints[0].GetDoubleArray())));
+				else if (transverse)
+					dir = new double[] { 0, 0, 1 };
+				else
+				{
+					double[] along = Unit(new double[] { first[3] - first[0], first[4] - first[1], 0 });
+					dir = new double[] { -along[1], along[0], 0 };
+				}
+				if (!transverse)
+				{
+					RnfBar b = new RnfBar();
+					b.dblPoints = first;
+					b.intNumPts = first.Length / 3;
+					b.dblDiam = bar.Diameter;
+					b.strSteel = m_Settings.LongSteelName;
+					b.dblBend = bar.Segments.Count > 1 ? bar.Segments[1].Diameter : 0;
+					b.dblDistributionDir = dir;
+					b.dblNormal = dir;
+					b.Visible = true;
+					LongBars.Add(b);
+					ShapeBars.Add(new AREXRnfShapeBar(b) { ShapeCode = bar.ShapeCode.ToString("00") });
+					BarZones.Add(Zones(bar, dir));
+					BarZoneVect.Add(dir);
+				}
+				else
+				{
+					RnfStirrup s = stirrups[Stirrups.Count];
+					s.dblDistributionDir = dir;
+					s.dblNormal = dir;
+					Stirrups.Add(s);
+					StirZones.Add(Zones(bar, dir));
+					StirZoneVect.Add(dir);
+				}
+			}
+		}
+
+		private List<RnfDistZone> Zones(RobotRebarNew bar, double[] dir)
+		{
+			List<double> pos = new List<double>();
+			foreach (REX.Geometry.Robot.RobotVector ins in bar.InsertionPoints)
+				pos.Add(Dot(ToElement(ins.GetDoubleArray()), dir));
+			return ZonesOf(pos);
+		}
+
+		private static double[] Sub(double[] a, double[] b) { return new double[] { a[0] - b[0], a[1] - b[1], a[2] - b[2] }; }
+
+		private static double[] Unit(double[] a)
+		{
+			double l = System.Math.Sqrt(Dot(a, a));
+			return l > 0 ? new double[] { a[0] / l, a[1] / l, a[2] / l } : new double[] { 1, 0, 0 };
+		}
+
+		/// <summary>
 		/// The copies' positions along the axis as zones: copies at one spacing make one zone.
 		/// </summary>
 		private List<RnfDistZone> Zones(RobotRebarNew bar, int axis)
@@ -97,6 +177,11 @@ namespace REX.Common.Robot.Reinforcement
 			List<double> pos = new List<double>();
 			foreach (REX.Geometry.Robot.RobotVector ins in bar.InsertionPoints)
 				pos.Add(ToElement(ins.GetDoubleArray())[axis]);
+			return ZonesOf(pos);
+		}
+
+		private static List<RnfDistZone> ZonesOf(List<double> pos)
+		{
 			List<RnfDistZone> zones = new List<RnfDistZone>();
 			int i = 0;
 			while (i < pos.Count)

@@ -398,8 +398,8 @@ namespace REX.DReinfFootingSpread
                          converter.GetFamily(
                              descRbt,
                              EElementType.ETSteelType,
-                             EMaterial.EMSteel,
-                             ECategoryType.CTRebarShape)
+                             EMaterial.etSteel,
+                             ECategoryType.ctRebarShape)
                          as REXFamilyType_RebarBarType;
 
                      // konstruisanje kuka
@@ -454,8 +454,8 @@ namespace REX.DReinfFootingSpread
                          converter.GetFamily(
                              descRbt,
                              EElementType.ETSteelType,
-                             EMaterial.EMSteel,
-                             ECategoryType.CTRebarShape)
+                             EMaterial.etSteel,
+                             ECategoryType.ctRebarShape)
                          as REXFamilyType_RebarBarType;
 
                      // konstruisanje kuka
@@ -510,8 +510,8 @@ namespace REX.DReinfFootingSpread
                              converter.GetFamily(
                                  descRbt,
                                  EElementType.ETSteelType,
-                                 EMaterial.EMSteel,
-                                 ECategoryType.CTRebarShape)
+                                 EMaterial.etSteel,
+                                 ECategoryType.ctRebarShape)
                              as REXFamilyType_RebarBarType;
 
                          // konstruisanje kuka
@@ -633,8 +633,8 @@ namespace REX.DReinfFootingSpread
                          converter.GetFamily(
                              descRbt,
                              EElementType.ETSteelType,
-                             EMaterial.EMSteel,
-                             ECategoryType.CTRebarShape)
+                             EMaterial.etSteel,
+                             ECategoryType.ctRebarShape)
                          as REXFamilyType_RebarBarType;
 
                      // konstruisanje kuka
@@ -674,8 +674,8 @@ namespace REX.DReinfFootingSpread
                          converter.GetFamily(
                              descRbt,
                              EElementType.ETSteelType,
-                             EMaterial.EMSteel,
-                             ECategoryType.CTRebarShape)
+                             EMaterial.etSteel,
+                             ECategoryType.ctRebarShape)
                          as REXFamilyType_RebarBarType;
 
                      // konstruisanje kuka

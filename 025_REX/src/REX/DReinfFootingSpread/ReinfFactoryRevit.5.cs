@@ -316,7 +316,7 @@ namespace REX.DReinfFootingSpread
         private void SetParamDataBaseCG(ref RCAD_DB_Bar dbParm, Concretes.REXBar Bar, Concretes.REXBarParam Param)
         {
             Flexti.REXFamilyConverter impBar = new Flexti.REXFamilyConverter();
-            impBar.Settings.DatabaseAccess = Flexti.EDBAccess.ReadOnly;
+            impBar.Settings.DatabaseAccess = Flexti.EDBAccess.READ;
             Families.REXRebarBarTypeDescription descrIn
                 = new Families.REXRebarBarTypeDescription(m_REXRebarMng.DbNameCG);
             descrIn.Directory = m_REXRebarMng.GetDbPath();
@@ -498,7 +498,7 @@ namespace REX.DReinfFootingSpread
             Data data = ((Extension)ThisExtension).Data;
             AREXShapeAnalyse rsa = new AREXShapeAnalyse(ShapeDbName, m_REXRebarMng.GetDbPath());
             Flexti.REXFamilyConverter impBar = new Flexti.REXFamilyConverter();
-            impBar.Settings.DatabaseAccess = Flexti.EDBAccess.ReadOnly;
+            impBar.Settings.DatabaseAccess = Flexti.EDBAccess.READ;
             Families.REXRebarBarTypeDescription descrBar
                 = new Families.REXRebarBarTypeDescription(m_REXRebarMng.DbNameCG);
             descrBar.Directory = m_REXRebarMng.GetDbPath();
@@ -589,7 +589,7 @@ namespace REX.DReinfFootingSpread
                     typeHookEnd = new Families.REXFamilyType_RebarHook();
                 }
                 rsa.SetHooks(Stir, typeHookStart, typeHookEnd);
-                rsa.GetStirShape(Stir, typeBarStir, typeHookStart, typeHookEnd, strLastShape2);
+                rsa.GetStirShape(Stir, typeBarStir, typeHookStart, typeHookEnd, strLastShape2, true);
                 data.ParamRnf.Stirrups.Add(Stir);
 
                 strLastShape2 = Stir.ShapeCode;
@@ -669,7 +669,7 @@ namespace REX.DReinfFootingSpread
             Data data = ((Extension)ThisExtension).Data;
             AREXShapeAnalyse rsa = new AREXShapeAnalyse(ShapeDbName, m_REXRebarMng.GetDbPath());
             Flexti.REXFamilyConverter impBar = new Flexti.REXFamilyConverter();
-            impBar.Settings.DatabaseAccess = Flexti.EDBAccess.ReadOnly;
+            impBar.Settings.DatabaseAccess = Flexti.EDBAccess.READ;
             Families.REXRebarBarTypeDescription descrBar
                 = new Families.REXRebarBarTypeDescription(m_REXRebarMng.DbNameCG);
             descrBar.Directory = m_REXRebarMng.GetDbPath();

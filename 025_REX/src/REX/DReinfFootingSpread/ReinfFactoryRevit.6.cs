@@ -43,7 +43,7 @@ namespace REX.DReinfFootingSpread
 
             RVTFamilyConverter rvtFamConv = m_REXRebarMng.GetRvtFamilyConverter();
             if (rvtFamConv == null)
-                rvtFamConv = new RVTFamilyConverter(m_commandData, true);
+                rvtFamConv = new RVTFamilyConverter(m_commandData.Application.ActiveUIDocument.Document, true);
 
             REXxyz globDir = null;
             REXxyz globNorm = null;

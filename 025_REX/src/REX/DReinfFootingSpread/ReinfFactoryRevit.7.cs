@@ -16,6 +16,7 @@ using REX.Common.Geometry;
 using REX.Common.Reinforcement;
 using REX.Common.Revit.Parameters;
 using REX.Common.Revit;
+using REX.Common;
 
 using Autodesk.REX.Framework;
 using ParameterState = REX.Common.REXParameter.ParameterState;

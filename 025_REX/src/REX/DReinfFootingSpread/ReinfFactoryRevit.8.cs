@@ -19,6 +19,7 @@ using REX.Common.Geometry;
 using REX.Common.Revit.Geometry;
 using REX.ContentGenerator.Converters;
 using ParameterState = REX.Common.REXParameter.ParameterState;
+using Rebar = Autodesk.Revit.DB.Structure.Rebar;
 
 namespace REX.DReinfFootingSpread
 {
@@ -287,6 +288,53 @@ namespace REX.DReinfFootingSpread
             }
         }
 
+        /// <summary>
+        /// Reads the bars of the analysis host's footing (the one handed over, else the current
+        /// one) back: bars and stirrups with the zones of their copies and their directions, as
+        /// free-form shapes (bArbitraryImport stays false: they are kept as free-form bars), the
+        /// two steels, no concrete, and the footing's cover. False when there is no footing or it
+        /// has no bars.
+        /// </summary>
+        private bool ImportFromRobot(REX.Common.Robot.RobotImport import, RnfSpreadFootGeomParam GeomPar,
+            out List<RnfBar> rnfBarList, out List<RnfStirrup> rnfStirrupList,
+            out List<List<RnfDistZone>> rnfBarZonesArray, out List<List<RnfDistZone>> rnfStirrupZonesArray,
+            out List<double[]> distDirVecBars, out List<double[]> distDirVecStirrups,
+            out List<REXMaterialSteel> steelMatArray, out REXMaterialConcrete concreteMat, out REX.Common.Structural.Concrete.REXCover concreteCover,
+            out List<AREXRnfShapeBar> arbitraryShapeBars, out List<AREXRnfShapeStirrup> arbitraryShapeStirrups, out bool bArbitraryImport)
+        {
+            rnfBarList = new List<RnfBar>();
+            rnfStirrupList = new List<RnfStirrup>();
+            rnfBarZonesArray = new List<List<RnfDistZone>>();
+            rnfStirrupZonesArray = new List<List<RnfDistZone>>();
+            distDirVecBars = new List<double[]>();
+            distDirVecStirrups = new List<double[]>();
+            steelMatArray = new List<REXMaterialSteel>();
+            concreteMat = null;
+            concreteCover = null;
+            arbitraryShapeBars = new List<AREXRnfShapeBar>();
+            arbitraryShapeStirrups = new List<AREXRnfShapeStirrup>();
+            bArbitraryImport = false;
+
+            RobotOM.IRConcrFooting foot = m_RobotFoot ?? (import != null ? import.GetCurrentRnfFoot() : null);
+            if (foot == null)
+                return false;
+            RobotReinfSettings settings = new RobotReinfSettings();
+            settings.LongSteelName = foot.Steel.get_SelectedName(RobotOM.IRConcrSteelType.I_RCBST_LONGMAT);
+            settings.TranSteelName = foot.Steel.get_SelectedName(RobotOM.IRConcrSteelType.I_RCBST_TRANSMAT);
+            steelMatArray.Add(new REXMaterialSteel { Name = settings.TranSteelName });
+            steelMatArray.Add(new REXMaterialSteel { Name = settings.LongSteelName });
+            concreteCover = new REX.Common.Structural.Concrete.REXCover("", foot.CalculationOptions.NominalCover);
+
+            butl.RCReinforcement reinf = (butl.RCReinforcement)foot.Reinforcement;
+            List<RobotRebarNew> bars = new RobotRC2RobotRebarNew().ConvertAbtitraryBars(reinf, (RobotOM.IRConcrReinforcingBars)reinf.Bars);
+            if (bars.Count == 0)
+                return false;
+            RobotRebarNew2AREXRnf cnv = new RobotRebarNew2AREXRnf(import.GetNewRobotReinfShapeCode(), settings, new TransformDbl());
+            cnv.Convert(ref bars, out rnfBarList, out rnfBarZonesArray, out distDirVecBars, out rnfStirrupList, out rnfStirrupZonesArray, out distDirVecStirrups,
+                out arbitraryShapeBars, out arbitraryShapeStirrups);
+            return true;
+        }
+
         private bool ExportToRobot(REX.Common.Robot.RobotImport import, 
             RnfSpreadFootGeomParam GeomPar, RnfSpreadFootBarParam BarPar, RnfSpreadFootDowelsParam DowelPar, 
             RnfSpreadFootStirParam StirrPar, RnfSpreadFootSteelElemParam SteelPar,
@@ -357,8 +405,8 @@ namespace REX.DReinfFootingSpread
 
             if (_TransferReinforcement)
             {
-                pSteel.set_SelectedName(butl.IRCSteelType.I_ST_TRANSVERSE, m_Settings.TranSteelName);
-                pSteel.set_SelectedName(butl.IRCSteelType.I_ST_LONGITUDINAL, m_Settings.LongSteelName);
+                pSteel.set_SelectedName(RobotOM.IRConcrSteelType.I_RCBST_TRANSMAT, m_Settings.TranSteelName);
+                pSteel.set_SelectedName(RobotOM.IRConcrSteelType.I_RCBST_LONGMAT, m_Settings.LongSteelName);
             }
 
             ((butl.RCReinforcement)pObj.Reinforcement).Freeze(false);
@@ -655,7 +703,7 @@ namespace REX.DReinfFootingSpread
                 #region Create Reinforcement
 
                 butl.RCReinforcement pRCReinforcment = (butl.RCReinforcement)pObj.Reinforcement;
-                butl.RCBars pBars = pRCReinforcment.Bars;
+                butl.RCReinforcingBars pBars = pRCReinforcment.Bars;
                 butl.RCGeometry pGeometry = pObj.Geometry;
 
                 #region Set manually Span to 1.
@@ -974,7 +1022,7 @@ namespace REX.DReinfFootingSpread
                 RVTFamilyConverter rvtFamilyConverter = m_REXRebarMng.GetRvtFamilyConverter();
                 if (rvtFamilyConverter == null)
                 {
-                    rvtFamilyConverter = new RVTFamilyConverter(m_commandData, true);
+                    rvtFamilyConverter = new RVTFamilyConverter(m_commandData.Application.ActiveUIDocument.Document, true);
                 }
                 // Absolute values make the test independent of the sign of the axes.
                 double[] zVec = new double[3] { Math.Abs(rexSect.rvtTransform.BasisZ[0]), Math.Abs(rexSect.rvtTransform.BasisZ[1]), Math.Abs(rexSect.rvtTransform.BasisZ[2]) };

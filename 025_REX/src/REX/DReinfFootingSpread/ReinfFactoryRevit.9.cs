@@ -21,6 +21,7 @@ using REX.Common.Structural.Concrete;
 using REX.Common.Geometry;
 using REX.Common.Revit.Geometry;
 using REX.Common.Revit.Concrete;
+using Rebar = Autodesk.Revit.DB.Structure.Rebar;
 
 
 
@@ -128,7 +129,7 @@ namespace REX.DReinfFootingSpread
                     REXElement El = m_REXSectMng.REXElement();
                     REX.ContentGenerator.Converters.RVTFamilyConverter fConverter = m_REXRebarMng.GetRvtFamilyConverter();
                     if (null == fConverter)
-                        fConverter = new REX.ContentGenerator.Converters.RVTFamilyConverter(m_commandData, true);
+                        fConverter = new REX.ContentGenerator.Converters.RVTFamilyConverter(m_commandData.Application.ActiveUIDocument.Document, true);
 
                     // Absolute components of the element's local Z axis, so a direction and its
                     // reverse compare as equal.

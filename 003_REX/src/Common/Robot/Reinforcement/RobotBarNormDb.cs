@@ -22,6 +22,35 @@ namespace REX.Common.Robot.Reinforcement
             return Access.Open(path);
         }
 
+        /// <summary>Whether the grade's bars are ribbed (a grade the database lacks counts as ribbed).</summary>
+        public bool IsSteelRibbed(string steel)
+        {
+            for (int i = 0; i < Access.SteelSize(); i++)
+            {
+                if (Access.GetSteel(i) == steel)
+                    return Access.GetSteelDiam_IsPlain(i, 0) != 0;
+            }
+            return true;
+        }
+
+        /// <summary>Mandrel diameter of a bar's bend: as a stirrup's (ribbed: 4 d up to 16 mm, 7 d above; plain 2.5 d).</summary>
+        public double GetBarBendDiam(string steel, bool isRibbed, double diam, int hookAngle)
+        {
+            return GetStirrupBendDiam(steel, !isRibbed, diam, hookAngle);
+        }
+
+        /// <summary>Mandrel diameter of a bar's hook: as its bend's.</summary>
+        public double GetBarHookBendDiam(string steel, bool isRibbed, double diam, int hookAngle)
+        {
+            return GetBarBendDiam(steel, isRibbed, diam, hookAngle);
+        }
+
+        /// <summary>Straight length after a bar's hook: as after a stirrup's.</summary>
+        public double GetBarHookLength(string steel, bool isRibbed, double diam, int hookAngle)
+        {
+            return GetStirrupHookLength(steel, !isRibbed, diam, hookAngle);
+        }
+
         /// <summary>
         /// Mandrel diameter of a stirrup or hook bend: 2.5 d for plain bars; 4 d for ribbed bars up to
         /// 16 mm, 7 d above.

@@ -36,6 +36,23 @@ namespace REX.Common.Reinforcement
 		}
 
 		/// <summary>
+		/// The stirrup's outline from its points: the points, closed back to the first for a closed
+		/// stirrup.
+		/// </summary>
+		public void CalculateOutline()
+		{
+			double[] p = m_Stirrup.dblPoints ?? new double[0];
+			int n = p.Length / 3;
+			bool close = m_Stirrup.blnIsClosed && n > 2;
+			double[] outline = new double[3 * n + (close ? 3 : 0)];
+			System.Array.Copy(p, outline, 3 * n);
+			if (close)
+				System.Array.Copy(p, 0, outline, 3 * n, 3);
+			m_Stirrup.dblOutline = outline;
+			m_Stirrup.intNumOutlnPts = outline.Length / 3;
+		}
+
+		/// <summary>
 		/// Moves the stirrup: its points by the placement, its directions by the basis.
 		/// </summary>
 		public void Transform(TransformDbl tran)

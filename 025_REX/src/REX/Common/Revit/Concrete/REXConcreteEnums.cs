@@ -63,7 +63,9 @@ namespace REX.Common.Revit.Concrete
         Orient0 = 0,
         Orient1 = 1,
         Orient2 = 2,
-        Orient3 = 3
+        Orient3 = 3,
+        Left = Orient0,
+        Right = Orient2
     }
 
     enum REXTypeRebar

@@ -101,6 +101,12 @@ namespace REX.DReinfFootingSpread.Resources.Strings {
             }
         }
 
+        internal static string ErrorElementsNotValidToDraw {
+            get {
+                return ResourceManager.GetString("ErrorElementsNotValidToDraw", resourceCulture);
+            }
+        }
+
         internal static string ErrorElement {
             get {
                 return ResourceManager.GetString("ErrorElement", resourceCulture);
