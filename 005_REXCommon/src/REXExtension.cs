@@ -137,6 +137,9 @@ namespace REX.Common
                 Units.InterfaceType = Context.Product.Type;
                 Preferences.UnitsSystem = Context.Control.UnitsSystem;
             }
+            REXData data = GetData();
+            if (data != null)
+                data.SetDefaults();
             m_CreateFail = false;
             OnCreate();
             if (m_CreateFail)

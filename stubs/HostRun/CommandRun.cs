@@ -67,6 +67,15 @@ namespace HostRun
 			if (family != null)
 				foreach (IGrouping<string, FamilyForm> forms in family.Geometry.OfType<FamilyForm>().GroupBy(f => (f.IsVoid ? "void " : "") + (string.IsNullOrEmpty(f.MaterialParameter) ? "no material" : f.MaterialParameter)))
 					text += Environment.NewLine + "  forms: " + forms.Count() + " x " + forms.Key + ", volume " + forms.Sum(f => f.Solid.Volume).ToString("G4", System.Globalization.CultureInfo.InvariantCulture);
+			Autodesk.Revit.DB.Structure.Rebar rebar = element as Autodesk.Revit.DB.Structure.Rebar;
+			if (rebar != null)
+			{
+				Element hookStart = rebar.HookStartTypeId != null ? element.Document.GetElement(rebar.HookStartTypeId) : null;
+				Element hookEnd = rebar.HookEndTypeId != null ? element.Document.GetElement(rebar.HookEndTypeId) : null;
+				text += Environment.NewLine + "  " + rebar.Style + " x " + rebar.Quantity + " at " + rebar.Spacing.ToString("G4", System.Globalization.CultureInfo.InvariantCulture)
+					+ " along " + Point(rebar.Normal) + ", hooks " + (hookStart != null ? hookStart.Name : "none") + " / " + (hookEnd != null ? hookEnd.Name : "none")
+					+ ", shape " + string.Join(" ", rebar.Curves.Select(c => Point(c.GetEndPoint(0))).Concat(rebar.Curves.Skip(rebar.Curves.Count - 1).Select(c => Point(c.GetEndPoint(1)))));
+			}
 			return text;
 		}
 

@@ -18,6 +18,7 @@ namespace HostRun
 			{ "DRevitTestDump", RunDump },
 			{ "DSteelConnColumnB", Command<REX.DSteelConnColumnB.DirectRevitAccess> },
 			{ "DSteelConnB2CEP", Command<REX.DSteelConnB2CEP.DirectRevitAccess> },
+			{ "DReinfFootingSpread", Command<REX.DReinfFootingSpread.DirectRevitAccess> },
 		};
 
 		/// <summary>Starts in the analysis host: each gets the project read from the model file

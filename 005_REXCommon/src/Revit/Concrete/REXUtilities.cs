@@ -13,8 +13,8 @@ namespace REX.Common.Revit.Concrete
 	public static class REXUtilities
 	{
 		/// <summary>
-		/// A length of the host (a cover distance, a bar diameter) in the modules' unit, the metre.
-		/// The host's documents here keep their lengths in metres, as REXRebar reads them.
+		/// A length of the host (a cover distance) in the unit the module works in with this host:
+		/// the host's own, as REXElementMngr and REXRebar read the element's dimensions and the bars.
 		/// </summary>
 		public static double REXUnitChar(REXContext Context, double HostLength)
 		{
