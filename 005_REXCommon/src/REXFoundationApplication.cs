@@ -38,6 +38,8 @@ namespace REX.Common
 
             ApplicationRef.Context = Context;
             REXExtension extension = ApplicationRef.GetExtension();
+            if (extension != null && string.IsNullOrEmpty(Context.Extension.Name))
+                Context.Extension.Name = REX.Common.Revit.Parameters.REXRevitParameters.ExtensionId(extension);
             if (extension == null || !extension.Create())
             {
                 Context.Extension.Result = REXResultType.ERROR;

@@ -415,6 +415,15 @@ namespace REX.DReinfFootingSpread
         }
 
         /// <summary>
+        /// The module keeps its data with the footing itself (the factories' SaveToHost and
+        /// LoadFromHost), not with the framework.
+        /// </summary>
+        protected override Boolean KeepsData
+        {
+            get { return false; }
+        }
+
+        /// <summary>
         /// Data read.
         /// </summary>
         /// <returns>True if successful, otherwise false.</returns>
