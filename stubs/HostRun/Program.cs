@@ -42,6 +42,7 @@ namespace HostRun
 			{ "DM2008ConcentricBracings", Analysis<REX.DM2008ConcentricBracings.Application> },
 			{ "DM2008EccentricBracings", Analysis<REX.DM2008EccentricBracings.Application> },
 			{ "DReinfBeam", ReinfBeamRun.Run },
+			{ "DReinfFootingSpread", Analysis<REX.DReinfFootingSpread.Application> },
 		};
 
 		/// <summary>The start of a module the analysis host runs through its start object.</summary>
