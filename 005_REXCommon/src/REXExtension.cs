@@ -137,6 +137,10 @@ namespace REX.Common
                 Units.InterfaceType = Context.Product.Type;
                 Preferences.UnitsSystem = Context.Control.UnitsSystem;
             }
+            // Another tool drives the extension as a service, with no user (silent): it runs in the
+            // API context.
+            if (Context != null && Context.Control.Mode == REXMode.AddinService && Context.Control.ControlMode == REXControlMode.Silent)
+                ExtensionContext.Control.APIContext = true;
             REXData data = GetData();
             if (data != null)
                 data.SetDefaults();
@@ -144,12 +148,17 @@ namespace REX.Common
             OnCreate();
             if (m_CreateFail)
                 return false;
-            OnCreateDialogs();
-            OnCreateLayout();
+            // Driven through its API the extension shows no pages: they are not made.
+            if (!ExtensionContext.Control.APIContext)
+            {
+                OnCreateDialogs();
+                OnCreateLayout();
+            }
             Setup();
             if (KeepsData && REXDataStore.Load(DataKey) != null)
                 OnDataLoaded(OnDataLoad());
-            OnSetDialogs();
+            if (!ExtensionContext.Control.APIContext)
+                OnSetDialogs();
             return true;
         }
 

@@ -27,12 +27,17 @@ namespace REX.Common
         }
 
         /// <summary>
-        /// Whether the analysis host is there to work with: the host handed its application over
-        /// (a project open in it).
+        /// Connects to the analysis host: the one that handed its application over, else the one
+        /// running (then kept as the extension's); whether it has a project open.
         /// </summary>
         public bool Connect()
         {
             RobotApplication application = RobotApplication as RobotApplication;
+            if (application == null && ThisExtension.Context != null && RobotOM.RobotApplication.Running != null)
+            {
+                application = RobotOM.RobotApplication.Running;
+                ThisExtension.Context.Product.Objects["RobotApplication"] = application;
+            }
             return application != null && application.Project != null;
         }
 

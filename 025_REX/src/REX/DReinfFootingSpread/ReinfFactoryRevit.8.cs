@@ -290,7 +290,7 @@ namespace REX.DReinfFootingSpread
 
         /// <summary>
         /// Reads the bars of the analysis host's footing (the one handed over, else the current
-        /// one) back: bars and stirrups with the zones of their copies and their directions, as
+        /// one; all of them, the module's too) back: bars and stirrups with the zones of their copies and their directions, as
         /// free-form shapes (bArbitraryImport stays false: they are kept as free-form bars), the
         /// two steels, no concrete, and the footing's cover. False when there is no footing or it
         /// has no bars.
@@ -326,7 +326,7 @@ namespace REX.DReinfFootingSpread
             concreteCover = new REX.Common.Structural.Concrete.REXCover("", foot.CalculationOptions.NominalCover);
 
             butl.RCReinforcement reinf = (butl.RCReinforcement)foot.Reinforcement;
-            List<RobotRebarNew> bars = new RobotRC2RobotRebarNew().ConvertAbtitraryBars(reinf, (RobotOM.IRConcrReinforcingBars)reinf.Bars);
+            List<RobotRebarNew> bars = new RobotRC2RobotRebarNew().ConvertBars(reinf, (RobotOM.IRConcrReinforcingBars)reinf.Bars, true);
             if (bars.Count == 0)
                 return false;
             RobotRebarNew2AREXRnf cnv = new RobotRebarNew2AREXRnf(import.GetNewRobotReinfShapeCode(), settings, new TransformDbl());

@@ -1,0 +1,98 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using Autodesk.REX.Framework;
+using Autodesk.Revit.DB;
+using Autodesk.Revit.DB.Structure;
+using Autodesk.Revit.UI;
+using HostRun;
+using REX.API;
+using REX.API.Interfaces;
+using ReinforcementSettings = REX.API.Reinforcement.ReinforcementSettings;
+using Xunit;
+
+namespace Modules.Tests.DReinfFootingSpread
+{
+	/// <summary>The spread footing as another tool drives it: the module started silently on the CAD model
+	/// (footing-spread.txt), its API from Extension.GetAPI().</summary>
+	[Collection("Framework window")]
+	public class FootingSpreadApiTests : IDisposable
+	{
+		private const int Footing = 31;
+		private readonly string store = Path.Combine(Path.GetTempPath(), "rex-store-" + Guid.NewGuid().ToString("N"));
+		private readonly CadModel model = CadModel.Load(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "models", "footing-spread.txt"));
+
+		public FootingSpreadApiTests()
+		{
+			Environment.SetEnvironmentVariable("REX_STORE", store);
+		}
+
+		public void Dispose()
+		{
+			Environment.SetEnvironmentVariable("REX_STORE", null);
+			if (Directory.Exists(store))
+				Directory.Delete(store, true);
+		}
+
+		/// <summary>The module's API, the module created silently in the CAD host on the model's document.</summary>
+		private IExtensionAPI2 Api()
+		{
+			UIDocument ui = new UIDocument(model.Document);
+			ui.Selection.SetElementIds(model.Selected);
+			ExternalCommandData data = new ExternalCommandData(new UIApplication(new Autodesk.Revit.ApplicationServices.Application(), ui));
+			REXContext context = new REXContext();
+			context.Control.Mode = REXMode.AddinService;
+			context.Control.ControlMode = REXControlMode.Silent;
+			string message = "";
+			ElementSet elements = new ElementSet();
+			new REX.Common.REXDirectRevitAccess().PresetContext(ref data, ref message, ref elements, ref context);
+			REX.DReinfFootingSpread.Application application = new REX.DReinfFootingSpread.Application();
+			Assert.True(new REXEnvironment(REX.Common.REXConst.ENG_DedicatedVersionName).LoadEngine(ref context) && application.Create(ref context));
+			return (IExtensionAPI2)application.ApplicationRef.GetExtension().GetAPI();
+		}
+
+		private List<Rebar> Bars()
+		{
+			return model.Document.Elements.OfType<Rebar>().Where(r => r.GetHostId().IntegerValue == Footing).ToList();
+		}
+
+		[Fact]
+		public void ExecuteReinforcesAFootingWithoutAWindow()
+		{
+			int before = Bars().Count;
+
+			List<string> errors = Api().Automation.Execute(model.Document.GetElement(new ElementId(Footing)), "");
+
+			Assert.Empty(errors);
+			Assert.True(Bars().Count > before + 8);
+			Assert.NotNull(model.Document.GetElement(new ElementId(Footing)).GetEntity("REX DReinfFootingSpread"));
+		}
+
+		[Fact]
+		public void FootingGoesToTheAnalysisHostAndBack()
+		{
+			Element footing = model.Document.GetElement(new ElementId(Footing));
+			IExtensionAPI2 api = Api();
+			api.Automation.Execute(footing, "");
+			RobotModel robot = RobotModel.Load("models/footing-robot.txt");
+			bsf.RCFoot foot = robot.Application.CurrentConcreteFooting;
+			foot.Reinforcement.Bars.Items.Clear();
+			RobotOM.RobotProjectComponent component = new RobotOM.RobotProjectComponent { Data = foot };
+			ReinforcementSettings settings = new ReinforcementSettings { IsReinfObject = true, LongSteelName = "B500", TranSteelName = "B500" };
+
+			List<string> errors = api.Draw.Revit2Robot(new List<object> { footing }, settings, true, true, true, false, component);
+
+			Assert.Empty(errors);
+			// the footing's plan as the module keeps it (L along Y, B along X; the CAD host's unit)
+			Assert.Equal(1.6 / 0.3048, foot.Geometry.GetDim(RobotOM.IRConcrFootingDimType.I_CFDT_LENGTH), 3);
+			Assert.Equal(2.0 / 0.3048, foot.Geometry.GetDim(RobotOM.IRConcrFootingDimType.I_CFDT_WIDTH), 3);
+			Assert.NotEmpty(foot.Reinforcement.Bars.Items);
+
+			int made = Bars().Count;
+			errors = Api().Draw.Robot2Revit(new List<object> { footing }, settings, false, component);
+			Assert.Empty(errors);
+			Assert.True(Bars().Count >= made);
+		}
+	}
+}
