@@ -69,6 +69,26 @@ namespace Modules.Tests.DReinfFootingSpread
 			Assert.NotNull(model.Document.GetElement(new ElementId(Footing)).GetEntity("REX DReinfFootingSpread"));
 		}
 
+		/// <summary>An element of another tool's model that stands for the footing (by its id).</summary>
+		private class FootingElement : IElement
+		{
+			public REX.API.ElementType Type { get { return REX.API.ElementType.Foundation; } }
+			public string Mark { get { return "F1"; } }
+			public List<int> ElementID { get; } = new List<int> { Footing };
+			public List<object> Elements { get; } = new List<object>();
+		}
+
+		[Fact]
+		public void DrawReinforcesTheFootingAndGivesItsId()
+		{
+			string id = null;
+			List<string> errors = Api().Draw.Draw(new List<object> { new FootingElement() }, false, new ReinforcementSettings(), ref id);
+
+			Assert.Empty(errors);
+			Assert.Equal(Footing.ToString(), id);
+			Assert.True(Bars().Count > 8);
+		}
+
 		[Fact]
 		public void FootingGoesToTheAnalysisHostAndBack()
 		{

@@ -804,6 +804,9 @@ namespace REX.DReinfFootingSpread
 
                     // Host data is saved after the bar ids have been gathered for this element.
                     SaveToHost(elem, ext);
+                    // A drawing keeps the id of the element drawn with its bars.
+                    if (m_Draw2Asd)
+                        m_AsdObjectId = elem.Id.IntegerValue.ToString();
 
                     //Save settings on the family element host
                     AnalyticalModel elemAnaly = elem.GetAnalyticalModel();

@@ -503,6 +503,9 @@ namespace REX.DReinfFootingSpread
 						// Saving to the host last means the stored parameters only reflect runs
 						// that reached this point without an exception.
 						extRobot.Robot.Parameters.SaveToHost(rcFoot.UniqueId);
+						// A drawing (called from RCAD) keeps the id of the footing drawn with its bars.
+						if (extRobot.ExtensionContext.Control.RunContext == "RCad")
+							m_AsdObjectId = rcFoot.UniqueId.ToString();
 					}
 					catch (System.Exception ex)
 					{
