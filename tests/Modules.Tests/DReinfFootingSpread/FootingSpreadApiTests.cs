@@ -38,6 +38,12 @@ namespace Modules.Tests.DReinfFootingSpread
 		/// <summary>The module's API, the module created silently in the CAD host on the model's document.</summary>
 		private IExtensionAPI2 Api()
 		{
+			return (IExtensionAPI2)Start(null).GetAPI();
+		}
+
+		/// <summary>The module created silently in the CAD host on the model's document (with the updater's data, if any).</summary>
+		private REX.Common.REXExtension Start(UpdaterData update)
+		{
 			UIDocument ui = new UIDocument(model.Document);
 			ui.Selection.SetElementIds(model.Selected);
 			ExternalCommandData data = new ExternalCommandData(new UIApplication(new Autodesk.Revit.ApplicationServices.Application(), ui));
@@ -47,9 +53,11 @@ namespace Modules.Tests.DReinfFootingSpread
 			string message = "";
 			ElementSet elements = new ElementSet();
 			new REX.Common.REXDirectRevitAccess().PresetContext(ref data, ref message, ref elements, ref context);
+			if (update != null)
+				context.Product.Objects["UpdaterData"] = update;
 			REX.DReinfFootingSpread.Application application = new REX.DReinfFootingSpread.Application();
 			Assert.True(new REXEnvironment(REX.Common.REXConst.ENG_DedicatedVersionName).LoadEngine(ref context) && application.Create(ref context));
-			return (IExtensionAPI2)application.ApplicationRef.GetExtension().GetAPI();
+			return application.ApplicationRef.GetExtension();
 		}
 
 		private List<Rebar> Bars()
@@ -76,6 +84,25 @@ namespace Modules.Tests.DReinfFootingSpread
 			public string Mark { get { return "F1"; } }
 			public List<int> ElementID { get; } = new List<int> { Footing };
 			public List<object> Elements { get; } = new List<object>();
+		}
+
+		[Fact]
+		public void DynamicUpdateRemakesTheBarsOfAWidenedFooting()
+		{
+			Element footing = model.Document.GetElement(new ElementId(Footing));
+			Api().Automation.Execute(footing, "");
+			Func<double> longest = () => Bars().SelectMany(b => b.Curves).Max(c => Math.Abs(c.GetEndPoint(1).X - c.GetEndPoint(0).X));
+			Assert.InRange(longest(), 6.0, 6.56);
+
+			model.Document.GetElement(new ElementId(21)).LookupParameter("Width").Set(2.5 / 0.3048);
+			// the host's updater hands the changed footing over; the framework runs the update as a second run
+			REX.Common.REXExtension update = Start(new UpdaterData(model.Document, new[] { footing.Id }));
+			update.ExtensionContext.Control.StandardRunContext = REX.Common.REXExtensionContext.REXStandardRunContext.REXRun2;
+			bool implemented;
+			Assert.True(update.OnUpdate(out implemented));
+
+			Assert.True(implemented);
+			Assert.InRange(longest(), 7.5, 2.5 / 0.3048);
 		}
 
 		[Fact]

@@ -36,9 +36,10 @@ namespace REX.Common.Structural.Concrete
 			get { return m_Params.Count; }
 		}
 
+		/// <summary>The index-th parameters; null when the bar has none at that index (an empty bar has none).</summary>
 		public REXBarParam GetParameter(int index)
 		{
-			return m_Params[index];
+			return index >= 0 && index < m_Params.Count ? m_Params[index] : null;
 		}
 
 		public ReadOnlyCollection<REXBarParam> CollectionParameter
