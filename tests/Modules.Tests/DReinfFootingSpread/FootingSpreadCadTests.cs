@@ -21,6 +21,7 @@ namespace Modules.Tests.DReinfFootingSpread
 		private const int Footing = 31;
 		private readonly string store = Path.Combine(Path.GetTempPath(), "rex-store-" + Guid.NewGuid().ToString("N"));
 		private readonly CadModel model = CadModel.Load(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "models", "footing-spread.txt"));
+		private readonly List<string> messages = new List<string>();
 
 		public FootingSpreadCadTests()
 		{
@@ -42,12 +43,23 @@ namespace Modules.Tests.DReinfFootingSpread
 			Environment.SetEnvironmentVariable("HOSTRUN_PRESS", presses);
 			EventHandler idle = (s, e) =>
 			{
-				Form window = System.Windows.Forms.Application.OpenForms.OfType<Autodesk.REX.Framework.REXFrameworkWindow>().FirstOrDefault(f => f.Visible);
-				if (window != null && work != null)
+				foreach (Form form in System.Windows.Forms.Application.OpenForms.Cast<Form>().Where(f => f.Visible).ToList())
 				{
-					Action<Form> once = work;
-					work = null;
-					once(window);
+					if (form is Autodesk.REX.Framework.REXFrameworkWindow)
+					{
+						if (work != null)
+						{
+							Action<Form> once = work;
+							work = null;
+							once(form);
+						}
+					}
+					else
+					{
+						// a message box: kept and closed
+						messages.Add(form.Text);
+						form.Close();
+					}
 				}
 			};
 			System.Windows.Forms.Application.Idle += idle;
@@ -126,6 +138,19 @@ namespace Modules.Tests.DReinfFootingSpread
 			// the module's bars of the first run are gone; the bar set the user drew stays
 			Assert.Single(Bars(), b => first.Contains(b.Id.IntegerValue));
 			Assert.Contains(Bars(), b => b.Quantity > 1 && Math.Abs(b.Spacing - 0.5) < 1e-9);
+		}
+
+		[Fact]
+		public void AtTheDemoLevelASteelFootingGetsNoBars()
+		{
+			// the framework runs at the demo level, which takes concrete footings only
+			model.Document.GetElement(new ElementId(Footing)).LookupParameter("Structural Material").Set(new ElementId(10));
+			int before = Bars().Count;
+
+			Run("ok");
+
+			Assert.Equal(before, Bars().Count);
+			Assert.NotEmpty(messages);
 		}
 
 		[Fact]
