@@ -131,9 +131,9 @@ namespace Modules.Tests.DReinfFootingSpread
 			List<string> errors = api.Draw.Revit2Robot(new List<object> { footing }, settings, true, true, true, false, component);
 
 			Assert.Empty(errors);
-			// the footing's plan as the module keeps it (L along Y, B along X; the CAD host's unit)
-			Assert.Equal(1.6 / 0.3048, foot.Geometry.GetDim(RobotOM.IRConcrFootingDimType.I_CFDT_LENGTH), 3);
-			Assert.Equal(2.0 / 0.3048, foot.Geometry.GetDim(RobotOM.IRConcrFootingDimType.I_CFDT_WIDTH), 3);
+			// the footing's plan in metres as the module keeps it (L along Y, B along X)
+			Assert.Equal(1.6, foot.Geometry.GetDim(RobotOM.IRConcrFootingDimType.I_CFDT_LENGTH), 4);
+			Assert.Equal(2.0, foot.Geometry.GetDim(RobotOM.IRConcrFootingDimType.I_CFDT_WIDTH), 4);
 			Assert.NotEmpty(foot.Reinforcement.Bars.Items);
 
 			int made = Bars().Count;

@@ -106,10 +106,10 @@ namespace Modules.Tests.DReinfFootingSpread
 			List<Rebar> bottom = made.Where(b => b.Quantity > 1 && b.Style == RebarStyle.Standard).ToList();
 			Assert.Equal(2, bottom.Count);
 			Assert.All(bottom, b => Assert.InRange(b.Spacing * (b.Quantity - 1), 4.0, 6.6));
-			// dowels: 8 bars round the column, each from the footing's bottom layer into the column
+			// dowels: 8 bars round the column, each from the footing's bottom layer 0.3 m into the column
 			List<Rebar> dowels = made.Where(b => b.Quantity == 1 && b.Style == RebarStyle.Standard).ToList();
 			Assert.Equal(8, dowels.Count);
-			Assert.All(dowels, d => Assert.True(d.Curves.Max(c => c.GetEndPoint(0).Z) > 0));
+			Assert.All(dowels, d => Assert.Equal(0.3 / 0.3048, d.Curves.Max(c => c.GetEndPoint(0).Z), 6));
 			// stirrups in the pier: a closed set of the stirrup hooks
 			Rebar stirrups = Assert.Single(made, b => b.Style == RebarStyle.StirrupTie);
 			Assert.Equal("Stirrup/Tie - 135 deg.", model.Document.GetElement(stirrups.HookStartTypeId).Name);
@@ -137,7 +137,8 @@ namespace Modules.Tests.DReinfFootingSpread
 			Assert.Equal(first.Count, Bars().Count);
 			// the module's bars of the first run are gone; the bar set the user drew stays
 			Assert.Single(Bars(), b => first.Contains(b.Id.IntegerValue));
-			Assert.Contains(Bars(), b => b.Quantity > 1 && Math.Abs(b.Spacing - 0.5) < 1e-9);
+			// 0.5 m in the host's feet
+			Assert.Contains(Bars(), b => b.Quantity > 1 && Math.Abs(b.Spacing - 0.5 / 0.3048) < 1e-9);
 		}
 
 		[Fact]

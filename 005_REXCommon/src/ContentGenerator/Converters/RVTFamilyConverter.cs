@@ -13,6 +13,8 @@ namespace REX.ContentGenerator.Converters
 	/// </summary>
 	public class RVTFamilyConverter
 	{
+		private const double Foot = REX.Common.Revit.Concrete.REXRebar.HostFoot;
+
 		private readonly Document document;
 		private readonly bool loadGeometry;
 
@@ -27,7 +29,8 @@ namespace REX.ContentGenerator.Converters
 
 		/// <summary>
 		/// A bar set's centre line (its first bar: the start of each curve, then the end of the
-		/// last), with the set's normal (the direction it is spread in), spacing and number of bars.
+		/// last), with the set's normal (the direction it is spread in), spacing and number of bars;
+		/// lengths in metres (the host keeps feet).
 		/// </summary>
 		public Contour_3D GetRebarContour(Autodesk.Revit.DB.Structure.Rebar Rebar, ref REXxyz Normal, ref double Spacing, ref int Number, ref REXxyz Distribution)
 		{
@@ -35,17 +38,17 @@ namespace REX.ContentGenerator.Converters
 			foreach (Curve c in Rebar.Curves)
 			{
 				XYZ p = c.GetEndPoint(0);
-				contour.Add(new REXxyz(p.X, p.Y, p.Z));
+				contour.Add(new REXxyz(p.X * Foot, p.Y * Foot, p.Z * Foot));
 			}
 			if (Rebar.Curves.Count > 0)
 			{
 				XYZ p = Rebar.Curves[Rebar.Curves.Count - 1].GetEndPoint(1);
-				contour.Add(new REXxyz(p.X, p.Y, p.Z));
+				contour.Add(new REXxyz(p.X * Foot, p.Y * Foot, p.Z * Foot));
 			}
 			XYZ n = Rebar.Normal ?? new XYZ(0, 0, 1);
 			Normal = new REXxyz(n.X, n.Y, n.Z);
 			Distribution = new REXxyz(n.X, n.Y, n.Z);
-			Spacing = Rebar.Spacing;
+			Spacing = Rebar.Spacing * Foot;
 			Number = Rebar.Quantity;
 			return contour;
 		}

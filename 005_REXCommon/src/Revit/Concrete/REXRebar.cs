@@ -10,11 +10,14 @@ namespace REX.Common.Revit.Concrete
 	/// <summary>
 	/// The CAD host's bar and hook types as the reinforcement modules read them: diameters, bend
 	/// diameters, hook angles and lengths, and the bar's steel (the material its "Material"
-	/// parameter names). Lengths in the host unit, angles in radians.
+	/// parameter names). Lengths in metres (the host keeps feet), angles in radians.
 	/// </summary>
 	internal class REXRebar
 	{
 		internal const string MATERIAL = "Material";
+
+		/// <summary>The CAD host's length unit, the foot, in metres: the host's lengths are read times it.</summary>
+		internal const double HostFoot = 0.3048;
 
 		/// <summary>The document the types are read from.</summary>
 		protected virtual Document Document { get { return null; } }
@@ -38,7 +41,7 @@ namespace REX.Common.Revit.Concrete
 
 		public double GetDiameter(RebarBarType type)
 		{
-			return type != null ? type.BarDiameter : 0.0;
+			return type != null ? type.BarDiameter * HostFoot : 0.0;
 		}
 
 		/// <summary>The bend diameter for bars of the style (stirrups and ties: the tie bend diameter).</summary>
@@ -46,7 +49,7 @@ namespace REX.Common.Revit.Concrete
 		{
 			if (type == null)
 				return 0.0;
-			return style == RebarStyle.StirrupTie ? type.StirrupTieBendDiameter : type.StandardBendDiameter;
+			return (style == RebarStyle.StirrupTie ? type.StirrupTieBendDiameter : type.StandardBendDiameter) * HostFoot;
 		}
 
 		/// <summary>The bend diameter of the type for the style of the bar set.</summary>

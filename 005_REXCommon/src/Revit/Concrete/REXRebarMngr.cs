@@ -113,8 +113,8 @@ namespace REX.Common.Revit.Concrete
 			foreach (RebarBarType type in FamilyBars)
 			{
 				REXMaterial steel = (REXMaterial)REXMaterial(type) ?? new REXMaterial();
-				m_REXBars.Add(new REXBar(type.Name, type.BarDiameter,
-					new REXBarParam(type.StandardBendDiameter, type.StirrupTieBendDiameter, type.StandardHookBendDiameter, steel)));
+				m_REXBars.Add(new REXBar(type.Name, type.BarDiameter * HostFoot,
+					new REXBarParam(type.StandardBendDiameter * HostFoot, type.StirrupTieBendDiameter * HostFoot, type.StandardHookBendDiameter * HostFoot, steel)));
 			}
 			m_REXHooks.Add(new REXHook("", 0.0, 0.0));
 			foreach (RebarHookType hook in FamilyHooks)
@@ -209,15 +209,15 @@ namespace REX.Common.Revit.Concrete
 				barType.BarSize = bar.Name;
 				barType.Steel = GetSteelName(bar);
 				REX.ContentGenerator.Families.REXRebarBarTypeParameters p = barType.Parameters;
-				p.BarDiameter = bar.BarDiameter;
-				p.StandardBendDiamBar = bar.StandardBendDiameter;
-				p.StirrupBendDiamBar = bar.StirrupTieBendDiameter;
-				p.StandardBendDiamHook = bar.StandardHookBendDiameter;
-				p.StirrupBendDiamHook = bar.StirrupTieBendDiameter;
+				p.BarDiameter = bar.BarDiameter * HostFoot;
+				p.StandardBendDiamBar = bar.StandardBendDiameter * HostFoot;
+				p.StirrupBendDiamBar = bar.StirrupTieBendDiameter * HostFoot;
+				p.StandardBendDiamHook = bar.StandardHookBendDiameter * HostFoot;
+				p.StirrupBendDiamHook = bar.StirrupTieBendDiameter * HostFoot;
 				foreach (RebarHookType hook in FamilyHooks)
 				{
 					REX.ContentGenerator.Families.REXRebarHookLengths lengths = hook.Style == RebarStyle.StirrupTie ? p.StirrupHook : p.BarHook;
-					double length = hook.StraightLineMultiplier * bar.BarDiameter;
+					double length = hook.StraightLineMultiplier * bar.BarDiameter * HostFoot;
 					switch ((int)System.Math.Round(hook.HookAngle * 180.0 / System.Math.PI))
 					{
 						case 90: lengths.Angle90 = length; break;
@@ -240,10 +240,10 @@ namespace REX.Common.Revit.Concrete
 			type = Document.Add(new RebarBarType
 			{
 				Name = bar.Name,
-				BarDiameter = bar.Diameter,
-				StandardBendDiameter = param != null ? param.BendDiameter : 0.0,
-				StirrupTieBendDiameter = param != null ? param.BendStirrupDiameter : 0.0,
-				StandardHookBendDiameter = param != null ? param.BendHookDiameter : 0.0,
+				BarDiameter = bar.Diameter / HostFoot,
+				StandardBendDiameter = param != null ? param.BendDiameter / HostFoot : 0.0,
+				StirrupTieBendDiameter = param != null ? param.BendStirrupDiameter / HostFoot : 0.0,
+				StandardHookBendDiameter = param != null ? param.BendHookDiameter / HostFoot : 0.0,
 			});
 			if (param != null && param.Material != null && param.Material.Name != "")
 			{
@@ -298,12 +298,13 @@ namespace REX.Common.Revit.Concrete
 			if (definition < 0 || definition >= m_Definitions.Count || count <= 0)
 				return false;
 			BarDefinition d = m_Definitions[definition];
+			start /= HostFoot;
 			XYZ shift = new XYZ(d.Direction.X * start, d.Direction.Y * start, d.Direction.Z * start);
 			Rebar rebar = Create(d, d.Curves.Select(c => Move(c, shift)).ToList(), d.Direction);
 			if (rebar == null)
 				return false;
 			if (count > 1)
-				rebar.SetLayoutAsNumberWithSpacing(count, spacing, true, true, true);
+				rebar.SetLayoutAsNumberWithSpacing(count, spacing / HostFoot, true, true, true);
 			return true;
 		}
 
@@ -328,6 +329,7 @@ namespace REX.Common.Revit.Concrete
 		{
 			int index = Define(RebarStyle.Standard, points, normal, bar, hookStart, hookEnd, orientStart, orientEnd, normal);
 			BarDefinition d = m_Definitions[index];
+			offset /= HostFoot;
 			XYZ shift = new XYZ(d.Direction.X * offset, d.Direction.Y * offset, d.Direction.Z * offset);
 			return Create(d, d.Curves.Select(c => Move(c, shift)).ToList(), d.Direction) != null;
 		}
@@ -350,8 +352,8 @@ namespace REX.Common.Revit.Concrete
 			int n = points != null ? points.Length / 3 : 0;
 			for (int i = 0; i + 1 < n; i++)
 			{
-				XYZ a = new XYZ(points[3 * i], points[3 * i + 1], points[3 * i + 2]);
-				XYZ b = new XYZ(points[3 * i + 3], points[3 * i + 4], points[3 * i + 5]);
+				XYZ a = new XYZ(points[3 * i] / HostFoot, points[3 * i + 1] / HostFoot, points[3 * i + 2] / HostFoot);
+				XYZ b = new XYZ(points[3 * i + 3] / HostFoot, points[3 * i + 4] / HostFoot, points[3 * i + 5] / HostFoot);
 				if (a.DistanceTo(b) > 1e-9)
 					curves.Add(Line.CreateBound(a, b));
 			}

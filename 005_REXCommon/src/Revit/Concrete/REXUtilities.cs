@@ -13,16 +13,16 @@ namespace REX.Common.Revit.Concrete
 	public static class REXUtilities
 	{
 		/// <summary>
-		/// A length of the host (a cover distance) in the unit the module works in with this host:
-		/// the host's own, as REXElementMngr and REXRebar read the element's dimensions and the bars.
+		/// A length of the host (a cover distance) in the modules' unit, the metre: the CAD host
+		/// keeps feet; other hosts hand metres over.
 		/// </summary>
 		public static double REXUnitChar(REXContext Context, double HostLength)
 		{
-			return HostLength;
+			return Context != null && Context.Product.Type == REXInterfaceType.RevitNative ? HostLength * REXRebar.HostFoot : HostLength;
 		}
 
 		/// <summary>
-		/// The bar type as a REX bar: its name, diameter, bend diameters (standard, stirrup, hook)
+		/// The bar type as a REX bar (metres): its name, diameter, bend diameters (standard, stirrup, hook)
 		/// and steel (the material its "Material" parameter names). An empty bar for no type.
 		/// </summary>
 		public static REXBar ConvertToREXBar(Document Doc, RebarBarType Type)
@@ -34,8 +34,9 @@ namespace REX.Common.Revit.Concrete
 			Material material = (p != null && Doc != null) ? Doc.GetElement(p.AsElementId()) as Material : null;
 			if (material != null)
 				steel = new REXMaterialSteel { Name = material.Name };
-			return new REXBar(Type.Name, Type.BarDiameter,
-				new REXBarParam(Type.StandardBendDiameter, Type.StirrupTieBendDiameter, Type.StandardHookBendDiameter, steel));
+			double f = REXRebar.HostFoot;
+			return new REXBar(Type.Name, Type.BarDiameter * f,
+				new REXBarParam(Type.StandardBendDiameter * f, Type.StirrupTieBendDiameter * f, Type.StandardHookBendDiameter * f, steel));
 		}
 
 		/// <summary>

@@ -18,7 +18,8 @@ namespace REX.Common.Revit.Geometry
 	/// its transform's X axis turns it in plan. Analize finds the columns standing on the first
 	/// element (its supports); SectionParam cuts it. Covers are cover types the element names in
 	/// its parameters "Rebar Cover - Top Face", "Rebar Cover - Bottom Face" and "Rebar Cover -
-	/// Other Faces"; its material is the one "Structural Material" names. Host length unit.
+	/// Other Faces"; its material is the one "Structural Material" names. Lengths in metres (the
+	/// host keeps feet: they are read times REXRebar.HostFoot).
 	/// </summary>
 	internal class REXElementMngr
 	{
@@ -112,6 +113,7 @@ namespace REX.Common.Revit.Geometry
 				REXElement el = analyse.GetElem(column, REXAnalizeType.rat_ELEMENT);
 				if (el == null)
 					continue;
+				InMetres(el);
 				REXxyz foot = place == REXPlaceSupport.DOWN ? el.Origin + el.AxisZ * el.Length : el.Origin;
 				double level = place == REXPlaceSupport.DOWN ? box.Bottom : box.Top;
 				double[] local = box.ToLocal(foot.x, foot.y);
@@ -371,7 +373,7 @@ namespace REX.Common.Revit.Geometry
 		{
 			FamilyInstance footing = m_Elements.FirstOrDefault();
 			Parameter p = footing != null ? footing.LookupParameter(OFFSET) : null;
-			return p != null ? p.AsDouble() : 0.0;
+			return p != null ? p.AsDouble() * REXRebar.HostFoot : 0.0;
 		}
 
 		public bool GetCheckLevelParam()
@@ -401,7 +403,20 @@ namespace REX.Common.Revit.Geometry
 				if (type != null)
 					volume += 0.25 * System.Math.PI * type.BarDiameter * type.BarDiameter * bar.Curves.Sum(c => c.Length) * bar.Quantity;
 			}
-			return volume;
+			return volume * REXRebar.HostFoot * REXRebar.HostFoot * REXRebar.HostFoot;
+		}
+
+		/// <summary>A member read in the host's feet, in metres: its origin, length, box and section sizes.</summary>
+		private static void InMetres(REXElement el)
+		{
+			const double f = REXRebar.HostFoot;
+			el.Origin = new REXxyz(el.Origin.x * f, el.Origin.y * f, el.Origin.z * f);
+			el.Length *= f;
+			for (int i = 0; i < el.dblBox.Length; i++)
+				el.dblBox[i] *= f;
+			foreach (System.Reflection.FieldInfo field in typeof(REXSectionDimens).GetFields())
+				if (field.FieldType == typeof(double))
+					field.SetValue(el.sectionBase.Dimens, (double)field.GetValue(el.sectionBase.Dimens) * f);
 		}
 
 		internal static double[] ToDoubles(IList<XYZ> points)
@@ -463,15 +478,16 @@ namespace REX.Common.Revit.Geometry
 			if (location == null || width == null || length == null || thickness == null || width.AsDouble() <= 0 || length.AsDouble() <= 0 || thickness.AsDouble() <= 0)
 				return null;
 			XYZ axis = footing.Transform != null ? footing.Transform.BasisX : new XYZ(1, 0, 0);
+			const double f = REXRebar.HostFoot;
 			return new Box
 			{
-				X = location.Point.X,
-				Y = location.Point.Y,
-				Top = location.Point.Z,
+				X = location.Point.X * f,
+				Y = location.Point.Y * f,
+				Top = location.Point.Z * f,
 				Angle = System.Math.Atan2(axis.Y, axis.X),
-				Width = width.AsDouble(),
-				Length = length.AsDouble(),
-				Thickness = thickness.AsDouble(),
+				Width = width.AsDouble() * f,
+				Length = length.AsDouble() * f,
+				Thickness = thickness.AsDouble() * f,
 			};
 		}
 	}

@@ -17,8 +17,8 @@ namespace REX.DReinfFootingSpread.Resources.Dialogs
 			dgvArbitrary.Columns.Add("Material", "Material");
 			dgvArbitrary.Columns.Add("Shape", "Shape");
 			dgvArbitrary.Columns.Add("Count", "Count");
-			dgvArbitrary.Columns.Add("Spacing", "Spacing");
-			dgvArbitrary.Columns.Add("Diameter", "Diameter");
+			dgvArbitrary.Columns.Add("Spacing", "Spacing [m]");
+			dgvArbitrary.Columns.Add("Diameter", "Diameter [m]");
 		}
 
 		public void SetDialog()
