@@ -133,7 +133,7 @@ namespace Modules.Tests.DReinfFootingSpread
 				Press(window, "OK");
 			}));
 
-			Assert.Equal("0.5", shown);
+			Assert.Equal("0.500", shown);
 			Assert.Equal(first.Count, Bars().Count);
 			// the module's bars of the first run are gone; the bar set the user drew stays
 			Assert.Single(Bars(), b => first.Contains(b.Id.IntegerValue));

@@ -89,6 +89,7 @@ namespace REX.DReinfFootingSpread.Resources.Dialogs
 			this.Controls.Add(this.lblSpacel);
 			resources.ApplyResources(this.edtSpacel, "edtSpacel");
 			this.edtSpacel.Name = "edtSpacel";
+			this.edtSpacel.RoundingIncrement = 0.001;
 			this.Controls.Add(this.edtSpacel);
 			resources.ApplyResources(this.lblWidth, "lblWidth");
 			this.lblWidth.Name = "lblWidth";
@@ -113,6 +114,7 @@ namespace REX.DReinfFootingSpread.Resources.Dialogs
 			this.Controls.Add(this.lblSpaceb);
 			resources.ApplyResources(this.edtSpaceb, "edtSpaceb");
 			this.edtSpaceb.Name = "edtSpaceb";
+			this.edtSpaceb.RoundingIncrement = 0.001;
 			this.Controls.Add(this.edtSpaceb);
 			resources.ApplyResources(this.lblCovers, "lblCovers");
 			this.lblCovers.Name = "lblCovers";
@@ -123,18 +125,21 @@ namespace REX.DReinfFootingSpread.Resources.Dialogs
 			this.Controls.Add(this.lblCover);
 			resources.ApplyResources(this.edtCover, "edtCover");
 			this.edtCover.Name = "edtCover";
+			this.edtCover.RoundingIncrement = 0.001;
 			this.Controls.Add(this.edtCover);
 			resources.ApplyResources(this.lblCoverl, "lblCoverl");
 			this.lblCoverl.Name = "lblCoverl";
 			this.Controls.Add(this.lblCoverl);
 			resources.ApplyResources(this.edtCoverl, "edtCoverl");
 			this.edtCoverl.Name = "edtCoverl";
+			this.edtCoverl.RoundingIncrement = 0.001;
 			this.Controls.Add(this.edtCoverl);
 			resources.ApplyResources(this.lblCoverb, "lblCoverb");
 			this.lblCoverb.Name = "lblCoverb";
 			this.Controls.Add(this.lblCoverb);
 			resources.ApplyResources(this.edtCoverb, "edtCoverb");
 			this.edtCoverb.Name = "edtCoverb";
+			this.edtCoverb.RoundingIncrement = 0.001;
 			this.Controls.Add(this.edtCoverb);
 			resources.ApplyResources(this, "$this");
 			this.Name = "UserControlReinfTop";

@@ -59,12 +59,14 @@ namespace REX.DReinfFootingSpread.Resources.Dialogs
 			this.Controls.Add(this.lblSpace);
 			resources.ApplyResources(this.edtSpace, "edtSpace");
 			this.edtSpace.Name = "edtSpace";
+			this.edtSpace.RoundingIncrement = 0.001;
 			this.Controls.Add(this.edtSpace);
 			resources.ApplyResources(this.lblCover, "lblCover");
 			this.lblCover.Name = "lblCover";
 			this.Controls.Add(this.lblCover);
 			resources.ApplyResources(this.edtCover, "edtCover");
 			this.edtCover.Name = "edtCover";
+			this.edtCover.RoundingIncrement = 0.001;
 			this.Controls.Add(this.edtCover);
 			resources.ApplyResources(this, "$this");
 			this.Name = "UserControlStirrup";
