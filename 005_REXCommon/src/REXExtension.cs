@@ -137,15 +137,28 @@ namespace REX.Common
                 Units.InterfaceType = Context.Product.Type;
                 Preferences.UnitsSystem = Context.Control.UnitsSystem;
             }
+            // Another tool drives the extension as a service, with no user (silent): it runs in the
+            // API context.
+            if (Context != null && Context.Control.Mode == REXMode.AddinService && Context.Control.ControlMode == REXControlMode.Silent)
+                ExtensionContext.Control.APIContext = true;
+            REXData data = GetData();
+            if (data != null)
+                data.SetDefaults();
+            m_CreateFail = false;
             OnCreate();
-            if (CreateFailed)
+            if (m_CreateFail)
                 return false;
-            OnCreateDialogs();
-            OnCreateLayout();
+            // Driven through its API the extension shows no pages: they are not made.
+            if (!ExtensionContext.Control.APIContext)
+            {
+                OnCreateDialogs();
+                OnCreateLayout();
+            }
             Setup();
             if (KeepsData && REXDataStore.Load(DataKey) != null)
                 OnDataLoaded(OnDataLoad());
-            OnSetDialogs();
+            if (!ExtensionContext.Control.APIContext)
+                OnSetDialogs();
             return true;
         }
 
@@ -153,13 +166,23 @@ namespace REX.Common
         {
         }
 
+        private bool m_CreateFail;
+
         /// <summary>
-        /// True when OnCreate found that the module cannot start on what the host holds: Create then
-        /// stops there and fails.
+        /// The extension's part cannot start (e.g. the host is too old): Create stops and fails.
         /// </summary>
-        protected virtual bool CreateFailed
+        public void SetCreateFail()
         {
-            get { return false; }
+            m_CreateFail = true;
+        }
+
+        /// <summary>
+        /// As SetCreateFail(), with the reason kept as a critical error.
+        /// </summary>
+        public void SetCreateFail(string Message)
+        {
+            m_CreateFail = true;
+            System.SystemBase.Errors.AddError("CreateFail", Message, null, REXErrorLevel.CRITICAL);
         }
 
         /// <summary>
@@ -354,6 +377,14 @@ namespace REX.Common
         /// </summary>
         public virtual bool OnDataLoad()
         {
+            return LoadStoredData();
+        }
+
+        /// <summary>
+        /// Loads the data kept under DataKey (what the base OnDataLoad does).
+        /// </summary>
+        internal bool LoadStoredData()
+        {
             byte[] saved = KeepsData ? REXDataStore.Load(DataKey) : null;
             if (saved == null)
                 return false;
@@ -375,6 +406,25 @@ namespace REX.Common
         /// <summary>
         /// Saves GetData (and GetResults) under DataKey (where the framework keeps data).
         /// </summary>
+        /// <summary>
+        /// Ends the extension's run: its window closes as after OK, without saving again.
+        /// </summary>
+        public void Close()
+        {
+            OnClose();
+            SetResult(REXResultType.OK);
+            if (m_Window != null)
+                m_Window.BeginInvoke(new Action(m_Window.Close));
+        }
+
+        /// <summary>
+        /// The host the extension runs in.
+        /// </summary>
+        public REXInterfaceType ThisProduct
+        {
+            get { return ThisApplication.Context2.Product.Type; }
+        }
+
         public virtual bool OnDataSave()
         {
             if (!KeepsData)

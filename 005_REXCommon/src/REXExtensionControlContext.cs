@@ -22,7 +22,14 @@ namespace REX.Common
 
         public bool RegionalSettingsSupport { get; set; }
 
-        /// <summary>The run shows no window (a caller's own run of the module).</summary>
+        /// <summary>
+        /// The extension is run by another tool through its API (no window of its own).
+        /// </summary>
+        public bool APIContext { get; set; }
+
+        /// <summary>
+        /// No user interface: no messages or questions are shown.
+        /// </summary>
         public bool NoUI { get; set; }
     }
 }

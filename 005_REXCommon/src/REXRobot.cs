@@ -30,6 +30,21 @@ namespace REX.Common
         }
 
         /// <summary>
+        /// Connects to the analysis host: the one that handed its application over, else the one
+        /// running (then kept as the extension's); whether it has a project open.
+        /// </summary>
+        public bool Connect()
+        {
+            RobotApplication application = RobotApplication as RobotApplication;
+            if (application == null && ThisExtension.Context != null && RobotOM.RobotApplication.Running != null)
+            {
+                application = RobotOM.RobotApplication.Running;
+                ThisExtension.Context.Product.Objects["RobotApplication"] = application;
+            }
+            return application != null && application.Project != null;
+        }
+
+        /// <summary>
         /// The module's data stored with the host's joints and elements.
         /// </summary>
         public REXParametersControl<RobotApplication, int> Parameters { get; private set; }

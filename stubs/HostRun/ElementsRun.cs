@@ -24,6 +24,7 @@ namespace HostRun
 			public ElementType Current { get; set; }
 			public string Mark { get; set; }
 			public List<int> ElementID { get; set; }
+			public List<object> Elements { get; } = new List<object>();
 		}
 
 		public static List<Element> Read(string path)

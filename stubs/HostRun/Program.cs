@@ -24,6 +24,7 @@ namespace HostRun
 			{ "DSteelConnB2CEP", Command<REX.DSteelConnB2CEP.DirectRevitAccess> },
 			{ "DRevitContentGenerator", ContentRun.Run },
 			{ "DReinfBeam", ReinfBeamRun.Cad },
+			{ "DReinfFootingSpread", Command<REX.DReinfFootingSpread.DirectRevitAccess> },
 		};
 
 		/// <summary>Starts in the analysis host: each gets the project read from the model file
@@ -48,6 +49,7 @@ namespace HostRun
 			{ "DM2008EccentricBracings", Analysis<REX.DM2008EccentricBracings.Application> },
 			{ "DReinfBeam", ReinfBeamRun.Run },
 			{ "DSteelConnColumnC", ColumnCRun.Run },
+			{ "DReinfFootingSpread", Analysis<REX.DReinfFootingSpread.Application> },
 		};
 
 		/// <summary>The start of a module the analysis host runs through its start object.</summary>

@@ -9,5 +9,9 @@ namespace REX.ContentGenerator.Converters
 		READ_WRITE = 1,
 		/// <summary>Through the content generator (read).</summary>
 		ContentGenerator = READ,
+		/// <summary>The local databases only (read).</summary>
+		Local = READ,
+		/// <summary>Through the analysis host's bar database (read).</summary>
+		RobotOM = READ,
 	}
 }

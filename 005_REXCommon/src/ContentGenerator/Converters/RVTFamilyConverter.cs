@@ -2,6 +2,7 @@ using Autodesk.Revit.DB;
 using REX.Common.Geometry;
 using REX.Common.Revit.Geometry;
 using REX.ContentGenerator.Families;
+using REX.ContentGenerator.Geometry;
 
 namespace REX.ContentGenerator.Converters
 {
@@ -12,6 +13,8 @@ namespace REX.ContentGenerator.Converters
 	/// </summary>
 	public class RVTFamilyConverter
 	{
+		private const double Foot = REX.Common.Revit.Concrete.REXRebar.HostFoot;
+
 		private readonly Document document;
 		private readonly bool loadGeometry;
 
@@ -19,30 +22,35 @@ namespace REX.ContentGenerator.Converters
 		{
 			this.document = document;
 			this.loadGeometry = loadGeometry;
-			Settings = new RVTFamilyConverterSettings();
+			Settings = new REXFamilyConverterSettings();
 		}
 
-		/// <summary>How the converter makes rebar.</summary>
-		public RVTFamilyConverterSettings Settings { get; private set; }
-
-		public class RVTFamilyConverterSettings
-		{
-			/// <summary>Rebar made later is corrected against the rebar the user made in the element.</summary>
-			public bool RebarPostGenerateCorrection { get; set; }
-		}
+		public REXFamilyConverterSettings Settings { get; private set; }
 
 		/// <summary>
-		/// A rebar set's layout: the direction it is laid out along (its normal), the bar's radius, its number of
-		/// legs (curves) and the start of its first leg.
+		/// A bar set's centre line (its first bar: the start of each curve, then the end of the
+		/// last), with the set's normal (the direction it is spread in), spacing and number of bars;
+		/// lengths in metres (the host keeps feet).
 		/// </summary>
-		public void GetRebarContour(Autodesk.Revit.DB.Structure.Rebar rebar, ref REXxyz direction, ref double radius, ref int legs, ref REXxyz start)
+		public Contour_3D GetRebarContour(Autodesk.Revit.DB.Structure.Rebar Rebar, ref REXxyz Normal, ref double Spacing, ref int Number, ref REXxyz Distribution)
 		{
-			Autodesk.Revit.DB.Structure.RebarBarType type = document.GetElement(rebar.BarTypeId) as Autodesk.Revit.DB.Structure.RebarBarType;
-			direction = rebar.Normal != null ? new REXxyz(rebar.Normal.X, rebar.Normal.Y, rebar.Normal.Z) : new REXxyz(0, 0, 0);
-			radius = type != null ? 0.5 * type.BarDiameter : 0.0;
-			legs = rebar.Curves.Count;
-			XYZ first = legs > 0 ? rebar.Curves[0].GetEndPoint(0) : XYZ.Zero;
-			start = new REXxyz(first.X, first.Y, first.Z);
+			Contour_3D contour = new Contour_3D();
+			foreach (Curve c in Rebar.Curves)
+			{
+				XYZ p = c.GetEndPoint(0);
+				contour.Add(new REXxyz(p.X * Foot, p.Y * Foot, p.Z * Foot));
+			}
+			if (Rebar.Curves.Count > 0)
+			{
+				XYZ p = Rebar.Curves[Rebar.Curves.Count - 1].GetEndPoint(1);
+				contour.Add(new REXxyz(p.X * Foot, p.Y * Foot, p.Z * Foot));
+			}
+			XYZ n = Rebar.Normal ?? new XYZ(0, 0, 1);
+			Normal = new REXxyz(n.X, n.Y, n.Z);
+			Distribution = new REXxyz(n.X, n.Y, n.Z);
+			Spacing = Rebar.Spacing * Foot;
+			Number = Rebar.Quantity;
+			return contour;
 		}
 
 		/// <summary>

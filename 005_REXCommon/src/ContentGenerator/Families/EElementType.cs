@@ -11,5 +11,7 @@ namespace REX.ContentGenerator.Families
 		/// <summary>A structural element of any kind (reinforcing bar types).</summary>
 		STRUCTURAL_ELEMENT = 2,
 		Slab = 3,
+		RebarBarType = STRUCTURAL_ELEMENT,
+		ETSteelType = STRUCTURAL_ELEMENT,
 	}
 }

@@ -11,5 +11,6 @@ namespace REX.ContentGenerator.Families
 		etWood = 3,
 		REINFORCING_STEEL = 4,
 		Steel = etSteel,
+		Metal = etSteel,
 	}
 }

@@ -16,7 +16,6 @@ namespace REX.Common.Steel.Connections
         private REXConnectionBaseFactory<TData, TExtension> m_FactoryRevit;
         private REXConnectionBaseFactory<TData, TExtension> m_FactoryRobot;
         private bool m_FactoryMade;
-        private bool m_CreateFail;
 
         protected ConnectionExtension(REXApplication App)
             : base(App)
@@ -145,20 +144,6 @@ namespace REX.Common.Steel.Connections
             ThisData.SetDefaults();
             if (CurrentFactory != null)
                 CurrentFactory.LoadDB();
-        }
-
-        /// <summary>
-        /// The host's factory could not read the connection it was started on (it has given the
-        /// module's message): the start stops after OnCreate.
-        /// </summary>
-        public void SetCreateFail()
-        {
-            m_CreateFail = true;
-        }
-
-        protected override bool CreateFailed
-        {
-            get { return m_CreateFail; }
         }
 
         /// <summary>

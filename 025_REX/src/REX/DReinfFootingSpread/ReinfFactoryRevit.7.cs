@@ -16,6 +16,7 @@ using REX.Common.Geometry;
 using REX.Common.Reinforcement;
 using REX.Common.Revit.Parameters;
 using REX.Common.Revit;
+using REX.Common;
 
 using Autodesk.REX.Framework;
 using ParameterState = REX.Common.REXParameter.ParameterState;
@@ -803,6 +804,9 @@ namespace REX.DReinfFootingSpread
 
                     // Host data is saved after the bar ids have been gathered for this element.
                     SaveToHost(elem, ext);
+                    // A drawing keeps the id of the element drawn with its bars.
+                    if (m_Draw2Asd)
+                        m_AsdObjectId = elem.Id.IntegerValue.ToString();
 
                     //Save settings on the family element host
                     AnalyticalModel elemAnaly = elem.GetAnalyticalModel();

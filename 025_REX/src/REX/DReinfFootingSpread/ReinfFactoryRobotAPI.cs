@@ -26,7 +26,7 @@ namespace REX.DReinfFootingSpread
     /// <summary>
     /// Container for functions used by extension for JSON (Robot API)
     /// </summary>
-    internal class ReinfFactoryRobotAPI : ReinfFactoryRobot, IReinfFactoryRobotAPI
+    internal class ReinfFactoryRobotAPI : ReinfFactoryRobot, ReinfFactoryDrawingAPI
     {
         /// <summary>
         /// Conctructor
@@ -55,7 +55,7 @@ namespace REX.DReinfFootingSpread
         public REXElementData GetElementData(object objElem, ref object objMappingData)
         {
             // релевантно только для Revit
-            return new REXElementData();
+            return new DataGeometry();
         }
         /// <summary>
         /// Converts highlevel element data into reinforcement dlls specific format
