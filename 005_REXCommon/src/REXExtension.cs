@@ -136,6 +136,8 @@ namespace REX.Common
             {
                 Units.InterfaceType = Context.Product.Type;
                 Preferences.UnitsSystem = Context.Control.UnitsSystem;
+                // A silent start is another tool running the extension through its API.
+                ExtensionContext.Control.APIContext = Context.Control.ControlMode == REXControlMode.Silent;
             }
             REXData data = GetData();
             if (data != null)
@@ -144,6 +146,9 @@ namespace REX.Common
             OnCreate();
             if (m_CreateFail)
                 return false;
+            // Through the API there is no window: the caller goes on with the extension's API.
+            if (ExtensionContext.Control.APIContext)
+                return true;
             OnCreateDialogs();
             OnCreateLayout();
             Setup();

@@ -1,0 +1,85 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using Autodesk.REX.Framework;
+using Autodesk.Revit.DB;
+using Autodesk.Revit.UI;
+using HostRun;
+using REX.API;
+using REX.API.Interfaces;
+using REX.Common;
+using Xunit;
+
+namespace Modules.Tests.DReinfFootingSpread
+{
+	/// <summary>
+	/// The spread footing's API as other tools call it (Extension.GetAPI): the module started silently
+	/// in the CAD host on models/footing-spread.txt (a 2.0 x 1.6 x 0.5 m footing under a 0.4 x 0.4 m
+	/// column).
+	/// </summary>
+	[Collection("Framework window")]
+	public class FootingApiTests
+	{
+		/// <summary>Starts the module as a calling tool does: the CAD host's command data in a silent
+		/// context, the engine loaded, the application created; gives the extension.</summary>
+		static REXExtension Start(CadModel model)
+		{
+			UIDocument uiDocument = new UIDocument(model.Document);
+			uiDocument.Selection.SetElementIds(model.Selected);
+			ExternalCommandData data = new ExternalCommandData(new UIApplication(new Autodesk.Revit.ApplicationServices.Application(), uiDocument));
+			string message = "";
+			ElementSet elements = new ElementSet();
+			REXContext context = new REXContext();
+			context.Control.Mode = REXMode.AddinService;
+			context.Control.ControlMode = REXControlMode.Silent;
+			context.Extension.Name = "DReinfFootingSpread";
+			new REXDirectRevitAccess().PresetContext(ref data, ref message, ref elements, ref context);
+			Assert.True(new REXEnvironment(REXConst.ENG_DedicatedVersionName).LoadEngine(ref context));
+			REX.DReinfFootingSpread.Application application = new REX.DReinfFootingSpread.Application();
+			Assert.True(application.Create(ref context));
+			return application.ApplicationRef.GetExtension();
+		}
+
+		static Element Footing(CadModel model) { return model.Document.GetElement(new ElementId(31)); }
+
+		static List<Autodesk.Revit.DB.Structure.Rebar> Bars(CadModel model)
+		{
+			return model.Document.Elements.OfType<Autodesk.Revit.DB.Structure.Rebar>().Where(r => r.Id.IntegerValue > 71).ToList();
+		}
+
+		[Fact]
+		public void AutomationReadsComparesAndExecutesATemplateOnAFooting()
+		{
+			CadModel model = CadModel.Load("models/footing-spread.txt");
+			REXExtension extension = Start(model);
+			IAutomation automation = ((IExtensionAPI)extension.GetAPI()).Automation;
+
+			REXElementData geometry = automation.GetElementData(Footing(model));
+			Assert.NotNull(geometry);
+			Assert.Contains("h = ", geometry.GetShortDescription());
+			Assert.Equal(0, automation.Compare(geometry, automation.GetElementData(Footing(model))));
+
+			// the defaults first; the data they leave, saved as the module saves it, is a template for this footing
+			Assert.Empty(automation.Execute(Footing(model), ""));
+			int bars = Bars(model).Count;
+			Assert.True(bars > 2);
+			string template = Path.GetTempFileName();
+			try
+			{
+				BinaryWriter writer = new BinaryWriter(File.Create(template));
+				Assert.True(extension.GetData().Save(ref writer, REXData.DataMode.Save));
+				writer.Close();
+				Assert.True(automation.IsValidTemplate(geometry, template));
+
+				// run again from the template: the module's bars are replaced, not added to
+				Assert.Empty(automation.Execute(Footing(model), template));
+				Assert.Equal(bars, Bars(model).Count);
+			}
+			finally
+			{
+				File.Delete(template);
+			}
+		}
+	}
+}
