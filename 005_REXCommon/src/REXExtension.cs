@@ -146,8 +146,8 @@ namespace REX.Common
             OnCreate();
             if (m_CreateFail)
                 return false;
-            // Through the API there is no window: the caller goes on with the extension's API.
-            if (ExtensionContext.Control.APIContext)
+            // Through the API there is no window: a caller goes on with the API the extension offers.
+            if (ExtensionContext.Control.APIContext && GetAPI() != null)
                 return true;
             OnCreateDialogs();
             OnCreateLayout();

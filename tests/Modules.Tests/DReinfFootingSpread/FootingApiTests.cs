@@ -48,6 +48,16 @@ namespace Modules.Tests.DReinfFootingSpread
 			return model.Document.Elements.OfType<Autodesk.Revit.DB.Structure.Rebar>().Where(r => r.Id.IntegerValue > 71).ToList();
 		}
 
+		/// <summary>An element as the drawing caller hands it: the CAD host's ids of what it stands for.</summary>
+		class Drawn : IElement
+		{
+			public Drawn(params int[] ids) { ElementID = ids.ToList(); }
+			public REX.API.ElementType Type { get { return default(REX.API.ElementType); } }
+			public string Mark { get { return ""; } }
+			public List<int> ElementID { get; private set; }
+			public List<object> Elements { get { return new List<object>(); } }
+		}
+
 		[Fact]
 		public void AutomationReadsComparesAndExecutesATemplateOnAFooting()
 		{
@@ -80,6 +90,22 @@ namespace Modules.Tests.DReinfFootingSpread
 			{
 				File.Delete(template);
 			}
+		}
+
+		[Fact]
+		public void DrawReportsTheDrawnFootingsId()
+		{
+			CadModel model = CadModel.Load("models/footing-spread.txt");
+			IDraw draw = ((IExtensionAPI2)Start(model).GetAPI()).Draw;
+			REX.API.Reinforcement.ReinforcementSettings settings = new REX.API.Reinforcement.ReinforcementSettings();
+			settings.ElementNames.Add("F1");
+
+			string id = null;
+			List<string> errors = draw.Draw(new List<object> { new Drawn(31) }, false, settings, ref id);
+
+			Assert.Empty(errors);
+			Assert.Equal("31", id);
+			Assert.NotEmpty(Bars(model));
 		}
 	}
 }

@@ -804,6 +804,7 @@ namespace REX.DReinfFootingSpread
 
                     // Host data is saved after the bar ids have been gathered for this element.
                     SaveToHost(elem, ext);
+                    m_AsdObjectId = elem.Id.IntegerValue.ToString();
 
                     //Save settings on the family element host
                     AnalyticalModel elemAnaly = elem.GetAnalyticalModel();

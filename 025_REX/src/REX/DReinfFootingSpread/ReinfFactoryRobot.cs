@@ -503,6 +503,7 @@ namespace REX.DReinfFootingSpread
 						// Saving to the host last means the stored parameters only reflect runs
 						// that reached this point without an exception.
 						extRobot.Robot.Parameters.SaveToHost(rcFoot.UniqueId);
+						m_AsdObjectId = rcFoot.UniqueId.ToString();
 					}
 					catch (System.Exception ex)
 					{
