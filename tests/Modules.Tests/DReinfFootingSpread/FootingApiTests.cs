@@ -23,7 +23,7 @@ namespace Modules.Tests.DReinfFootingSpread
 	{
 		/// <summary>Starts the module as a calling tool does: the CAD host's command data in a silent
 		/// context, the engine loaded, the application created; gives the extension.</summary>
-		static REXExtension Start(CadModel model)
+		static REXExtension Start(CadModel model, RobotOM.RobotApplication analysis = null)
 		{
 			UIDocument uiDocument = new UIDocument(model.Document);
 			uiDocument.Selection.SetElementIds(model.Selected);
@@ -35,6 +35,8 @@ namespace Modules.Tests.DReinfFootingSpread
 			context.Control.ControlMode = REXControlMode.Silent;
 			context.Extension.Name = "DReinfFootingSpread";
 			new REXDirectRevitAccess().PresetContext(ref data, ref message, ref elements, ref context);
+			if (analysis != null)
+				context.Product.Objects["RobotApplication"] = analysis;
 			Assert.True(new REXEnvironment(REXConst.ENG_DedicatedVersionName).LoadEngine(ref context));
 			REX.DReinfFootingSpread.Application application = new REX.DReinfFootingSpread.Application();
 			Assert.True(application.Create(ref context));
@@ -106,6 +108,37 @@ namespace Modules.Tests.DReinfFootingSpread
 			Assert.Empty(errors);
 			Assert.Equal("31", id);
 			Assert.NotEmpty(Bars(model));
+		}
+
+		[Fact]
+		public void FootingGoesToTheAnalysisHostAndBack()
+		{
+			CadModel model = CadModel.Load("models/footing-spread.txt");
+			RobotModel.Folder = "models";
+			RobotModel robot = RobotModel.Load("models/footing-robot.txt");
+			bsf.RCFoot foot = (bsf.RCFoot)robot.Application.CurrentConcreteFooting;
+			foot.Geometry.SetDim(RobotOM.IRConcrFootingDimType.I_CFDT_LENGTH, 1.0);
+			IExtensionAPI2 api = (IExtensionAPI2)Start(model, robot.Application).GetAPI();
+			Assert.Empty(api.Automation.Execute(Footing(model), ""));
+			List<int> sent = Bars(model).Select(r => r.Quantity).ToList();
+			REX.API.Reinforcement.ReinforcementSettings settings = new REX.API.Reinforcement.ReinforcementSettings { IsReinfObject = true, LongSteelName = "B500", TranSteelName = "B500" };
+			settings.ElementNames.Add("F1");
+
+			Assert.Empty(api.Draw.Revit2Robot(new List<object> { Footing(model) }, settings, true, true, false, false, new RobotOM.RobotProjectComponent { Data = foot }));
+
+			// the analysis host's footing takes the size the module reads from the CAD host, and the bars:
+			// the module's and the one set the user drew (3 bars)
+			REX.DReinfFootingSpread.DataGeometry geometry = (REX.DReinfFootingSpread.DataGeometry)api.Automation.GetElementData(Footing(model));
+			Assert.Equal(geometry.L_Bottom, foot.Geometry.GetDim(RobotOM.IRConcrFootingDimType.I_CFDT_LENGTH), 6);
+			Assert.Equal(geometry.B_Bottom, foot.Geometry.GetDim(RobotOM.IRConcrFootingDimType.I_CFDT_WIDTH), 6);
+			Assert.Equal(sent.Concat(new[] { 3 }).OrderBy(n => n), foot.Reinforcement.Bars.Items.Select(b => b.Count).OrderBy(n => n));
+
+			// and back: the analysis host's bars become the footing's bars in the CAD host, at their heights
+			Assert.Empty(api.Draw.Robot2Revit(new List<object> { Footing(model) }, settings, false, new RobotOM.RobotProjectComponent { Data = foot }));
+			List<Autodesk.Revit.DB.Structure.Rebar> back = Bars(model);
+			Assert.Equal(sent.Concat(new[] { 3 }).OrderBy(n => n), back.Select(r => r.Quantity).OrderBy(n => n));
+			Assert.Equal(2, back.Count(r => r.Quantity == 15 && Math.Abs(r.Curves[0].GetEndPoint(0).Z - r.Curves[0].GetEndPoint(1).Z) < 1e-6
+				&& r.Curves[0].GetEndPoint(0).Z < -1.4));
 		}
 	}
 }

@@ -291,9 +291,9 @@ namespace REX.DReinfFootingSpread
         /// <summary>
         /// Reads the bars of the analysis host's footing (the one handed over, else the current
         /// one) back: bars and stirrups with the zones of their copies and their directions, as
-        /// free-form shapes (bArbitraryImport stays false: they are kept as free-form bars), the
-        /// two steels, no concrete, and the footing's cover. False when there is no footing or it
-        /// has no bars.
+        /// free-form shapes (bArbitraryImport stays false: they are kept as free-form bars), in the
+        /// module's frame, the two steels, no concrete, and the footing's cover. False when there
+        /// is no footing or it has no bars.
         /// </summary>
         private bool ImportFromRobot(REX.Common.Robot.RobotImport import, RnfSpreadFootGeomParam GeomPar,
             out List<RnfBar> rnfBarList, out List<RnfStirrup> rnfStirrupList,
@@ -326,10 +326,22 @@ namespace REX.DReinfFootingSpread
             concreteCover = new REX.Common.Structural.Concrete.REXCover("", foot.CalculationOptions.NominalCover);
 
             butl.RCReinforcement reinf = (butl.RCReinforcement)foot.Reinforcement;
-            List<RobotRebarNew> bars = new RobotRC2RobotRebarNew().ConvertAbtitraryBars(reinf, (RobotOM.IRConcrReinforcingBars)reinf.Bars);
+            List<RobotRebarNew> bars = new RobotRC2RobotRebarNew().ConvertBars(reinf, (RobotOM.IRConcrReinforcingBars)reinf.Bars, true);
             if (bars.Count == 0)
                 return false;
-            RobotRebarNew2AREXRnf cnv = new RobotRebarNew2AREXRnf(import.GetNewRobotReinfShapeCode(), settings, new TransformDbl());
+            // Back from the frame ExportToRobot puts the bars in (its origin on the outline's low
+            // corner plus half the footing's size, plan axes turned by a quarter turn).
+            double Length, Width, d1, d2, d3, d4, d5, d6, d7, d8, d9, d10;
+            Data.GetRsaGeomParams(((Extension)ThisExtension).Data.GeomData, false, out Length, out Width, out d1, out d2, out d3, out d4,
+                out d5, out d6, out d7, out d8, out d9, out d10);
+            double[] box = REXGeometry.GetBoundaryBox(GeomPar.dblOutlineBottom);
+            double[] origin = { Math.Min(box[3], box[0] + (0.5 * Width)), Math.Min(box[4], box[1] + (0.5 * Length)), Math.Min(box[5], box[2]) };
+            TransformDbl back = new TransformDbl();
+            back.Origin = new double[] { origin[1], -origin[0], -origin[2] };
+            back.BasisX = new double[] { 0.0, 1.0, 0.0 };
+            back.BasisY = new double[] { -1.0, 0.0, 0.0 };
+            back.BasisZ = new double[] { 0.0, 0.0, 1.0 };
+            RobotRebarNew2AREXRnf cnv = new RobotRebarNew2AREXRnf(import.GetNewRobotReinfShapeCode(), settings, back);
             cnv.Convert(ref bars, out rnfBarList, out rnfBarZonesArray, out distDirVecBars, out rnfStirrupList, out rnfStirrupZonesArray, out distDirVecStirrups,
                 out arbitraryShapeBars, out arbitraryShapeStirrups);
             return true;
