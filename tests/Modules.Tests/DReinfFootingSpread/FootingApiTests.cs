@@ -33,7 +33,6 @@ namespace Modules.Tests.DReinfFootingSpread
 			REXContext context = new REXContext();
 			context.Control.Mode = REXMode.AddinService;
 			context.Control.ControlMode = REXControlMode.Silent;
-			context.Extension.Name = "DReinfFootingSpread";
 			new REXDirectRevitAccess().PresetContext(ref data, ref message, ref elements, ref context);
 			if (analysis != null)
 				context.Product.Objects["RobotApplication"] = analysis;

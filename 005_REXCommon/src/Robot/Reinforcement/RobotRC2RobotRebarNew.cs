@@ -14,7 +14,7 @@ namespace REX.Common.Robot.Reinforcement
 			return ConvertBars(Reinforcement, Bars, false);
 		}
 
-		/// <summary>The bars the element carries, the parametric ones (a module's) too when asked for.</summary>
+		/// <summary>The bars as host bars: the arbitrary ones, and with WithParametric those a module generated too.</summary>
 		public List<RobotRebarNew> ConvertBars(butl.RCReinforcement Reinforcement, RobotOM.IRConcrReinforcingBars Bars, bool WithParametric)
 		{
 			List<RobotRebarNew> list = new List<RobotRebarNew>();

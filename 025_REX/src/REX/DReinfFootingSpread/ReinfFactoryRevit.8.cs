@@ -290,8 +290,8 @@ namespace REX.DReinfFootingSpread
 
         /// <summary>
         /// Reads the bars of the analysis host's footing (the one handed over, else the current
-        /// one) back: bars and stirrups with the zones of their copies and their directions, as
-        /// free-form shapes (bArbitraryImport stays false: they are kept as free-form bars), in the
+        /// one; all of them, the module's too) back: bars and stirrups with the zones of their copies and their directions, as
+        /// free-form shapes (bArbitraryImport stays false: they are kept as free-form bars) in the
         /// module's frame, the two steels, no concrete, and the footing's cover. False when there
         /// is no footing or it has no bars.
         /// </summary>
