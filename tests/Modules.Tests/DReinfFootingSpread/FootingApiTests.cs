@@ -139,5 +139,33 @@ namespace Modules.Tests.DReinfFootingSpread
 			Assert.Equal(2, back.Count(r => r.Quantity == 15 && Math.Abs(r.Curves[0].GetEndPoint(0).Z - r.Curves[0].GetEndPoint(1).Z) < 1e-6
 				&& r.Curves[0].GetEndPoint(0).Z < -1.4));
 		}
+
+		[Fact]
+		public void DefinitionReadsTheFootingAndRunsWithTheCallersSpacing()
+		{
+			CadModel model = CadModel.Load("models/footing-spread.txt");
+			REXExtension extension = Start(model);
+			IExtensionAPI2 api = (IExtensionAPI2)extension.GetAPI();
+			IReinforcementFootingSpread definition = (IReinforcementFootingSpread)api.Reinforcement.Definition;
+
+			// the caller hands the footing over and creates again: the definition shows the footing and its bars
+			((ISelection)api).Objects = new List<object> { Footing(model) };
+			extension.OnCreate();
+			Assert.Equal(REX.API.Reinforcement.FootingSpread.SectionType.Rectangular, definition.Geometry.Type);
+			Assert.Equal(REX.API.Reinforcement.FootingSpread.ColumnType.Rectangular, definition.Geometry.ColumnType);
+			Assert.True(definition.Geometry.Thickness > 0);
+			Assert.NotNull(definition.BottomBars.BarLongitudinal);
+
+			extension.OnRun();
+			int[] counts = Bars(model).Select(r => r.Quantity).OrderByDescending(n => n).ToArray();
+
+			// again, with the bottom bars along the length twice as far apart: the module's bars are replaced, fewer
+			extension.OnCreate();
+			definition.BottomBars.SpaceLongitudinal *= 2;
+			extension.OnRun();
+			int[] wider = Bars(model).Select(r => r.Quantity).OrderByDescending(n => n).ToArray();
+			Assert.Equal(counts.Length, wider.Length);
+			Assert.True(wider.Sum() < counts.Sum());
+		}
 	}
 }
