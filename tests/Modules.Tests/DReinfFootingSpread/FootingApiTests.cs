@@ -91,6 +91,19 @@ namespace Modules.Tests.DReinfFootingSpread
 			{
 				File.Delete(template);
 			}
+
+			// what a drawing tool lists for the reinforced footing: its mark, level, bars and the module's data
+			object mapping = null;
+			string name, mark;
+			double volume;
+			bool reinforced, stored;
+			List<object> levels;
+			object material;
+			Assert.NotNull(((IExtensionAPI2)extension.GetAPI()).Draw.GetExtendedElementData(Footing(model), ref mapping, out name, out mark, out volume, out reinforced, out stored, out levels, out material));
+			Assert.Equal("F1", mark);
+			Assert.Equal(new object[] { "Level 1" }, levels);
+			Assert.True(reinforced && stored && volume > 0);
+			Assert.IsType<REX.API.Reinforcement.ReinforcementSettings>(mapping);
 		}
 
 		[Fact]
