@@ -52,11 +52,11 @@ namespace Modules.Tests.DReinfFootingSpread
 		/// <summary>An element as the drawing caller hands it: the CAD host's ids of what it stands for.</summary>
 		class Drawn : IElement
 		{
-			public Drawn(params int[] ids) { ElementID = ids.ToList(); }
+			public Drawn(params int[] ids) { ElementID = ids.ToList(); Elements = new List<object>(); }
 			public REX.API.ElementType Type { get { return default(REX.API.ElementType); } }
 			public string Mark { get { return ""; } }
 			public List<int> ElementID { get; private set; }
-			public List<object> Elements { get { return new List<object>(); } }
+			public List<object> Elements { get; private set; }
 		}
 
 		[Fact]
@@ -179,6 +179,31 @@ namespace Modules.Tests.DReinfFootingSpread
 			int[] wider = Bars(model).Select(r => r.Quantity).OrderByDescending(n => n).ToArray();
 			Assert.Equal(counts.Length, wider.Length);
 			Assert.True(wider.Sum() < counts.Sum());
+		}
+
+		[Fact]
+		public void DrawInTheAnalysisHostReportsTheFootingsId()
+		{
+			RobotModel.Folder = "models";
+			RobotModel robot = RobotModel.Load("models/footing-robot.txt");
+			REXContext context = new REXContext();
+			context.Control.Mode = REXMode.AddinService;
+			context.Control.ControlMode = REXControlMode.Silent;
+			context.Control.UnitsSystem = REXUnitsSystemType.METRIC;
+			context.Product.Type = REXInterfaceType.Robot;
+			context.Product.Objects["RobotApplication"] = robot.Application;
+			REX.DReinfFootingSpread.Application application = new REX.DReinfFootingSpread.Application();
+			Assert.True(new REXEnvironment(REXConst.ENG_DedicatedVersionName).LoadEngine(ref context) && application.Create(ref context));
+			IDraw draw = ((IExtensionAPI2)application.ApplicationRef.GetExtension().GetAPI()).Draw;
+			Drawn footing = new Drawn();
+			footing.Elements.Add(new RobotOM.RobotProjectComponent { Data = robot.Application.CurrentConcreteFooting });
+
+			string id = null;
+			List<string> errors = draw.Draw(new List<object> { footing }, false, new REX.API.Reinforcement.ReinforcementSettings(), ref id);
+
+			Assert.Empty(errors);
+			Assert.Equal("12", id);
+			Assert.NotEmpty(robot.Application.CurrentConcreteFooting.Reinforcement.Bars.Items);
 		}
 	}
 }
