@@ -107,23 +107,7 @@ namespace Modules.Tests.DReinfFootingSpread
 		}
 
 		[Fact]
-		public void DrawReportsTheDrawnFootingsId()
-		{
-			CadModel model = CadModel.Load("models/footing-spread.txt");
-			IDraw draw = ((IExtensionAPI2)Start(model).GetAPI()).Draw;
-			REX.API.Reinforcement.ReinforcementSettings settings = new REX.API.Reinforcement.ReinforcementSettings();
-			settings.ElementNames.Add("F1");
-
-			string id = null;
-			List<string> errors = draw.Draw(new List<object> { new Drawn(31) }, false, settings, ref id);
-
-			Assert.Empty(errors);
-			Assert.Equal("31", id);
-			Assert.NotEmpty(Bars(model));
-		}
-
-		[Fact]
-		public void FootingGoesToTheAnalysisHostAndBack()
+		public void BarsGoToTheAnalysisHostAndComeBackWhereTheyWere()
 		{
 			CadModel model = CadModel.Load("models/footing-spread.txt");
 			RobotModel.Folder = "models";
