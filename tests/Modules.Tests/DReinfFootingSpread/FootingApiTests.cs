@@ -49,10 +49,10 @@ namespace Modules.Tests.DReinfFootingSpread
 			return model.Document.Elements.OfType<Autodesk.Revit.DB.Structure.Rebar>().Where(r => r.Id.IntegerValue > 71).ToList();
 		}
 
-		/// <summary>An element as the drawing caller hands it: the CAD host's ids of what it stands for.</summary>
+		/// <summary>An element as a drawing caller hands it: the host's objects it stands for.</summary>
 		class Drawn : IElement
 		{
-			public Drawn(params int[] ids) { ElementID = ids.ToList(); Elements = new List<object>(); }
+			public Drawn(params object[] elements) { ElementID = new List<int>(); Elements = elements.ToList(); }
 			public REX.API.ElementType Type { get { return default(REX.API.ElementType); } }
 			public string Mark { get { return ""; } }
 			public List<int> ElementID { get; private set; }
@@ -179,8 +179,7 @@ namespace Modules.Tests.DReinfFootingSpread
 			REX.DReinfFootingSpread.Application application = new REX.DReinfFootingSpread.Application();
 			Assert.True(new REXEnvironment(REXConst.ENG_DedicatedVersionName).LoadEngine(ref context) && application.Create(ref context));
 			IDraw draw = ((IExtensionAPI2)application.ApplicationRef.GetExtension().GetAPI()).Draw;
-			Drawn footing = new Drawn();
-			footing.Elements.Add(new RobotOM.RobotProjectComponent { Data = robot.Application.CurrentConcreteFooting });
+			Drawn footing = new Drawn(new RobotOM.RobotProjectComponent { Data = robot.Application.CurrentConcreteFooting });
 
 			string id = null;
 			List<string> errors = draw.Draw(new List<object> { footing }, false, new REX.API.Reinforcement.ReinforcementSettings(), ref id);
