@@ -95,6 +95,7 @@ namespace Autodesk.REX.Framework
 			if (p.Control != null)
 			{
 				p.Control.Dock = DockStyle.Fill;
+				p.Control.Visible = true;
 				page.Controls.Add(p.Control);
 			}
 			CurrentPage = name;
