@@ -58,6 +58,7 @@ namespace REX.Common
             Add("s", 0.01, "s", 0.01, "s", "UC_Time");
             Add("%", 0.01, "%", 0.01, "%", "UC_Percent");
             Add("", 0.01, "", 0.01, "", "UC_Number");
+            Add("", 1, "", 1, "", "UC_Integer");
             Add("", 0.01, "", 0.01, "", "UC_Coefficient", "UC_Coeff");
         }
 
@@ -102,6 +103,7 @@ namespace REX.Common
                 case EUnitType.UT_Moment: return "UC_Moment";
                 case EUnitType.UT_Stress: return "UC_Stress";
                 case EUnitType.UT_Number: return "UC_Number";
+                case EUnitType.UT_Integer: return "UC_Integer";
                 case EUnitType.UT_Coefficient: return "UC_Coefficient";
                 case EUnitType.UT_SectionArea: return "UC_SectionArea";
                 case EUnitType.UT_Mass: return "UC_Mass";

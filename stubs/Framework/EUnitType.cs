@@ -66,20 +66,15 @@ namespace Autodesk.REX.Framework
 		/// <summary>Plain numbers with no unit (UC_Number).</summary>
 		UT_Number = 7,
 		U_NUMBER = UT_Number,
-		U_INTEGER = UT_Number,
 		UT_Unitless = UT_Number,
 		NonDimensional = UT_Number,
-		Integers = UT_Number,
 		EU_None = UT_Number,
 		kUT_Double_NoneUnit = UT_Number,
 		I_UT_NO = UT_Number,
 		UT_General = UT_Number,
-		IU_BOLTQUANTITY_RB = UT_Number,
 		/// <summary>A dowel length given as a multiple of the bar diameter.</summary>
 		RNF_DOWEL_LENGTH = UT_Number,
-		UT_STEEL_INT = UT_Number,
 		UT_NUMBER = UT_Number,
-		UT_INTEGER = UT_Number,
 
 		/// <summary>Coefficients and factors (UC_Coefficient).</summary>
 		UT_Coefficient = 8,
@@ -99,5 +94,13 @@ namespace Autodesk.REX.Framework
 		UT_Percent = 11,
 		EU_PERCENTAGE = UT_Percent,
 		kUT_PERCENT = UT_Percent,
+
+		/// <summary>Whole numbers: counts (UC_Integer).</summary>
+		UT_Integer = 12,
+		U_INTEGER = UT_Integer,
+		Integers = UT_Integer,
+		UT_STEEL_INT = UT_Integer,
+		UT_INTEGER = UT_Integer,
+		IU_BOLTQUANTITY_RB = UT_Integer,
 	}
 }
