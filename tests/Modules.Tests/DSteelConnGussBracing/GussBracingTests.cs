@@ -86,7 +86,7 @@ namespace Modules.Tests.DSteelConnGussBracing
 			Assert.Equal(0.08, data.diagonalUpperLeft.bar.section.Dimens.h, 6);
 			// An equal-leg angle lies by either leg: the stored long-arm position becomes isosceles.
 			Assert.Equal(Data.DiagPosition.isosceles, data.diagonalUpperLeft.bar.diagPosition);
-			Assert.Equal(45, data.diagonalUpperLeft.bar.alfa, 6);
+			Assert.Equal(0.785398, data.diagonalUpperLeft.bar.alfa, 6);
 
 			// The joint is in the structure: its angle is locked; the user turns bar 1 over.
 			Control bar1 = Find<Control>(extension, "L2", "usrCtrlBarLeft");
@@ -96,7 +96,7 @@ namespace Modules.Tests.DSteelConnGussBracing
 			PressOk();
 
 			RJointGussetCross joint = Joint();
-			Assert.Equal(45, joint.DiagLeftUpper.Angle, 6);
+			Assert.Equal(0.785398, joint.DiagLeftUpper.Angle, 6);
 			Assert.Equal((int)Data.DiagPosition.isosceles_rot, joint.DiagLeftUpper.Position);
 			Assert.Equal("L 80x8", joint.DiagLeftUpper.Profile.Section);
 		}
