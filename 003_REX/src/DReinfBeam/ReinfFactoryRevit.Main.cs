@@ -24,12 +24,10 @@ namespace REX.DReinfBeam
   /// other parts hold the bar generation (ReinfFactoryRevit.cs), the dialog check, the export to the
   /// analysis host and the bar type lists (.2) and the refresh from the bar database (.3).
   /// The module works in metres in the beam's system (x across, y up from the top face, z along the beam
-  /// from the outer face of its first support); the host in feet.
+  /// from the outer face of its first support); the element and rebar managers convert to the host's feet.
   /// </summary>
   internal partial class ReinfFactoryRevit : ReinfFactoryBase, ReinfFactory
   {
-    private const double FOOT = 0.3048;
-
     private readonly Extension m_Ext;
     protected REXElementMngr m_REXSectMng;
     protected REXRebarMngr m_REXRebarMng;
@@ -273,7 +271,7 @@ namespace REX.DReinfBeam
       REXElement beam = m_REXSectMng.REXElement();
       if (beam == null)
         return g;
-      double b = beam.sectionBase.Dimens.b * FOOT, h = beam.sectionBase.Dimens.h * FOOT, length = beam.Length * FOOT;
+      double b = beam.sectionBase.Dimens.b, h = beam.sectionBase.Dimens.h, length = beam.Length;
       g.Section = eBeamSection.Rectangular;
       g.GeomBBeam = b;
       g.GeomHBeam = h;
@@ -285,10 +283,10 @@ namespace REX.DReinfBeam
       {
         REXElement c = supports.Get_REXElement(i);
         REXxyz top = c.Origin + c.AxisZ * c.Length;
-        at.Add((top - beam.Origin).DotProduct(beam.AxisZ) * FOOT);
+        at.Add((top - beam.Origin).DotProduct(beam.AxisZ));
         // the column's side that lies along the beam
         double alongX = Math.Abs(c.AxisX.DotProduct(beam.AxisZ));
-        width.Add((alongX > 0.5 ? c.sectionBase.Dimens.h : Math.Max(c.sectionBase.Dimens.b, c.sectionBase.Dimens.bf)) * FOOT);
+        width.Add(alongX > 0.5 ? c.sectionBase.Dimens.h : Math.Max(c.sectionBase.Dimens.b, c.sectionBase.Dimens.bf));
       }
       if (at.Count == 0 || at[0] > 1e-3)
       {
@@ -323,12 +321,7 @@ namespace REX.DReinfBeam
       info.Clear();
       m_REXRebarMng.InitializeCG(false);
       foreach (REXBar bar in m_REXRebarMng.REXFamilyBars)
-      {
-        REXBar m = new REXBar(bar.Name, bar.Diameter * FOOT);
-        foreach (REXBarParam p in bar.CollectionParameter)
-          m.AddParameter(new REXBarParam(p.BendDiameter * FOOT, p.BendStirrupDiameter * FOOT, p.BendHookDiameter * FOOT, p.Material));
-        info.Add_ReinfBar(m);
-      }
+        info.Add_ReinfBar(bar);
       info.Add_ReinfHook(new REXHook(Texts.ComboNull, 0, 0));
       info.Add_ReinfStirrupTieHook(new REXHook(Texts.ComboNull, 0, 0));
       foreach (RebarHookType hook in m_REXRebarMng.FamilyHooks)
@@ -340,7 +333,7 @@ namespace REX.DReinfBeam
           info.Add_ReinfHook(h);
       }
       foreach (RebarCoverType cover in m_REXSectMng.FamilyCover)
-        info.Add_ReinfCover(new REXCover(cover.Name, cover.CoverDistance * FOOT));
+        info.Add_ReinfCover(new REXCover(cover.Name, cover.CoverDistance * REXRebar.HostFoot));
       m_REXRebarMng.DbNameCG = m_REXRebarMng.REXFamilyBars.Count > 0 ? "Revit" : "";
     }
 
@@ -402,7 +395,7 @@ namespace REX.DReinfBeam
 
     /// <summary>
     /// Points of the module (metres, moved by the first cut as GenerateReinforcement moves them: z from the first
-    /// support's centre plus its width) in the host (feet), the beam's top face at its location line.
+    /// support's centre plus its width) in the host's axes (metres: the rebar manager converts), the beam's top face at its location line.
     /// </summary>
     private void OnConvertCoor(ref double[] points, REXBar bar)
     {
@@ -413,7 +406,7 @@ namespace REX.DReinfBeam
       double[] r = new double[points.Length];
       for (int i = 0; i + 2 < points.Length; i += 3)
       {
-        double x = points[i] / FOOT, y = points[i + 1] / FOOT, z = (points[i + 2] - m_originalFirstSupWidth) / FOOT;
+        double x = points[i], y = points[i + 1], z = points[i + 2] - m_originalFirstSupWidth;
         r[i] = beam.Origin.x + x * across.x + z * beam.AxisZ.x;
         r[i + 1] = beam.Origin.y + x * across.y + z * beam.AxisZ.y;
         r[i + 2] = beam.Origin.z + x * across.z + y + z * beam.AxisZ.z;
@@ -449,7 +442,7 @@ namespace REX.DReinfBeam
     /// <summary>The document's bar type of the diameter (metres) whose material is the steel (any material when none is).</summary>
     private RebarBarType GetRevitRebar(double diam, string steel)
     {
-      List<RebarBarType> types = m_REXRebarMng.FamilyBars.Where(t => Math.Abs(t.BarDiameter * FOOT - diam) < 1e-6).ToList();
+      List<RebarBarType> types = m_REXRebarMng.FamilyBars.Where(t => Math.Abs(m_REXRebarMng.GetDiameter(t) - diam) < 1e-6).ToList();
       return types.FirstOrDefault(t => { object m = m_REXRebarMng.REXMaterial(t); return m is REX.Common.Structural.Material.REXMaterial && ((REX.Common.Structural.Material.REXMaterial)m).Name == steel; })
         ?? types.FirstOrDefault();
     }

@@ -137,7 +137,12 @@ namespace REX.Common.Revit.Geometry
 		public REXElement REXElement()
 		{
 			if (m_Type == REXObjectType.BEAM)
-				return m_Elements.Count > 0 ? new REXAnalyseElement(m_Elements[0].Document).GetElem(m_Elements[0], REXAnalizeType.rat_ELEMENT) : null;
+			{
+				REXElement beam = m_Elements.Count > 0 ? new REXAnalyseElement(m_Elements[0].Document).GetElem(m_Elements[0], REXAnalizeType.rat_ELEMENT) : null;
+				if (beam != null)
+					InMetres(beam);
+				return beam;
+			}
 			FamilyInstance footing = m_Elements.FirstOrDefault();
 			Box box = footing != null ? ReadBox(footing) : null;
 			if (box == null)
@@ -481,6 +486,7 @@ namespace REX.Common.Revit.Geometry
 				REXElement c = analyse.GetElem(column, REXAnalizeType.rat_ELEMENT);
 				if (c == null)
 					continue;
+				InMetres(c);
 				REXxyz top = c.Origin + c.AxisZ * c.Length;
 				REXxyz d = top - el.Origin;
 				double along = d.DotProduct(el.AxisZ), across = d.DotProduct(el.AxisY);
@@ -504,13 +510,12 @@ namespace REX.Common.Revit.Geometry
 			REXElement el = REXElement();
 			if (el == null || (cut != REXSectionTypeCut.Start && cut != REXSectionTypeCut.MiddleSpan))
 				return section;
-			const double m = 0.3048;
-			double b = el.sectionBase.Dimens.b * m, h = el.sectionBase.Dimens.h * m;
+			double b = el.sectionBase.Dimens.b, h = el.sectionBase.Dimens.h;
 			section.type = REXSectionType.RECTANGLE;
 			section.Dimens.b = el.sectionBase.Dimens.b;
 			section.Dimens.h = el.sectionBase.Dimens.h;
 			section.dblContour = new double[] { 0.5 * b, 0, 0, 0.5 * b, -h, 0, -0.5 * b, -h, 0, -0.5 * b, 0, 0 };
-			double at = cut == REXSectionTypeCut.MiddleSpan ? 0.5 * el.Length * m : 0.0;
+			double at = cut == REXSectionTypeCut.MiddleSpan ? 0.5 * el.Length : 0.0;
 			section.transformFace = new Transform(new XYZ(at, 0, 0), new XYZ(1, 0, 0), new XYZ(0, 1, 0), new XYZ(0, 0, 1));
 			return section;
 		}
