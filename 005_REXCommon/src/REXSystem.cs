@@ -14,7 +14,7 @@ namespace REX.Common
         /// Where a data operation reads or writes: the data kept for the extension (local), or the
         /// stored copy it replaces or adds to.
         /// </summary>
-        public enum DataOperationType { LoadLocal, SaveLocal, Replace, Add }
+        public enum DataOperationType { LoadLocal, SaveLocal, Replace, Add, Write = Replace }
 
         /// <summary>
         /// The kind of the system's messages.

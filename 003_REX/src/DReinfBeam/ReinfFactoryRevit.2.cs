@@ -598,7 +598,7 @@ namespace REX.DReinfBeam
                 ext.Data.InfoData.Clear();
 
                 RobotOM.IRConcrBeam irBeam = beam as RobotOM.IRConcrBeam;
-                (ext.Robot.Parameters as REX.Common.Parameters.REXParametersControl<RobotOM.RobotApplication, int>).SaveToHost(irBeam.UniqueId);
+                (ext.Robot.Parameters as REX.Common.Parameters.REXParametersControl<RobotOM.RobotApplication, int>).SaveToHost(irBeam.UniqueId, REX.Common.REXSystem.DataOperationType.Write);
 
                 if (m_flagProgressRevit)
                     ext.System.SystemBase.Tools.Prograss.Step();
