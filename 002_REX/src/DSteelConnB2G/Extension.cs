@@ -75,7 +75,8 @@ namespace REX.DSteelConnB2G
 		}
 
 		/// <summary>
-		/// The host's open joint (-1: the current one) and its members: the first element is the
+		/// The host's steel materials and bolt table, for the part editors' combos; the host's open
+		/// joint (-1: the current one) and its members: the first element is the
 		/// girder, the second the right beam, a third the left beam (which sets beamExistLeft).
 		/// </summary>
 		private void ReadJoint()
@@ -86,6 +87,13 @@ namespace REX.DSteelConnB2G
 			m_BeamLeft = new RJointProfile();
 			if (app == null)
 				return;
+			REX.Common.Robot.Tools.RobotDataManagers.LoadSteelMaterials(ref m_Data.Global.availableMaterials, app);
+			RJointBeamGirder joint = app.Project.Connections.Get(-1) as RJointBeamGirder;
+			if (joint != null)
+			{
+				REX.Common.Robot.Tools.Converter.Convert(joint.BoltsClassVector, ref m_Data.Global.BoltsClassVector);
+				REX.Common.Robot.Tools.Converter.Convert(joint.BoltsDimensionNamesVector, ref m_Data.Global.BoltsDimensionNamesVector);
+			}
 			m_JointInfo = app.Project.Connections.GetInfo(-1);
 			if (m_JointInfo == null)
 				return;

@@ -1,3 +1,4 @@
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using Autodesk.REX.Framework;
@@ -134,6 +135,24 @@ namespace Modules.Tests.DSteelConnB2G
 
 			Assert.Equal(Data.Position.UNDER, data.AngleRight.position);
 			Assert.False(data.AngleRight.center);
+		}
+
+		[Fact]
+		public void TheEditorsOfferTheHostsMaterialsAndBoltsAndOkKeepsTheChoice()
+		{
+			ComboBox material = Field<ComboBox>(Page("Plates").rightControl, "MaterialComboBox");
+			UsrCtrlBolts bolts = (UsrCtrlBolts)Page("AngleBolts").rightControl;
+			Assert.Equal(new object[] { "S235", "S355" }, material.Items.Cast<object>());
+			Assert.Equal(new object[] { "M16", "M20", "M24" }, bolts.DiameterComboBox.Items.Cast<object>());
+			material.SelectedItem = "S355";
+			bolts.DiameterComboBox.SelectedItem = "M20";
+			bolts.ClassComboBox.SelectedItem = "8.8";
+
+			Assert.True(extension.OnCanClose(REXCanCloseType.OK));
+
+			Assert.Equal("S355", data.PlateRight.materialName);
+			Assert.Equal("M20", data.AngleBoltsRight.diameterName);
+			Assert.Equal("8.8", data.AngleBoltsRight.className);
 		}
 
 		[Fact]
