@@ -114,6 +114,14 @@ namespace Modules.Tests.DReinfFootingSpread
 			Assert.Empty(errors);
 			Assert.Equal(Footing.ToString(), id);
 			Assert.True(Bars().Count > 8);
+			// what a drawing tool lists for the drawn footing finds the bar types the drawing made
+			object mapping = null;
+			string name, mark;
+			double volume;
+			bool reinforced, stored;
+			List<object> levels;
+			object material;
+			Assert.NotNull(Api().Draw.GetExtendedElementData(model.Document.GetElement(new ElementId(Footing)), ref mapping, out name, out mark, out volume, out reinforced, out stored, out levels, out material));
 		}
 
 		[Fact]

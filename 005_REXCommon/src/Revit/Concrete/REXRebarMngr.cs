@@ -19,7 +19,8 @@ namespace REX.Common.Revit.Concrete
 	/// of bars at a spacing, starting at a distance along that direction; DrawSingleBars: one
 	/// bar) as Rebar elements hosted by the element manager's first element. The *CG variants take
 	/// the project's own bar and hook (REXBar, REXHook) and use the document's types of their
-	/// names, made when missing. Orient0 and Orient1 turn a hook left, Orient2 and Orient3 right.
+	/// names (a bar's type named "<bar>-<steel>", as the modules look it up), made when missing.
+	/// Orient0 and Orient1 turn a hook left, Orient2 and Orient3 right.
 	/// </summary>
 	internal class REXRebarMngr : REXRebar
 	{
@@ -254,6 +255,12 @@ namespace REX.Common.Revit.Concrete
 			return type;
 		}
 
+		/// <summary>The content generator's bar type of the bar in the parameter's steel: "<bar>-<steel>", made when there is none.</summary>
+		private RebarBarType SetRebarCG(REXBar bar, REXBarParam param)
+		{
+			return SetRebar(new REXBar(bar.Name + "-" + param.Material.Name, bar.Diameter, param));
+		}
+
 		/// <summary>The document's hook type of the hook's name and style, made when there is none; null for no hook.</summary>
 		public RebarHookType SetHook(REXHook hook, RebarStyle style)
 		{
@@ -280,13 +287,13 @@ namespace REX.Common.Revit.Concrete
 		public int DefineBarCG(double[] points, double[] normal, REXBar bar, REXHook hookStart, REXHook hookEnd,
 			REXTypeHookOrient orientStart, REXTypeHookOrient orientEnd, REXBarParam param, double[] distribution, string shapeCode)
 		{
-			return DefineBar(points, normal, SetRebar(bar), SetHook(hookStart, RebarStyle.Standard), SetHook(hookEnd, RebarStyle.Standard), orientStart, orientEnd, distribution);
+			return DefineBar(points, normal, SetRebarCG(bar, param), SetHook(hookStart, RebarStyle.Standard), SetHook(hookEnd, RebarStyle.Standard), orientStart, orientEnd, distribution);
 		}
 
 		public int DefineStirrupCG(double[] points, double[] normal, REXBar bar, REXHook hookStart, REXHook hookEnd,
 			REXTypeHookOrient orientStart, REXTypeHookOrient orientEnd, REXBarParam param, double[] distribution, string shapeCode)
 		{
-			return DefineStirrup(points, normal, SetRebar(bar), SetHook(hookStart, RebarStyle.StirrupTie), SetHook(hookEnd, RebarStyle.StirrupTie), orientStart, orientEnd, distribution);
+			return DefineStirrup(points, normal, SetRebarCG(bar, param), SetHook(hookStart, RebarStyle.StirrupTie), SetHook(hookEnd, RebarStyle.StirrupTie), orientStart, orientEnd, distribution);
 		}
 
 		/// <summary>
@@ -337,7 +344,7 @@ namespace REX.Common.Revit.Concrete
 		public bool DrawSingleBarsCG(double[] points, double[] normal, double offset, REXBar bar, REXHook hookStart, REXHook hookEnd,
 			REXTypeHookOrient orientStart, REXTypeHookOrient orientEnd, REXBarParam param, string shapeCode)
 		{
-			return DrawSingleBars(points, normal, offset, SetRebar(bar), SetHook(hookStart, RebarStyle.Standard), SetHook(hookEnd, RebarStyle.Standard), orientStart, orientEnd);
+			return DrawSingleBars(points, normal, offset, SetRebarCG(bar, param), SetHook(hookStart, RebarStyle.Standard), SetHook(hookEnd, RebarStyle.Standard), orientStart, orientEnd);
 		}
 
 		private Element Host()
