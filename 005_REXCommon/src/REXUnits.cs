@@ -57,7 +57,7 @@ namespace REX.Common
             Add("kg", 0.01, "lb", 0.01, "kg", "UC_Mass");
             Add("s", 0.01, "s", 0.01, "s", "UC_Time");
             Add("%", 0.01, "%", 0.01, "%", "UC_Percent");
-            Add("", 0.01, "", 0.01, "", "UC_Number");
+            Add("", 0.001, "", 0.001, "", "UC_Number");
             Add("", 1, "", 1, "", "UC_Integer");
             Add("", 0.01, "", 0.01, "", "UC_Coefficient", "UC_Coeff");
         }

@@ -109,7 +109,7 @@ namespace Modules.Tests.DM2008ConcentricBracings
 				codes.CtrlConcentricBracings.Controls.Find("rexEditBoxBarList", true)[0].Text = "10";
 				((Button)codes.CtrlConcentricBracings.Controls.Find("buttonApplyTo", true)[0]).PerformClick();
 				DataGridView grid = (DataGridView)codes.CtrlConcentricBracings.Controls.Find("dataGridViewBracingBuckling", true)[0];
-				Assert.Equal("0.50", grid.Rows[0].Cells[2].Value);
+				Assert.Equal("0.500", grid.Rows[0].Cells[2].Value);
 				Assert.Equal(1, codes.Data.ConcentricBracingElementBetaZ);
 			}
 
