@@ -207,7 +207,7 @@ namespace HostRun
 			{
 				RJointConnectionInfo info = joint.Key;
 				lines.Add(string.Format(CultureInfo.InvariantCulture, "joint {0} {1} Name=\"{2}\" DefType={3} Node={4} Elements={5}",
-					info.Number, info.Type, info.Name, info.DefType, info.Node, info.Elements.ToString().Replace(' ', ',')));
+					info.Number, info.Type, info.Name, FirstName(info.DefType), info.Node, info.Elements.ToString().Replace(' ', ',')));
 				foreach (string assignment in Leaves(joint.Value, ""))
 					lines.Add("set " + info.Number + " " + assignment);
 				RJointColumnBase columnBase = joint.Value as RJointColumnBase;
@@ -228,6 +228,13 @@ namespace HostRun
 				lines.Add("group " + group.Key + " \"" + group.Value.Name + "\" " + group.Value.SelList);
 			lines.AddRange(DescribeConcrete());
 			return lines;
+		}
+
+		/// <summary>The first name the enum declares for the value: the host's own spelling, where later ones share
+		/// its value (Enum.ToString would pick any of them, e.g. I_JCDT_AUTO for I_JCDT_IN_STRUCTURE).</summary>
+		private static string FirstName(Enum value)
+		{
+			return value.GetType().GetFields(BindingFlags.Public | BindingFlags.Static).OrderBy(f => f.MetadataToken).First(f => f.GetValue(null).Equals(value)).Name;
 		}
 
 		/// <summary>"Path.To.Property=value" for every value the part holds.</summary>
