@@ -154,9 +154,9 @@ namespace Modules.Tests.DSteelConnColumnB
 				Press(window, "Cancel");
 			});
 
-			// The model's HEA 300: h 290, b 300, tf 14, tw 8.5 mm (the page shows metres).
-			double[] values = shown.Select(t => double.Parse(t, System.Globalization.CultureInfo.InvariantCulture)).ToArray();
-			Assert.Equal(new[] { 0.29, 0.3, 0.014, 0.0085 }, values.Select(v => Math.Round(v, 5)));
+			// The model's HEA 300: h 290, b 300, tf 14, tw 8.5 mm (its feet give 8.49999 mm), shown
+			// in metres to the unit's 1 mm.
+			Assert.Equal(new[] { "0.290", "0.300", "0.014", "0.008" }, shown);
 		}
 
 		[Fact]

@@ -129,7 +129,7 @@ namespace Modules.Tests.DSteelConnGussBracing
 		{
 			REXExtension extension = Start();
 			Data data = (Data)extension.GetData();
-			Assert.Equal("0.4", Find<Control>(extension, "L6", "lpEditBox").Text);
+			Assert.Equal("0.400", Find<Control>(extension, "L6", "lpEditBox").Text);
 			Find<Control>(extension, "L6", "tpEditBox").Text = "0.012";
 			Find<ComboBox>(extension, "L6", "MaterialComboBox").SelectedItem = "S355";
 

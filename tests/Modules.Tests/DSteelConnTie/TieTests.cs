@@ -198,7 +198,7 @@ namespace Modules.Tests.DSteelConnTie
 			Assert.True(start.Create(ref context));
 			object page = Get(start.ApplicationRef.GetExtension(), "ControlPlates");
 			System.Windows.Forms.Control thickness = (System.Windows.Forms.Control)page.GetType().GetField("thicknessEditBox", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(page);
-			Assert.Equal("2", thickness.Text);
+			Assert.Equal("2.00", thickness.Text);
 		}
 
 		[Fact]

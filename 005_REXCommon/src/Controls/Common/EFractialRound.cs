@@ -1,8 +1,8 @@
 namespace REX.Controls.Common
 {
     /// <summary>
-    /// How a unit control rounds the value it shows to its rounding increment. Spellings that mean
-    /// the same share one value.
+    /// How a unit control rounds the value it shows to its rounding increment: None (no fraction
+    /// step) and Standard to the nearest, Up to the next. Spellings that mean the same share one value.
     /// </summary>
     public enum EFractialRound
     {

@@ -283,7 +283,7 @@ namespace REX.Controls.Forms
             if (EngineeringFormat)
                 return value.ToString("0.###E+0", CultureInfo.InvariantCulture).Replace(".", Separator);
             string text;
-            if (RoundingIncrement > 0 && RoundingFractional != EFractialRound.None)
+            if (RoundingIncrement > 0)
             {
                 double steps = value / RoundingIncrement;
                 steps = RoundingFractional == EFractialRound.Up ? Math.Ceiling(steps - 1e-9) : Math.Round(steps, MidpointRounding.AwayFromZero);
