@@ -135,6 +135,8 @@ namespace Modules.Tests.DReinfFootingSpread
 			Assert.Equal(sent.Concat(new[] { 3 }).OrderBy(n => n), back.Select(r => r.Quantity).OrderBy(n => n));
 			Assert.Equal(2, back.Count(r => r.Quantity == 15 && Math.Abs(r.Curves[0].GetEndPoint(0).Z - r.Curves[0].GetEndPoint(1).Z) < 1e-6
 				&& r.Curves[0].GetEndPoint(0).Z < -1.4));
+			// the user's bars too, at the bottom where they were drawn (z -1.45 ft)
+			Assert.Equal(-1.45, back.Single(r => r.Quantity == 3).Curves[0].GetEndPoint(0).Z, 6);
 			// in the content generator's bar types, named as the module looks them up (size-steel)
 			Assert.All(back, r => Assert.EndsWith(" B500-B500", model.Document.GetElement(r.GetTypeId()).Name));
 		}

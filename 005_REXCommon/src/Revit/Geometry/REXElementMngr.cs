@@ -131,8 +131,10 @@ namespace REX.Common.Revit.Geometry
 		}
 
 		/// <summary>
-		/// The first element as a member: origin at the centre of its bottom face, Z up, X and Y
-		/// its plan axes, its plan section (h along X, b along Y) and its box.
+		/// The first element: its plan section (h along its X, b along its Y) and its box about the
+		/// centre of its bottom face in its plan axes; its axes (rvtTransform) are the host's, the
+		/// frame its cuts are given in, so what the module reads in them (the user's bars) meets
+		/// the cuts.
 		/// </summary>
 		public REXElement REXElement()
 		{
@@ -151,10 +153,6 @@ namespace REX.Common.Revit.Geometry
 			el.sectionBase.type = REXSectionType.RECTANGLE;
 			el.sectionBase.Dimens.h = box.Width;
 			el.sectionBase.Dimens.b = box.Length;
-			el.Origin = new REXxyz(box.X, box.Y, box.Bottom);
-			el.AxisX = new REXxyz(System.Math.Cos(box.Angle), System.Math.Sin(box.Angle), 0);
-			el.AxisY = new REXxyz(-System.Math.Sin(box.Angle), System.Math.Cos(box.Angle), 0);
-			el.AxisZ = new REXxyz(0, 0, 1);
 			el.Length = box.Thickness;
 			el.dblBox = new double[] { -0.5 * box.Width, -0.5 * box.Length, 0.0, 0.5 * box.Width, 0.5 * box.Length, box.Thickness };
 			el.sectionLong.type = el.sectionWidth.type = MaterialKind(footing);

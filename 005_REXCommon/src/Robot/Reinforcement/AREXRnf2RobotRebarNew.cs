@@ -9,8 +9,8 @@ namespace REX.Common.Robot.Reinforcement
 	/// <summary>
 	/// Turns the module's bars and stirrups (polylines in the element's frame) into the analysis host's
 	/// bars: the shape code, the segments (length, bend angle from the previous segment, bend diameter)
-	/// in the plane of DirY (the first segment's direction) and DirZ, and the copies' insertion points,
-	/// all in the host's frame. The host's frame is given by the placement: a point's host coordinates
+	/// in the plane of DirY (the first segment's direction) and DirZ, and the copies' insertion points
+	/// (a zone's positions measured from the bar or stirrup itself), all in the host's frame. The host's frame is given by the placement: a point's host coordinates
 	/// are its coordinates along BasisX, BasisY, BasisZ from Origin.
 	/// </summary>
 	class AREXRnf2RobotRebarNew
@@ -158,12 +158,11 @@ namespace REX.Common.Robot.Reinforcement
 
 		private void AddPoints(RobotRebarNew Bar, double[] first, double[] dir, RnfDistZone[] zones)
 		{
-			double at = first[0] * dir[0] + first[1] * dir[1] + first[2] * dir[2];
 			foreach (RnfDistZone zone in zones)
 			{
 				for (int k = 0; k < zone.intElemNum; k++)
 				{
-					double shift = zone.dblStartPos + k * zone.dblSpacing - at;
+					double shift = zone.dblStartPos + k * zone.dblSpacing;
 					double[] p = new double[] { first[0] + shift * dir[0], first[1] + shift * dir[1], first[2] + shift * dir[2] };
 					double[] q = ToHost(p);
 					Bar.InsertionPoints.Add(new RobotVector(q[0], q[1], q[2]));

@@ -92,7 +92,8 @@ namespace REX.Common.Robot.Reinforcement
 		/// <summary>
 		/// As Convert above, with a bar (its first copy) a set: each bar and each stirrup with the
 		/// zones of its copies along their distribution direction (from its first copy to the next;
-		/// for one copy, square to the bar in plan, or up for a stirrup) and that direction.
+		/// for one copy, square to the bar in plan, or up for a stirrup), measured from its first
+		/// copy as the CAD host's sets are, and that direction.
 		/// </summary>
 		public void Convert(ref List<RobotRebarNew> Bars, out List<RnfBar> LongBars, out List<List<RnfDistZone>> BarZones, out List<double[]> BarZoneVect,
 			out List<RnfStirrup> Stirrups, out List<List<RnfDistZone>> StirZones, out List<double[]> StirZoneVect,
@@ -156,8 +157,9 @@ namespace REX.Common.Robot.Reinforcement
 		private List<RnfDistZone> Zones(RobotRebarNew bar, double[] dir)
 		{
 			List<double> pos = new List<double>();
+			double at = Dot(ToElement(bar.InsertionPoints[0].GetDoubleArray()), dir);
 			foreach (REX.Geometry.Robot.RobotVector ins in bar.InsertionPoints)
-				pos.Add(Dot(ToElement(ins.GetDoubleArray()), dir));
+				pos.Add(Dot(ToElement(ins.GetDoubleArray()), dir) - at);
 			return ZonesOf(pos);
 		}
 

@@ -20,15 +20,16 @@ namespace Rcad.Common
 		}
 
 		/// <summary>
-		/// The unit vector square to this one in the XY plane (turned a quarter anticlockwise, seen
-		/// from +Z): for a bar along X, the Y direction its copies are spread along.
+		/// The unit vector square to this one in the XY plane (turned a quarter clockwise, seen
+		/// from +Z, as the next edge of a footing's clockwise outline): for a bar along X, the -Y
+		/// direction its copies are spread along.
 		/// </summary>
 		public RCADVector Normal
 		{
 			get
 			{
 				double length = System.Math.Sqrt(X * X + Y * Y);
-				return length > 0 ? new RCADVector(-Y / length, X / length, 0.0) : new RCADVector(0.0, 0.0, 0.0);
+				return length > 0 ? new RCADVector(Y / length, -X / length, 0.0) : new RCADVector(0.0, 0.0, 0.0);
 			}
 		}
 
