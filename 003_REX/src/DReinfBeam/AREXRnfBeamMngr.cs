@@ -223,6 +223,8 @@ namespace REX.DReinfBeam
     {
       RnfSteelElem e = steel.Elem[idx];
       RnfStirrup s = new RnfStirrup();
+      // a closed stirrup repeats its first point at the end (RnfStirrup), its closing leg
+      if (closed) { Array.Resize(ref pts, pts.Length + 3); Array.Copy(pts, 0, pts, pts.Length - 3, 3); }
       s.dblPoints = pts;
       s.intNumPts = pts.Length / 3;
       s.blnIsClosed = closed;

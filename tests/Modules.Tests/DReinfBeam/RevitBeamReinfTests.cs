@@ -69,6 +69,8 @@ namespace Modules.Tests.DReinfBeam
 			}
 			// stirrups stand across the beam and are spread along it; bars run along it
 			Assert.All(stirrups, s => Assert.True(Math.Abs(s.Normal.X) > 0.99 && s.Quantity > 1));
+			// a closed stirrup: four legs, the last closing back to the first's start
+			Assert.All(stirrups, s => Assert.True(s.Curves.Count == 4 && s.Curves[3].GetEndPoint(1).DistanceTo(s.Curves[0].GetEndPoint(0)) < 1e-9));
 			// the first stirrup 50 mm off the first column's face (0.15 m from its centre), dense at 0.1 m
 			Rebar first = stirrups.OrderBy(s => s.Curves[0].GetEndPoint(0).X).First();
 			Assert.Equal(0.2 / 0.3048, first.Curves[0].GetEndPoint(0).X, 3);

@@ -175,7 +175,7 @@ namespace REX.Common.Robot.Reinforcement
 			List<double[]> pts = new List<double[]>();
 			for (int i = 0; i + 2 < points.Length; i += 3)
 				pts.Add(ToHost(new double[] { points[i], points[i + 1], points[i + 2] }));
-			if (closed && pts.Count > 2)
+			if (closed && pts.Count > 2 && Length(Sub(pts[pts.Count - 1], pts[0])) > 1e-9)
 				pts.Add(pts[0]);
 
 			RobotRebarNew r = new RobotRebarNew();

@@ -66,11 +66,6 @@ namespace REX.Common.Robot.Reinforcement
 					double[] pts = Points(bar, bar.InsertionPoints[0].GetDoubleArray());
 					int n = pts.Length / 3;
 					bool closed = n > 3 && System.Math.Abs(pts[0] - pts[3 * n - 3]) < 1e-9 && System.Math.Abs(pts[1] - pts[3 * n - 2]) < 1e-9 && System.Math.Abs(pts[2] - pts[3 * n - 1]) < 1e-9;
-					if (closed)
-					{
-						Array.Resize(ref pts, pts.Length - 3);
-						n--;
-					}
 					RnfStirrup s = new RnfStirrup();
 					s.dblPoints = pts;
 					s.intNumPts = n;
