@@ -27,10 +27,6 @@ namespace REX.DM2008SteelMembersCodeParameters
 		public List<SteelElement> eccentricBracingsLinks = new List<SteelElement>();
 		public List<SteelElement> mrfColumns = new List<SteelElement>();
 
-		/// <summary>β of the bracings page (CBF diagonals, stored as "BetaY"/"BetaZ").</summary>
-		public double ConcentricBracingBetaY;
-		public double ConcentricBracingBetaZ;
-		/// <summary>β of the CBF beams and columns page (stored as "BucklingBetaY"/"BucklingBetaZ").</summary>
 		public double ConcentricBracingElementBetaY;
 		public double ConcentricBracingElementBetaZ;
 		public double EccentricBracingElementBetaY;
@@ -62,8 +58,6 @@ namespace REX.DM2008SteelMembersCodeParameters
 			EccentricBracingElementBetaZ = 1;
 			MRFColumnBetaY = 1;
 			MRFColumnBetaZ = 1;
-			ConcentricBracingBetaY = 1;
-			ConcentricBracingBetaZ = 1;
 		}
 
 		protected override bool OnSave(ref BinaryWriter Data)
@@ -74,8 +68,6 @@ namespace REX.DM2008SteelMembersCodeParameters
 			Data.Write(EccentricBracingElementBetaZ);
 			Data.Write(MRFColumnBetaY);
 			Data.Write(MRFColumnBetaZ);
-			Data.Write(ConcentricBracingBetaY);
-			Data.Write(ConcentricBracingBetaZ);
 			return true;
 		}
 
@@ -87,12 +79,6 @@ namespace REX.DM2008SteelMembersCodeParameters
 			EccentricBracingElementBetaZ = Data.ReadDouble();
 			MRFColumnBetaY = Data.ReadDouble();
 			MRFColumnBetaZ = Data.ReadDouble();
-			// Data kept before the bracings page had its own β ends here.
-			if (Data.BaseStream.Position < Data.BaseStream.Length)
-			{
-				ConcentricBracingBetaY = Data.ReadDouble();
-				ConcentricBracingBetaZ = Data.ReadDouble();
-			}
 			return true;
 		}
 	}

@@ -53,8 +53,8 @@ namespace REX.DM2008SteelMembersCodeParameters.Resources.Dialogs
             // Pushes the stored betas into the edit boxes through the format manager, so they show
             // in display units.
             Data DC = ((Extension)ThisExtension).Data;
-            ThisExtension.DFM.SetDataBase("ConcBetaY", DC.ConcentricBracingBetaY);
-            ThisExtension.DFM.SetDataBase("ConcBetaZ", DC.ConcentricBracingBetaZ);
+            ThisExtension.DFM.SetDataBase("ConcBetaY", DC.ConcentricBracingElementBetaY);
+            ThisExtension.DFM.SetDataBase("ConcBetaZ", DC.ConcentricBracingElementBetaZ);
         }
 
         public void SetData()
@@ -255,7 +255,7 @@ namespace REX.DM2008SteelMembersCodeParameters.Resources.Dialogs
             // beta while the user is typing.
             if (rexEditBoxBracingBetaY.ControlState == REX.Controls.Common.EControlState.STATE_OK && rexEditBoxBracingBetaY.Text != "")
             {
-                DC.ConcentricBracingBetaY = ThisExtension.DFM.GetDataBase("ConcBetaY");
+                DC.ConcentricBracingElementBetaY = ThisExtension.DFM.GetDataBase("ConcBetaY");
             }
         }
 
@@ -264,7 +264,7 @@ namespace REX.DM2008SteelMembersCodeParameters.Resources.Dialogs
             Data DC = ((Extension)ThisExtension).Data;
             if (rexEditBoxBracingBetaZ.ControlState == REX.Controls.Common.EControlState.STATE_OK && rexEditBoxBracingBetaZ.Text != "")
             {
-                DC.ConcentricBracingBetaZ = ThisExtension.DFM.GetDataBase("ConcBetaZ");
+                DC.ConcentricBracingElementBetaZ = ThisExtension.DFM.GetDataBase("ConcBetaZ");
             }
         }
 
@@ -273,13 +273,13 @@ namespace REX.DM2008SteelMembersCodeParameters.Resources.Dialogs
             Data DC = ((Extension)ThisExtension).Data;
             if (rexEditBoxBracingBetaY.ControlState == REX.Controls.Common.EControlState.STATE_OK && rexEditBoxBracingBetaY.Text != "")
             {
-                DC.ConcentricBracingBetaY = ThisExtension.DFM.GetDataBase("ConcBetaY");
+                DC.ConcentricBracingElementBetaY = ThisExtension.DFM.GetDataBase("ConcBetaY");
             }
             else
             {
                 // On leaving with invalid or empty text, the box is rewritten from the last stored
                 // value. This discards the bad entry.
-                ThisExtension.DFM.SetDataBase("ConcBetaY", DC.ConcentricBracingBetaY);
+                ThisExtension.DFM.SetDataBase("ConcBetaY", DC.ConcentricBracingElementBetaY);
             }
         }
 
@@ -288,11 +288,11 @@ namespace REX.DM2008SteelMembersCodeParameters.Resources.Dialogs
             Data DC = ((Extension)ThisExtension).Data;
             if (rexEditBoxBracingBetaZ.ControlState == REX.Controls.Common.EControlState.STATE_OK && rexEditBoxBracingBetaZ.Text != "")
             {
-                DC.ConcentricBracingBetaZ = ThisExtension.DFM.GetDataBase("ConcBetaZ");
+                DC.ConcentricBracingElementBetaZ = ThisExtension.DFM.GetDataBase("ConcBetaZ");
             }
             else
             {
-                ThisExtension.DFM.SetDataBase("ConcBetaZ", DC.ConcentricBracingBetaZ);
+                ThisExtension.DFM.SetDataBase("ConcBetaZ", DC.ConcentricBracingElementBetaZ);
             }
 
         }
@@ -304,13 +304,13 @@ namespace REX.DM2008SteelMembersCodeParameters.Resources.Dialogs
             foreach (SteelElement element in DC.concentricBracingBuckling)
             {
                 //Add paramters
-                DC.schema.SetElementParameter(element.uniqueID, "BetaY", DC.ConcentricBracingBetaY.ToString());
-                DC.schema.SetElementParameter(element.uniqueID, "BetaZ", DC.ConcentricBracingBetaZ.ToString());
+                DC.schema.SetElementParameter(element.uniqueID, "BetaY", DC.ConcentricBracingElementBetaY.ToString());
+                DC.schema.SetElementParameter(element.uniqueID, "BetaZ", DC.ConcentricBracingElementBetaZ.ToString());
                 DC.schema.SetElementParameter(element.uniqueID, "Landa", checkBoxLambda.Checked.ToString());
                 DC.schema.SetElementParameter(element.uniqueID, "OmegaConcActive", checkBoxOmegaActive.Checked.ToString());
 
-                dataGridViewBracingBuckling.Rows[index].Cells[1].Value = FormatFunctions.FormatValue(ThisExtension.Units, DC.ConcentricBracingBetaY, EUnitType.UT_Number, false);
-                dataGridViewBracingBuckling.Rows[index].Cells[2].Value = FormatFunctions.FormatValue(ThisExtension.Units, DC.ConcentricBracingBetaZ, EUnitType.UT_Number, false);
+                dataGridViewBracingBuckling.Rows[index].Cells[1].Value = FormatFunctions.FormatValue(ThisExtension.Units, DC.ConcentricBracingElementBetaY, EUnitType.UT_Number, false);
+                dataGridViewBracingBuckling.Rows[index].Cells[2].Value = FormatFunctions.FormatValue(ThisExtension.Units, DC.ConcentricBracingElementBetaZ, EUnitType.UT_Number, false);
 
                 dataGridViewBracingBuckling.Rows[index].Cells[3].Value = checkBoxLambda.Checked;
                 dataGridViewBracingBuckling.Rows[index].Cells[4].Value = checkBoxOmegaActive.Checked;
@@ -370,8 +370,8 @@ namespace REX.DM2008SteelMembersCodeParameters.Resources.Dialogs
                 // Typed bar numbers that are not concentric bracings are ignored without notice.
                 if (barNumbers.Contains(element.elementNumber))
                 {
-                    DC.schema.SetElementParameter(element.uniqueID, "BetaY", DC.ConcentricBracingBetaY.ToString());
-                    DC.schema.SetElementParameter(element.uniqueID, "BetaZ", DC.ConcentricBracingBetaZ.ToString());
+                    DC.schema.SetElementParameter(element.uniqueID, "BetaY", DC.ConcentricBracingElementBetaY.ToString());
+                    DC.schema.SetElementParameter(element.uniqueID, "BetaZ", DC.ConcentricBracingElementBetaZ.ToString());
                     DC.schema.SetElementParameter(element.uniqueID, "Landa", checkBoxLambda.Checked.ToString());
                     DC.schema.SetElementParameter(element.uniqueID, "OmegaConcActive", checkBoxOmegaActive.Checked.ToString());
 
@@ -379,8 +379,8 @@ namespace REX.DM2008SteelMembersCodeParameters.Resources.Dialogs
                     DataGridViewRow rowAssociated = FindAssociatedRowBracing(element.elementNumber);
                     if (rowAssociated != null)
                     {
-                        rowAssociated.Cells[1].Value = FormatFunctions.FormatValue(ThisExtension.Units, DC.ConcentricBracingBetaY, EUnitType.UT_Number, false);
-                        rowAssociated.Cells[2].Value = FormatFunctions.FormatValue(ThisExtension.Units, DC.ConcentricBracingBetaZ, EUnitType.UT_Number, false);
+                        rowAssociated.Cells[1].Value = FormatFunctions.FormatValue(ThisExtension.Units, DC.ConcentricBracingElementBetaY, EUnitType.UT_Number, false);
+                        rowAssociated.Cells[2].Value = FormatFunctions.FormatValue(ThisExtension.Units, DC.ConcentricBracingElementBetaZ, EUnitType.UT_Number, false);
                         rowAssociated.Cells[3].Value = checkBoxLambda.Checked;
                         rowAssociated.Cells[4].Value = checkBoxOmegaActive.Checked;
                     }

@@ -93,7 +93,7 @@ namespace Modules.Tests.DM2008ConcentricBracings
 		}
 
 		/// <summary>β typed on the code parameters' bracings page (020) is the one the check reads, shown
-		/// there with its decimals; the CBF beams and columns page keeps its own β.</summary>
+		/// there with its decimals.</summary>
 		[Fact]
 		public void BetaSetOnTheBracingsPageChangesTheSlenderness()
 		{
@@ -110,7 +110,6 @@ namespace Modules.Tests.DM2008ConcentricBracings
 				((Button)codes.CtrlConcentricBracings.Controls.Find("buttonApplyTo", true)[0]).PerformClick();
 				DataGridView grid = (DataGridView)codes.CtrlConcentricBracings.Controls.Find("dataGridViewBracingBuckling", true)[0];
 				Assert.Equal("0.500", grid.Rows[0].Cells[2].Value);
-				Assert.Equal(1, codes.Data.ConcentricBracingElementBetaZ);
 			}
 
 			Extension extension = Start();
