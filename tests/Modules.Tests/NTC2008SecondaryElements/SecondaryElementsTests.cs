@@ -1,8 +1,10 @@
 using System;
+using System.Collections.Generic;
 using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
+using System.Xml.Linq;
 using Autodesk.REX.Framework;
 using REX.NTC2008SecondaryElements.Main;
 using Xunit;
@@ -123,6 +125,41 @@ namespace Modules.Tests.NTC2008SecondaryElements
 			Find<Button>(extension.CtrlResults, "buttonCheck").PerformClick();
 			Assert.Equal(20, extension.Data.MaxShearForElement, 6);
 			Assert.DoesNotContain(Rows(Find<DataGridView>(extension.CtrlResults, "dataGridViewSecondaryColumns")), r => r.StartsWith("red 10"));
+		}
+
+		[Fact]
+		public void ExportsTheGridToASpreadsheetFile()
+		{
+			Add("9");
+			Add("10");
+			string file = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".xls");
+			List<string> messages = new List<string>();
+			Timer timer = new Timer { Interval = 50 };
+			timer.Tick += (s, e) =>
+			{
+				foreach (Form open in System.Windows.Forms.Application.OpenForms.Cast<Form>().Where(f => f != form && f.Modal).ToList())
+				{
+					Control[] all = open.Controls.Cast<Control>().SelectMany(c => c.Controls.Cast<Control>().Concat(new[] { c })).ToArray();
+					Button save = all.OfType<Button>().FirstOrDefault(b => b.Text.Contains("Save"));
+					if (save == null)
+					{
+						messages.Add(open.Text);
+						open.Close();
+						continue;
+					}
+					all.OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = file;
+					save.PerformClick();
+				}
+			};
+			timer.Start();
+			Find<DataGridView>(extension.CtrlSecondary, "dataGridViewSecElements").ContextMenuStrip.Items[0].PerformClick();
+			timer.Dispose();
+
+			XNamespace ss = "urn:schemas-microsoft-com:office:spreadsheet";
+			Assert.Empty(messages);
+			Assert.Equal(new[] { "Bar | Type | Section | Gamma (deg) | Material", "9 | Column | HEA 140 | 0 | S275", "10 | Column | HEA 140 | 90 | S275" },
+				XDocument.Load(file).Descendants(ss + "Row").Select(r => string.Join(" | ", r.Elements(ss + "Cell").Select(c => (string)c.Element(ss + "Data")))));
+			File.Delete(file);
 		}
 	}
 }

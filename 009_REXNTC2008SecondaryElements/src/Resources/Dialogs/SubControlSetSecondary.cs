@@ -2,9 +2,7 @@ using System;
 using System.Windows.Forms;
 using REX.Common;
 using REX.NTC2008SecondaryElements.Main.NTC2008;
-#if EXCEL_INTEROP
 using Microsoft.Office.Interop.Excel;
-#endif
 using System.Reflection;
 
 namespace REX.NTC2008SecondaryElements.Resources.Dialogs
@@ -135,7 +133,6 @@ namespace REX.NTC2008SecondaryElements.Resources.Dialogs
 				return;
 			}
 
-#if EXCEL_INTEROP
 			//conversion en Excel
 			try
 			{
@@ -178,11 +175,6 @@ namespace REX.NTC2008SecondaryElements.Resources.Dialogs
 				// message.
 				MessageBox.Show(REX.NTC2008SecondaryElements.Resources.Strings.Texts.EXCEL_error);
 			}
-#else
-			// Built without the spreadsheet program's interop: the export fails as it does where
-			// the program is missing.
-			MessageBox.Show(REX.NTC2008SecondaryElements.Resources.Strings.Texts.EXCEL_error);
-#endif
 
 		}
 
