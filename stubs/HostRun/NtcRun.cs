@@ -91,6 +91,7 @@ namespace HostRun
 			take();
 			grid.RowsAdded += (s, e) => take();
 			grid.RowsRemoved += (s, e) => take();
+			grid.CellValueChanged += (s, e) => take();
 			grid.RowDefaultCellStyleChanged += (s, e) => take();
 			return () => lines;
 		}
