@@ -8,9 +8,9 @@ using REX.DSteelConnBeamData;
 namespace REX.DSteelConnB2C.Resources.Dialogs
 {
 	/// <summary>
-	/// The beam's position on the column: on its web or on its flange, and, on the web, whether a
-	/// second beam comes from the left. A change writes Data.Selection at once and refreshes the
-	/// component page and the picture, which depend on it.
+	/// The beams on the column's web: whether a second beam comes from the left (shown for web
+	/// connections only; the web or flange choice is on the component page). A change writes
+	/// Data.Selection at once and refreshes the component page and the picture, which depend on it.
 	/// </summary>
 	internal class UsrCtrlBeamsNumber : REXExtensionControl, RassExtensionDialInterface
 	{
@@ -19,9 +19,7 @@ namespace REX.DSteelConnB2C.Resources.Dialogs
 		private BitmapManagerSelection bMgr;
 		private bool setDialogFlag;
 
-		internal GroupBox PositionGroupBox;
-		internal RadioButton WebRadioButton;
-		internal RadioButton FlangeRadioButton;
+		internal GroupBox BeamsGroupBox;
 		internal CheckBox LeftBeamCheckBox;
 
 		public UsrCtrlBeamsNumber()
@@ -39,43 +37,27 @@ namespace REX.DSteelConnB2C.Resources.Dialogs
 
 		private void InitializeComponent()
 		{
-			PositionGroupBox = new GroupBox();
-			WebRadioButton = new RadioButton();
-			FlangeRadioButton = new RadioButton();
+			BeamsGroupBox = new GroupBox();
 			LeftBeamCheckBox = new CheckBox();
-			PositionGroupBox.SuspendLayout();
+			BeamsGroupBox.SuspendLayout();
 			SuspendLayout();
-
-			WebRadioButton.Name = "WebRadioButton";
-			WebRadioButton.Text = "Column web";
-			WebRadioButton.Location = new Point(10, 18);
-			WebRadioButton.Size = new Size(110, 20);
-			WebRadioButton.CheckedChanged += PositionRadioButton_CheckedChanged;
-
-			FlangeRadioButton.Name = "FlangeRadioButton";
-			FlangeRadioButton.Text = "Column flange";
-			FlangeRadioButton.Location = new Point(130, 18);
-			FlangeRadioButton.Size = new Size(110, 20);
-			FlangeRadioButton.CheckedChanged += PositionRadioButton_CheckedChanged;
 
 			LeftBeamCheckBox.Name = "LeftBeamCheckBox";
 			LeftBeamCheckBox.Text = "Left beam";
-			LeftBeamCheckBox.Location = new Point(250, 18);
+			LeftBeamCheckBox.Location = new Point(10, 18);
 			LeftBeamCheckBox.Size = new Size(110, 20);
 			LeftBeamCheckBox.CheckedChanged += LeftBeamCheckBox_CheckedChanged;
 
-			PositionGroupBox.Name = "PositionGroupBox";
-			PositionGroupBox.Text = "Beam position";
-			PositionGroupBox.Location = new Point(3, 0);
-			PositionGroupBox.Size = new Size(370, 46);
-			PositionGroupBox.Controls.Add(WebRadioButton);
-			PositionGroupBox.Controls.Add(FlangeRadioButton);
-			PositionGroupBox.Controls.Add(LeftBeamCheckBox);
+			BeamsGroupBox.Name = "BeamsGroupBox";
+			BeamsGroupBox.Text = "Beams";
+			BeamsGroupBox.Location = new Point(3, 0);
+			BeamsGroupBox.Size = new Size(370, 46);
+			BeamsGroupBox.Controls.Add(LeftBeamCheckBox);
 
-			Controls.Add(PositionGroupBox);
+			Controls.Add(BeamsGroupBox);
 			Name = "UsrCtrlBeamsNumber";
 			Size = new Size(380, 50);
-			PositionGroupBox.ResumeLayout(false);
+			BeamsGroupBox.ResumeLayout(false);
 			ResumeLayout(false);
 		}
 
@@ -87,39 +69,21 @@ namespace REX.DSteelConnB2C.Resources.Dialogs
 		public void SetDialog()
 		{
 			setDialogFlag = true;
-			bool web = m_Data.Selection.beamType == Data.SelectionParams.BeamType.web;
-			WebRadioButton.Checked = web;
-			FlangeRadioButton.Checked = !web;
 			LeftBeamCheckBox.Checked = m_Data.Selection.beamExistLeft;
-			LeftBeamCheckBox.Enabled = web;
 			setDialogFlag = false;
 		}
 
 		public void SetData()
 		{
-			m_Data.Selection.beamType = FlangeRadioButton.Checked ? Data.SelectionParams.BeamType.flange : Data.SelectionParams.BeamType.web;
-			m_Data.Selection.beamExistLeft = WebRadioButton.Checked && LeftBeamCheckBox.Checked;
-		}
-
-		private void Changed()
-		{
-			SetData();
-			LeftBeamCheckBox.Enabled = WebRadioButton.Checked;
-			ext.ControlSelection.SetDialog();
-		}
-
-		private void PositionRadioButton_CheckedChanged(object sender, EventArgs e)
-		{
-			if (setDialogFlag || m_Data == null || !((RadioButton)sender).Checked)
-				return;
-			Changed();
+			m_Data.Selection.beamExistLeft = LeftBeamCheckBox.Checked;
 		}
 
 		private void LeftBeamCheckBox_CheckedChanged(object sender, EventArgs e)
 		{
 			if (setDialogFlag || m_Data == null)
 				return;
-			Changed();
+			SetData();
+			ext.ControlSelection.SetDialog();
 		}
 	}
 }

@@ -8,8 +8,10 @@ using REX.DSteelConnBeamData;
 namespace REX.DSteelConnB2C.Resources.Dialogs
 {
 	/// <summary>
-	/// The beam-to-column joint's components: angles or a plate, brackets (stiffeners) and seats, and
-	/// the seat type (L or T) in an image combo. A choice that makes no joint type
+	/// The beam-to-column joint's position (the beam on the column's web or flange) and components:
+	/// angles or a plate, brackets (stiffeners) and seats, and the seat type (L or T) in an image
+	/// combo. A change of position refreshes the page, which shows the beams control for web
+	/// connections only. A choice that makes no joint type
 	/// (BitmapManagerSelection.GetElemType throws) is taken back; the others are written to
 	/// Data.Selection at once and the picture follows.
 	/// </summary>
@@ -19,6 +21,9 @@ namespace REX.DSteelConnB2C.Resources.Dialogs
 		private BitmapManagerSelection bMgr;
 		private bool handlerFlag;
 
+		internal GroupBox PositionGroupBox;
+		internal RadioButton WebRadioButton;
+		internal RadioButton FlangeRadioButton;
 		internal GroupBox ComponentsGroupBox;
 		internal CheckBox AngleCheckBox;
 		internal CheckBox PlateCheckBox;
@@ -41,6 +46,9 @@ namespace REX.DSteelConnB2C.Resources.Dialogs
 
 		private void InitializeComponent()
 		{
+			PositionGroupBox = new GroupBox();
+			WebRadioButton = new RadioButton();
+			FlangeRadioButton = new RadioButton();
 			ComponentsGroupBox = new GroupBox();
 			AngleCheckBox = new CheckBox();
 			PlateCheckBox = new CheckBox();
@@ -48,8 +56,28 @@ namespace REX.DSteelConnB2C.Resources.Dialogs
 			SeatsCheckBox = new CheckBox();
 			SeatTypeLabel = new Label();
 			SeatTypeComboBoxImage = new ComboBoxImage();
+			PositionGroupBox.SuspendLayout();
 			ComponentsGroupBox.SuspendLayout();
 			SuspendLayout();
+
+			WebRadioButton.Name = "WebRadioButton";
+			WebRadioButton.Text = "Column web";
+			WebRadioButton.Location = new Point(10, 18);
+			WebRadioButton.Size = new Size(110, 20);
+			WebRadioButton.CheckedChanged += PositionRadioButton_CheckedChanged;
+
+			FlangeRadioButton.Name = "FlangeRadioButton";
+			FlangeRadioButton.Text = "Column flange";
+			FlangeRadioButton.Location = new Point(130, 18);
+			FlangeRadioButton.Size = new Size(110, 20);
+			FlangeRadioButton.CheckedChanged += PositionRadioButton_CheckedChanged;
+
+			PositionGroupBox.Name = "PositionGroupBox";
+			PositionGroupBox.Text = "Beam position";
+			PositionGroupBox.Location = new Point(3, 0);
+			PositionGroupBox.Size = new Size(370, 46);
+			PositionGroupBox.Controls.Add(WebRadioButton);
+			PositionGroupBox.Controls.Add(FlangeRadioButton);
 
 			CheckBox[] boxes = { AngleCheckBox, PlateCheckBox, StiffenerCheckBox, SeatsCheckBox };
 			string[] texts = { "Angles", "Plate", "Brackets", "Seats" };
@@ -76,11 +104,13 @@ namespace REX.DSteelConnB2C.Resources.Dialogs
 
 			ComponentsGroupBox.Name = "ComponentsGroupBox";
 			ComponentsGroupBox.Text = "Connecting elements";
-			ComponentsGroupBox.Location = new Point(3, 0);
+			ComponentsGroupBox.Location = new Point(3, 50);
 			ComponentsGroupBox.Size = new Size(370, 120);
+			Controls.Add(PositionGroupBox);
 			Controls.Add(ComponentsGroupBox);
 			Name = "UsrCtrlComponentType";
-			Size = new Size(380, 125);
+			Size = new Size(380, 175);
+			PositionGroupBox.ResumeLayout(false);
 			ComponentsGroupBox.ResumeLayout(false);
 			ResumeLayout(false);
 		}
@@ -91,10 +121,12 @@ namespace REX.DSteelConnB2C.Resources.Dialogs
 			bMgr.Initialize(ref SeatTypeComboBoxImage);
 		}
 
-		/// <summary>The check boxes from the selection; the seat-type combo shows only for the seated types.</summary>
+		/// <summary>The position and check boxes from the selection; the seat-type combo shows only for the seated types.</summary>
 		public void SetDialog()
 		{
 			handlerFlag = true;
+			WebRadioButton.Checked = m_Data.Selection.beamType == Data.SelectionParams.BeamType.web;
+			FlangeRadioButton.Checked = m_Data.Selection.beamType == Data.SelectionParams.BeamType.flange;
 			AngleCheckBox.Checked = m_Data.Selection.angle;
 			PlateCheckBox.Checked = m_Data.Selection.plate;
 			StiffenerCheckBox.Checked = m_Data.Selection.stiff;
@@ -105,6 +137,7 @@ namespace REX.DSteelConnB2C.Resources.Dialogs
 
 		public void SetData()
 		{
+			m_Data.Selection.beamType = FlangeRadioButton.Checked ? Data.SelectionParams.BeamType.flange : Data.SelectionParams.BeamType.web;
 			m_Data.Selection.angle = AngleCheckBox.Checked;
 			m_Data.Selection.plate = PlateCheckBox.Checked;
 			m_Data.Selection.stiff = StiffenerCheckBox.Checked;
@@ -159,6 +192,14 @@ namespace REX.DSteelConnB2C.Resources.Dialogs
 			bMgr.ManageBitmaps();
 			ShowCombo();
 			handlerFlag = false;
+		}
+
+		private void PositionRadioButton_CheckedChanged(object sender, EventArgs e)
+		{
+			if (handlerFlag || m_Data == null || !((RadioButton)sender).Checked)
+				return;
+			SetData();
+			((Extension)ThisExtension).ControlSelection.SetDialog();
 		}
 
 		private void SeatTypeComboBoxImage_SelectedIndexChanged(object sender, EventArgs e)

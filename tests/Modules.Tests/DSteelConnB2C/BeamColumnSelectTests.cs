@@ -38,7 +38,6 @@ namespace Modules.Tests.DSteelConnB2C
 		}
 
 		private object Components { get { return Field<object>(page, "ctrlComponentType"); } }
-		private object Position { get { return Field<object>(page, "ctrlBeamsNumber"); } }
 
 		private string ElemType()
 		{
@@ -84,17 +83,30 @@ namespace Modules.Tests.DSteelConnB2C
 			Assert.Equal("angles_web", ElemType());
 		}
 
+		/// <summary>The position stays shown on the flange (the beams control, web only, hides), so the
+		/// web can be picked again.</summary>
 		[Fact]
-		public void APlateAndBracketsOnTheFlange()
+		public void APlateAndBracketsOnTheFlangeAndBackOnTheWeb()
 		{
-			Field<RadioButton>(Position, "FlangeRadioButton").Checked = true;
-			Field<CheckBox>(Components, "PlateCheckBox").Checked = true;
-			Field<CheckBox>(Components, "StiffenerCheckBox").Checked = true;
+			using (Form form = new Form())
+			{
+				form.Controls.Add((Control)page);
+				form.Show();
+				Field<RadioButton>(Components, "FlangeRadioButton").Checked = true;
+				Field<CheckBox>(Components, "PlateCheckBox").Checked = true;
+				Field<CheckBox>(Components, "StiffenerCheckBox").Checked = true;
 
-			Assert.Equal(Data.SelectionParams.BeamType.flange, data.Selection.beamType);
-			Assert.False(data.Selection.angle);
-			Assert.True(data.Selection.plate && data.Selection.stiff);
-			Assert.Equal("plates_brackets_flange", ElemType());
+				Assert.Equal(Data.SelectionParams.BeamType.flange, data.Selection.beamType);
+				Assert.False(data.Selection.angle);
+				Assert.True(data.Selection.plate && data.Selection.stiff);
+				Assert.Equal("plates_brackets_flange", ElemType());
+
+				RadioButton web = Field<RadioButton>(Components, "WebRadioButton");
+				Assert.True(web.Visible);
+				web.Checked = true;
+				Assert.Equal(Data.SelectionParams.BeamType.web, data.Selection.beamType);
+				Assert.Equal("plates_brackets_web", ElemType());
+			}
 		}
 
 		[Fact]
