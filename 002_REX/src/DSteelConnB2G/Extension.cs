@@ -195,6 +195,22 @@ namespace REX.DSteelConnB2G
 				page.Value.SetData();
 		}
 
+		/// <summary>
+		/// A component page left gives its values to the data; the page shown is set again from the
+		/// data, which the joint type page may have changed meanwhile (a plate for the angles …).
+		/// </summary>
+		public override void OnActivateLayout(REXLayoutItem LItem, bool Activate)
+		{
+			base.OnActivateLayout(LItem, Activate);
+			UsrCtrlAngles page = Page(LItem.Name);
+			if (page == null)
+				return;
+			if (Activate)
+				page.SetDialog();
+			else
+				page.SetData();
+		}
+
 		public override bool OnCanClose(REXCanCloseType Type)
 		{
 			if (Type == REXCanCloseType.OK)

@@ -84,6 +84,12 @@ namespace Modules.Tests.DSteelConnB2G
 			Assert.NotNull(Field<PictureBox>(Selection, "pictureBox").BackgroundImage);
 			Assert.True(extension.Layout.GetItem("Plates").Visible);
 			Assert.False(extension.Layout.GetItem("Angles").Visible);
+
+			// The welds page, shown next, is set again: the plate welds, not the angle welds.
+			extension.OnActivateLayout(extension.Layout.GetItem("Welds"), true);
+			UsrCtrlWelds welds = (UsrCtrlWelds)Page("Welds").rightControl;
+			Assert.True(Field<GroupBox>(welds, "WeldsPlateGroupBox").Enabled);
+			Assert.False(Field<GroupBox>(welds, "WeldsAnglesGroupBox").Enabled);
 		}
 
 		[Fact]
