@@ -93,9 +93,23 @@ namespace Modules.Tests.DM2008ConcentricBracings
 		}
 
 		/// <summary>β typed on the code parameters' bracings page (020) is the one the check reads, shown
-		/// there with its decimals.</summary>
+		/// there with its decimals; under a comma-decimal culture too, where 020 stores it as "0,5".</summary>
 		[Fact]
 		public void BetaSetOnTheBracingsPageChangesTheSlenderness()
+		{
+			System.Globalization.CultureInfo culture = System.Threading.Thread.CurrentThread.CurrentCulture;
+			System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("it-IT");
+			try
+			{
+				SetBetaOnTheBracingsPageAndCheck();
+			}
+			finally
+			{
+				System.Threading.Thread.CurrentThread.CurrentCulture = culture;
+			}
+		}
+
+		private void SetBetaOnTheBracingsPageAndCheck()
 		{
 			REXContext context;
 			REX.DM2008SteelMembersCodeParameters.Application parameters = new REX.DM2008SteelMembersCodeParameters.Application();

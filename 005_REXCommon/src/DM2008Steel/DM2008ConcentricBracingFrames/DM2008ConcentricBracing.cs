@@ -189,12 +189,14 @@ namespace DM2008Steel.DM2008ConcentricBracingFrames
             return ratio <= limit1 ? 1 : ratio <= limit2 ? 2 : ratio <= limit3 ? 3 : 4;
         }
 
+        /// <summary>β as the code parameters' bracings page (020) stores it: double.ToString() in the
+        /// current culture.</summary>
         private static double Parse(DM2008RobotSchema schema, int bar, string name)
         {
             string text = "";
             schema.GetElementParameterValue(bar, name, ref text);
             double value;
-            return double.TryParse(text, NumberStyles.Float, CultureInfo.InvariantCulture, out value) && value > 0 ? value : 1;
+            return double.TryParse(text, NumberStyles.Float, CultureInfo.CurrentCulture, out value) && value > 0 ? value : 1;
         }
 
         private static void Row(IXHTMLTable table, string name, string value)
