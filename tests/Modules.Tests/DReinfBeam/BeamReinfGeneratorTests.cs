@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Reflection;
 using Xunit;
 
@@ -103,7 +104,12 @@ namespace Modules.Tests.DReinfBeam
 			Assert.Equal(0.1, (double)Get(zones.GetValue(0), "dblSpacing"), 6);
 			Assert.Equal(9, (int)Get(zones.GetValue(0), "intElemNum"));
 			Assert.Equal(0.2, (double)Get(zones.GetValue(1), "dblSpacing"), 6);
+			// each zone starts one spacing after the last stirrup of the zone before: never two at one place
+			Assert.Equal(6.65, (double)Get(zones.GetValue(1), "dblStartPos"), 6);
 			Assert.Equal(9.75, (double)Get(zones.GetValue(2), "dblStartPos"), 6);
+			double[] at = zones.Cast<object>().SelectMany(z => Enumerable.Range(0, (int)Get(z, "intElemNum"))
+				.Select(k => Math.Round((double)Get(z, "dblStartPos") + k * (double)Get(z, "dblSpacing"), 6))).ToArray();
+			Assert.Equal(at.Length, at.Distinct().Count());
 		}
 
 		[Fact]

@@ -10,14 +10,19 @@ namespace REX.Common.Reinforcement
         private RnfDistZone[] zones;
 
         /// <summary>
-        /// Zone i runs from zonePos[i] to zonePos[i + 1] with spacing[i]; as many bars as fit,
-        /// the first on the zone's start.
+        /// Zone i runs to zonePos[i + 1] with spacing[i]; as many bars as fit. The first zone's first
+        /// bar is on zonePos[0], each later zone's one spacing after the last bar of the zone before.
         /// </summary>
         public AREXRnfDistZone(double[] zonePos, double[] spacing)
         {
             zones = new RnfDistZone[zonePos.Length - 1];
+            double last = zonePos[0];
             for (int i = 0; i < zones.Length; i++)
-                zones[i] = MakeZone(zonePos[i], zonePos[i + 1], spacing[i]);
+            {
+                zones[i] = MakeZone(i == 0 ? last : last + spacing[i], zonePos[i + 1], spacing[i]);
+                if (zones[i].intElemNum > 0)
+                    last = zones[i].dblStartPos + (zones[i].intElemNum - 1) * spacing[i];
+            }
         }
 
         /// <summary>
@@ -55,7 +60,7 @@ namespace REX.Common.Reinforcement
             zone.dblStartPos = start;
             zone.dblSpacing = spacing;
             double len = end - start;
-            zone.intElemNum = (spacing > 0 && len > 0) ? (int)System.Math.Floor(len / spacing + 1e-6) + 1 : 1;
+            zone.intElemNum = (spacing > 0 && len > 0) ? (int)System.Math.Floor(len / spacing + 1e-6) + 1 : (len < -REX.Common.Geometry.REXGeometry.EpsilonLength ? 0 : 1);
             return zone;
         }
 
