@@ -95,7 +95,10 @@ namespace Modules.Tests.DReinfBeam
 			butl.RCReinforcement rnf = robot.Application.CurrentConcreteBeam.Reinforcement;
 			Assert.Equal(3, rnf.Bars.Items.Count(b => b.SubType == butl.IRCBarSubType.BST_LONG_MAIN_INTERNAL));
 			Assert.Equal(2, rnf.Bars.Items.Count(b => b.SubType == butl.IRCBarSubType.BST_LONG_MAIN_TOP));
-			Assert.Single(rnf.Bars.Items, b => b.Type == butl.IRCBarType.BT_TRANSVERSE);
+			butl.RCBar stirrup = Assert.Single(rnf.Bars.Items, b => b.Type == butl.IRCBarType.BT_TRANSVERSE);
+			// as many stirrups as the CAD host's beam got, the first 50 mm off the first column's face
+			Assert.Equal(BeamRebar().Where(r => r.Style == RebarStyle.StirrupTie).Sum(r => r.Quantity), stirrup.Count);
+			Assert.Equal(0.35, stirrup.Points[0][0], 3);
 			// the CAD beam's length: 9.9 m between the end columns' centres and half a column at each end, less the covers
 			Assert.All(rnf.Bars.Items.Where(b => b.Type == butl.IRCBarType.BT_LONGITUDINAL), b => Assert.Equal(10.15, b.Segments.Sum(g => g[0]), 3));
 		}

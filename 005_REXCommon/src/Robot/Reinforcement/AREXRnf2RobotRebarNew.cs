@@ -19,6 +19,8 @@ namespace REX.Common.Robot.Reinforcement
 		private readonly TransformDbl m_Tran;
 		// a stirrup's first point and distribution direction, in the element's frame
 		private readonly Dictionary<RobotRebarNew, double[][]> m_StirBase = new Dictionary<RobotRebarNew, double[][]>();
+		// the stirrups SetInsPnts has placed copies of (until then a stirrup's only point is its own, no copy)
+		private readonly HashSet<RobotRebarNew> m_Placed = new HashSet<RobotRebarNew>();
 
 		public AREXRnf2RobotRebarNew(eRobotRnfShapeCode Code, TransformDbl Tran)
 		{
@@ -54,14 +56,15 @@ namespace REX.Common.Robot.Reinforcement
 
 		/// <summary>
 		/// The copies of a stirrup this converter made: one at each position of the zones (per span),
-		/// along its distribution direction. Append keeps the copies it had.
+		/// along its distribution direction, in place of the stirrup's own point. Append keeps the
+		/// copies placed before.
 		/// </summary>
 		public void SetInsPnts(RobotRebarNew Bar, RnfDistZone[][] Zones, bool Append)
 		{
 			double[][] b;
 			if (!m_StirBase.TryGetValue(Bar, out b))
 				return;
-			if (!Append)
+			if (m_Placed.Add(Bar) || !Append)
 				Bar.InsertionPoints.Clear();
 			foreach (RnfDistZone[] span in Zones)
 			{
