@@ -28,20 +28,19 @@ namespace REX.DReinfBeam
       {
         REXBar best = null;
         param = null;
-        foreach (REXBar bar in Owner.InfoData.CollectionReinfBar)
-        {
-          REXBarParam found = null;
-          foreach (REXBarParam p in bar.CollectionParameter)
-            if (found == null && (string.IsNullOrEmpty(steel) || p.Material.Name == steel))
-              found = p;
-          if (found == null && bar.CountParameter > 0 && best == null)
-            found = bar.GetParameter(0);
-          if (found != null && (best == null || System.Math.Abs(bar.Diameter - diameter) < System.Math.Abs(best.Diameter - diameter)))
+        for (int pass = 0; pass < 2 && best == null; pass++)
+          foreach (REXBar bar in Owner.InfoData.CollectionReinfBar)
           {
-            best = bar;
-            param = found;
+            REXBarParam found = null;
+            foreach (REXBarParam p in bar.CollectionParameter)
+              if (found == null && (pass == 1 || string.IsNullOrEmpty(steel) || p.Material.Name == steel))
+                found = p;
+            if (found != null && (best == null || System.Math.Abs(bar.Diameter - diameter) < System.Math.Abs(best.Diameter - diameter)))
+            {
+              best = bar;
+              param = found;
+            }
           }
-        }
         return best;
       }
 

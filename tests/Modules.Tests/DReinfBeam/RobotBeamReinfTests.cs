@@ -54,6 +54,17 @@ namespace Modules.Tests.DReinfBeam
 		}
 
 		[Fact]
+		public void ASteelTheBarDatabaseLacksDefaultsTheMainBarsToTheNearestDiameter()
+		{
+			RobotModel model = RobotModel.Load("models/beam-rc-robot.txt");
+			model.Application.CurrentConcreteBeam.Steel.set_SelectedName(RobotOM.IRConcrSteelType.I_RCBST_LONGMAT, "B500B");
+			AnalysisRun.Run(model, new REX.DReinfBeam.Application(), TextWriter.Null);
+			// the database holds B500 only: 8, 10, 12, 16 and 20 mm; the main bars default to 16 mm
+			Assert.All(model.Application.CurrentConcreteBeam.Reinforcement.Bars.Items.Where(b => b.Type == butl.IRCBarType.BT_LONGITUDINAL),
+				b => Assert.Equal(0.016, b.Diameter, 6));
+		}
+
+		[Fact]
 		public void APageValueChangesWhatOkWritesAndASecondRunReadsIt()
 		{
 			// first run: the user sets four top bars in place of two on the main bars page; OK writes them and stores the data
