@@ -2,6 +2,8 @@
 //   version <host version>                          the host's version ("24.7.0.3700")
 //   rcbeam <id> "<name>" b=.. h=.. cover=.. long=<steel> trans=<steel> bars=<bar database file, beside the model>
 //   rcspan length=<clear span> left=<support width> right=<support width>   spans in order (a rectangular section)
+//   rcbar <IRCBarType> <IRCBarSubType> shape=<code> d=.. steel=<name> diry=x,y,z dirz=x,y,z segments=<length>,<angle>,<bend>;..
+//         at=x,y,z;.. spans=<span>,..   a bar drawn freely on the RC beam (not the module's): its segments, one point and span a copy
 //   rcfoot <id> "<name>" shape=rectangular|trapezoidal type=rectangular|complicated pier=infmt|rmt|custompr
 //          length=.. width=.. bandng=.. bandhg=.. bandlg=.. height=.. exlen=.. exwd=.. exlenn=.. exwdn=.. exlenh=.. exwdh=..
 //          cover=<nominal> piercover=<nominal pier cover> long=<steel> trans=<steel> bars=<bar database file> [elements=1] [rotation=0]
@@ -53,6 +55,15 @@ namespace HostRun
 					foot.Steel.BarsDatabasePath = Path.Combine(Folder, v["bars"]);
 					Application.CurrentConcreteFooting = foot;
 					return true;
+				case "rcbar":
+					butl.RCBar bar = new butl.RCBar { Type = (butl.IRCBarType)Enum.Parse(typeof(butl.IRCBarType), words[1]), SubType = (butl.IRCBarSubType)Enum.Parse(typeof(butl.IRCBarSubType), words[2]),
+						ShapeCode = v["shape"], Diameter = Num(v["d"]), Steel = v["steel"], DirY = Nums(v["diry"]), DirZ = Nums(v["dirz"]) };
+					bar.Segments.AddRange(v["segments"].Split(';').Select(Nums));
+					bar.Points.AddRange(v["at"].Split(';').Select(Nums));
+					bar.Spans.AddRange(v["spans"].Split(',').Select(short.Parse));
+					bar.Count = bar.Points.Count;
+					Application.CurrentConcreteBeam.Reinforcement.Bars.Add(bar);
+					return true;
 				case "rcspan":
 					bbm.RCBeamGeometry g = Application.CurrentConcreteBeam.Geometry;
 					bbm.RCBeamSupport left = g.Spans.Count > 0 ? (bbm.RCBeamSupport)g.Spans[g.Spans.Count - 1].RightSupport : new bbm.RCBeamSupport { Width = Num(v["left"]) };
@@ -77,6 +88,8 @@ namespace HostRun
 		}
 
 		private static double Num(string s) { return double.Parse(s, CultureInfo.InvariantCulture); }
+
+		private static double[] Nums(string s) { return s.Split(',').Select(Num).ToArray(); }
 
 		private static string DimName(IRConcrFootingDimType dim) { return dim.ToString().Substring("I_CFDT_".Length).ToLowerInvariant(); }
 

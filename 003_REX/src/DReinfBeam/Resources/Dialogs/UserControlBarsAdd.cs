@@ -175,12 +175,13 @@ namespace REX.DReinfBeam.Resources.Dialogs
       dgvSets = new DataGridView
       {
         Location = new Point(8, 64), Size = new Size(640, 200), AllowUserToAddRows = false, AllowUserToDeleteRows = false,
-        RowHeadersVisible = false, Name = "dgvSets", ColumnHeadersHeightSizeMode = DataGridViewColumnHeadersHeightSizeMode.AutoSize
+        RowHeadersVisible = false, Name = "dgvSets", ColumnHeadersHeightSizeMode = DataGridViewColumnHeadersHeightSizeMode.AutoSize,
+        AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.ColumnHeader
       };
-      dgvSets.Columns.Add(new DataGridViewTextBoxColumn { HeaderText = "Span", ReadOnly = true, Width = 40 });
+      dgvSets.Columns.Add(new DataGridViewTextBoxColumn { HeaderText = "Span", ReadOnly = true });
       AddSet("Left support", true);
       AddSet("In span", false);
-      dgvSets.Columns.Add(new DataGridViewTextBoxColumn { HeaderText = "Length right [m]", Width = 60, Visible = !m_Top });
+      dgvSets.Columns.Add(new DataGridViewTextBoxColumn { HeaderText = "Length right [m]", Visible = !m_Top });
       AddSet("Right support", true);
       dgvSets.Columns[6].Visible = dgvSets.Columns[4].Visible = dgvSets.Columns[5].Visible = !m_Top;
       cbBar = new UserComboBox { Location = new Point(90, 8), Size = new Size(150, 21) };
@@ -196,9 +197,9 @@ namespace REX.DReinfBeam.Resources.Dialogs
     /// <summary>Three columns of a set: on, number, length (the span's set: on, number, length left of its middle).</summary>
     private void AddSet(string text, bool support)
     {
-      dgvSets.Columns.Add(new DataGridViewCheckBoxColumn { HeaderText = text, Width = 60 });
-      dgvSets.Columns.Add(new DataGridViewTextBoxColumn { HeaderText = "Number", Width = 55 });
-      dgvSets.Columns.Add(new DataGridViewTextBoxColumn { HeaderText = support ? "Length [m]" : "Length left [m]", Width = 60 });
+      dgvSets.Columns.Add(new DataGridViewCheckBoxColumn { HeaderText = text });
+      dgvSets.Columns.Add(new DataGridViewTextBoxColumn { HeaderText = "Number" });
+      dgvSets.Columns.Add(new DataGridViewTextBoxColumn { HeaderText = support ? "Length [m]" : "Length left [m]" });
     }
   }
 }
