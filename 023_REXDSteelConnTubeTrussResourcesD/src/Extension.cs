@@ -160,11 +160,16 @@ namespace REX.DSteelConnTubeTruss
 			// The brackets page and the plates page edit the same plates: the one shown gives its values last.
 			bool platesShown = Layout.Current != null && Layout.Current.Name == "Plates";
 			if (platesShown)
+			{
 				m_CtrlBrackets.SetData();
-			foreach (UsrCtrlPlate plate in m_Plates)
-				plate.SetData();
-			if (!platesShown)
+				SetPlatesData();
+			}
+			else
+			{
+				foreach (UsrCtrlPlate plate in m_Plates)
+					plate.SetData();
 				m_CtrlBrackets.SetData();
+			}
 			m_CtrlWelds.SetData();
 			foreach (UserControlRobotElem member in m_Members)
 				member.SetData();
@@ -183,6 +188,19 @@ namespace REX.DSteelConnTubeTruss
 		}
 
 		/// <summary>
+		/// The plates page's values to the data; a new thickness of the horizontal bracket moves the
+		/// diagonals' gaps, as it does on the brackets page.
+		/// </summary>
+		private void SetPlatesData()
+		{
+			double t = ThisData.brackets.bracketH.thick;
+			foreach (UsrCtrlPlate plate in m_Plates)
+				plate.SetData();
+			if (ThisData.brackets.bracketH.thick != t)
+				m_CtrlDiagonals.SetGaps();
+		}
+
+		/// <summary>
 		/// The brackets page and the plates page edit the same plates: the page left gives its values
 		/// to the data, the page shown takes them.
 		/// </summary>
@@ -194,8 +212,7 @@ namespace REX.DSteelConnTubeTruss
 				if (Activate)
 					SetPlatesDialog();
 				else
-					foreach (UsrCtrlPlate plate in m_Plates)
-						plate.SetData();
+					SetPlatesData();
 			}
 			else if (LItem.Name == "Brackets")
 			{
@@ -262,6 +279,20 @@ namespace REX.DSteelConnTubeTruss
 		public override REXData GetData()
 		{
 			return ThisData;
+		}
+
+		/// <summary>
+		/// Logs the factory's error; a CRITICAL one is also shown.
+		/// </summary>
+		public void GenerateError(string s, REXErrorLevel level)
+		{
+			System.SystemBase.Errors.AddError("MyError", s, null, level);
+
+			if (REXErrorLevel.CRITICAL == level)
+			{
+				MessageBox.Show(GetWindowForParent(), s, Texts.REX_ModuleDescription, MessageBoxButtons.OK);
+				ExtensionContext.Control.ShowErrorsDialog = false;
+			}
 		}
 
 		public override REXConnectionBaseFactory<Data, Extension> InitFactory(ESteelConnectionContext context)

@@ -195,10 +195,16 @@ namespace REX.DSteelConnTubeTruss
 			ThisData.global.availableMaterials = m_AvailableMaterials;
 		}
 
+		/// <summary>
+		/// Reads the open joint; when it is no tube-truss joint, the module's message and the start stops.
+		/// </summary>
 		public override void OnCreate()
 		{
-			if (Load())
-				ReadData();
+			if (!Load() || !ReadData())
+			{
+				ThisMainExtension.GenerateError(Resources.Strings.Texts.ErrorSelectType, REXErrorLevel.CRITICAL);
+				ThisExtension.SetCreateFail();
+			}
 		}
 
 		public override void OnRun()

@@ -42,8 +42,8 @@ namespace REX.DSteelConnGussBracing
 		}
 
 		/// <summary>
-		/// Takes the joint the host has open; without one (or when it is not a gusset cross), a new
-		/// standalone gusset joint with the host's defaults.
+		/// Takes the joint the host has open; without one, a new standalone gusset joint with the host's
+		/// defaults. False when the open joint is not a gusset cross.
 		/// </summary>
 		public bool Load()
 		{
@@ -55,6 +55,8 @@ namespace REX.DSteelConnGussBracing
 
 			m_JointInfo = connections.GetInfo(-1);
 			m_JointGusset = m_JointInfo != null ? connections.Get(-1) as RJointGussetCross : null;
+			if (m_JointInfo != null && m_JointGusset == null)
+				return false;
 			if (m_JointGusset == null)
 			{
 				m_JointGusset = (RJointGussetCross)connections.Create(IRJointConnectionType.I_JCT_GUSSET_CROSS);
@@ -194,10 +196,16 @@ namespace REX.DSteelConnGussBracing
 			base.LoadDB();
 		}
 
+		/// <summary>
+		/// Reads the open joint; when it is no gusset cross, the module's message and the start stops.
+		/// </summary>
 		public override void OnCreate()
 		{
-			if (Load())
-				ReadData();
+			if (!Load() || !ReadData())
+			{
+				ThisMainExtension.GenerateError(string.Format(Resources.Strings.Texts.ErrorSelectType, Resources.Strings.Texts.REX_ModuleDescription), REXErrorLevel.CRITICAL);
+				ThisExtension.SetCreateFail();
+			}
 		}
 
 		public override void OnRun()

@@ -125,6 +125,45 @@ namespace Modules.Tests.DSteelConnTubeTruss
 		}
 
 		[Fact]
+		public void PlatesPageGivesTheBracketsPagesGapsForANewBracketThickness()
+		{
+			Data data = Start().Data;
+			Field<CheckBox>(extension.CtrlBrackets, "HorizontalBracketCheckBox").Checked = true;
+			extension.OnActivateLayout(extension.Layout.GetItem("Plates"), true);
+			Field<REXEditBox>(Field<UsrCtrlPlate[]>(extension, "m_Plates")[0], "tpEditBox").Text = "0.02";
+			extension.OnActivateLayout(extension.Layout.GetItem("Plates"), false);
+
+			Assert.Equal(0.02, data.brackets.bracketH.thick, 9);
+			Assert.Equal(Gap(0.5 * Hf + 0.02), data.diagLeft.g, 9);
+			Assert.Equal(Gap(0.5 * Hf + 0.02), extension.DFM.GetDataBase(extension.CtrlDiagonals.RightUsrCtrlDiagonalBar.GapBox), 6);
+		}
+
+		/// <summary>Started on a project whose open joint is of another type, the tube truss (a gusset open)
+		/// and the gusset bracing (a splice open) stop with their message, and the project stays as it was.</summary>
+		[Fact]
+		public void TubeTrussAndGussetStopOnAJointOfAnotherType()
+		{
+			Assert.Contains("Message: Tube truss joint The joint open in the host is not a tube-truss joint", RunOn("models/other-joint-robot.txt", new REX.DSteelConnTubeTruss.Application()));
+			Assert.Contains("Message: Gusset Bracing Select Gusset Bracing joint type.", RunOn("models/splice-robot.txt", new REX.DSteelConnGussBracing.Application()));
+		}
+
+		private static string RunOn(string file, REXFoundationApplication start)
+		{
+			System.IO.StringWriter output = new System.IO.StringWriter();
+			System.Environment.SetEnvironmentVariable("HOSTRUN_PRESS", "ok");
+			try
+			{
+				Assert.Equal(REXResultType.ERROR, AnalysisRun.Run(RobotModel.Load(file), start, output));
+			}
+			finally
+			{
+				System.Environment.SetEnvironmentVariable("HOSTRUN_PRESS", null);
+			}
+			Assert.DoesNotContain("   # ", output.ToString());
+			return output.ToString();
+		}
+
+		[Fact]
 		public void PlatesPanelsEditThePlatesAndOkWritesThemToTheHost()
 		{
 			Data data = Start().Data;

@@ -22,6 +22,7 @@ namespace REX.DSteelConnTubeTruss.Resources.Strings
 
 		internal static CultureInfo Culture { get; set; }
 
+		internal static string ErrorSelectType { get { return ResourceManager.GetString("ErrorSelectType", Culture); } }
 		internal static string Geometry_Chord { get { return ResourceManager.GetString("Geometry_Chord", Culture); } }
 		internal static string Geometry_JointType { get { return ResourceManager.GetString("Geometry_JointType", Culture); } }
 		internal static string Layout_Members { get { return ResourceManager.GetString("Layout_Members", Culture); } }
