@@ -92,12 +92,13 @@ namespace REX.Common.Robot
 		}
 
 		/// <summary>
-		/// Writes a footing's geometry: its shape (trapezoidal or rectangular) and its dimensions in
-		/// the order of the host's footing dimensions (length, width, the bands, height, the
-		/// extensions); the concrete stays as the footing has it.
+		/// Writes a footing's geometry: its shape (trapezoidal or rectangular) and its dimensions as
+		/// the module hands them: the footing's length and width, its heights (ExLen, ExWd, ExLenN,
+		/// ExWdN), the top block's size (BandNg, BandHg), the pier's eccentricities (ExLenH, ExWdH) and
+		/// the pier's size (BandLg, Height); the concrete stays as the footing has it.
 		/// </summary>
-		public void SetFootGeom(ref bsf.RCFoot Foot, bool Trapezoid, double Length, double Width, double BandNg, double BandHg,
-			double BandLg, double Height, double ExLen, double ExWd, double ExLenN, double ExWdN, double ExLenH, double ExWdH,
+		public void SetFootGeom(ref bsf.RCFoot Foot, bool Trapezoid, double Length, double Width, double ExLen, double ExWd,
+			double ExLenN, double ExWdN, double BandNg, double BandHg, double ExLenH, double ExWdH, double BandLg, double Height,
 			REXMaterialConcrete Concrete)
 		{
 			if (Foot == null)

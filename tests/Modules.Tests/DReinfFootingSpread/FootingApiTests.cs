@@ -42,6 +42,20 @@ namespace Modules.Tests.DReinfFootingSpread
 			return application.ApplicationRef.GetExtension();
 		}
 
+		/// <summary>Starts the module silently in the analysis host, on the RC footing open there.</summary>
+		static REXExtension StartInAnalysis(RobotModel robot)
+		{
+			REXContext context = new REXContext();
+			context.Control.Mode = REXMode.AddinService;
+			context.Control.ControlMode = REXControlMode.Silent;
+			context.Control.UnitsSystem = REXUnitsSystemType.METRIC;
+			context.Product.Type = REXInterfaceType.Robot;
+			context.Product.Objects["RobotApplication"] = robot.Application;
+			REX.DReinfFootingSpread.Application application = new REX.DReinfFootingSpread.Application();
+			Assert.True(new REXEnvironment(REXConst.ENG_DedicatedVersionName).LoadEngine(ref context) && application.Create(ref context));
+			return application.ApplicationRef.GetExtension();
+		}
+
 		static Element Footing(CadModel model) { return model.Document.GetElement(new ElementId(31)); }
 
 		static List<Autodesk.Revit.DB.Structure.Rebar> Bars(CadModel model)
@@ -111,6 +125,7 @@ namespace Modules.Tests.DReinfFootingSpread
 		{
 			CadModel model = CadModel.Load("models/footing-spread.txt");
 			RobotModel.Folder = "models";
+			model.Document.GetElement(new ElementId(23)).LookupParameter("b").Set(0.984252);
 			RobotModel robot = RobotModel.Load("models/footing-robot.txt");
 			bsf.RCFoot foot = (bsf.RCFoot)robot.Application.CurrentConcreteFooting;
 			foot.Geometry.SetDim(RobotOM.IRConcrFootingDimType.I_CFDT_LENGTH, 1.0);
@@ -127,6 +142,11 @@ namespace Modules.Tests.DReinfFootingSpread
 			REX.DReinfFootingSpread.DataGeometry geometry = (REX.DReinfFootingSpread.DataGeometry)api.Automation.GetElementData(Footing(model));
 			Assert.Equal(geometry.L_Bottom, foot.Geometry.GetDim(RobotOM.IRConcrFootingDimType.I_CFDT_LENGTH), 6);
 			Assert.Equal(geometry.B_Bottom, foot.Geometry.GetDim(RobotOM.IRConcrFootingDimType.I_CFDT_WIDTH), 6);
+			// the module started in that host reads the footing back: its size, height and column (0.3 x 0.4 m here)
+			Func<REX.DReinfFootingSpread.DataGeometry, double[]> size = g => new[] { g.L_Bottom, g.B_Bottom, g.H, g.L_Column, g.B_Column }.Select(v => Math.Round(v, 4)).ToArray();
+			Assert.Equal(new[] { 1.6, 2.0, 0.5, 0.3, 0.4 }, size(geometry));
+			REXData read = StartInAnalysis(robot).GetData();
+			Assert.Equal(size(geometry), size((REX.DReinfFootingSpread.DataGeometry)read.GetType().GetField("GeomData").GetValue(read)));
 			Assert.Equal(sent.Concat(new[] { 3 }).OrderBy(n => n), foot.Reinforcement.Bars.Items.Select(b => b.Count).OrderBy(n => n));
 
 			// and back: the analysis host's bars become the footing's bars in the CAD host, at their heights
@@ -174,15 +194,7 @@ namespace Modules.Tests.DReinfFootingSpread
 		{
 			RobotModel.Folder = "models";
 			RobotModel robot = RobotModel.Load("models/footing-robot.txt");
-			REXContext context = new REXContext();
-			context.Control.Mode = REXMode.AddinService;
-			context.Control.ControlMode = REXControlMode.Silent;
-			context.Control.UnitsSystem = REXUnitsSystemType.METRIC;
-			context.Product.Type = REXInterfaceType.Robot;
-			context.Product.Objects["RobotApplication"] = robot.Application;
-			REX.DReinfFootingSpread.Application application = new REX.DReinfFootingSpread.Application();
-			Assert.True(new REXEnvironment(REXConst.ENG_DedicatedVersionName).LoadEngine(ref context) && application.Create(ref context));
-			IDraw draw = ((IExtensionAPI2)application.ApplicationRef.GetExtension().GetAPI()).Draw;
+			IDraw draw = ((IExtensionAPI2)StartInAnalysis(robot).GetAPI()).Draw;
 			Drawn footing = new Drawn(new RobotOM.RobotProjectComponent { Data = robot.Application.CurrentConcreteFooting });
 
 			string id = null;

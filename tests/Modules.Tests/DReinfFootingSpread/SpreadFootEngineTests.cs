@@ -111,6 +111,12 @@ namespace Modules.Tests.DReinfFootingSpread
 			Assert.Equal(0.8 + 0.03 + 0.004, sp[0], 6);
 			Assert.Equal(0.8 + 0.03 + 0.004, sp[1], 6);
 			Assert.Equal(sp[0], sp[12], 9);
+			// down the 0.5 m footing, 15 cm apart from 3.4 cm under its top to above the dowels' bends and the
+			// bottom layers (0.5 - 0.004 - 0.074 - 0.048 - 0.034 = 0.34 m): 3 stirrups
+			Assert.Equal(new double[] { 0, 0, -1 }, (double[])Get(res, "StirDistVec"));
+			object zone = ((Array)Get(res, "StirDistZone")).GetValue(0);
+			Assert.Equal(0.034, (double)Get(zone, "dblStartPos"), 6);
+			Assert.Equal(3, (int)Get(zone, "intElemNum"));
 			// 3 dowels a side, corners shared: 8 dowels, the first in the stirrup's corner
 			Assert.Equal(8, (int)Get(res, "numDowel"));
 			Array dowels = (Array)Get(res, "Dowel");

@@ -10,18 +10,15 @@ namespace REX.Common.Reinforcement
         }
 
         /// <summary>
-        /// Scales the vector to unit length in place and returns it; a zero vector is returned as it is.
+        /// The vector scaled to unit length, as a new array; the vector given stays as it is (a zero
+        /// vector gives a zero vector).
         /// </summary>
         public double[] VecUnit(double[] vec)
         {
-            double len = System.Math.Sqrt(vec[0] * vec[0] + vec[1] * vec[1] + vec[2] * vec[2]);
-            if (len > 0)
-            {
-                vec[0] /= len;
-                vec[1] /= len;
-                vec[2] /= len;
-            }
-            return vec;
+            double len = VecLen(vec);
+            if (len == 0)
+                len = 1;
+            return new double[] { vec[0] / len, vec[1] / len, vec[2] / len };
         }
 
         /// <summary>
