@@ -42,6 +42,12 @@ namespace HostRun
 					user(application.ApplicationRef.GetExtension());
 				application.Show();
 			}
+			else if (application.ApplicationRef != null && application.ApplicationRef.GetExtension() != null)
+			{
+				// a start the module refused: the reasons it gave the framework, as the framework shows them
+				foreach (REXError error in application.ApplicationRef.GetExtension().System.SystemBase.Errors.Items.Where(e => e.Level == REXErrorLevel.CRITICAL))
+					output.WriteLine("Critical error: " + error.Text);
+			}
 
 			messages.Dispose();
 			output.WriteLine("Result: " + context.Extension.Result);

@@ -19,6 +19,8 @@ namespace REX.DReinfFootingSpread.Resources.Dialogs
 			dgvArbitrary.Columns.Add("Count", "Count");
 			dgvArbitrary.Columns.Add("Spacing", "Spacing [m]");
 			dgvArbitrary.Columns.Add("Diameter", "Diameter [m]");
+			foreach (System.Windows.Forms.DataGridViewColumn column in dgvArbitrary.Columns)
+				column.MinimumWidth = System.Windows.Forms.TextRenderer.MeasureText(column.HeaderText, dgvArbitrary.Font).Width + 10;
 		}
 
 		public void SetDialog()
@@ -28,7 +30,8 @@ namespace REX.DReinfFootingSpread.Resources.Dialogs
 			if (info == null)
 				return;
 			foreach (Data.ArbitraryBarInfo bar in info.ArbitraryBars)
-				dgvArbitrary.Rows.Add(bar.Style, bar.BarType, bar.Material, bar.BarShape, bar.Count, bar.Spacing, bar.Diameter);
+				dgvArbitrary.Rows.Add(bar.Style, bar.BarType, bar.Material, bar.BarShape, bar.Count,
+					ThisExtension.Units.FormatDisplayValue("UC_Length", bar.Spacing), ThisExtension.Units.FormatDisplayValue("UC_Length", bar.Diameter));
 		}
 
 		public void SetData()
