@@ -89,6 +89,30 @@ namespace Modules.Tests.DM2008EccentricBracings
 			Assert.Equal(2, Field<DataGridView>(Field<Control>(extension, "m_CtrlLinksVerifications"), "dataGridViewLinksVerifications").Rows.Count);
 		}
 
+		/// <summary>A double-click on a checked link writes its notes and opens them in the notes viewer (DM2008Notes.dll).</summary>
+		[Fact]
+		public void DoubleClickOnALinkShowsItsNotesInTheViewer()
+		{
+			Extension extension = Start();
+			CheckLinks(extension);
+			Control page = Field<Control>(extension, "m_CtrlLinksVerifications");
+			string shown = null;
+			Timer timer = new Timer { Interval = 100 };
+			timer.Tick += (s, e) =>
+			{
+				Form viewer = System.Windows.Forms.Application.OpenForms.OfType<REXFrameworkWindow>().FirstOrDefault();
+				if (viewer == null)
+					return;
+				timer.Stop();
+				shown = viewer.Controls.Find("textBoxNotes", true)[0].Text;
+				viewer.Close();
+			};
+			timer.Start();
+			page.GetType().GetMethod("dataGridViewLinksVerifications_CellDoubleClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(page, new object[] { null, new DataGridViewCellEventArgs(0, 1) });
+			Assert.Contains("Link 10", shown);
+			Assert.Contains("Ω\t2.04", shown);
+		}
+
 		[Fact]
 		public void OmegaSpreadFailsAndAnIntermediateLinkGetsAnInterpolatedRotationLimit()
 		{
