@@ -99,6 +99,15 @@ namespace Modules.Tests.NTC2008QCalculator
 			Assert.Equal(DuctilityClass.MasonryReinf, next.Data.ductilityClass);
 		}
 
+		/// <summary>The masonry tab opens on ordinary masonry of one storey: au/a1 1.4, q0 = 2.0 x 1.4.</summary>
+		[Fact]
+		public void MasonryOpensOnOrdinaryMasonryOfOneStorey()
+		{
+			Extension extension = Start();
+			Assert.Equal(1.4, extension.Data.MasonryAlfauAlfa1, 6);
+			Assert.Equal(2.8, extension.Data.MasonryQ0, 6);
+		}
+
 		[Fact]
 		public void AQTypedByHandIsTheOneSaved()
 		{
