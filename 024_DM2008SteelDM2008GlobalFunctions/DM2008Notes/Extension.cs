@@ -18,7 +18,7 @@ namespace REX.DM2008Notes
         private const string Latin = "abcdefghijklmnopqrstuvwxyzABCDEFGHIJKLMNOPQRSTUVWXYZ";
         private const string Greek = "αβχδεφγηιϕκλμνοπθρστυϖωξψζΑΒΧΔΕΦΓΗΙϑΚΛΜΝΟΠΘΡΣΤΥςΩΞΨΖ";
 
-        private TextBox m_CtrlNotes;
+        private RichTextBox m_CtrlNotes;
 
         public Extension(REXApplication App)
             : base(App)
@@ -35,7 +35,7 @@ namespace REX.DM2008Notes
         {
             base.OnCreateDialogs();
 
-            m_CtrlNotes = new TextBox { Name = "textBoxNotes", Multiline = true, ReadOnly = true, WordWrap = false, ScrollBars = ScrollBars.Both };
+            m_CtrlNotes = new RichTextBox { Name = "textBoxNotes", ReadOnly = true, WordWrap = false };
         }
 
         public override void OnCreateLayout()
