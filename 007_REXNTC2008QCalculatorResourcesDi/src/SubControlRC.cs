@@ -917,8 +917,8 @@ namespace REX.NTC2008QCalculator.Resources.Dialogs
                             switch (wall)
                             {
                                 case 0:
-                                    // This wall type takes a fixed 3 and ignores kw and alfa.
-                                    value = 3;
+                                    // This wall type takes a fixed 3 (its alfa is 1.0) times kw, as every wall branch.
+                                    value = kw * 3;
                                     break;
                       
                                 case 1:

@@ -108,6 +108,22 @@ namespace Modules.Tests.NTC2008QCalculator
 			Assert.Equal(2.8, extension.Data.MasonryQ0, 6);
 		}
 
+		/// <summary>RC, low ductility, two uncoupled walls per direction: q0 = 3 x kw, kw = (1 + a0) / 3 with a0 = 1.</summary>
+		[Fact]
+		public void UncoupledWallsOfLowDuctilityTakeKw()
+		{
+			Extension extension = Start();
+			using (Form form = new Form())
+			{
+				form.Controls.Add(extension.CtrlRC);
+				form.Show();
+				Check(extension.CtrlRC, "radioButtonRCGroup1Type2");
+				Check(extension.CtrlRC, "radioButtonRCGroup2Type2");
+				Check(extension.CtrlRC, "radioButtonRCGroup3bType1");
+				Assert.Equal(2.0, extension.Data.RCQ0, 6);
+			}
+		}
+
 		[Fact]
 		public void AQTypedByHandIsTheOneSaved()
 		{
