@@ -231,7 +231,7 @@ namespace REX.DM2008EccentricBracings.Resources.Dialogs
     public void CreateNotes(ROHTMLLib.IXHTMLDocument Doc)
     {
       ROHTMLLib.IXHTMLElement body = Doc.Body;
-      body.AddHeader((short) 1, Texts.Title_ECC_Members_Verification).AddAttribute("align", (object) "center");
+      body.AddHeader((short) 1, Texts.Title_ECC_Links_Verification).AddAttribute("align", (object) "center");
       body.AddLineBreak();
       ROHTMLLib.IXHTMLElement blockquote = body.AddBlockquote("");
       body.AddLineBreak();

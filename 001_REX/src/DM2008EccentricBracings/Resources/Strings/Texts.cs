@@ -40,6 +40,7 @@ namespace REX.DM2008EccentricBracings.Resources.Strings
         internal static string OmegaListError { get { return Get("OmegaListError"); } }
         internal static string Title_ECC_Elements { get { return Get("Title_ECC_Elements"); } }
         internal static string Title_ECC_Links { get { return Get("Title_ECC_Links"); } }
+        internal static string Title_ECC_Links_Verification { get { return Get("Title_ECC_Links_Verification"); } }
         internal static string Title_ECC_Members_Verification { get { return Get("Title_ECC_Members_Verification"); } }
         internal static string Title_warnings { get { return Get("Title_warnings"); } }
         internal static string Verified { get { return Get("Verified"); } }
