@@ -99,6 +99,31 @@ namespace Modules.Tests.NTC2008QCalculator
 			Assert.Equal(DuctilityClass.MasonryReinf, next.Data.ductilityClass);
 		}
 
+		/// <summary>The masonry tab opens on ordinary masonry of one storey: au/a1 1.4, q0 = 2.0 x 1.4.</summary>
+		[Fact]
+		public void MasonryOpensOnOrdinaryMasonryOfOneStorey()
+		{
+			Extension extension = Start();
+			Assert.Equal(1.4, extension.Data.MasonryAlfauAlfa1, 6);
+			Assert.Equal(2.8, extension.Data.MasonryQ0, 6);
+		}
+
+		/// <summary>RC, low ductility, two uncoupled walls per direction: q0 = 3 x kw, kw = (1 + a0) / 3 with a0 = 1.</summary>
+		[Fact]
+		public void UncoupledWallsOfLowDuctilityTakeKw()
+		{
+			Extension extension = Start();
+			using (Form form = new Form())
+			{
+				form.Controls.Add(extension.CtrlRC);
+				form.Show();
+				Check(extension.CtrlRC, "radioButtonRCGroup1Type2");
+				Check(extension.CtrlRC, "radioButtonRCGroup2Type2");
+				Check(extension.CtrlRC, "radioButtonRCGroup3bType1");
+				Assert.Equal(2.0, extension.Data.RCQ0, 6);
+			}
+		}
+
 		[Fact]
 		public void AQTypedByHandIsTheOneSaved()
 		{
