@@ -85,12 +85,20 @@ namespace REX.DReinfColumn
 				Layout.RemoveLayout(LayoutStirrupAdd);
 		}
 
-		/// <summary>The additional-stirrup page shows its buttons when it is selected.</summary>
+		/// <summary>
+		/// A page shown again follows the bars page: the dowel stirrups are recalculated, the
+		/// additional-stirrup page takes the bar counts anew and shows its buttons.
+		/// </summary>
 		public override void OnActivateLayout(REXLayoutItem LItem, bool Activate)
 		{
 			base.OnActivateLayout(LItem, Activate);
+			if (Activate && LItem.Control == userControlDowels)
+				userControlDowels.SetLayout();
 			if (Activate && LItem.Control == userControlStirrupAdd)
-				userControlStirrupAdd.SetDialog();
+			{
+				OnSetData();
+				userControlStirrupAdd.SetLayout();
+			}
 		}
 
 		public override void OnSetData()

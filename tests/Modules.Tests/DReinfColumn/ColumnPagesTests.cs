@@ -195,6 +195,25 @@ namespace Modules.Tests.DReinfColumn
 		}
 
 		[Fact]
+		public void TheDowelPageShownAgainFollowsTheMainBar()
+		{
+			Extension ext = Start();
+			var item = ext.Layout.GetItem("Dowels");
+			using (Form form = new Form())
+			{
+				form.Controls.AddRange(new Control[] { ext.Layout.GetItem("Bars").Control, item.Control });
+				form.Show();
+				ComboBox barSizes = Find<ComboBox>(ext.Layout.GetItem("Bars").Control, "comboBox2");
+				barSizes.SelectedIndex = barSizes.Items.Count - 1;
+				ext.Layout.SelectLayout("Dowels");
+				ext.OnActivateLayout(item, true);
+			}
+			// Simple dowels: 40 x 25 mm = 1.0 m over 3 stirrups.
+			Data.UserCntrlDowelStirr cd = ext.Data.FormsRnfDowelS;
+			Assert.Equal((1.0 - cd.StirOffset) / 2, cd.StirSpacing, 9);
+		}
+
+		[Fact]
 		public void ADowelLengthTypedOnTheDowelPageIsTheOneOkKeeps()
 		{
 			Extension ext = Start();
