@@ -199,6 +199,15 @@ namespace REX.DReinfBeam
         ((UserControlBarsAdd)LItem.Control).SetBarsLength();
     }
 
+    /// <summary>
+    /// In the analysis host the module keeps its data with the RC beam itself (ReinfFactoryRobot's
+    /// LoadFromHost/SaveToHost), not with the framework, so another beam never gets this one's data.
+    /// </summary>
+    protected override bool KeepsData
+    {
+      get { return ThisApplication.Context2.Product.Type != REXInterfaceType.Robot; }
+    }
+
     public override void OnDataLoaded(bool Result)
     {
       base.OnDataLoaded(Result);

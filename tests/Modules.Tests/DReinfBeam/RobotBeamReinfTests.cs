@@ -77,12 +77,34 @@ namespace Modules.Tests.DReinfBeam
 			});
 			Assert.Equal(4, first.Application.CurrentConcreteBeam.Reinforcement.Bars.Items.Count(b => b.SubType == butl.IRCBarSubType.BST_LONG_MAIN_TOP));
 
-			// second start on the same beam (a new session): the stored data is loaded, the bar database matches
+			// second start on the same beam (a new session): the data stored with the beam is loaded, the bar database matches
 			RobotModel model = RobotModel.Load("models/beam-rc-robot.txt");
+			foreach (RobotOM.RobotParamSchema schema in ((RobotOM.RobotParamServer)first.Application.Project.Structure.ExtParams).Schemas.All)
+				foreach (RobotOM.RobotParamDef def in schema.Def.Params)
+				{
+					string value;
+					schema.GetParam(0, def.Name, out value);
+					RobotOM.RobotParamSchema copy = model.Application.Project.Structure.ExtParams.Schemas.Create(schema.Name);
+					copy.Def.AddParam(def);
+					copy.SetParam(0, def.Name, value);
+				}
 			Assert.Equal(REXResultType.OK, AnalysisRun.Run(model, new REX.DReinfBeam.Application(), TextWriter.Null));
 			butl.RCReinforcement rnf = model.Application.CurrentConcreteBeam.Reinforcement;
 			Assert.Equal(4, rnf.Bars.Items.Count(b => b.SubType == butl.IRCBarSubType.BST_LONG_MAIN_TOP));
 			Assert.Single(rnf.Bars.Items, b => b.Type == butl.IRCBarType.BT_TRANSVERSE);
+		}
+
+		[Fact]
+		public void AnotherBeamIsReinforcedByItsOwnGeometry()
+		{
+			AnalysisRun.Run(RobotModel.Load("models/beam-rc-robot.txt"), new REX.DReinfBeam.Application(), TextWriter.Null);
+			// another beam: its first span 6.0 long in place of 5.0, so the beam is 10.9 long
+			RobotModel model = RobotModel.Load("models/beam-rc-robot.txt");
+			model.Application.CurrentConcreteBeam.Geometry.Spans[0].Length = 6.0;
+			AnalysisRun.Run(model, new REX.DReinfBeam.Application(), TextWriter.Null);
+			Assert.Equal(6.0, model.Application.CurrentConcreteBeam.Geometry.Spans[0].Length);
+			Assert.All(model.Application.CurrentConcreteBeam.Reinforcement.Bars.Items.Where(b => b.Type == butl.IRCBarType.BT_LONGITUDINAL),
+				b => Assert.Equal(10.86, b.Segments.Sum(g => g[0]), 6));
 		}
 
 		[Fact]
