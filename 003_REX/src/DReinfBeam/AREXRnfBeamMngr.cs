@@ -57,16 +57,16 @@ namespace REX.DReinfBeam
       rnf.AddUpBar = new RnfBar[Bar.intAddUpBarNum.Length][];
       for (int i = 0; i < Bar.intAddUpBarNum.Length; i++)
       {
-        rnf.intAddUpBarNum[i] = Math.Max(0, Bar.intAddUpBarNum[i]);
-        rnf.AddUpBar[i] = AddBars(Bar.intAddUpBarIdx[i], rnf.intAddUpBarNum[i], yUp, geom.dblSupPos[i] - Bar.dblAddUpBarLenLeft[i], geom.dblSupPos[i] + Bar.dblAddUpBarLenRight[i], ds);
+        rnf.AddUpBar[i] = AddBars(Bar.intAddUpBarIdx[i], Math.Max(0, Bar.intAddUpBarNum[i]), Bar.intUpBarNum, top.dblDiam, yUp, geom.dblSupPos[i] - Bar.dblAddUpBarLenLeft[i], geom.dblSupPos[i] + Bar.dblAddUpBarLenRight[i], ds);
+        rnf.intAddUpBarNum[i] = rnf.AddUpBar[i].Length;
       }
       rnf.intAddDownBarNum = new int[Bar.intAddDownBarNum.Length];
       rnf.AddDownBar = new RnfBar[Bar.intAddDownBarNum.Length][];
       for (int i = 0; i < Bar.intAddDownBarNum.Length; i++)
       {
         double centre = i <= spN ? geom.dblSupPos[i] : 0.5 * (geom.dblSupPos[i - spN - 1] + geom.dblSupPos[i - spN]);
-        rnf.intAddDownBarNum[i] = Math.Max(0, Bar.intAddDownBarNum[i]);
-        rnf.AddDownBar[i] = AddBars(Bar.intAddDownBarIdx[i], rnf.intAddDownBarNum[i], yDown, centre - Bar.dblAddDownBarLenLeft[i], centre + Bar.dblAddDownBarLenRight[i], ds);
+        rnf.AddDownBar[i] = AddBars(Bar.intAddDownBarIdx[i], Math.Max(0, Bar.intAddDownBarNum[i]), Bar.intDownBarNum, bot.dblDiam, yDown, centre - Bar.dblAddDownBarLenLeft[i], centre + Bar.dblAddDownBarLenRight[i], ds);
+        rnf.intAddDownBarNum[i] = rnf.AddDownBar[i].Length;
       }
 
       // shrinkage: one bar on each side at mid-height, tied across by straight ties
@@ -181,19 +181,21 @@ namespace REX.DReinfBeam
       return groups;
     }
 
-    /// <summary>n additional straight bars between the main ones, from z0 to z1 kept inside the covers.</summary>
-    private RnfBar[] AddBars(int idx, int n, double y, double z0, double z1, double stirDiam)
+    /// <summary>n additional straight bars in each gap between the count main bars (the count the user gave, over
+    /// the gaps), spread evenly in it, from z0 to z1 kept inside the covers.</summary>
+    private RnfBar[] AddBars(int idx, int n, int count, double mainDiam, double y, double z0, double z1, double stirDiam)
     {
-      RnfBar[] bars = new RnfBar[n];
-      double diam = steel.Elem[idx].dblDiam;
+      int gaps = Math.Max(0, count - 1);
+      RnfBar[] bars = new RnfBar[n * gaps];
       z0 = Math.Max(z0, cover);
       z1 = Math.Min(z1, length - cover);
-      double xs = 0.5 * geom.dblB - cover - stirDiam - 0.5 * diam;
-      for (int k = 0; k < n; k++)
-      {
-        double x = -xs + 2 * xs * (k + 1) / (n + 1);
-        bars[k] = NewBar(idx, new double[] { x, y, z0, x, y, z1 });
-      }
+      for (int g = 0; g < gaps; g++)
+        for (int k = 0; k < n; k++)
+        {
+          double xa = BarX(g, count, mainDiam, stirDiam), xb = BarX(g + 1, count, mainDiam, stirDiam);
+          double x = xa + (xb - xa) * (k + 1) / (n + 1);
+          bars[g * n + k] = NewBar(idx, new double[] { x, y, z0, x, y, z1 });
+        }
       return bars;
     }
 

@@ -27,7 +27,7 @@ namespace Modules.Tests.DReinfBeam
 			return e;
 		}
 
-		static object Run()
+		static object Run(Action<object> bars = null)
 		{
 			object geom = Make(Ns + "RnfBeamGeomParam");
 			Set(geom, "dblB", 0.3);
@@ -77,6 +77,8 @@ namespace Modules.Tests.DReinfBeam
 			Set(bar, "dblAddDownBarLenLeft", new double[5]);
 			Set(bar, "dblAddDownBarLenRight", new double[5]);
 
+			if (bars != null)
+				bars(bar);
 			object mngr = Make(Ns + "AREXRnfBeamMngr");
 			return mngr.GetType().GetMethod("GetBeamReinf").Invoke(mngr, new[] { geom, stir, bar, shr, steel });
 		}
@@ -133,6 +135,16 @@ namespace Modules.Tests.DReinfBeam
 			double[] a = Points(add.GetValue(0));
 			Assert.Equal(4.25, a[2], 6);
 			Assert.Equal(6.65, a[5], 6);
+		}
+
+		[Fact]
+		public void AdditionalBarsFillEachGapBetweenTheMainBars()
+		{
+			// 2 bars asked at the middle support over 3 bottom main bars: the count comes per gap, 1
+			object rnf = Run(bar => ((int[])Get(bar, "intAddDownBarNum"))[1] = 1);
+			Array add = (Array)((Array)Get(rnf, "AddDownBar")).GetValue(1);
+			Assert.Equal(2, ((int[])Get(rnf, "intAddDownBarNum"))[1]);
+			Assert.Equal(new[] { -0.0545, 0.0545 }, add.Cast<object>().Select(b => Points(b)[0]), new Tol());
 		}
 
 		class Tol : System.Collections.Generic.IEqualityComparer<double>
