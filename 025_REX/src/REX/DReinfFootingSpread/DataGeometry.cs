@@ -80,32 +80,32 @@ namespace REX.DReinfFootingSpread
         public double Yc;
 
         /// <summary>
-        /// Width of the footing in the X direction.
+        /// Width of the footing in the Y direction.
         /// </summary>
         public double B_Bottom;
 
         /// <summary>
-        /// Length of the footing in the Y direction.
+        /// Length of the footing in the X direction.
         /// </summary>
         public double L_Bottom;
 
         /// <summary>
-        /// Width of the column in the X direction.
+        /// Width of the column in the Y direction.
         /// </summary>
         public double B_Top;
 
         /// <summary>
-        /// Length of the column in the Y direction.
+        /// Length of the column in the X direction.
         /// </summary>
         public double L_Top;
 
         /// <summary>
-        /// Width of the stiffener (column) in the X direction.
+        /// Width of the stiffener (column) in the Y direction.
         /// </summary>
         public double B_Column;
 
         /// <summary>
-        /// Length of the stiffener (column) in the Y direction.
+        /// Length of the stiffener (column) in the X direction.
         /// </summary>
         public double L_Column;
 
