@@ -86,7 +86,7 @@ namespace REX.DSteelConnTie
 		public class BoltsParams
 		{
 			/// <summary>The bolt pattern; a staggered one sits on a circular plate (BRA_COLUMN).</summary>
-			public enum ArrangementType { Rectangular, Edge, Staggered, BRA_COLUMN = Staggered, Circular }
+			public enum ArrangementType { Rectangular = 1, Edge, Staggered, BRA_COLUMN = Staggered, Circular }
 
 			/// <summary>The diameters' names and the classes the host offers.</summary>
 			public string[] diam = new string[0];

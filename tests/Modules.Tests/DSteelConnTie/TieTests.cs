@@ -108,6 +108,25 @@ namespace Modules.Tests.DSteelConnTie
 		}
 
 		[Fact]
+		public void AnEdgeBoltPatternStaysEdgeOnOk()
+		{
+			Environment.SetEnvironmentVariable("HOSTRUN_PRESS", "ok");
+			try
+			{
+				RobotModel run = RobotModel.Load("models/tie-robot.txt");
+				RJointTie joint = (RJointTie)run.Application.Project.Connections.Get(1);
+				joint.Connectors.Bolts.Arrangement = IRJointTieBoltsArrangementType.I_JTBAT_BOLTS_ARRANGEMENT_EDGE;
+				joint.SetToRobot(run.Application.Project.Connections.GetInfo(1));
+				AnalysisRun.Run(run, new REX.DSteelConnTie.Application(), new System.IO.StringWriter());
+				Assert.Equal(IRJointTieBoltsArrangementType.I_JTBAT_BOLTS_ARRANGEMENT_EDGE, ((RJointTie)run.Application.Project.Connections.Get(1)).Connectors.Bolts.Arrangement);
+			}
+			finally
+			{
+				Environment.SetEnvironmentVariable("HOSTRUN_PRESS", null);
+			}
+		}
+
+		[Fact]
 		public void ApplyWritesTheDataIntoTheHostsJoint()
 		{
 			Set(Data, "Plates.thick", 0.025);
