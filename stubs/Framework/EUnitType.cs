@@ -37,8 +37,8 @@ namespace Autodesk.REX.Framework
 		eCUS_LENGTH = UT_Length,
 		yUnits = UT_Length,
 
-		/// <summary>Dimensions of sections, plates and bolts (UC_SectionDim).</summary>
-		UT_SectionDim = 2,
+		/// <summary>Dimensions of sections, plates and bolts (UC_SectionDim); the callers' (EUnitType)10.</summary>
+		UT_SectionDim = 10,
 		kPutOnPlaneInGlobalCoordSystem = UT_SectionDim,
 		I_UT_GEOMETRY_SMALL_STEEL = UT_SectionDim,
 		UT_Distance_Small = UT_SectionDim,
@@ -88,7 +88,7 @@ namespace Autodesk.REX.Framework
 		kMakeRatioViaNegPowerByCoeff = UT_Coefficient,
 
 		UT_SectionArea = 9,
-		UT_Mass = 10,
+		UT_Mass = 2,
 
 		/// <summary>Percentages (UC_Percent): the base value is the fraction, 0.25 shows as 25 %.</summary>
 		UT_Percent = 11,

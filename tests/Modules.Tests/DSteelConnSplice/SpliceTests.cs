@@ -177,6 +177,13 @@ namespace Modules.Tests.DSteelConnSplice
 		}
 
 		[Fact]
+		public void WebPlatesShowTheProjectsSectionDimensions()
+		{
+			// The web plate is 8 mm thick; the project shows section dimensions in mm.
+			Assert.Equal("8.0", Find<Control>(Start(), "L3", "thicknessEditBox").Text);
+		}
+
+		[Fact]
 		public void EachFlangesWeldBoxesFollowThatFlangesPlates()
 		{
 			// Plates on the web, both faces of the upper flange and the inner face of the lower one.
