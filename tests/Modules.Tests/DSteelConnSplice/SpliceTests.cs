@@ -184,6 +184,19 @@ namespace Modules.Tests.DSteelConnSplice
 		}
 
 		[Fact]
+		public void AColumnSplicesFlangesKeepTheirJointTypeBesideAWeldedWeb()
+		{
+			RJointSplice edited = Joint(1);
+			edited.SubType = IRJointSpliceType.I_JST_SPLICE_C2C;
+			edited.JointWebPrimary = IRJointSplicePlateJointType.I_JSPJT_PLATE_JOINT_WELDED;
+			edited.JointWebSecondary = IRJointSplicePlateJointType.I_JSPJT_PLATE_JOINT_WELDED;
+			edited.SetToRobot(model.Application.Project.Connections.GetInfo(1));
+			Start("ok");
+			Assert.Equal(IRJointSplicePlateJointType.I_JSPJT_PLATE_JOINT_BOLTED, Joint(1).JointUpperFlangePrimary);
+			Assert.Equal(IRJointSplicePlateJointType.I_JSPJT_PLATE_JOINT_BOLTED, Joint(1).JointLowerFlangeSecondary);
+		}
+
+		[Fact]
 		public void EachFlangesWeldBoxesFollowThatFlangesPlates()
 		{
 			// Plates on the web, both faces of the upper flange and the inner face of the lower one.

@@ -15,7 +15,8 @@ namespace REX.DSteelConnSplice.Resources.Dialogs
 
 		/// <summary>
 		/// What the sketches show. PlatesExist is a mask of the *_PLATE_EXIST flags (UP/DOWN for a
-		/// beam splice, RIGHT/LEFT for a column splice); the joint arrays hold [0] the primary
+		/// beam splice, RIGHT/LEFT for a column splice, the same bits: the joint types and checks test
+		/// UP/DOWN for both); the joint arrays hold [0] the primary
 		/// (right or lower) bar's joint and [1] the secondary (left or upper) bar's.
 		/// </summary>
 		public class Parameters
@@ -29,10 +30,10 @@ namespace REX.DSteelConnSplice.Resources.Dialogs
 			public const int INTERNAL_UP_PLATE_EXIST = 4;
 			public const int EXTERNAL_DOWN_PLATE_EXIST = 8;
 			public const int INTERNAL_DOWN_PLATE_EXIST = 16;
-			public const int EXTERNAL_RIGHT_PLATE_EXIST = 32;
-			public const int INTERNAL_RIGHT_PLATE_EXIST = 64;
-			public const int EXTERNAL_LEFT_PLATE_EXIST = 128;
-			public const int INTERNAL_LEFT_PLATE_EXIST = 256;
+			public const int EXTERNAL_RIGHT_PLATE_EXIST = EXTERNAL_UP_PLATE_EXIST;
+			public const int INTERNAL_RIGHT_PLATE_EXIST = INTERNAL_UP_PLATE_EXIST;
+			public const int EXTERNAL_LEFT_PLATE_EXIST = EXTERNAL_DOWN_PLATE_EXIST;
+			public const int INTERNAL_LEFT_PLATE_EXIST = INTERNAL_DOWN_PLATE_EXIST;
 			public const int B2B_ALL_PLATES_EXIST = WEB_PLATE_EXIST | EXTERNAL_UP_PLATE_EXIST | INTERNAL_UP_PLATE_EXIST | EXTERNAL_DOWN_PLATE_EXIST | INTERNAL_DOWN_PLATE_EXIST;
 			public const int C2C_ALL_PLATES_EXIST = WEB_PLATE_EXIST | EXTERNAL_RIGHT_PLATE_EXIST | INTERNAL_RIGHT_PLATE_EXIST | EXTERNAL_LEFT_PLATE_EXIST | INTERNAL_LEFT_PLATE_EXIST;
 
