@@ -97,12 +97,15 @@ namespace Autodesk.REX.Framework
 			REXFrameworkPage p = pages.Find(x => x.Name == name);
 			if (p == null || CurrentPage == name && page.Controls.Count > 0)
 				return;
+			foreach (Control shown in page.Controls)
+				shown.Visible = false;
 			page.Controls.Clear();
 			if (p.Control != null)
 			{
 				p.Control.Dock = DockStyle.Fill;
-				p.Control.Visible = true;
+				p.Control.Visible = false;
 				page.Controls.Add(p.Control);
+				p.Control.Visible = true;
 			}
 			CurrentPage = name;
 		}
