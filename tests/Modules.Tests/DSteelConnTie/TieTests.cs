@@ -127,6 +127,15 @@ namespace Modules.Tests.DSteelConnTie
 		}
 
 		[Fact]
+		public void TheConnectorsPageFollowsTheGeometryPagesStiffeners()
+		{
+			// The joint has vertical stiffeners: showing the connectors page leaves their weld open.
+			object page = Get(extension, "ControlConnectors");
+			page.GetType().GetMethod("UserControlConnectors_VisibleChanged", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(page, new object[] { page, EventArgs.Empty });
+			Assert.True(((System.Windows.Forms.Control)page.GetType().GetField("asEditBox", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(page)).Enabled);
+		}
+
+		[Fact]
 		public void ApplyWritesTheDataIntoTheHostsJoint()
 		{
 			Set(Data, "Plates.thick", 0.025);

@@ -27,6 +27,8 @@ namespace REX.DSteelConnTie.Resources.Dialogs
 			public bool SameMaterials;
 		}
 
+		private static readonly Parameters SharedParams = new Parameters();
+
 		private readonly PictureBox m_PictureBox;
 		private readonly TabType m_Tab;
 
@@ -34,10 +36,16 @@ namespace REX.DSteelConnTie.Resources.Dialogs
 		{
 			m_PictureBox = pictureBox;
 			m_Tab = tab;
-			Params = new Parameters();
 		}
 
-		public Parameters Params { get; private set; }
+		/// <summary>
+		/// One set for all the pages' sketches: a page changes it (the geometry page the section and
+		/// the stiffeners, the bolts the arrangement) and tells the others, which read it.
+		/// </summary>
+		public Parameters Params
+		{
+			get { return SharedParams; }
+		}
 
 		/// <summary>
 		/// Draws the sketch anew into the picture box's image.
