@@ -1747,6 +1747,7 @@ namespace REX.DSteelConnB2CEP
             {
                 this.analBolts = pattern.analBolts;
                 this.analWebColumn = pattern.analWebColumn;
+                this.coeff_friction = pattern.coeff_friction;
             }
             protected override List<string> GetMembersStringList(long Version)
             {

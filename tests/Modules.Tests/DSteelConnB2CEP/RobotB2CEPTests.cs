@@ -89,6 +89,24 @@ namespace Modules.Tests.DSteelConnB2CEP
 		}
 
 		[Fact]
+		public void TheDataHandedToOtherToolsKeepsTheCM66FrictionCoefficient()
+		{
+			RobotModel model = RobotModel.Load("models/b2cep-robot.txt");
+			REXContext context = new REXContext();
+			context.Product.Type = REXInterfaceType.Robot;
+			context.Control.UnitsSystem = REXUnitsSystemType.METRIC;
+			context.Product.Objects["RobotApplication"] = model.Application;
+			new REXEnvironment(REX.Common.REXConst.ENG_DedicatedVersionName).LoadEngine(ref context);
+			REX.DSteelConnB2CEP.Application start = new REX.DSteelConnB2CEP.Application();
+			Assert.True(start.Create(ref context));
+			REX.Common.REXExtension extension = start.ApplicationRef.GetExtension();
+			((REX.DSteelConnB2CEP.Data)extension.GetData()).CM66Params.coeff_friction = 0.4;
+			object factory = extension.GetType().GetProperty("CurrentFactory").GetValue(extension);
+			REX.DSteelConnB2CEP.Data data = (REX.DSteelConnB2CEP.Data)factory.GetType().GetMethod("GetConnectionData").Invoke(factory, null);
+			Assert.Equal(0.4, data.CM66Params.coeff_friction, 9);
+		}
+
+		[Fact]
 		public void AJointOfAnotherTypeStopsTheStartWithTheModulesMessage()
 		{
 			System.Collections.Generic.List<string> messages;
