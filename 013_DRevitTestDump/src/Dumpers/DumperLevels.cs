@@ -3,7 +3,7 @@ using Autodesk.Revit.DB;
 namespace DRevitTestDump.Dumpers
 {
     /// <summary>
-    /// Writes each level, tagged by its name with spaces turned into underscores.
+    /// Writes each level, tagged by its escaped name.
     /// </summary>
     class DumperLevels : DumperBase
     {
@@ -15,9 +15,8 @@ namespace DRevitTestDump.Dumpers
                 if (element is Level)
                 {
                     Level level = element as Level;
-                    // Only spaces are replaced here, unlike the other dumpers that escape names;
-                    // "Level 1" becomes "Level_1".
-                    _writer.WriteStartElement("Level_" + element.Name.Replace(" ", "_"));
+                    // The name is escaped as the other dumpers do; "Level 1" becomes "Level_1".
+                    _writer.WriteStartElement("Level_" + EscapeToTagName(element.Name));
                     try
                     {
                         // Unstable mode writes only the unstable parameters instead of the full

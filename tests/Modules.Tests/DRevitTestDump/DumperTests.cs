@@ -111,5 +111,13 @@ namespace Modules.Tests.DRevitTestDump
 			Assert.Null(Dump("<allDoors/>"));
 			Assert.Equal("EXCEPTION_THROWN", Dump("<none/>").Elements().Last().Name.LocalName);
 		}
+
+		[Fact]
+		public void LevelNamesAreEscapedToTags()
+		{
+			model.Document.GetElement(new Autodesk.Revit.DB.ElementId(2)).Name = "Level (2), roof";
+
+			Assert.Equal("10", (string)Dump("<allLevels/>").Element("Level_Level__2___roof").Element("Elevation"));
+		}
 	}
 }
