@@ -76,8 +76,9 @@ namespace REX.DSteelConnB2G
 
 		/// <summary>
 		/// The host's steel materials and bolt table, for the part editors' combos; the host's open
-		/// joint (-1: the current one) and its members: the first element is the
-		/// girder, the second the right beam, a third the left beam (which sets beamExistLeft).
+		/// joint (-1: the current one) and its members (section, material and the section's dimensions,
+		/// as the sibling factories read them): the first element is the girder, the second the right
+		/// beam, a third the left beam (which sets beamExistLeft).
 		/// </summary>
 		private void ReadJoint()
 		{
@@ -108,7 +109,7 @@ namespace REX.DSteelConnB2G
 			m_Data.Global.isFromStructure = m_JointInfo.DefType == IRJointConnectionDefType.I_JCDT_IN_STRUCTURE;
 		}
 
-		private static void ReadMember(RobotApplication app, int bar, RJointProfile profile, REX.Common.Robot.Tools.SectionParams section)
+		private void ReadMember(RobotApplication app, int bar, RJointProfile profile, REX.Common.Robot.Tools.SectionParams section)
 		{
 			RobotBar robotBar = app.Project.Structure.Bars.Get(bar) as RobotBar;
 			if (robotBar == null)
@@ -118,8 +119,7 @@ namespace REX.DSteelConnB2G
 				profile.Section = robotBar.GetLabel(IRobotLabelType.I_LT_BAR_SECTION).Name;
 			if (robotBar.HasLabel(IRobotLabelType.I_LT_BAR_MATERIAL) == 1)
 				profile.Material = robotBar.GetLabel(IRobotLabelType.I_LT_BAR_MATERIAL).Name;
-			section.name = profile.Section;
-			section.materialName = profile.Material;
+			REX.Common.Robot.Tools.RobotDataManagers.ReadSectionData(m_JointInfo.Node, profile, ref section, app, Units, m_JointInfo.DefType);
 		}
 
 		public override void OnCreateDialogs()

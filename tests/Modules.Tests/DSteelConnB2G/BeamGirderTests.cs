@@ -72,6 +72,14 @@ namespace Modules.Tests.DSteelConnB2G
 		}
 
 		[Fact]
+		public void TheMembersSectionsAreReadSoTheCentredAngleSitsMidDepth()
+		{
+			Assert.Equal(0.4, data.Girder.Dimens.h, 6);
+			Assert.Equal(0.3, data.BeamRight.Dimens.h, 6);
+			Assert.Equal((0.3 - data.AngleRight.length.val) / 2, data.AngleRight.distance, 6);
+		}
+
+		[Fact]
 		public void ChoosingPlatesWritesTheSelectionTheExistFlagsAndThePages()
 		{
 			Field<CheckBox>(ComponentType, "PlateCheckBox").Checked = true;
