@@ -6,6 +6,7 @@ using REX.Common;
 using REX.DSteelConnBeamData;
 using REX.DSteelConnB2G.Resources.Dialogs;
 using REX.DSteelConnComponents;
+using HostCode = REX.Common.Steel.Connections.JointCodeNumber;
 
 namespace REX.DSteelConnB2G
 {
@@ -89,6 +90,8 @@ namespace REX.DSteelConnB2G
 			if (app == null)
 				return;
 			REX.Common.Robot.Tools.RobotDataManagers.LoadSteelMaterials(ref m_Data.Global.availableMaterials, app);
+			m_Data.Global.code = Code((HostCode)app.Project.Preferences.GetActiveCodeNumber(IRobotCodeType.I_CT_STEEL_CONNECTIONS),
+				app.Project.Preferences.GetActiveCode(IRobotCodeType.I_CT_STEEL_CONNECTIONS));
 			RJointBeamGirder joint = app.Project.Connections.Get(-1) as RJointBeamGirder;
 			if (joint != null)
 			{
@@ -107,6 +110,40 @@ namespace REX.DSteelConnB2G
 				ReadMember(app, elements.Get(3), m_BeamLeft, m_Data.BeamLeft);
 			m_Data.Selection.beamExistLeft = elements.Count >= 3;
 			m_Data.Global.isFromStructure = m_JointInfo.DefType == IRJointConnectionDefType.I_JCDT_IN_STRUCTURE;
+		}
+
+		/// <summary>
+		/// The joint code the parts' editors follow, from the project's steel connections code (as the
+		/// tube truss reads it); a code they do not know keeps the Eurocode 2004 default.
+		/// </summary>
+		internal static Data.JointCodeNumber Code(HostCode code, string name)
+		{
+			switch (code)
+			{
+				case HostCode.CM66:
+				case HostCode.CM66LS:
+					return Data.JointCodeNumber.CM66;
+				case HostCode.JointCodeCSN_ENV_1993_1997_04:
+				case HostCode.JointCodeEurocodeSteel_ENV_DIS:
+					return Data.JointCodeNumber.EURO;
+				case HostCode.PN90:
+				case HostCode.PN90p:
+				case HostCode.PN90n:
+				case HostCode.PN90np:
+				case HostCode.PN90pp:
+					return Data.JointCodeNumber.PN03200;
+				case HostCode.PN_EN_1993:
+					return Data.JointCodeNumber.EURO2004_POL;
+				case HostCode.EN1993_1_8:
+				case HostCode.EN1993_1_8_NA:
+					if (name != null && name.StartsWith("NF "))
+						return Data.JointCodeNumber.EURO2004_FRA;
+					if (name != null && name.StartsWith("SS "))
+						return Data.JointCodeNumber.EURO2004_SWE;
+					return Data.JointCodeNumber.EURO2004;
+				default:
+					return Data.JointCodeNumber.EURO2004;
+			}
 		}
 
 		private void ReadMember(RobotApplication app, int bar, RJointProfile profile, REX.Common.Robot.Tools.SectionParams section)

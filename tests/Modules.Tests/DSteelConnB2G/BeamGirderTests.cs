@@ -20,7 +20,12 @@ namespace Modules.Tests.DSteelConnB2G
 
 		public BeamGirderTests()
 		{
-			RobotModel model = RobotModel.Load("models/beam-girder-robot.txt");
+			extension = Start(RobotModel.Load("models/beam-girder-robot.txt"));
+			data = (Data)Property(extension, "Data");
+		}
+
+		private static REXExtension Start(RobotModel model)
+		{
 			REXContext context = new REXContext();
 			context.Control.Mode = REXMode.RT;
 			context.Control.UnitsSystem = REXUnitsSystemType.METRIC;
@@ -29,8 +34,7 @@ namespace Modules.Tests.DSteelConnB2G
 			new REXEnvironment(REXConst.ENG_DedicatedVersionName).LoadEngine(ref context);
 			REX.DSteelConnB2G.Application start = new REX.DSteelConnB2G.Application();
 			Assert.True(start.Create(ref context));
-			extension = start.ApplicationRef.GetExtension();
-			data = (Data)Property(extension, "Data");
+			return start.ApplicationRef.GetExtension();
 		}
 
 		private static object Property(object owner, string name)
@@ -77,6 +81,17 @@ namespace Modules.Tests.DSteelConnB2G
 			Assert.Equal(0.4, data.Girder.Dimens.h, 6);
 			Assert.Equal(0.3, data.BeamRight.Dimens.h, 6);
 			Assert.Equal((0.3 - data.AngleRight.length.val) / 2, data.AngleRight.distance, 6);
+		}
+
+		[Fact]
+		public void TheProjectsJointCodeIsTheEditorsCode()
+		{
+			RobotModel model = RobotModel.Load("models/beam-girder-robot.txt");
+			model.Application.Project.Preferences.SetActiveCode(RobotOM.IRobotCodeType.I_CDT_JOINT, 2, "CM66");
+			Data cm66 = (Data)Property(Start(model), "Data");
+
+			Assert.Equal(Data.JointCodeNumber.EURO2004, data.Global.code);
+			Assert.Equal(Data.JointCodeNumber.CM66, cm66.Global.code);
 		}
 
 		[Fact]
