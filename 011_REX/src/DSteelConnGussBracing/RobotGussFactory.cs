@@ -79,7 +79,7 @@ namespace REX.DSteelConnGussBracing
 				return false;
 
 			Data.GlobalParams global = ThisData.globalParams;
-			global.code = (Data.JointCodeNumber)(short)m_CodeNumber;
+			global.code = GussCode(m_CodeNumber, ThisData.CodeName);
 			global.connectionType = Data.GlobalParams.ConnectionType.cross;
 			global.isFromStructure = m_JointInfo.DefType == IRJointConnectionDefType.I_JCDT_IN_STRUCTURE;
 			global.isAllShearPortion = m_JointGusset.ShearPlaneForAll > 0;
@@ -100,6 +100,37 @@ namespace REX.DSteelConnGussBracing
 			for (int i = 0; i < 4; i++)
 				ReadDiagonal(diagonals[i], ThisData.Diagonals[i]);
 			return true;
+		}
+
+		/// <summary>
+		/// The data's code for the host's: CM66 and EN 1993-1-8 (and its NA) keep their numbers; the
+		/// PN codes, the ENV Eurocodes and the national EN editions (by the code's name) take the
+		/// data's own members, as the tube truss maps them.
+		/// </summary>
+		internal static Data.JointCodeNumber GussCode(JointCodeNumber code, string name)
+		{
+			switch (code)
+			{
+				case JointCodeNumber.PN90:
+				case JointCodeNumber.PN90p:
+				case JointCodeNumber.PN90n:
+				case JointCodeNumber.PN90np:
+				case JointCodeNumber.PN90pp:
+					return Data.JointCodeNumber.PN03200;
+				case JointCodeNumber.PN_EN_1993:
+					return Data.JointCodeNumber.EURO2004_POL;
+				case JointCodeNumber.JointCodeCSN_ENV_1993_1997_04:
+				case JointCodeNumber.JointCodeEurocodeSteel_ENV_DIS:
+					return Data.JointCodeNumber.EURO;
+				case JointCodeNumber.EN1993_1_8:
+					if (name != null && name.StartsWith("NF "))
+						return Data.JointCodeNumber.EURO2004_FRA;
+					if (name != null && name.StartsWith("SS "))
+						return Data.JointCodeNumber.EURO2004_SWE;
+					return Data.JointCodeNumber.EURO2004;
+				default:
+					return (Data.JointCodeNumber)(short)code;
+			}
 		}
 
 		private void ReadDiagonal(RJointGussetDiagonale diagonal, Data.BarParams bar)

@@ -125,6 +125,16 @@ namespace Modules.Tests.DSteelConnGussBracing
 		}
 
 		[Fact]
+		public void APnProjectShowsTheConnectorsWeldLengths()
+		{
+			model.Application.Project.Preferences.SetActiveCode(IRobotCodeType.I_CDT_JOINT, 10, "PN-90/B-03200");
+			REXExtension extension = Start();
+
+			Assert.Equal(Data.JointCodeNumber.PN03200, ((Data)extension.GetData()).globalParams.code);
+			Assert.True(Find<Control>(extension, "L4", "usrCtrlConnectorsRight").Controls.Find("l1EditBox", true)[0].Visible);
+		}
+
+		[Fact]
 		public void PlatePageEditsTheGussetPlatesData()
 		{
 			REXExtension extension = Start();
