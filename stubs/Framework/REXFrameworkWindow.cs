@@ -97,6 +97,9 @@ namespace Autodesk.REX.Framework
 			REXFrameworkPage p = pages.Find(x => x.Name == name);
 			if (p == null || CurrentPage == name && page.Controls.Count > 0)
 				return;
+			// The page left is hidden, as the host hides it, so showing it again raises its VisibleChanged.
+			foreach (Control shown in page.Controls)
+				shown.Visible = false;
 			page.Controls.Clear();
 			if (p.Control != null)
 			{

@@ -202,6 +202,8 @@ namespace REX.DSteelConnB2G
 
 			m_ControlSelection.SetLayout();
 			m_ControlProfiles.SetLayout();
+			// Hidden until its layout item shows it: its showing lays out one beam or the two beams' tabs.
+			m_ControlProfiles.Visible = false;
 			Layout.AddLayout(new REXLayoutItem(REXLayoutItem.LayoutType.BOTTOM_WINDOW, "Selection", "", "Joint type", 2, m_ControlSelection, null, 0));
 			Layout.AddLayout(new REXLayoutItem(REXLayoutItem.LayoutType.BOTTOM_WINDOW, "Profiles", "", "Profiles", 2, m_ControlProfiles, null, 1));
 			int index = 2;
