@@ -408,12 +408,12 @@ namespace REX.DSteelConnGussComponents
 
 				case Data.DiagPosition.long_arm_rot:
 				case Data.DiagPosition.isosceles_rot:
-				case Data.DiagPosition.flange_rot:
+				case Data.DiagPosition.flange:
 					this.positionComboBox.SelectedIndex = 1;
 					break;
 
 				case Data.DiagPosition.short_arm:
-				case Data.DiagPosition.flange:
+				case Data.DiagPosition.flange_rot:
 					this.positionComboBox.SelectedIndex = 2;
 					break;
 

@@ -16,7 +16,7 @@ namespace Modules.Tests.DSteelConnGussBracing
 	/// the user edits them, OK writes the joint back.</summary>
 	public class GussBracingTests
 	{
-		private readonly RobotModel model = RobotModel.Load(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "models", "gusset-robot.txt"));
+		private RobotModel model = RobotModel.Load(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "models", "gusset-robot.txt"));
 
 		private REXExtension Start()
 		{
@@ -99,6 +99,22 @@ namespace Modules.Tests.DSteelConnGussBracing
 			Assert.Equal(0.785398, joint.DiagLeftUpper.Angle, 6);
 			Assert.Equal((int)Data.DiagPosition.isosceles_rot, joint.DiagLeftUpper.Position);
 			Assert.Equal("L 80x8", joint.DiagLeftUpper.Profile.Section);
+		}
+
+		[Fact]
+		public void AChannelsFlangePositionIsShownAsFlange()
+		{
+			string path = Path.Combine(Path.GetTempPath(), "gusset-channel-" + Guid.NewGuid().ToString("N") + ".txt");
+			File.WriteAllText(path, File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "models", "gusset-robot.txt"))
+				.Replace("label I_LT_BAR_SECTION \"L 80x8\"", "database \"UPN 100\" ShapeType=37 I_BSDV_D=0.1 I_BSDV_BF=0.05 I_BSDV_TW=0.006 I_BSDV_TF=0.0085\nlabel I_LT_BAR_SECTION \"L 80x8\"\nlabel I_LT_BAR_SECTION \"UPN 100\"")
+				.Replace("bar 1 StartNode=1 EndNode=2 section=\"L 80x8\"", "bar 1 StartNode=1 EndNode=2 section=\"UPN 100\"")
+				.Replace("DiagLeftUpper.Position=0", "DiagLeftUpper.Position=7"));
+			model = RobotModel.Load(path);
+			File.Delete(path);
+			REXExtension extension = Start();
+
+			Assert.Equal(Data.DiagPosition.flange, ((Data)extension.GetData()).diagonalUpperLeft.bar.diagPosition);
+			Assert.Equal(1, ((ComboBox)Find<Control>(extension, "L2", "usrCtrlBarLeft").Controls.Find("positionComboBox", true)[0]).SelectedIndex);
 		}
 
 		[Fact]
