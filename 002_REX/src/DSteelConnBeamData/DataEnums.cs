@@ -41,13 +41,14 @@ namespace REX.DSteelConnBeamData
 			packed = 5,
 		}
 
-		/// <summary>A part's position: an angle over or under the beam, a seat's leg to the left or right.</summary>
+		/// <summary>A part's position: an angle over or under the beam, a seat's leg to the left or right
+		/// (the angle editor takes its combo's index as the position: 0 over, 1 under).</summary>
 		public enum Position
 		{
 			left = 0,
 			right = 1,
-			OVER = 2,
-			UNDER = 3,
+			OVER = 0,
+			UNDER = 1,
 		}
 
 		public enum WeldType

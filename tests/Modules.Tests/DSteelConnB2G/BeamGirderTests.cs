@@ -147,10 +147,12 @@ namespace Modules.Tests.DSteelConnB2G
 			UsrCtrlAngle right = (UsrCtrlAngle)Page("Angles").rightControl;
 			Field<ComboBox>(right, "Conn2BeamComboBoxImage").SelectedIndex = 0;
 			Field<ComboBox>(right, "Conn2MainComboBoxImage").SelectedIndex = 0;
+			Field<ComboBox>(right, "PositionComboBoxImage").SelectedIndex = 1;
 
 			Assert.Equal(Data.FixType.welded, data.AngleRight.joint2beam);
 			Assert.Equal(Data.FixType.welded, data.AngleRight.joint2main);
 			Assert.Equal(Data.FixType.welded, data.AngleLeft.joint2main);
+			Assert.Equal(Data.Position.UNDER, data.AngleRight.position);
 		}
 
 		[Fact]
