@@ -35,7 +35,8 @@ namespace REX.DSteelConnBeamData
 		/// <summary>The code, the bolt choices and the shear setting of all bolts.</summary>
 		public class GlobalParams
 		{
-			public enum BoltsType { vertical, horizontal, M12, M16 }
+			/// <summary>The bolts' layout; the angle editor's old-code combo names it by its pictures (M16 vertical, M12 horizontal).</summary>
+			public enum BoltsType { vertical, horizontal, M16 = vertical, M12 = horizontal }
 			public enum ConnectionType { b2g, b2c, g2b }
 
 			public JointCodeNumber code = JointCodeNumber.EURO2004;

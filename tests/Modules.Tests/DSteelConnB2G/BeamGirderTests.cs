@@ -95,6 +95,18 @@ namespace Modules.Tests.DSteelConnB2G
 		}
 
 		[Fact]
+		public void AnOldCodesAngleEditorKeepsTheBoltsLayout()
+		{
+			RobotModel model = RobotModel.Load("models/beam-girder-robot.txt");
+			model.Application.Project.Preferences.SetActiveCode(RobotOM.IRobotCodeType.I_CDT_JOINT, 2, "CM66");
+			REXExtension cm66 = Start(model);
+
+			Assert.True(cm66.OnCanClose(REXCanCloseType.OK));
+
+			Assert.Equal(Data.GlobalParams.BoltsType.vertical, ((Data)Property(cm66, "Data")).Global.boltsType);
+		}
+
+		[Fact]
 		public void ChoosingPlatesWritesTheSelectionTheExistFlagsAndThePages()
 		{
 			Field<CheckBox>(ComponentType, "PlateCheckBox").Checked = true;
