@@ -27,18 +27,19 @@ namespace REX.DSteelConnBeamData
 			right,
 		}
 
-		/// <summary>How a part is fixed to a member. The spellings that mean the same share one value.</summary>
+		/// <summary>How a part is fixed to a member. The spellings that mean the same share one value (the
+		/// seat editor names welded filled and bolted anchor, and takes its combo's index as the value).</summary>
 		public enum FixType
 		{
 			welded = 0,
 			weld = welded,
 			WELD = welded,
+			filled = welded,
 			bolted = 1,
 			BOLT = bolted,
+			anchor = bolted,
 			no = 2,
-			filled = 3,
-			anchor = 4,
-			packed = 5,
+			packed = 3,
 		}
 
 		/// <summary>A part's position: an angle over or under the beam, a seat's leg to the left or right

@@ -168,6 +168,19 @@ namespace Modules.Tests.DSteelConnB2G
 		}
 
 		[Fact]
+		public void ASeatBoltedToTheBeamKeepsItsBoltsPage()
+		{
+			Field<CheckBox>(ComponentType, "SeatsCheckBox").Checked = true;
+			ComboBox toBeam = Field<ComboBox>(((UsrCtrlSeats)Page("Seats").rightControl).seatUpper, "Conn2BeamComboBoxImage");
+
+			toBeam.SelectedIndex = 0;
+			Assert.Equal(Data.FixType.welded, data.SeatRight.upper.joint2beam);
+			toBeam.SelectedIndex = 1;
+			Assert.Equal(Data.FixType.bolted, data.SeatRight.upper.joint2beam);
+			Assert.True(extension.Layout.GetItem("SeatBolts").Visible);
+		}
+
+		[Fact]
 		public void OkWritesThePagesIntoTheData()
 		{
 			UsrCtrlAngle right = (UsrCtrlAngle)Page("Angles").rightControl;
