@@ -6,6 +6,7 @@ using REX.Common;
 using REX.DSteelConnBeamData;
 using REX.DSteelConnB2G.Resources.Dialogs;
 using REX.DSteelConnComponents;
+using HostCode = REX.Common.Steel.Connections.JointCodeNumber;
 
 namespace REX.DSteelConnB2G
 {
@@ -76,8 +77,9 @@ namespace REX.DSteelConnB2G
 
 		/// <summary>
 		/// The host's steel materials and bolt table, for the part editors' combos; the host's open
-		/// joint (-1: the current one) and its members: the first element is the
-		/// girder, the second the right beam, a third the left beam (which sets beamExistLeft).
+		/// joint (-1: the current one) and its members (section, material and the section's dimensions,
+		/// as the sibling factories read them): the first element is the girder, the second the right
+		/// beam, a third the left beam (which sets beamExistLeft).
 		/// </summary>
 		private void ReadJoint()
 		{
@@ -88,6 +90,8 @@ namespace REX.DSteelConnB2G
 			if (app == null)
 				return;
 			REX.Common.Robot.Tools.RobotDataManagers.LoadSteelMaterials(ref m_Data.Global.availableMaterials, app);
+			m_Data.Global.code = Code((HostCode)app.Project.Preferences.GetActiveCodeNumber(IRobotCodeType.I_CT_STEEL_CONNECTIONS),
+				app.Project.Preferences.GetActiveCode(IRobotCodeType.I_CT_STEEL_CONNECTIONS));
 			RJointBeamGirder joint = app.Project.Connections.Get(-1) as RJointBeamGirder;
 			if (joint != null)
 			{
@@ -108,7 +112,41 @@ namespace REX.DSteelConnB2G
 			m_Data.Global.isFromStructure = m_JointInfo.DefType == IRJointConnectionDefType.I_JCDT_IN_STRUCTURE;
 		}
 
-		private static void ReadMember(RobotApplication app, int bar, RJointProfile profile, REX.Common.Robot.Tools.SectionParams section)
+		/// <summary>
+		/// The joint code the parts' editors follow, from the project's steel connections code (as the
+		/// tube truss reads it); a code they do not know keeps the Eurocode 2004 default.
+		/// </summary>
+		internal static Data.JointCodeNumber Code(HostCode code, string name)
+		{
+			switch (code)
+			{
+				case HostCode.CM66:
+				case HostCode.CM66LS:
+					return Data.JointCodeNumber.CM66;
+				case HostCode.JointCodeCSN_ENV_1993_1997_04:
+				case HostCode.JointCodeEurocodeSteel_ENV_DIS:
+					return Data.JointCodeNumber.EURO;
+				case HostCode.PN90:
+				case HostCode.PN90p:
+				case HostCode.PN90n:
+				case HostCode.PN90np:
+				case HostCode.PN90pp:
+					return Data.JointCodeNumber.PN03200;
+				case HostCode.PN_EN_1993:
+					return Data.JointCodeNumber.EURO2004_POL;
+				case HostCode.EN1993_1_8:
+				case HostCode.EN1993_1_8_NA:
+					if (name != null && name.StartsWith("NF "))
+						return Data.JointCodeNumber.EURO2004_FRA;
+					if (name != null && name.StartsWith("SS "))
+						return Data.JointCodeNumber.EURO2004_SWE;
+					return Data.JointCodeNumber.EURO2004;
+				default:
+					return Data.JointCodeNumber.EURO2004;
+			}
+		}
+
+		private void ReadMember(RobotApplication app, int bar, RJointProfile profile, REX.Common.Robot.Tools.SectionParams section)
 		{
 			RobotBar robotBar = app.Project.Structure.Bars.Get(bar) as RobotBar;
 			if (robotBar == null)
@@ -118,8 +156,7 @@ namespace REX.DSteelConnB2G
 				profile.Section = robotBar.GetLabel(IRobotLabelType.I_LT_BAR_SECTION).Name;
 			if (robotBar.HasLabel(IRobotLabelType.I_LT_BAR_MATERIAL) == 1)
 				profile.Material = robotBar.GetLabel(IRobotLabelType.I_LT_BAR_MATERIAL).Name;
-			section.name = profile.Section;
-			section.materialName = profile.Material;
+			REX.Common.Robot.Tools.RobotDataManagers.ReadSectionData(m_JointInfo.Node, profile, ref section, app, Units, m_JointInfo.DefType);
 		}
 
 		public override void OnCreateDialogs()
@@ -165,6 +202,8 @@ namespace REX.DSteelConnB2G
 
 			m_ControlSelection.SetLayout();
 			m_ControlProfiles.SetLayout();
+			// Hidden until its layout item shows it: its showing lays out one beam or the two beams' tabs.
+			m_ControlProfiles.Visible = false;
 			Layout.AddLayout(new REXLayoutItem(REXLayoutItem.LayoutType.BOTTOM_WINDOW, "Selection", "", "Joint type", 2, m_ControlSelection, null, 0));
 			Layout.AddLayout(new REXLayoutItem(REXLayoutItem.LayoutType.BOTTOM_WINDOW, "Profiles", "", "Profiles", 2, m_ControlProfiles, null, 1));
 			int index = 2;

@@ -27,27 +27,29 @@ namespace REX.DSteelConnBeamData
 			right,
 		}
 
-		/// <summary>How a part is fixed to a member. The spellings that mean the same share one value.</summary>
+		/// <summary>How a part is fixed to a member. The spellings that mean the same share one value (the
+		/// seat editor names welded filled and bolted anchor, and takes its combo's index as the value).</summary>
 		public enum FixType
 		{
 			welded = 0,
 			weld = welded,
 			WELD = welded,
+			filled = welded,
 			bolted = 1,
 			BOLT = bolted,
+			anchor = bolted,
 			no = 2,
-			filled = 3,
-			anchor = 4,
-			packed = 5,
+			packed = 3,
 		}
 
-		/// <summary>A part's position: an angle over or under the beam, a seat's leg to the left or right.</summary>
+		/// <summary>A part's position: an angle over or under the beam, a seat's leg to the left or right
+		/// (the angle editor takes its combo's index as the position: 0 over, 1 under).</summary>
 		public enum Position
 		{
 			left = 0,
 			right = 1,
-			OVER = 2,
-			UNDER = 3,
+			OVER = 0,
+			UNDER = 1,
 		}
 
 		public enum WeldType

@@ -20,7 +20,12 @@ namespace Modules.Tests.DSteelConnB2G
 
 		public BeamGirderTests()
 		{
-			RobotModel model = RobotModel.Load("models/beam-girder-robot.txt");
+			extension = Start(RobotModel.Load("models/beam-girder-robot.txt"));
+			data = (Data)Property(extension, "Data");
+		}
+
+		private static REXExtension Start(RobotModel model)
+		{
 			REXContext context = new REXContext();
 			context.Control.Mode = REXMode.RT;
 			context.Control.UnitsSystem = REXUnitsSystemType.METRIC;
@@ -29,8 +34,7 @@ namespace Modules.Tests.DSteelConnB2G
 			new REXEnvironment(REXConst.ENG_DedicatedVersionName).LoadEngine(ref context);
 			REX.DSteelConnB2G.Application start = new REX.DSteelConnB2G.Application();
 			Assert.True(start.Create(ref context));
-			extension = start.ApplicationRef.GetExtension();
-			data = (Data)Property(extension, "Data");
+			return start.ApplicationRef.GetExtension();
 		}
 
 		private static object Property(object owner, string name)
@@ -69,6 +73,37 @@ namespace Modules.Tests.DSteelConnB2G
 			Assert.True(extension.Layout.GetItem("Angles").Visible);
 			Assert.False(extension.Layout.GetItem("Plates").Visible);
 			Assert.False(extension.Layout.GetItem("Stiffeners").Visible);
+		}
+
+		[Fact]
+		public void TheMembersSectionsAreReadSoTheCentredAngleSitsMidDepth()
+		{
+			Assert.Equal(0.4, data.Girder.Dimens.h, 6);
+			Assert.Equal(0.3, data.BeamRight.Dimens.h, 6);
+			Assert.Equal((0.3 - data.AngleRight.length.val) / 2, data.AngleRight.distance, 6);
+		}
+
+		[Fact]
+		public void TheProjectsJointCodeIsTheEditorsCode()
+		{
+			RobotModel model = RobotModel.Load("models/beam-girder-robot.txt");
+			model.Application.Project.Preferences.SetActiveCode(RobotOM.IRobotCodeType.I_CDT_JOINT, 2, "CM66");
+			Data cm66 = (Data)Property(Start(model), "Data");
+
+			Assert.Equal(Data.JointCodeNumber.EURO2004, data.Global.code);
+			Assert.Equal(Data.JointCodeNumber.CM66, cm66.Global.code);
+		}
+
+		[Fact]
+		public void AnOldCodesAngleEditorKeepsTheBoltsLayout()
+		{
+			RobotModel model = RobotModel.Load("models/beam-girder-robot.txt");
+			model.Application.Project.Preferences.SetActiveCode(RobotOM.IRobotCodeType.I_CDT_JOINT, 2, "CM66");
+			REXExtension cm66 = Start(model);
+
+			Assert.True(cm66.OnCanClose(REXCanCloseType.OK));
+
+			Assert.Equal(Data.GlobalParams.BoltsType.vertical, ((Data)Property(cm66, "Data")).Global.boltsType);
 		}
 
 		[Fact]
@@ -124,10 +159,25 @@ namespace Modules.Tests.DSteelConnB2G
 			UsrCtrlAngle right = (UsrCtrlAngle)Page("Angles").rightControl;
 			Field<ComboBox>(right, "Conn2BeamComboBoxImage").SelectedIndex = 0;
 			Field<ComboBox>(right, "Conn2MainComboBoxImage").SelectedIndex = 0;
+			Field<ComboBox>(right, "PositionComboBoxImage").SelectedIndex = 1;
 
 			Assert.Equal(Data.FixType.welded, data.AngleRight.joint2beam);
 			Assert.Equal(Data.FixType.welded, data.AngleRight.joint2main);
 			Assert.Equal(Data.FixType.welded, data.AngleLeft.joint2main);
+			Assert.Equal(Data.Position.UNDER, data.AngleRight.position);
+		}
+
+		[Fact]
+		public void ASeatBoltedToTheBeamKeepsItsBoltsPage()
+		{
+			Field<CheckBox>(ComponentType, "SeatsCheckBox").Checked = true;
+			ComboBox toBeam = Field<ComboBox>(((UsrCtrlSeats)Page("Seats").rightControl).seatUpper, "Conn2BeamComboBoxImage");
+
+			toBeam.SelectedIndex = 0;
+			Assert.Equal(Data.FixType.welded, data.SeatRight.upper.joint2beam);
+			toBeam.SelectedIndex = 1;
+			Assert.Equal(Data.FixType.bolted, data.SeatRight.upper.joint2beam);
+			Assert.True(extension.Layout.GetItem("SeatBolts").Visible);
 		}
 
 		[Fact]

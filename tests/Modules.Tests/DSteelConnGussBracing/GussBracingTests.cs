@@ -16,7 +16,7 @@ namespace Modules.Tests.DSteelConnGussBracing
 	/// the user edits them, OK writes the joint back.</summary>
 	public class GussBracingTests
 	{
-		private readonly RobotModel model = RobotModel.Load(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "models", "gusset-robot.txt"));
+		private RobotModel model = RobotModel.Load(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "models", "gusset-robot.txt"));
 
 		private REXExtension Start()
 		{
@@ -102,6 +102,22 @@ namespace Modules.Tests.DSteelConnGussBracing
 		}
 
 		[Fact]
+		public void AChannelsFlangePositionIsShownAsFlange()
+		{
+			string path = Path.Combine(Path.GetTempPath(), "gusset-channel-" + Guid.NewGuid().ToString("N") + ".txt");
+			File.WriteAllText(path, File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "models", "gusset-robot.txt"))
+				.Replace("label I_LT_BAR_SECTION \"L 80x8\"", "database \"UPN 100\" ShapeType=37 I_BSDV_D=0.1 I_BSDV_BF=0.05 I_BSDV_TW=0.006 I_BSDV_TF=0.0085\nlabel I_LT_BAR_SECTION \"L 80x8\"\nlabel I_LT_BAR_SECTION \"UPN 100\"")
+				.Replace("bar 1 StartNode=1 EndNode=2 section=\"L 80x8\"", "bar 1 StartNode=1 EndNode=2 section=\"UPN 100\"")
+				.Replace("DiagLeftUpper.Position=0", "DiagLeftUpper.Position=7"));
+			model = RobotModel.Load(path);
+			File.Delete(path);
+			REXExtension extension = Start();
+
+			Assert.Equal(Data.DiagPosition.flange, ((Data)extension.GetData()).diagonalUpperLeft.bar.diagPosition);
+			Assert.Equal(1, ((ComboBox)Find<Control>(extension, "L2", "usrCtrlBarLeft").Controls.Find("positionComboBox", true)[0]).SelectedIndex);
+		}
+
+		[Fact]
 		public void ConnectorsPageReadsTheBoltsAndWritesTheirCountWithItsSpacings()
 		{
 			REXExtension extension = Start();
@@ -122,6 +138,16 @@ namespace Modules.Tests.DSteelConnGussBracing
 			Assert.Equal(0.06, connector.Spacings.Get(3), 6);
 			Assert.Equal("8.8", connector.ClassName);
 			Assert.Equal("M16", connector.DiameterName);
+		}
+
+		[Fact]
+		public void APnProjectShowsTheConnectorsWeldLengths()
+		{
+			model.Application.Project.Preferences.SetActiveCode(IRobotCodeType.I_CDT_JOINT, 10, "PN-90/B-03200");
+			REXExtension extension = Start();
+
+			Assert.Equal(Data.JointCodeNumber.PN03200, ((Data)extension.GetData()).globalParams.code);
+			Assert.True(Find<Control>(extension, "L4", "usrCtrlConnectorsRight").Controls.Find("l1EditBox", true)[0].Visible);
 		}
 
 		[Fact]
