@@ -160,5 +160,13 @@ namespace Modules.Tests.DM2008ConcentricBracings
 			}
 			Assert.Contains("not a steel project", output.ToString());
 		}
+
+		[Fact]
+		public void NotesCommandWritesTheColumnsAndBracingsPages()
+		{
+			string html = Common.NotesRun.Of(model, new REX.DM2008ConcentricBracings.Application());
+			foreach (string title in new[] { "Concentric bracing frames - columns", "Concentric bracing frames - bracings", "cbf-robot.txt" })
+				Assert.Contains(title, html);
+		}
 	}
 }

@@ -133,6 +133,23 @@ namespace Modules.Tests.DM2008EccentricBracings
 			Assert.Contains("not verified", Field<RichTextBox>(Field<Control>(extension, "m_CtrlLinksVerifications"), "richTextBoxWarnings").Text);
 		}
 
+		/// <summary>A link whose Ω the code parameters' links page (020) turns off stays out of the Ω spread.</summary>
+		[Fact]
+		public void ALinkWhoseOmegaTheCodeParametersTurnOffIsLeftOutOfTheSpread()
+		{
+			REXContext context;
+			REX.DM2008SteelMembersCodeParameters.Application parameters = new REX.DM2008SteelMembersCodeParameters.Application();
+			Assert.True(AnalysisRun.Start(model, parameters, REXControlMode.Full, out context));
+			Control page = ((REX.DM2008SteelMembersCodeParameters.Extension)parameters.ApplicationRef.GetExtension()).CtrlEccentricLinks;
+			Field<CheckBox>(page, "checkBoxOmegaActive").Checked = false;
+			Field<REX.Controls.Forms.REXEditBox>(page, "rexEditBoxSelection").Text = "10";
+			Click(page, "buttonApply_Click");
+
+			Extension extension = Start();
+			CheckLinks(extension);
+			Assert.Equal(0, extension.Data.dm2008LinksVerifications.MaxDeltaPercentOmega);
+		}
+
 		[Fact]
 		public void MembersPageTicksTheMembersOfABarList()
 		{
@@ -185,6 +202,14 @@ namespace Modules.Tests.DM2008EccentricBracings
 			Extension extension = Start();
 			Assert.Equal(5.85, extension.Data.Qx, 6);
 			Assert.Equal(q.Data.Qz, extension.Data.Qz, 6);
+		}
+
+		[Fact]
+		public void NotesCommandWritesTheLinksAndMembersPages()
+		{
+			string html = Common.NotesRun.Of(model, new REX.DM2008EccentricBracings.Application());
+			foreach (string title in new[] { "Eccentric bracing frames - links check", "Eccentric bracing diagonal", "Eccentric bracing frames - members check", "ebf-robot.txt" })
+				Assert.Contains(title, html);
 		}
 	}
 }

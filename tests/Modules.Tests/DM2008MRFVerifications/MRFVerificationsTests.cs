@@ -121,21 +121,9 @@ namespace Modules.Tests.DM2008MRFVerifications
 		[Fact]
 		public void NotesCommandWritesOneReportOfEveryPage()
 		{
-			System.Environment.SetEnvironmentVariable("HOSTRUN_PRESS", "notes,ok");
-			try
-			{
-				REXContext context;
-				REX.DM2008MRFVerifications.Application start = new REX.DM2008MRFVerifications.Application();
-				Assert.True(AnalysisRun.Start(model, start, REXControlMode.Full, out context));
-				start.Show();
-				string html = System.IO.File.ReadAllText(context.Extension.Notes);
-				foreach (string title in new[] { "Moment resisting frames: beams", "Moment resisting frames: columns", "Moment resisting frames: nodes", "mrf-robot.txt" })
-					Assert.Contains(title, html);
-			}
-			finally
-			{
-				System.Environment.SetEnvironmentVariable("HOSTRUN_PRESS", null);
-			}
+			string html = Common.NotesRun.Of(model, new REX.DM2008MRFVerifications.Application());
+			foreach (string title in new[] { "Moment resisting frames: beams", "Moment resisting frames: columns", "Moment resisting frames: nodes", "mrf-robot.txt" })
+				Assert.Contains(title, html);
 		}
 	}
 }

@@ -70,5 +70,13 @@ namespace Modules.Tests.DM2008SteelMembersCodeParameters
 			Assert.Equal("Y", grid.Rows[1].Cells[5].Value);
 			Assert.Equal("YZ", grid.Rows[0].Cells[5].Value);
 		}
+
+		[Fact]
+		public void NotesCommandWritesEveryPagesTable()
+		{
+			string html = Common.NotesRun.Of(model, new REX.DM2008SteelMembersCodeParameters.Application());
+			foreach (string title in new[] { "Rigid tube", "CBF bracings", "CBF beams and columns", "EBF elements", "EBF links", "MRF columns", "dm2008-frame.txt" })
+				Assert.Contains(title, html);
+		}
 	}
 }

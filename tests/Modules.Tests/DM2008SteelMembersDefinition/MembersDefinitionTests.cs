@@ -94,6 +94,21 @@ namespace Modules.Tests.DM2008SteelMembersDefinition
 		}
 
 		[Fact]
+		public void DeleteRemovesTheSelectedMembersAndDeleteAllTheRestFromTheHost()
+		{
+			DataGridView grid = Find<DataGridView>(extension.CtrlMembers, "dataGridViewSteelMembers");
+			grid.ClearSelection();
+			grid.Rows[4].Selected = true;
+			Press(extension.CtrlMembers, "buttonDelete");
+			Assert.Equal("1 2 3 4 7 8", Stored("Members"));
+			Assert.Equal(6, grid.Rows.Count);
+
+			Press(extension.CtrlMembers, "buttonDeleteAll");
+			Assert.Empty(extension.Data.steelElementList);
+			Assert.Equal("", Stored("Members"));
+		}
+
+		[Fact]
 		public void CountsTheMembersPerRoleAndMakesTheGroupsAskedFor()
 		{
 			extension.CtrlGroups.SetDialog();
@@ -156,6 +171,15 @@ namespace Modules.Tests.DM2008SteelMembersDefinition
 			extension.OnRun();
 			RobotGroupServer groups = model.Application.Project.Structure.Groups;
 			Assert.Equal("1to4", groups.Get(IRobotObjectType.I_OT_BAR, groups.Find(IRobotObjectType.I_OT_BAR, "Pillars")).SelList);
+		}
+
+		[Fact]
+		public void NotesCommandListsTheSeismicMembers()
+		{
+			string html = Common.NotesRun.Of(model, new REX.DM2008SteelMembersDefinition.Application());
+			Assert.Contains("Seismic members", html);
+			Assert.Contains("X diagonal concentric bracing", html);
+			Assert.Contains("dm2008-frame.txt", html);
 		}
 	}
 }

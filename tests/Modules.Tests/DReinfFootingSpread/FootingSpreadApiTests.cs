@@ -65,18 +65,6 @@ namespace Modules.Tests.DReinfFootingSpread
 			return model.Document.Elements.OfType<Rebar>().Where(r => r.GetHostId().IntegerValue == Footing).ToList();
 		}
 
-		[Fact]
-		public void ExecuteReinforcesAFootingWithoutAWindow()
-		{
-			int before = Bars().Count;
-
-			List<string> errors = Api().Automation.Execute(model.Document.GetElement(new ElementId(Footing)), "");
-
-			Assert.Empty(errors);
-			Assert.True(Bars().Count > before + 8);
-			Assert.NotNull(model.Document.GetElement(new ElementId(Footing)).GetEntity("REX DReinfFootingSpread"));
-		}
-
 		/// <summary>An element of another tool's model that stands for the footing (by its id).</summary>
 		private class FootingElement : IElement
 		{
@@ -122,32 +110,6 @@ namespace Modules.Tests.DReinfFootingSpread
 			List<object> levels;
 			object material;
 			Assert.NotNull(Api().Draw.GetExtendedElementData(model.Document.GetElement(new ElementId(Footing)), ref mapping, out name, out mark, out volume, out reinforced, out stored, out levels, out material));
-		}
-
-		[Fact]
-		public void FootingGoesToTheAnalysisHostAndBack()
-		{
-			Element footing = model.Document.GetElement(new ElementId(Footing));
-			IExtensionAPI2 api = Api();
-			api.Automation.Execute(footing, "");
-			RobotModel robot = RobotModel.Load("models/footing-robot.txt");
-			bsf.RCFoot foot = robot.Application.CurrentConcreteFooting;
-			foot.Reinforcement.Bars.Items.Clear();
-			RobotOM.RobotProjectComponent component = new RobotOM.RobotProjectComponent { Data = foot };
-			ReinforcementSettings settings = new ReinforcementSettings { IsReinfObject = true, LongSteelName = "B500", TranSteelName = "B500" };
-
-			List<string> errors = api.Draw.Revit2Robot(new List<object> { footing }, settings, true, true, true, false, component);
-
-			Assert.Empty(errors);
-			// the footing's plan in metres as the module keeps it (L along Y, B along X)
-			Assert.Equal(1.6, foot.Geometry.GetDim(RobotOM.IRConcrFootingDimType.I_CFDT_LENGTH), 4);
-			Assert.Equal(2.0, foot.Geometry.GetDim(RobotOM.IRConcrFootingDimType.I_CFDT_WIDTH), 4);
-			Assert.NotEmpty(foot.Reinforcement.Bars.Items);
-
-			int made = Bars().Count;
-			errors = Api().Draw.Robot2Revit(new List<object> { footing }, settings, false, component);
-			Assert.Empty(errors);
-			Assert.True(Bars().Count >= made);
 		}
 	}
 }

@@ -45,5 +45,16 @@ namespace Modules.Tests.DReinfFootingSpread
 			Assert.Equal(8, bars.Count(b => b.SubType == butl.IRCBarSubType.I_CBST_SpreadDowel));
 			Assert.Single(bars, b => b.Type == butl.IRCBarType.BT_TRANSVERSE && b.Count > 1);
 		}
+
+		[Fact]
+		public void AFootingOfTheComplicatedTypeIsRefusedWithTheReason()
+		{
+			RobotModel model = RobotModel.Load("models/footing-robot-complicated.txt");
+			StringWriter output = new StringWriter();
+
+			Assert.Equal(REXResultType.ERROR, AnalysisRun.Run(model, new REX.DReinfFootingSpread.Application(), output));
+			Assert.Contains("Critical error: This footing's geometry is not supported", output.ToString());
+			Assert.Empty(model.Application.CurrentConcreteFooting.Reinforcement.Bars.Items);
+		}
 	}
 }

@@ -71,5 +71,22 @@ namespace Modules.Tests.DSteelConnB2CEP
 			Assert.Equal(25, joint.Made.Select(RbcsModel.Get).OfType<RbcsPlate>().Single().Thick, 6);
 			Assert.Equal(175, ((RbcsProfile)RbcsModel.Get(2)).Machinings.Single().Origin.x + 150, 6);
 		}
+
+		[Fact]
+		public void McopyCopiesTheJointOntoTheSelectedPairAndUpdateRebuildsIt()
+		{
+			StartB2CEP.Detailing("create", e => Enter(e, 0.02));
+			Assert.Equal(REXResultType.UNDEFINED, StartB2CEP.Detailing("mcopy"));
+			RbcsConnectionRecord copy = RbcsModel.Connections.Values.Single(c => c.DefaultKey == null && c.BaseParts.Contains(4));
+			Assert.True(copy.Valid);
+			Assert.Equal(new[] { 3, 4 }, copy.BaseParts);
+			Assert.Equal(20, copy.Made.Select(RbcsModel.Get).OfType<RbcsPlate>().Single().Thick, 6);
+			Assert.Single(((RbcsProfile)RbcsModel.Get(4)).Machinings);
+
+			int[] before = copy.Made.ToArray();
+			StartB2CEP.Detailing("update");
+			Assert.Equal(4, copy.Made.Count);
+			Assert.Empty(before.Intersect(copy.Made));
+		}
 	}
 }

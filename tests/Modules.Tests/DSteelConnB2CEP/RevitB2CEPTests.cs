@@ -53,6 +53,17 @@ namespace Modules.Tests.DSteelConnB2CEP
 		}
 
 		[Fact]
+		public void ClearDeletesTheConnectionAndTheMembersData()
+		{
+			Run();
+			Environment.SetEnvironmentVariable("HOSTRUN_PRESS", "clear");
+
+			Assert.Equal(Result.Succeeded, Run());
+			Assert.DoesNotContain(model.Document.Elements.OfType<FamilyInstance>(), e => e.Category.Id.IntegerValue == (int)BuiltInCategory.OST_StructConnections);
+			Assert.Null(model.Document.GetElement(new ElementId(20)).GetEntity("REX DSteelConnB2CEP"));
+		}
+
+		[Fact]
 		public void ConcreteColumnIsRefused()
 		{
 			((FamilyInstance)model.Document.GetElement(new ElementId(20))).StructuralMaterialType = StructuralMaterialType.Concrete;

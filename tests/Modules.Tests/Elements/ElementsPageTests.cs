@@ -59,6 +59,27 @@ namespace Modules.Tests.Elements
 		}
 
 		[Fact]
+		public void ClickOnATypeRowsIconHidesAndShowsItsGroups()
+		{
+			ElementsPage page = Page();
+			DataGridView grid = Find<DataGridView>(page, "dataGridView");
+			System.Reflection.MethodInfo click = typeof(DataGridView).GetMethod("OnCellClick", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
+			click.Invoke(grid, new object[] { new DataGridViewCellEventArgs(0, 0) });
+			Assert.Equal(new[] { true, false, true, true }, grid.Rows.Cast<DataGridViewRow>().Select(r => r.Visible));
+			click.Invoke(grid, new object[] { new DataGridViewCellEventArgs(0, 0) });
+			Assert.True(grid.Rows[1].Visible);
+		}
+
+		[Fact]
+		public void ReportListsEachGroupWithItsCountAndIds()
+		{
+			string path = Path.GetTempFileName();
+			((REX.Elements.Main.ElementsCollection)Page().ElementsCollection).SaveToTxt(path);
+			Assert.Equal(new[] { "Type\tName\tCount\tIDs", "Beam\tB-7\t3\t10, 11, 12", "Column\tC20\t1\t20" }, File.ReadAllLines(path));
+			File.Delete(path);
+		}
+
+		[Fact]
 		public void GroupingCheckBoxSwitchesToOneRowAnElement()
 		{
 			ElementsPage page = Page();
