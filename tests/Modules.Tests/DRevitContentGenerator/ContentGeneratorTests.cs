@@ -134,6 +134,28 @@ namespace Modules.Tests.DRevitContentGenerator
 			Assert.All(families, f => { Assert.Equal("Circle 1", f.TypeName); Assert.False(f.Parameters.Tapered); });
 		}
 
+		/// <summary>The parametric page's Add: the new-section dialog's choices make the section.</summary>
+		[Fact]
+		public void AddAsksTheDialogForTheNewSection()
+		{
+			Control page = (Control)Page(Start(), ECategoryType.ParametricSection);
+			Timer timer = new Timer { Interval = 50 };
+			timer.Tick += (s, e) =>
+			{
+				Form dialog = System.Windows.Forms.Application.OpenForms.OfType<REX.DRevitContentGenerator.Resources.Dialogs.DialogParametricSections>().FirstOrDefault();
+				if (dialog == null)
+					return;
+				timer.Stop();
+				((RadioButton)dialog.Controls.Find("radio_wood", true)[0]).Checked = true;
+				((RadioButton)dialog.Controls.Find("radio_tappered", true)[0]).Checked = true;
+				((Button)dialog.Controls.Find("ButtonApply", true)[0]).PerformClick();
+			};
+			timer.Start();
+			page.GetType().GetMethod("button_add_Click", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(page, new object[] { null, EventArgs.Empty });
+			timer.Dispose();
+			Assert.Contains(Node(Tree((IElementControl)page), "Wood", null).Nodes.Cast<TreeNode>(), n => n.Text.EndsWith(" tapered 1"));
+		}
+
 		[Fact]
 		public void RebarShapeVariantsFollowTheShapeParameters()
 		{
