@@ -95,6 +95,20 @@ namespace Modules.Tests.DReinfBeam
 		}
 
 		[Fact]
+		public void TheStirrupBarChosenOnTheStirrupPageIsTheOneWritten()
+		{
+			RobotModel model = RobotModel.Load("models/beam-rc-robot.txt");
+			AnalysisRun.Run(model, new REX.DReinfBeam.Application(), TextWriter.Null, ext =>
+			{
+				const BindingFlags all = BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic;
+				object page = ext.GetType().GetField("userControlStirrup", all).GetValue(ext);
+				ComboBox bars = (ComboBox)page.GetType().GetField("comboBox2", all).GetValue(page);
+				bars.SelectedIndex = bars.Items.Cast<REX.Common.Structural.Concrete.REXBar>().ToList().FindIndex(b => Math.Abs(b.Diameter - 0.012) < 1e-6);
+			});
+			Assert.Equal(0.012, model.Application.CurrentConcreteBeam.Reinforcement.Bars.Items.Single(b => b.Type == butl.IRCBarType.BT_TRANSVERSE).Diameter, 6);
+		}
+
+		[Fact]
 		public void AnotherBeamIsReinforcedByItsOwnGeometry()
 		{
 			AnalysisRun.Run(RobotModel.Load("models/beam-rc-robot.txt"), new REX.DReinfBeam.Application(), TextWriter.Null);
