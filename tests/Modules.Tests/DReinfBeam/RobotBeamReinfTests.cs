@@ -109,6 +109,23 @@ namespace Modules.Tests.DReinfBeam
 		}
 
 		[Fact]
+		public void TopBarsDividedOverTheSupportsAreWrittenPerSpan()
+		{
+			RobotModel model = RobotModel.Load("models/beam-rc-robot.txt");
+			AnalysisRun.Run(model, new REX.DReinfBeam.Application(), TextWriter.Null, ext =>
+			{
+				const BindingFlags all = BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic;
+				object page = ext.GetType().GetField("userControlBarDivision", all).GetValue(ext);
+				((CheckBox)page.GetType().GetField("chkTopBarDivision", all).GetValue(page)).Checked = true;
+				((RadioButton)page.GetType().GetField("rdoTopOverSupports", all).GetValue(page)).Checked = true;
+			});
+			var top = model.Application.CurrentConcreteBeam.Reinforcement.Bars.Items.Where(b => b.SubType == butl.IRCBarSubType.BST_LONG_MAIN_TOP).ToList();
+			// in place of the two bars over the beam's 9.9
+			Assert.True(top.Count > 2);
+			Assert.All(top, b => Assert.True(b.Segments.Sum(g => g[0]) < 7));
+		}
+
+		[Fact]
 		public void AnotherBeamIsReinforcedByItsOwnGeometry()
 		{
 			AnalysisRun.Run(RobotModel.Load("models/beam-rc-robot.txt"), new REX.DReinfBeam.Application(), TextWriter.Null);
