@@ -144,6 +144,23 @@ namespace Modules.Tests.DSteelConnB2G
 		}
 
 		[Fact]
+		public void ASymmetricalJointsLeftPlateIsCopiedFromTheRightOne()
+		{
+			Field<CheckBox>(ComponentType, "PlateCheckBox").Checked = true;
+			object beams = Field<object>(Selection, "ctrlBeamsNumber");
+			Field<RadioButton>(beams, "TwoBeamsRadioButton").Checked = true;
+			Field<CheckBox>(beams, "SymmetricalCheckBox").Checked = true;
+			UsrCtrlAngles plates = Page("Plates");
+			Field<ComboBox>(plates.rightControl, "Conn2BeamComboBoxImage").SelectedIndex = 1;
+			Assert.NotEqual(data.PlateRight.joint2beam, data.PlateLeft.joint2beam);
+
+			// the left tab shown
+			object left = plates.leftControl;
+			left.GetType().GetMethod("UsrCtrlPlate_VisibleChanged", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(left, new object[] { left, System.EventArgs.Empty });
+			Assert.Equal(data.PlateRight.joint2beam, data.PlateLeft.joint2beam);
+		}
+
+		[Fact]
 		public void TheShearPlaneOptionIsWrittenToAllBolts()
 		{
 			Field<CheckBox>(Selection, "ShearPlaneCheckBox").Checked = true;
