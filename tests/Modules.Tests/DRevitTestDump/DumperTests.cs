@@ -61,6 +61,15 @@ namespace Modules.Tests.DRevitTestDump
 		}
 
 		[Fact]
+		public void AllElementsWritesTheFamilyInstances()
+		{
+			XElement all = Dump("<allElements/>");
+
+			Assert.Equal(new[] { "query", "FamilyInstance_3", "FamilyInstance_4" }, all.Elements().Select(e => e.Name.LocalName));
+			Assert.Equal("Concrete", (string)all.Element("FamilyInstance_4").Element("StructuralMaterialType"));
+		}
+
+		[Fact]
 		public void TypeDumpWritesSymbolsWithTheirFamily()
 		{
 			XElement symbol = Dump("<allFamilySymbols/>").Element("FamilySymbol_450_x_450mm");
