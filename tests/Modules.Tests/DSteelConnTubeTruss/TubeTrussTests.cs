@@ -1,3 +1,4 @@
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using Autodesk.REX.Framework;
@@ -161,6 +162,14 @@ namespace Modules.Tests.DSteelConnTubeTruss
 			}
 			Assert.DoesNotContain("   # ", output.ToString());
 			return output.ToString();
+		}
+
+		[Fact]
+		public void MembersPanelsOfferTheProjectsSteels()
+		{
+			Start().OnSetDialogs();
+			foreach (Control member in Field<REX.DSteelConnTubeTruss.Resources.Dialogs.Robot.UserControlRobotElem[]>(extension, "m_Members"))
+				Assert.Equal(new object[] { "S235", "S355" }, Field<ComboBox>(member, "materialCombo").Items.Cast<object>());
 		}
 
 		[Fact]
