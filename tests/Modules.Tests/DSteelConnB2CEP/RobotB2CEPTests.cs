@@ -88,10 +88,9 @@ namespace Modules.Tests.DSteelConnB2CEP
 			Assert.Equal(10.0, knee.Beam.Angle, 6);
 		}
 
-		[Fact]
-		public void TheDataHandedToOtherToolsKeepsTheCM66FrictionCoefficient()
+		/// <summary>The module as another tool starts it in the analysis host; gives its factory.</summary>
+		private static object Factory(RobotModel model, out REX.Common.REXExtension extension)
 		{
-			RobotModel model = RobotModel.Load("models/b2cep-robot.txt");
 			REXContext context = new REXContext();
 			context.Product.Type = REXInterfaceType.Robot;
 			context.Control.UnitsSystem = REXUnitsSystemType.METRIC;
@@ -99,11 +98,40 @@ namespace Modules.Tests.DSteelConnB2CEP
 			new REXEnvironment(REX.Common.REXConst.ENG_DedicatedVersionName).LoadEngine(ref context);
 			REX.DSteelConnB2CEP.Application start = new REX.DSteelConnB2CEP.Application();
 			Assert.True(start.Create(ref context));
-			REX.Common.REXExtension extension = start.ApplicationRef.GetExtension();
+			extension = start.ApplicationRef.GetExtension();
+			return extension.GetType().GetProperty("CurrentFactory").GetValue(extension);
+		}
+
+		private static object Call(object factory, string name, params object[] args)
+		{
+			return factory.GetType().GetMethod(name).Invoke(factory, args);
+		}
+
+		[Fact]
+		public void TheDataHandedToOtherToolsKeepsTheCM66FrictionCoefficient()
+		{
+			REX.Common.REXExtension extension;
+			object factory = Factory(RobotModel.Load("models/b2cep-robot.txt"), out extension);
 			((REX.DSteelConnB2CEP.Data)extension.GetData()).CM66Params.coeff_friction = 0.4;
-			object factory = extension.GetType().GetProperty("CurrentFactory").GetValue(extension);
 			REX.DSteelConnB2CEP.Data data = (REX.DSteelConnB2CEP.Data)factory.GetType().GetMethod("GetConnectionData").Invoke(factory, null);
 			Assert.Equal(0.4, data.CM66Params.coeff_friction, 9);
+		}
+
+		[Fact]
+		public void OtherToolsMakeAKneeOnTwoBarsAndRemoveIt()
+		{
+			RobotModel model = RobotModel.Load("models/b2cep-robot.txt");
+			REX.Common.REXExtension extension;
+			object factory = Factory(model, out extension);
+			Call(factory, "SetSelection", new object[] { 1, 2 }, true);
+			Assert.Equal(true, Call(factory, "CreateConnectionOnSelection"));
+			int made = (int)Call(factory, "Execute");
+
+			Assert.Equal("Knee", model.Application.Project.Connections.GetInfo(made).Name);
+			Assert.IsType<RJointKnee>(model.Application.Project.Connections.Get(made));
+			Call(factory, "RemoveConnection");
+			Assert.Null(model.Application.Project.Connections.GetInfo(made));
+			Assert.NotNull(model.Application.Project.Connections.GetInfo(1));
 		}
 
 		[Fact]
