@@ -229,6 +229,20 @@ namespace Modules.Tests.DSteelConnB2G
 		}
 
 		[Fact]
+		public void CentredBoltsKeepTheirRowsMidWidthWhenARowIsAdded()
+		{
+			UsrCtrlBolts bolts = (UsrCtrlBolts)Page("AngleBolts").rightControl;
+			Field<CheckBox>(bolts, "CenterCheckBox").Checked = true;
+			double e1 = data.AngleBoltsRight.dist_e1;
+
+			Field<Control>(bolts, "wEditBox").Text = (data.AngleBoltsRight.rows + 1).ToString();
+			bolts.GetType().GetMethod("wEditBox_Leave", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(bolts, new object[] { null, System.EventArgs.Empty });
+
+			Assert.True(data.AngleBoltsRight.symmetry);
+			Assert.Equal(e1 - data.AngleBoltsRight.dist_p / 2, data.AngleBoltsRight.dist_e1, 9);
+		}
+
+		[Fact]
 		public void SwitchingRowsWithColumnsSwapsTheBoltGroups()
 		{
 			data.AngleBoltsRight.rows = 3;
