@@ -144,6 +144,23 @@ namespace Modules.Tests.DSteelConnB2G
 		}
 
 		[Fact]
+		public void ASymmetricalJointsLeftPlateIsCopiedFromTheRightOne()
+		{
+			Field<CheckBox>(ComponentType, "PlateCheckBox").Checked = true;
+			object beams = Field<object>(Selection, "ctrlBeamsNumber");
+			Field<RadioButton>(beams, "TwoBeamsRadioButton").Checked = true;
+			Field<CheckBox>(beams, "SymmetricalCheckBox").Checked = true;
+			UsrCtrlAngles plates = Page("Plates");
+			Field<ComboBox>(plates.rightControl, "Conn2BeamComboBoxImage").SelectedIndex = 1;
+			Assert.NotEqual(data.PlateRight.joint2beam, data.PlateLeft.joint2beam);
+
+			// the left tab shown
+			object left = plates.leftControl;
+			left.GetType().GetMethod("UsrCtrlPlate_VisibleChanged", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(left, new object[] { left, System.EventArgs.Empty });
+			Assert.Equal(data.PlateRight.joint2beam, data.PlateLeft.joint2beam);
+		}
+
+		[Fact]
 		public void TheShearPlaneOptionIsWrittenToAllBolts()
 		{
 			Field<CheckBox>(Selection, "ShearPlaneCheckBox").Checked = true;
@@ -209,6 +226,20 @@ namespace Modules.Tests.DSteelConnB2G
 			Assert.Equal("S355", data.PlateRight.materialName);
 			Assert.Equal("M20", data.AngleBoltsRight.diameterName);
 			Assert.Equal("8.8", data.AngleBoltsRight.className);
+		}
+
+		[Fact]
+		public void CentredBoltsKeepTheirRowsMidWidthWhenARowIsAdded()
+		{
+			UsrCtrlBolts bolts = (UsrCtrlBolts)Page("AngleBolts").rightControl;
+			Field<CheckBox>(bolts, "CenterCheckBox").Checked = true;
+			double e1 = data.AngleBoltsRight.dist_e1;
+
+			Field<Control>(bolts, "wEditBox").Text = (data.AngleBoltsRight.rows + 1).ToString();
+			bolts.GetType().GetMethod("wEditBox_Leave", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(bolts, new object[] { null, System.EventArgs.Empty });
+
+			Assert.True(data.AngleBoltsRight.symmetry);
+			Assert.Equal(e1 - data.AngleBoltsRight.dist_p / 2, data.AngleBoltsRight.dist_e1, 9);
 		}
 
 		[Fact]
