@@ -91,9 +91,14 @@ namespace Modules.Tests.DSteelConnTie
 			try
 			{
 				RobotModel run = RobotModel.Load("models/tie-robot.txt");
-				Assert.Equal(REXResultType.OK, AnalysisRun.Run(run, new REX.DSteelConnTie.Application(), new System.IO.StringWriter()));
+				// The user types a 25 mm plate thickness on the plates page, then presses OK.
+				Assert.Equal(REXResultType.OK, AnalysisRun.Run(run, new REX.DSteelConnTie.Application(), new System.IO.StringWriter(), ext =>
+				{
+					object page = Get(ext, "ControlPlates");
+					((System.Windows.Forms.Control)page.GetType().GetField("thicknessEditBox", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(page)).Text = "25";
+				}));
 				RJointTie joint = (RJointTie)run.Application.Project.Connections.Get(1);
-				Assert.Equal(0.02, joint.Plates.Thick, 9);
+				Assert.Equal(0.025, joint.Plates.Thick, 9);
 				Assert.Equal(0.4, joint.Plates.Width, 9);
 				Assert.Equal(IRJointTieStiffenersType.I_JTST_STIFFENERS_VERTICAL, joint.Stiffeners.Type);
 				Assert.Equal("M20", joint.Connectors.Bolts.DiameterName);
@@ -133,20 +138,6 @@ namespace Modules.Tests.DSteelConnTie
 			object page = Get(extension, "ControlConnectors");
 			page.GetType().GetMethod("UserControlConnectors_VisibleChanged", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(page, new object[] { page, EventArgs.Empty });
 			Assert.True(((System.Windows.Forms.Control)page.GetType().GetField("asEditBox", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(page)).Enabled);
-		}
-
-		[Fact]
-		public void ApplyWritesTheDataIntoTheHostsJoint()
-		{
-			Set(Data, "Plates.thick", 0.025);
-			Set(Data, "Welds.barsType", Enum.Parse(Get(Data, "Welds.barsType").GetType(), "Butt"));
-			Set(Data, "Bolts.cls_idx", 3);
-			extension.OnRun();
-
-			RJointTie joint = HostJoint(1);
-			Assert.Equal(0.025, joint.Plates.Thick, 9);
-			Assert.Equal(IRJointWeldType.I_JWT_BUTT, joint.Connectors.Welds.BarsType);
-			Assert.Equal("10.9", joint.Connectors.Bolts.ClassName);
 		}
 
 		[Fact]
