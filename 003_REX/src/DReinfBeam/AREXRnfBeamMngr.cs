@@ -9,8 +9,9 @@ namespace REX.DReinfBeam
   /// top face, -h at the bottom), z along the beam (0 at the outer face of the first support, supports at
   /// dblSupPos). Makes a closed stirrup (cover to its outer face) with its zones per span, the top and bottom
   /// longitudinal bars inside the stirrup corners from end to end (cover at the ends; per span when divided, over
-  /// the supports by the given lengths; legs of LenLeft/LenRight bent into the section at the beam ends), the
-  /// additional bars at supports and in spans, and the shrinkage bars and ties.
+  /// the supports by the given lengths; in lapped segments under the lap splice division; legs of LenLeft/LenRight
+  /// bent into the section at the beam ends), the additional bars at supports and in spans, and the shrinkage bars
+  /// and ties.
   /// </summary>
   class AREXRnfBeamMngr
   {
@@ -50,6 +51,10 @@ namespace REX.DReinfBeam
       rnf.UpBar = MainBars(Bar.intUpBarIdx, Bar.intUpBarNum, yUp, -1, Bar.dblUpBarLenLeft, Bar.dblUpBarLenRight, ds);
       rnf.intDownBarNum = Bar.intDownBarNum;
       rnf.DownBar = MainBars(Bar.intDownBarIdx, Bar.intDownBarNum, yDown, 1, Bar.dblDownBarLenLeft, Bar.dblDownBarLenRight, ds);
+      if (Bar.blnTopBarDivision && Bar.intTopBarDivisionType == (int)BarDivisionType.kLapSplice)
+        rnf.UpDivBar = DividedBars(rnf.UpBar[0], Bar.dblTopLmax, Bar.dblTopLapSplice, Bar.dblTopSegmentLength);
+      if (Bar.blnBottomBarDivision && Bar.intBottomBarDivisionType == (int)BarDivisionType.kLapSplice)
+        rnf.DownDivBar = DividedBars(rnf.DownBar[0], Bar.dblBottomLmax, Bar.dblBottomLapSplice, Bar.dblBottomSegmentLength);
 
       // additional bars: at the supports (top and bottom), in the spans (bottom)
       int spN = geom.intSpanNum;
@@ -179,6 +184,68 @@ namespace REX.DReinfBeam
         }
       }
       return groups;
+    }
+
+    /// <summary>
+    /// Lap splice division (type 1, "by equal segments", RnfBeamBarParam): each bar longer than lmax is cut along
+    /// its length into the fewest equal segments no longer than lmax, each overlapping the next by lap; the start
+    /// hook stays on the first, the end hook on the last. Segment lengths the page holds (its grid) are taken in
+    /// turn instead, the last running to the bar end; the list gets the lengths made (the page shows them).
+    /// </summary>
+    private List<AREXRnfDividedBar> DividedBars(RnfBar[] bars, double lmax, double lap, List<double> seg)
+    {
+      List<AREXRnfDividedBar> divided = new List<AREXRnfDividedBar>();
+      foreach (RnfBar bar in bars)
+      {
+        double len = 0;
+        for (int i = 3; i < bar.dblPoints.Length; i += 3)
+          len += Leg(bar.dblPoints, i);
+        if (seg.Count == 0)
+        {
+          int n = len <= lmax ? 1 : (int)Math.Ceiling((len - lap) / (lmax - lap));
+          for (int i = 0; i < n; i++)
+            seg.Add((len + (n - 1) * lap) / n);
+        }
+        AREXRnfDividedBar d = new AREXRnfDividedBar();
+        double a = 0;
+        for (int i = 0; i < seg.Count; i++)
+        {
+          double b = i == seg.Count - 1 ? len : Math.Min(a + seg[i], len);
+          RnfBar s = bar;
+          s.dblPoints = Cut(bar.dblPoints, a, b);
+          s.intNumPts = s.dblPoints.Length / 3;
+          if (a > 0) s.intHookStart = 0;
+          if (b < len) s.intHookEnd = 0;
+          d.Segments.Add(s);
+          if (b >= len) { seg[i] = b - a; seg.RemoveRange(i + 1, seg.Count - i - 1); }
+          a = b - lap;
+        }
+        divided.Add(d);
+      }
+      return divided;
+    }
+
+    /// <summary>The part of the polyline pts from the length a to the length b along it.</summary>
+    private static double[] Cut(double[] pts, double a, double b)
+    {
+      List<double> res = new List<double>();
+      double s = 0;
+      for (int i = 3; i < pts.Length; i += 3)
+      {
+        double l = Leg(pts, i);
+        if (s + l > a && s < b)
+          foreach (double t in res.Count == 0 ? new double[] { (a - s) / l, Math.Min(b - s, l) / l } : new double[] { Math.Min(b - s, l) / l })
+            for (int c = 0; c < 3; c++)
+              res.Add(pts[i - 3 + c] + t * (pts[i + c] - pts[i - 3 + c]));
+        s += l;
+      }
+      return res.ToArray();
+    }
+
+    /// <summary>Length of the polyline's leg ending at the point starting at index i.</summary>
+    private static double Leg(double[] p, int i)
+    {
+      return Math.Sqrt(Math.Pow(p[i] - p[i - 3], 2) + Math.Pow(p[i + 1] - p[i - 2], 2) + Math.Pow(p[i + 2] - p[i - 1], 2));
     }
 
     /// <summary>n additional straight bars in each gap between the count main bars (the count the user gave, over

@@ -126,6 +126,26 @@ namespace Modules.Tests.DReinfBeam
 		}
 
 		[Fact]
+		public void TopBarsLongerThanLmaxAreWrittenInLappedSegments()
+		{
+			RobotModel model = RobotModel.Load("models/beam-rc-robot.txt");
+			model.Application.CurrentConcreteBeam.Geometry.Spans[0].Length = 8.0;
+			model.Application.CurrentConcreteBeam.Geometry.Spans[1].Length = 8.0;
+			AnalysisRun.Run(model, new REX.DReinfBeam.Application(), TextWriter.Null, ext =>
+			{
+				const BindingFlags all = BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic;
+				object page = ext.GetType().GetField("userControlBarDivision", all).GetValue(ext);
+				((CheckBox)page.GetType().GetField("chkTopBarDivision", all).GetValue(page)).Checked = true;
+			});
+			var top = model.Application.CurrentConcreteBeam.Reinforcement.Bars.Items.Where(b => b.SubType == butl.IRCBarSubType.BST_LONG_MAIN_TOP).ToList();
+			// each of the two 16.86 long bars (Lmax 12) in two equal segments lapped by 50 diameters (0.8):
+			// from 0.02 to 8.85 and from 8.05 to 16.88
+			Assert.Equal(4, top.Count);
+			Assert.All(top, b => Assert.Equal(8.83, b.Segments.Sum(g => g[0]), 6));
+			Assert.Equal(new[] { 0.02, 8.05 }, top.Select(b => Math.Round(b.Points[0][0], 6)).Distinct());
+		}
+
+		[Fact]
 		public void AnotherBeamIsReinforcedByItsOwnGeometry()
 		{
 			AnalysisRun.Run(RobotModel.Load("models/beam-rc-robot.txt"), new REX.DReinfBeam.Application(), TextWriter.Null);
