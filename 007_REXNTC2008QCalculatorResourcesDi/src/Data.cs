@@ -92,7 +92,7 @@ namespace REX.NTC2008QCalculator
             RCGroup1Type1 = true;
             RCGroup1Type2 = false;
             RCGroup1Type3 = false;
-            RCGroup2Type1 = true;
+            RCGroup2Type1 = false;
             RCGroup2Type2 = false;
             RCGroup2Type3 = false;
             RCGroup2Type4 = false;

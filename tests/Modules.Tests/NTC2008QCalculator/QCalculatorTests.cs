@@ -108,6 +108,18 @@ namespace Modules.Tests.NTC2008QCalculator
 			Assert.Equal(2.8, extension.Data.MasonryQ0, 6);
 		}
 
+		/// <summary>RC and steel open as their non-dissipative handlers leave them: no structural type or
+		/// au/a1 group to choose, and steel keeps its au/a1 (1.0) instead of the 0 of no table.</summary>
+		[Fact]
+		public void RcAndSteelOpenNonDissipative()
+		{
+			Extension extension = Start();
+			Assert.False(extension.CtrlRC.Controls.Find("groupBoxRC3a", true)[0].Enabled);
+			Assert.False(extension.CtrlRC.Controls.Find("checkBoxRCPlanReg", true)[0].Enabled);
+			Assert.False(extension.CtrlSteel.Controls.Find("radioButtonSteelGroup2Type1", true)[0].Enabled);
+			Assert.Equal(1.0, extension.Data.SteelAlfauAlfa1, 6);
+		}
+
 		/// <summary>RC, low ductility, two uncoupled walls per direction: q0 = 3 x kw, kw = (1 + a0) / 3 with a0 = 1.</summary>
 		[Fact]
 		public void UncoupledWallsOfLowDuctilityTakeKw()
