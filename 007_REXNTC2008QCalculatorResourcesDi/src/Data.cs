@@ -84,7 +84,7 @@ namespace REX.NTC2008QCalculator
         public DuctilityClass ductilityClass;
 
         /// <summary>
-        /// Non-dissipative, regular structures of the first type on each tab; q = 1 until calculated,
+        /// Non-dissipative (no RC structural type, as its handler leaves it), regular structures of the first type on each tab; q = 1 until calculated,
         /// Qz the fixed 1.5.
         /// </summary>
         protected override void OnSetDefaults(REXUnitsSystemType UnitsSystem)
