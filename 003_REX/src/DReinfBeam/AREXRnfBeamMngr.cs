@@ -100,7 +100,8 @@ namespace REX.DReinfBeam
 
     /// <summary>
     /// Zones of the stirrups in each span, from the left support face + SL to the right face - SR: one zone
-    /// (D1), dense at the start (L1 at D1, the rest at D2), dense at both ends (L1 at D1, L3 at D3, D2 between)
+    /// (D1), dense at the start (L1 at D1, the rest at D2), dense at both ends (L1 at D1, L3 at D3 laid back from
+    /// the end, D2 between)
     /// or free (the given lengths in turn). spacing > 0: one zone at that spacing instead.
     /// </summary>
     private RnfDistZone[][] StirrupZones(RnfBeamStirParam Stir, double spacing)
@@ -131,9 +132,8 @@ namespace REX.DReinfBeam
         }
         else if (sp.Length == 3 && len[0] + len[2] < end - start)
         {
-          pos.Add(start + len[0]);
-          pos.Add(end - len[2]);
-          spc.Add(sp[0]); spc.Add(sp[1]); spc.Add(sp[2]);
+          spans[i] = BothDenseZones(start, end, len, sp);
+          continue;
         }
         else if (sp.Length >= 2 && len[0] < end - start)
         {
@@ -148,6 +148,22 @@ namespace REX.DReinfBeam
         spans[i] = new AREXRnfDistZone(pos.ToArray(), spc.ToArray()).GetZonesArray();
       }
       return spans;
+    }
+
+    /// <summary>
+    /// A span dense at both supports (BOTH_DENSE): the left zone from its start on, the right one from its end
+    /// back (its last stirrup on end), each with as many stirrups as its length holds; the middle zone from one
+    /// of its spacings after the left zone's last stirrup, up to before the right zone's first.
+    /// </summary>
+    private static RnfDistZone[] BothDenseZones(double start, double end, double[] len, double[] sp)
+    {
+      RnfDistZone left = new AREXRnfDistZone(new double[] { start, start + len[0] }, new double[] { sp[0] }).GetZonesArray()[0];
+      RnfDistZone right = new AREXRnfDistZone(new double[] { end - len[2], end }, new double[] { sp[2] }).GetZonesArray()[0];
+      right.dblStartPos = end - (right.intElemNum - 1) * sp[2];
+      double last = left.dblStartPos + (left.intElemNum - 1) * sp[0];
+      RnfDistZone middle = new RnfDistZone();
+      middle.SetZone(last + sp[1], 0, sp[1], Math.Max(0, (int)Math.Ceiling((right.dblStartPos - last) / sp[1] - 1e-6) - 1));
+      return new RnfDistZone[] { left, middle, right };
     }
 
     /// <summary>x of bar k of n spread between the stirrup legs.</summary>

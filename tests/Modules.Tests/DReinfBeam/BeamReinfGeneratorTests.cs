@@ -27,7 +27,7 @@ namespace Modules.Tests.DReinfBeam
 			return e;
 		}
 
-		static object Run(Action<object> bars = null)
+		static object Run(Action<object> bars = null, Action<object> stirs = null)
 		{
 			object geom = Make(Ns + "RnfBeamGeomParam");
 			Set(geom, "dblB", 0.3);
@@ -79,6 +79,8 @@ namespace Modules.Tests.DReinfBeam
 
 			if (bars != null)
 				bars(bar);
+			if (stirs != null)
+				stirs(stir);
 			object mngr = Make(Ns + "AREXRnfBeamMngr");
 			return mngr.GetType().GetMethod("GetBeamReinf").Invoke(mngr, new[] { geom, stir, bar, shr, steel });
 		}
@@ -112,6 +114,22 @@ namespace Modules.Tests.DReinfBeam
 			double[] at = zones.Cast<object>().SelectMany(z => Enumerable.Range(0, (int)Get(z, "intElemNum"))
 				.Select(k => Math.Round((double)Get(z, "dblStartPos") + k * (double)Get(z, "dblSpacing"), 6))).ToArray();
 			Assert.Equal(at.Length, at.Distinct().Count());
+		}
+
+		[Fact]
+		public void ASpanDenseAtBothSupportsEndsItsLastStirrupSrFromTheFace()
+		{
+			// 0.25 between the dense zones: the right dense zone is laid back from 10.55, SR from the face
+			object rnf = Run(stirs: stir => Set(stir, "dblStirDistSpacing", new double[][] { new double[] { 0.1, 0.25, 0.1 }, new double[] { 0.1, 0.25, 0.1 } }));
+			Array zones = (Array)((Array)((Array)Get(rnf, "DZone")).GetValue(0)).GetValue(1);
+			double[] at = zones.Cast<object>().SelectMany(z => Enumerable.Range(0, (int)Get(z, "intElemNum"))
+				.Select(k => Math.Round((double)Get(z, "dblStartPos") + k * (double)Get(z, "dblSpacing"), 6))).ToArray();
+			Assert.Equal(5.65, at.First(), 6);
+			Assert.Equal(10.55, at.Last(), 6);
+			// 9 at the left to 6.45; the middle from 6.70 up to before the right zone's first (9.75): 13; 9 at the right
+			Assert.Equal(9 + 13 + 9, at.Length);
+			Assert.Equal(new[] { 6.45, 6.7 }, at.Skip(8).Take(2));
+			Assert.Equal(new[] { 9.7, 9.75 }, at.Skip(21).Take(2));
 		}
 
 		[Fact]

@@ -146,6 +146,29 @@ namespace Modules.Tests.DReinfBeam
 		}
 
 		[Fact]
+		public void ALapLengthTypedOnTheBarDivisionPageDividesTheBars()
+		{
+			RobotModel model = RobotModel.Load("models/beam-rc-robot.txt");
+			model.Application.CurrentConcreteBeam.Geometry.Spans[0].Length = 8.0;
+			model.Application.CurrentConcreteBeam.Geometry.Spans[1].Length = 8.0;
+			AnalysisRun.Run(model, new REX.DReinfBeam.Application(), TextWriter.Null, ext =>
+			{
+				const BindingFlags all = BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic;
+				object page = ext.GetType().GetField("userControlBarDivision", all).GetValue(ext);
+				((CheckBox)page.GetType().GetField("chkBottomBarDivision", all).GetValue(page)).Checked = true;
+				((RadioButton)page.GetType().GetField("rdoBottomLength", all).GetValue(page)).Checked = true;
+				// the user types the lap splice's length and leaves the box
+				TextBox lap = (TextBox)page.GetType().GetField("edBottomLength", all).GetValue(page);
+				lap.Text = "1.0";
+				typeof(Control).GetMethod("OnLeave", all).Invoke(lap, new object[] { EventArgs.Empty });
+			});
+			var bottom = model.Application.CurrentConcreteBeam.Reinforcement.Bars.Items.Where(b => b.SubType == butl.IRCBarSubType.BST_LONG_MAIN_INTERNAL).ToList();
+			// each 16.86 long bar in two equal segments lapped by the typed 1.0: (16.86 + 1.0) / 2
+			Assert.Equal(6, bottom.Count);
+			Assert.All(bottom, b => Assert.Equal(8.93, b.Segments.Sum(g => g[0]), 6));
+		}
+
+		[Fact]
 		public void AnotherBeamIsReinforcedByItsOwnGeometry()
 		{
 			AnalysisRun.Run(RobotModel.Load("models/beam-rc-robot.txt"), new REX.DReinfBeam.Application(), TextWriter.Null);

@@ -14,7 +14,7 @@ namespace REX.Controls.Forms
     /// edit is parsed and checked (format, range, token count, user validator); the state tells
     /// the result and a wrong value is shown on a coloured background. A value set by the program
     /// is shown rounded to RoundingIncrement and leaves the state CS_OK; a right user edit gives
-    /// CS_TextChanged until the box is left, which confirms it.
+    /// CS_TextChanged until the box is left, which confirms it and raises TextChanged again.
     /// </summary>
     public class REXEditBox : TextBox, IUnitObject2
     {
@@ -359,8 +359,8 @@ namespace REX.Controls.Forms
         }
 
         /// <summary>
-        /// Leaving confirms a right edit; a wrong one goes back to the last right text when
-        /// RememberCorrect is set.
+        /// Leaving confirms a right edit, and the handlers hear of it (TextChanged) in the confirmed
+        /// state; a wrong one goes back to the last right text when RememberCorrect is set.
         /// </summary>
         protected override void OnLeave(EventArgs e)
         {
@@ -368,6 +368,7 @@ namespace REX.Controls.Forms
             {
                 m_State = EControlState.CS_OK;
                 UpdateBackColor();
+                base.OnTextChanged(EventArgs.Empty);
             }
             else if (m_State != EControlState.CS_OK && RememberCorrect)
             {
