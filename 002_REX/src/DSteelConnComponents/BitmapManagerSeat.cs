@@ -74,25 +74,31 @@ namespace REX.DSteelConnComponents
             RotateFlipType flip_point = m_IsLeft ? RotateFlipType.RotateNoneFlipY : RotateFlipType.RotateNoneFlipNone;
 
             // Indices 0-1 get only flip, 2-3 get only flip_point, and 4-5 get both.
-            m_ComboImg.Images[0] = new Bitmap(m_ComboImg.Images[0]);
-            m_ComboImg.Images[0].RotateFlip(flip);
+            Bitmap img0 = new Bitmap(m_ComboImg.Images[0]);
+            img0.RotateFlip(flip);
+            m_ComboImg.Images[0] = img0;
 
-            m_ComboImg.Images[1] = new Bitmap(m_ComboImg.Images[1]);
-            m_ComboImg.Images[1].RotateFlip(flip);
+            Bitmap img1 = new Bitmap(m_ComboImg.Images[1]);
+            img1.RotateFlip(flip);
+            m_ComboImg.Images[1] = img1;
 
-            m_ComboImg.Images[2] = new Bitmap(m_ComboImg.Images[2]);
-            m_ComboImg.Images[2].RotateFlip(flip_point);
+            Bitmap img2 = new Bitmap(m_ComboImg.Images[2]);
+            img2.RotateFlip(flip_point);
+            m_ComboImg.Images[2] = img2;
 
-            m_ComboImg.Images[3] = new Bitmap(m_ComboImg.Images[3]);
-            m_ComboImg.Images[3].RotateFlip(flip_point);
+            Bitmap img3 = new Bitmap(m_ComboImg.Images[3]);
+            img3.RotateFlip(flip_point);
+            m_ComboImg.Images[3] = img3;
 
-            m_ComboImg.Images[4] = new Bitmap(m_ComboImg.Images[4]);
-            m_ComboImg.Images[4].RotateFlip(flip);
-            m_ComboImg.Images[4].RotateFlip(flip_point);
+            Bitmap img4 = new Bitmap(m_ComboImg.Images[4]);
+            img4.RotateFlip(flip);
+            img4.RotateFlip(flip_point);
+            m_ComboImg.Images[4] = img4;
 
-            m_ComboImg.Images[5] = new Bitmap(m_ComboImg.Images[5]);
-            m_ComboImg.Images[5].RotateFlip(flip);
-            m_ComboImg.Images[5].RotateFlip(flip_point);
+            Bitmap img5 = new Bitmap(m_ComboImg.Images[5]);
+            img5.RotateFlip(flip);
+            img5.RotateFlip(flip_point);
+            m_ComboImg.Images[5] = img5;
 
             // Items point at image indices 0 and 1, so each combo's ImageList is expected to start
             // empty. Images are appended, not replaced.
