@@ -204,24 +204,32 @@ namespace REX.DSteelConnComponents
 
         private void ButtWeldUpRadioButton_CheckedChanged(object sender, EventArgs e)
         {
+            if (!ButtWeldUpRadioButton.Checked)
+                return;
             m_SbWeldParam.columnBracketUpperType = Data.WeldType.butt;
             SetProperPicture();
         }
 
         private void FilletWeldUpRadioButton_CheckedChanged(object sender, EventArgs e)
         {
+            if (!FilletWeldUpRadioButton.Checked)
+                return;
             m_SbWeldParam.columnBracketUpperType = Data.WeldType.fillet;
             SetProperPicture();
         }
 
         private void ButtWeldDownRadioButton_CheckedChanged(object sender, EventArgs e)
         {
+            if (!ButtWeldDownRadioButton.Checked)
+                return;
             m_SbWeldParam.columnBracketLowerType = Data.WeldType.butt;
             SetProperPicture();
         }
 
         private void FilletWeldDownRadioButton_CheckedChanged(object sender, EventArgs e)
         {
+            if (!FilletWeldDownRadioButton.Checked)
+                return;
             m_SbWeldParam.columnBracketLowerType = Data.WeldType.fillet;
             SetProperPicture();
         }
@@ -244,16 +252,17 @@ namespace REX.DSteelConnComponents
             }
             else
             {
+                Data.BracketsParams brackets = m_IsLeft ? m_Data.BracketLeft : m_Data.BracketRight;
                 if (m_SbWeldParam.columnBracketUpperType == Data.WeldType.butt)
                 {
-                    if (m_Data.BracketRight.upper.joint2beam == Data.FixType.welded)
+                    if (brackets.upper.joint2beam == Data.FixType.welded)
                         seatBracket = (Bitmap)m_ResourceManager.GetObject(m_Img[1]);
                     else
                         seatBracket = (Bitmap)m_ResourceManager.GetObject(m_Img[3]);
                 }
                 else
                 {
-                    if (m_Data.BracketRight.upper.joint2beam == Data.FixType.welded)
+                    if (brackets.upper.joint2beam == Data.FixType.welded)
                         seatBracket = (Bitmap)m_ResourceManager.GetObject(m_Img[2]);
                     else
                         seatBracket = (Bitmap)m_ResourceManager.GetObject(m_Img[4]);
@@ -261,14 +270,14 @@ namespace REX.DSteelConnComponents
 
                 if (m_SbWeldParam.columnBracketLowerType == Data.WeldType.butt)
                 {
-                    if (m_Data.BracketRight.lower.joint2beam == Data.FixType.welded)
+                    if (brackets.lower.joint2beam == Data.FixType.welded)
                         bracket = (Bitmap)m_ResourceManager.GetObject(m_Img[5]);
                     else
                         bracket = (Bitmap)m_ResourceManager.GetObject(m_Img[7]);
                 }
                 else
                 {
-                    if (m_Data.BracketRight.lower.joint2beam == Data.FixType.welded)
+                    if (brackets.lower.joint2beam == Data.FixType.welded)
                         bracket = (Bitmap)m_ResourceManager.GetObject(m_Img[6]);
                     else
                         bracket = (Bitmap)m_ResourceManager.GetObject(m_Img[8]);
