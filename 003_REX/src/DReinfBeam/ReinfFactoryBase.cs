@@ -571,9 +571,9 @@ namespace REX.DReinfBeam
                 AREXRnfShapeBar shapebar = new AREXRnfShapeBar(data1[j][i]);
                 RnfBar bar = shapebar.GetBar();
 
-                // The bar type and hooks are resolved only for the first group and then reused for
-                // every later group of the same type.
-                if (j == 0)
+                // The bar type and hooks are resolved for the first bar of each group and then reused
+                // for the rest of that group.
+                if (i == 0)
                 {
                   switch (type)
                   {
@@ -598,7 +598,7 @@ namespace REX.DReinfBeam
                   hookObj = SteelPar.Elem[bar.intMaterialIdx].HookObjStart as REXHook;
                   RnfSteelElem steel = SteelPar.Elem[bar.intMaterialIdx];
 
-                  description.Steel = barParam.Material.Name;
+                  description.Steel = barParam != null ? barParam.Material.Name : steel.strSteel;
                   description.BarSize = rexBar.Name;
                   barType = conv.GetFamily(description, EElementType.STRUCTURAL_ELEMENT, EMaterial.REINFORCING_STEEL, ECategoryType.REBAR) as REXFamilyType_RebarBarType;
 
@@ -815,7 +815,7 @@ namespace REX.DReinfBeam
         }
       }
 
-      if (ArbitRnf.Stirrups != null && ArbitRnf.Stirrups.Count > 0)
+      if (ArbitRnf != null && ArbitRnf.Stirrups != null && ArbitRnf.Stirrups.Count > 0)
       {
         for (int i = 0; i < ArbitRnf.Stirrups.Count; i++)
         {
