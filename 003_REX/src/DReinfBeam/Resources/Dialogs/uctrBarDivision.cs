@@ -156,11 +156,12 @@ namespace REX.DReinfBeam.Resources.Dialogs
         // division when A or B is changed
         if (_topBarLengthA > 0.0)
         {
-          // The A length is captured only once, when still unset. From then on it is compared but
-          // never refreshed here. A difference above 0.001 discards the division.
+          // The A length is captured when still unset. From then on it is compared, and a
+          // difference above 0.001 discards the division and stores the new length.
           if (Math.Abs(_topBarLengthA - _ext.userControlBarsMain.GetLenghtATop) > 0.001)
           {
             _bardiv.ResetTopLapSpliceDivision();
+            _topBarLengthA = _ext.userControlBarsMain.GetLenghtATop;
             _notReadTopGrid = true;
             divisionChanged = true;
           }
@@ -173,6 +174,7 @@ namespace REX.DReinfBeam.Resources.Dialogs
           if (Math.Abs(_topBarLengthB - _ext.userControlBarsMain.GetLenghtBTop) > 0.001)
           {
             _bardiv.ResetTopLapSpliceDivision();
+            _topBarLengthB = _ext.userControlBarsMain.GetLenghtBTop;
             _notReadTopGrid = true;
             divisionChanged = true;
           }
@@ -206,6 +208,7 @@ namespace REX.DReinfBeam.Resources.Dialogs
           if (Math.Abs(_bottomBarLengthA - _ext.userControlBarsMain.GetLengthABottom) > 0.001)
           {
             _bardiv.ResetBottomLapSpliceDivision();
+            _bottomBarLengthA = _ext.userControlBarsMain.GetLengthABottom;
             _notReadBottomGrid = true;
             divisionChanged = true;
           }
@@ -218,6 +221,7 @@ namespace REX.DReinfBeam.Resources.Dialogs
           if (Math.Abs(_bottomBarLengthB - _ext.userControlBarsMain.GetLengthBBottom) > 0.001)
           {
             _bardiv.ResetBottomLapSpliceDivision();
+            _bottomBarLengthB = _ext.userControlBarsMain.GetLengthBBottom;
             _notReadBottomGrid = true;
             divisionChanged = true;
           }
