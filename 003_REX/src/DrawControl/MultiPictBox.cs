@@ -313,14 +313,14 @@ namespace DrawControl
         {
           foreach (PictureBoxDraw aPBD in m_PBDList)
           {
-            aPBD.OnPaint(this.CreateGraphics());
+            aPBD.OnPaint(g);
           }
 
           foreach (PictureBoxDraw aPBD in m_PBDList)
           {
             if (aPBD.Active)
             {
-              aPBD.OnPaint(this.CreateGraphics());
+              aPBD.OnPaint(g);
             }
           }
 
@@ -328,7 +328,7 @@ namespace DrawControl
           {
             if (aPBD.Selection)
             {
-              aPBD.OnPaint(this.CreateGraphics());
+              aPBD.OnPaint(g);
             }
           }
         }
@@ -612,7 +612,8 @@ namespace DrawControl
                 {
                   wypD.Active = false;
                 }
-                wypD.OnPaint(this.CreateGraphics());
+                using (Graphics g = this.CreateGraphics())
+                  wypD.OnPaint(g);
               }
 
               foreach (PictureBoxDraw wypD in m_PBDList)
