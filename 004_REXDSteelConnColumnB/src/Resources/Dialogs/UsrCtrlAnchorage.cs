@@ -2239,6 +2239,11 @@ namespace REX.DSteelConnColumnB.Resources.Dialogs
 				REXDFM dfm = base.ThisExtension.DFM;
 				List<double> vals = new List<double>();
 				vals = dfm.GetComplexDataBase(this.eVEditBox);
+				if (vals.Count == 0)
+				{
+					dfm.SetComplexDataBase(this.eVEditBox, base.ThisData.Anchors.Bolts.vecSpacingV);
+					return;
+				}
 				double spacing = vals[0];
 				double tempSpacing = 0.0;
 				base.ThisData.Anchors.Bolts.vecSpacingV.Clear();
@@ -2286,6 +2291,11 @@ namespace REX.DSteelConnColumnB.Resources.Dialogs
 				REXDFM dfm = base.ThisExtension.DFM;
 				List<double> vals = new List<double>();
 				vals = dfm.GetComplexDataBase(this.eHEditBox);
+				if (vals.Count == 0)
+				{
+					dfm.SetComplexDataBase(this.eHEditBox, base.ThisData.Anchors.Bolts.vecSpacingH);
+					return;
+				}
 				double spacing = vals[0];
 				double tempSpacing = 0.0;
 				base.ThisData.Anchors.Bolts.vecSpacingH.Clear();
