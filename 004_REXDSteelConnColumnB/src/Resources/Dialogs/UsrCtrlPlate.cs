@@ -360,6 +360,14 @@ namespace REX.DSteelConnColumnB.Resources.Dialogs
                                 // Set tpEditBox.
                                 DFM.SetDataBase(this.tpEditBox, this.ThisData.Plates.Up.thick);
 
+                                this.LengthLabel.Enabled = true;
+                                this.lpIndexLabel.Enabled = true;
+                                this.lpEditBox.Enabled = true;
+                                this.WidthLabel.Enabled = true;
+                                this.wpIndexLabel.Enabled = true;
+                                this.wpEditBox.Enabled = true;
+                                this.materialComboBox.Enabled = true;
+
                                 // Enabled fields keep their value in memory when disabled; the
                                 // else branch clears them instead.
                                 this.lpEditBox.OnDisableAction = EOnDisable.odaMemory;
