@@ -515,10 +515,11 @@ namespace REX.DSteelConnColumnB.Resources.Dialogs
 								else TypeComboBoxImage.SelectedIndex = (Int32)ThisData.Stiffeners.simpleStiff.subType;
 							break;
 							case BaseStiffTypesParams.PinnCompls.welds:
-								// Unlike the Revit path, there is no count check here. A stored
-								// pinnComplStiffType other than none is used directly as the
-								// index, so it must lie within the list built just above.
-								if (ThisData.BaseStiffTypes.pinnComplStiffType == BaseStiffTypesParams.PinnComplStiffTypes.none)
+								// A stored pinnComplStiffType other than none is used directly as
+								// the index when it lies within the list built just above;
+								// otherwise the first item is selected.
+								if (ThisData.BaseStiffTypes.pinnComplStiffType == BaseStiffTypesParams.PinnComplStiffTypes.none
+									|| (Int32)ThisData.BaseStiffTypes.pinnComplStiffType >= TypeComboBoxImage.Items.Count)
 									TypeComboBoxImage.SelectedIndex = 0;
 								else TypeComboBoxImage.SelectedIndex = (Int32)ThisData.BaseStiffTypes.pinnComplStiffType;
 							break;
@@ -999,9 +1000,10 @@ public void SetLayout()
 		}
 		private void I_AdditionalComboRevitInitialize()
 		{
-			// The appended items follow whatever the list already holds, including welded items
-			// added by the CM66/PL15e block above.
-			if (ThisData.Global.columnBaseType == ColumnBaseType.PINNED && ThisData.BaseStiffTypes.pinnCompl == BaseStiffTypesParams.PinnCompls.welds && ThisData.BaseStiffTypes.stiffType == BaseStiffTypesParams.StiffTypes.simple)
+			// The appended items follow whatever the list already holds. CM66/PL15e already get
+			// their welded items from the block above, so nothing is appended for them.
+			if (ThisData.Global.columnBaseType == ColumnBaseType.PINNED && ThisData.BaseStiffTypes.pinnCompl == BaseStiffTypesParams.PinnCompls.welds && ThisData.BaseStiffTypes.stiffType == BaseStiffTypesParams.StiffTypes.simple
+				&& ThisData.Global.code != JointCodeNumber.CM66 && ThisData.Global.code != JointCodeNumber.PL15e)
 			{
 				// Appending starts at the current image count so that each ImageComboItem(i)
 				// points at the image just added. Item position and image position have to stay
