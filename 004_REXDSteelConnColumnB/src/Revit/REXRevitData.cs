@@ -453,18 +453,18 @@ namespace REX.DSteelConnColumnB.Revit
 			string dbDirectory;
 			List<REX.ContentGenerator.Families.REXDBDescription> ldbDescriptions;
 
-			// When a loaded section compares equal to the alias family, the alias family is
+			// When a loaded section compares equal to the alias family, the loaded section is
 			// returned without reading any database.
 			foreach (REX.ContentGenerator.Families.REXFamilyType_DBSection s in FamiliesISection.Values)
 			{
 				if (s.CompareTo(fam) == 0)
-					return fam;
+					return s;
 			}
 
 			foreach (REX.ContentGenerator.Families.REXFamilyType_DBSection s in FamiliesLSection.Values)
 			{
 				if (s.CompareTo(fam) == 0)
-					return fam;
+					return s;
 			}
 
 
