@@ -572,6 +572,7 @@ namespace REX.DSteelConnColumnB.Revit
             // and traces twelve edges in turn around the four arms.
             if (REXGeometry.IsZero(thick))
             {
+                length=width;
                 XWedge.StartContour(new REXxyz(0, 0, 0), new REXxyz(-length*0.5, -length*0.5, 0), 
                                     xdir, ydir, zdir);
                 XWedge.LineToX(length);
