@@ -112,9 +112,9 @@ namespace REX.DSteelConnColumnB.Revit
         /// </summary>
         internal REX.Common.Geometry.REXSolid jfst_0()
         {
-            // Uses the simple stiffener thickness even when Thick comes from the complex data.
+            // Offset by half of Thick, the same thickness the plates are extruded by.
             double cw = 0.5 * Connection.Data.Column.Dimens.h;
-            double cb = 0.5 * this.Parameters.thick;
+            double cb = 0.5 * this.Thick;
             REX.Common.Geometry.REXCompoundSolid solid = new REX.Common.Geometry.REXCompoundSolid();
             REX.Common.Geometry.REXxyz origin = new REX.Common.Geometry.REXxyz(cw, -cb, GetDZ());
 
