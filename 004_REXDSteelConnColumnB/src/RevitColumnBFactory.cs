@@ -209,8 +209,8 @@ namespace REX.DSteelConnColumnB
                 throw new ColumnBGenerationException(ST.Texts.RVT_ERROR_ColumnNotDetected);
             }
             REXAnalyseElement el = new REXAnalyseElement(m_CommandData);
-            // Any exception in here is swallowed. Element or Instance may then be left unset. A
-            // null Element is rejected later in SetConnectionGeometry with ColumnSectionInvalid.
+            // Any exception in here is reported as ColumnSectionInvalid, so Element and Instance
+            // are never used half set.
             try 
             {
                 Connection.Column.Element = el.GetElem(fi , REXAnalizeType.rat_ELEMENT);
@@ -238,6 +238,7 @@ namespace REX.DSteelConnColumnB
             }
             catch
             {
+                throw new ColumnBGenerationException(ST.Texts.RVT_ERROR_ColumnSectionInvalid);
             }
             
         }
