@@ -375,7 +375,7 @@ namespace REX.NTC2008QCalculator.Resources.Dialogs
         {
             if (rexEditBoxRCAlfauAlfa1.ControlState != EControlState.csNormal || rexEditBoxRCAlfauAlfa1.Text == "")
             {
-                if (checkBoxRCPlanReg.Checked == false)
+                if (checkBoxRCPlanReg.Checked == false || checkBoxRCPlanReg.Enabled == false)
                 {
                     Data data = this.ThisMainExtension.Data;
                     data.RCAlfauAlfa1 = 1.0;
