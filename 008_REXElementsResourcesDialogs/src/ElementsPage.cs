@@ -170,7 +170,7 @@ namespace REX.Elements.Resources.Dialogs
 
             foreach (IElement el in group.Elements)
             {
-                ElementTypeChanged(el, eType);
+                if (ElementTypeChanged != null) ElementTypeChanged(el, eType);
             }
 
             foreach (ElementsGroup c in this._elementsCollection.Groups)
