@@ -138,9 +138,11 @@ namespace REX.Elements.Resources.Dialogs
                 }
             }
 
-            // Relies on at least one matching key having set lastComboBox, and leaves a 5 px
-            // margin below it.
-            this.groupBox.Height = lastComboBox.Top + lastComboBox.Height + 5;
+            // When at least one matching key has set lastComboBox, leaves a 5 px margin below it.
+            if (lastComboBox != null)
+            {
+                this.groupBox.Height = lastComboBox.Top + lastComboBox.Height + 5;
+            }
         }
         #endregion
 
@@ -153,7 +155,19 @@ namespace REX.Elements.Resources.Dialogs
         {
             // Naming receives the page's types only here, just before loading.
             this.Naming.ElementTypes = ElementTypes;
-            return this.Naming.LoadDefinitionFromDafaultXml();
+            bool result = this.Naming.LoadDefinitionFromDafaultXml();
+
+            for (int i = this.groupBox.Controls.Count - 1; i >= 0; i--)
+            {
+                if (this.groupBox.Controls[i] != this.labelTemplate
+                    && this.groupBox.Controls[i] != this.comboBoxTemplate)
+                {
+                    this.groupBox.Controls.RemoveAt(i);
+                }
+            }
+
+            this.Initialize();
+            return result;
         }
 
         /// <summary>
@@ -164,7 +178,19 @@ namespace REX.Elements.Resources.Dialogs
         public bool LoadNamingFromXml(string pathNaming)
         {
             this.Naming.ElementTypes = ElementTypes;
-            return this.Naming.LoadDefinitionFromXml(pathNaming);
+            bool result = this.Naming.LoadDefinitionFromXml(pathNaming);
+
+            for (int i = this.groupBox.Controls.Count - 1; i >= 0; i--)
+            {
+                if (this.groupBox.Controls[i] != this.labelTemplate
+                    && this.groupBox.Controls[i] != this.comboBoxTemplate)
+                {
+                    this.groupBox.Controls.RemoveAt(i);
+                }
+            }
+
+            this.Initialize();
+            return result;
         }
         #endregion
 
