@@ -68,7 +68,7 @@ namespace REX.Common.Robot.Components
         {            
             // While disabled, the member, section and material are only blanked on screen. The
             // stored profile and joint are kept.
-            if (Enabled == false)
+            if (enable == false)
             {
                 memberNoLabel.Text = "";
                 usrCtrlProfile.sectionButton.Text = "";
