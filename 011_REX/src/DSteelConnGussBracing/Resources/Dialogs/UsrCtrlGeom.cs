@@ -321,6 +321,11 @@ namespace REX.DSteelConnGussBracing.Resources.Dialogs {
         m_Data.gussetCross.profileCut = Data.GussCrossProfCutParams.UperLeft_LowerRight;
         // Switching to this cut makes bar 3 take bar 1's fix type, so the pair agrees.
         m_Data.diagonalLowerRight.fixType = m_Data.diagonalUpperLeft.fixType;
+        if (!m_Data.globalParams.isFromStructure) {
+          m_Data.diagonalUpperLeft.exist = true;
+          m_Data.diagonalLowerRight.exist = true;
+          FitLayouts();
+        }
       }
 
       SetProperControls();
@@ -335,6 +340,11 @@ namespace REX.DSteelConnGussBracing.Resources.Dialogs {
         m_Data.gussetCross.profileCut = Data.GussCrossProfCutParams.LowerLeft_UperRight;
         // Switching to this cut makes bar 4 take bar 2's fix type, so the pair agrees.
         m_Data.diagonalLowerLeft.fixType = m_Data.diagonalUpperRight.fixType;
+        if (!m_Data.globalParams.isFromStructure) {
+          m_Data.diagonalUpperRight.exist = true;
+          m_Data.diagonalLowerLeft.exist = true;
+          FitLayouts();
+        }
       }
 
       SetProperControls();
