@@ -193,13 +193,14 @@ namespace REX.DSteelConnGussComponents
             m_Plate.materialName = MaterialComboBox.Text;
 
             // If neither radio button is checked, the plate is stored as welded.
-            m_Plate.fixType = BoltedRadioButton.Checked ? Data.FixTypeParams.bolted : Data.FixTypeParams.welded;
-            if (m_Plate.fixType == Data.FixTypeParams.bolted)
+            bool simpleConnection = m_Data.globalParams.connectionType == Data.GlobalParams.ConnectionType.simple;
+            if (simpleConnection) m_Plate.fixType = BoltedRadioButton.Checked ? Data.FixTypeParams.bolted : Data.FixTypeParams.welded;
+            if (simpleConnection && m_Plate.fixType == Data.FixTypeParams.bolted)
             {
                 // Any index other than 0, including -1 for no selection, is stored as diagonal.
                 m_Plate.profilePosition = typeComboBox.SelectedIndex == 0 ? Data.PlateParams.ProfilePosition.vertical : Data.PlateParams.ProfilePosition.diagonal;
             }
-            else
+            else if (simpleConnection)
             {
                 // Indexes 0 to 3 set both the corner flag and the position. Any other index leaves
                 // both values unchanged.
