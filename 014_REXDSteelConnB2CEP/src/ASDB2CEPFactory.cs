@@ -146,7 +146,7 @@ namespace REX.DSteelConnB2CEP
                 }
 
                 // Нет корректных сечений? Уходим
-                if (sections.Count == 0) return false;
+                if (sections.Count == 0) { selected.Delete(); return false; }
 
                 // Читаем данные соединения
                 mConn.ObjectID = idCon;
@@ -155,7 +155,7 @@ namespace REX.DSteelConnB2CEP
                 if (mConn.BaseCollection.Count == 2)
                 {
                     // кол-во сечений данного соединения
-                    if (sections.Count < 2) return false;
+                    if (sections.Count < 2) { selected.Delete(); return false; }
 
                     // Разделим коллекцию выбранных элементов на две, чтобы работать с разными сечениями
                     RbcsCollection<RbcsProfile> md = new RbcsCollection<RbcsProfile>();
@@ -229,7 +229,8 @@ namespace REX.DSteelConnB2CEP
                             mConn = new RbcsConnection();
                             mConn.BaseCollection.Add(permitted[i][0]);
                             mConn.BaseCollection.Add(permitted[i][1]);
-                            this.CreateConnection();
+                            if (this.PreGenerate())
+                                this.CreateConnection();
                         }
                 }
             }
