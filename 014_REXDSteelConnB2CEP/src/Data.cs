@@ -110,6 +110,7 @@ namespace REX.DSteelConnB2CEP
             EC32Params = new ParamEC32(pattern.EC32Params);
             PN90Params = new ParamPN90(pattern.PN90Params);
             CM66Params = new ParamCM66(pattern.CM66Params);
+            StiffenerDetails = new StiffenerDetailsParams(pattern.StiffenerDetails);
         }
 
 		protected override void OnSetDefaults(REXUnitsSystemType UnitsSystem)
