@@ -235,7 +235,7 @@ namespace REX.DSteelConnB2CEP
             REXxyz l2 = ptColE - ptColS;
 
             //Check whether the lines are parallel
-            if (Math.Abs(Math.Abs(l1.DotProduct(l2)) - 1) < REXGeometry.EpsilonLength)
+            if (Math.Abs(Math.Abs(l1.GetUnitVector().DotProduct(l2.GetUnitVector())) - 1) < REXGeometry.EpsilonLength)
             {
                 throw new ConnectionGenerationException(Resources.Strings.Texts.RVT_ERROR_ConnectionGeometryInvalid);
             }
