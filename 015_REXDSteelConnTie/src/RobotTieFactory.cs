@@ -779,7 +779,7 @@ namespace REX.DSteelConnTie
         /// </summary>
         public override object Execute()
         {
-            if (!WriteData(false))
+            if (!WriteData(false) || m_JointInfo == null)
                 return null;
 
             return m_JointInfo.Number;
