@@ -835,7 +835,7 @@ namespace REX.DSteelConnSplice.Resources.Dialogs
               this.connectingPlatesImageList.Images.Add((Image) Resources.c2c_2);
               this.connectingPlatesCombo.Items.Add((object) new ImageComboItem("2", index++));
             }
-            if (this.internalFlangePlatesCanExist && this.connImage.Params.TypeSec == ImageDrawing.Parameters.TYPE_SECTION.TYPE_I && !this.symmetricalCheckBox.Checked)
+            if (this.internalFlangePlatesCanExist && this.connImage.Params.TypeSec == ImageDrawing.Parameters.TYPE_SECTION.TYPE_I)
             {
               this.connectingPlatesImageList.Images.Add((Image) Resources.c2c_3);
               this.connectingPlatesCombo.Items.Add((object) new ImageComboItem("3", index++));
