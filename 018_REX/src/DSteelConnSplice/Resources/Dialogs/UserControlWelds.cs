@@ -276,7 +276,7 @@ namespace REX.DSteelConnSplice.Resources.Dialogs
                 afdiSecondaryBarEditBox.Enabled = false;
             }
 
-            EOnDisable OnDisable = EOnDisable.Nothing;
+            EOnDisable OnDisable = EOnDisable.SetDataToZero;
 
             awPrimaryBarEditBox.OnDisableAction = OnDisable;
             afuePrimaryBarEditBox.OnDisableAction = OnDisable;
