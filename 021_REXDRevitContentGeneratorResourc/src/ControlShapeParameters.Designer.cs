@@ -207,6 +207,7 @@ namespace REX.DRevitContentGenerator.Resources.Dialogs
                     checkBox_90.Checked = false;
                     checkBox_left.Checked = false;
                     checkBox_right.Checked = false;
+                    button_4all.Enabled = true;
                     groupBox1.Enabled = true;
                     groupBox3.Enabled = false;
                     groupBox4.Enabled = false;
