@@ -80,6 +80,9 @@ namespace REX.DRevitContentGenerator.Resources.Dialogs
             // A radio that is already checked raises no CheckedChanged, so the list is also filled
             // here.
             UpdateImageCombo();
+            foreach (KeyValuePair<int, ESectionType> pair in dict)
+                if (pair.Value == st)
+                    comboBoxImage_type.SelectedIndex = pair.Key;
 
             return this.ShowDialog(this.ThisExtension.GetWindowForParent());
         }
