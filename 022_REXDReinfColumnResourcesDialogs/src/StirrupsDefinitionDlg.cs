@@ -228,7 +228,13 @@ namespace REX.DReinfColumn.Resources.Dialogs
                 this.cboTiedBarCount.SelectedIndex = 0;
             }
           else
-            this.cboTiedBarCount.SelectedIndex = this.m_InterStirr.GetTiedBarNumber() - 1;
+            { int index = this.m_InterStirr.GetTiedBarNumber() - 1;
+
+              if (index >= 0 && index < this.cboTiedBarCount.Items.Count)
+                this.cboTiedBarCount.SelectedIndex = index;
+              else
+                this.cboTiedBarCount.SelectedIndex = 0;
+            }
         }
  
       this.chkSeismic.Checked = this.m_InterStirr.IsSeismic;
