@@ -126,14 +126,15 @@ namespace REX.DReinfColumn.Resources.Dialogs
       if (this.comboBox9.Items.Count > 0)
         this.comboBox9.SelectedItem = (object)this.m_HookMainEnd;
 
+      bool bBarsWereChecked = this.chkBarsExist.Checked;
       this.chkBarsExist.Checked = forms.BarsExist;
 
       this.bStarted = true;
 
       // CheckedChanged fires only when the state changes, and it was ignored above while bStarted
       // was false. Calling it here disables the group and limits dowels to type 3 when no bars are
-      // stored.
-      if (!forms.BarsExist)
+      // stored, and re-enables the group when the box was unticked before loading.
+      if (!forms.BarsExist || !bBarsWereChecked)
         chkBarsExist_CheckedChanged(this, new EventArgs());
     }
     //=========================================================================
