@@ -21,6 +21,9 @@ namespace REX.DReinfColumn.Resources.Dialogs {
     private int m_prevBarNumB = 0;
     private int m_prevBarNumH = 0;
     private List<InternalStirrup> m_InterStirrList;    
+    // Templates in the same order as the entries of the template combos.
+    private List<Data.UserCntrlStirrAdd.StirrupTemplate> m_HorComboTemplates = new List<Data.UserCntrlStirrAdd.StirrupTemplate>();
+    private List<Data.UserCntrlStirrAdd.StirrupTemplate> m_VerComboTemplates = new List<Data.UserCntrlStirrAdd.StirrupTemplate>();
 
     // Grid columns indexes
     private const int m_ColIndexIdx = 0;
@@ -349,6 +352,7 @@ namespace REX.DReinfColumn.Resources.Dialogs {
 
     private void UpdateTemplateCombo() {
       cboHorTemplate.Items.Clear();
+      m_HorComboTemplates.Clear();
       imglstHorTemplate.Images.Clear();
       int i = 0;
       foreach (Data.UserCntrlStirrAdd.StirrupTemplate templ in m_Data.FormsRnfSAdd.HorizontalTemplates) {
@@ -357,6 +361,7 @@ namespace REX.DReinfColumn.Resources.Dialogs {
           Bitmap image = new Bitmap(templ.Image);
           imglstHorTemplate.Images.Add(image);
           cboHorTemplate.Items.Add(new ImageComboItem(i));
+          m_HorComboTemplates.Add(templ);
           if (templ.ID == m_Data.FormsRnfSAdd.HorizontalTemplateID) {
             cboHorTemplate.SelectedIndex = i;
           }
@@ -366,6 +371,7 @@ namespace REX.DReinfColumn.Resources.Dialogs {
       cboHorTemplate.MaxDropDownItems = 4;
 
       cboVerTemplate.Items.Clear();
+      m_VerComboTemplates.Clear();
       imglstVerTemplate.Images.Clear();
       i = 0;
       foreach (Data.UserCntrlStirrAdd.StirrupTemplate templ in m_Data.FormsRnfSAdd.VerticalTemplates) {
@@ -375,6 +381,7 @@ namespace REX.DReinfColumn.Resources.Dialogs {
           image.RotateFlip(RotateFlipType.Rotate90FlipNone);
           imglstVerTemplate.Images.Add(image);
           cboVerTemplate.Items.Add(new ImageComboItem(i));
+          m_VerComboTemplates.Add(templ);
           if (templ.ID == m_Data.FormsRnfSAdd.VerticalTemplateID) {
             cboVerTemplate.SelectedIndex = i;
           }
@@ -586,8 +593,8 @@ namespace REX.DReinfColumn.Resources.Dialogs {
     private void cboHorTemplate_SelectedIndexChanged(object sender, EventArgs e) {
       if (m_bStarted == true) {
         int index = cboHorTemplate.SelectedIndex;
-        if (cboHorTemplate.Items.Count > 0 && index >= 0 && index < m_Data.FormsRnfSAdd.HorizontalTemplates.Count) {
-          m_Data.FormsRnfSAdd.ApplyTemplate(m_Data.FormsRnfSAdd.HorizontalTemplates[index], false);
+        if (cboHorTemplate.Items.Count > 0 && index >= 0 && index < m_HorComboTemplates.Count) {
+          m_Data.FormsRnfSAdd.ApplyTemplate(m_HorComboTemplates[index], false);
           // ApplyTemplate rebuilds FormsRnfSAdd.Stirrups, so the panel re-points to that list
           // before redrawing.
           m_InterStirrList = m_Data.FormsRnfSAdd.Stirrups;
@@ -600,8 +607,8 @@ namespace REX.DReinfColumn.Resources.Dialogs {
     private void cboVerTemplate_SelectedIndexChanged(object sender, EventArgs e) {
       if (m_bStarted == true) {
         int index = cboVerTemplate.SelectedIndex;
-        if (cboVerTemplate.Items.Count > 0 && index >= 0 && index < m_Data.FormsRnfSAdd.VerticalTemplates.Count) {
-          m_Data.FormsRnfSAdd.ApplyTemplate(m_Data.FormsRnfSAdd.VerticalTemplates[index], true);
+        if (cboVerTemplate.Items.Count > 0 && index >= 0 && index < m_VerComboTemplates.Count) {
+          m_Data.FormsRnfSAdd.ApplyTemplate(m_VerComboTemplates[index], true);
           m_InterStirrList = m_Data.FormsRnfSAdd.Stirrups;
           UpdateDataGrid();
           UpdateViewer();
