@@ -240,8 +240,8 @@ namespace REX.DReinfFootingSpread
         private void CreateMainRnf()
         {
             bool blnIsTopNeeded = rcBar.blnAddTop && ! (rcGeom.FootShape == eSpreadFoot.TRAPEZIUM);
-            // Set here so the arrays below have room for the top layers. CreateMainRnfDist writes
-            // distribution data into resRnf.Bar, so these slots must exist first.
+            // Set here so the arrays below have room for the top layers. CreateMainRnfDist and
+            // CreateMainBar write into these arrays, so they must exist first.
             resRnf.numBar = blnIsTopNeeded ? 4 : 2;
 
             resRnf.Bar = new RnfBar[resRnf.numBar];
@@ -387,6 +387,7 @@ namespace REX.DReinfFootingSpread
                                             rcSteel.Elem[elemIdx].dblHookBendDiam, elemIdx);
 
             resRnf.Bar[resIdx] = Bar.GetBar();
+            resRnf.Bar[resIdx].dblDistributionDir = Geom.VecUnit(resRnf.BarDistVec[resIdx]);
             // AREXRnfBar does not receive the hook lengths, so they are copied from the steel
             // element afterwards.
             resRnf.Bar[resIdx].dblHookStartLen = rcSteel.Elem[elemIdx].dblHookStartLen;
@@ -406,7 +407,7 @@ namespace REX.DReinfFootingSpread
 
             // reinf direction
             resRnf.BarDistVec[resIdx] = Geom.VecUnit(dPoint);
-            // Requires resRnf.Bar[resIdx] to be non-null before this call.
+            // CreateMainBar replaces this bar and sets the same direction on the new one.
             resRnf.Bar[resIdx].dblDistributionDir = Geom.VecUnit(dPoint);
 
             // reinf zone
@@ -770,14 +771,13 @@ namespace REX.DReinfFootingSpread
             int i = 0;
             int j = 1;
             int j_Opp = 0; 
-            // When FindSecondIdx reports a loop, the step does not count as a pair (i is
-            // decremented), so the loop still produces numDowels/2 pairs.
+            // When FindSecondIdx reports a loop, the step does not count as a pair (i is not
+            // incremented), so the loop still produces numDowels/2 pairs.
             while (i < numDowels / 2)
             {
                 j_Opp = FindSecondIdx(j, out blnZWasShift, out blnIsLoop);
                 if (blnIsLoop)
                 {
-                    i--;
                     j++;
                     continue;
                 }
@@ -872,7 +872,6 @@ namespace REX.DReinfFootingSpread
                 j_Opp = FindSecondIdx(j, out CZshift, out IsLoop);
                 if (IsLoop)
                 {
-                    i--;
                     j++;
                     continue;
                 }
