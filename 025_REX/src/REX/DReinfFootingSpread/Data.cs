@@ -3444,9 +3444,9 @@ namespace REX.DReinfFootingSpread
 						{
 							return false;
 						}
-						// BarZones.Count of a1 is compared with Bars.Count of a2, so a pass
-						// requires as many zones as bars.
-						if (a1.BarZones.Count != a2.Bars.Count)
+						// BarZones.Count of a1 is compared with Bars.Count of a2 and with
+						// BarZones.Count of a2, so a pass requires as many zones as bars on both sides.
+						if (a1.BarZones.Count != a2.Bars.Count || a1.BarZones.Count != a2.BarZones.Count)
 						{
 							return false;
 						}
