@@ -530,21 +530,21 @@ namespace REX.DReinfFootingSpread
                         return false;
 
                 }
-                else if (Data.VersionLoad >= 5.00)
+                if (Data.VersionLoad >= 5.00)
                 {
                     if (Math.Abs(cntr1.Hs - cntr2.Hs) > REXGeometry.EpsilonLength)
                         return false;
                     if (!cntr1.SteelSection.Equals(cntr2.SteelSection))
                         return false;
                 }
-                else if (Data.VersionLoad >= 6.00)
+                if (Data.VersionLoad >= 6.00)
                 {
                     if (Math.Abs(cntr1.HTrap - cntr2.HTrap) > REXGeometry.EpsilonLength)
                         return false;
                     if (Math.Abs(cntr1.HaddTrap - cntr2.HaddTrap) > REXGeometry.EpsilonLength)
                         return false;
                 }
-                else
+                if (Data.VersionLoad < 3.00)
                 {
                     if (cntr1.typeColumn != cntr2.typeColumn)
                         return false;
