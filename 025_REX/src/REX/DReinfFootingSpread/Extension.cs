@@ -125,20 +125,15 @@ namespace REX.DReinfFootingSpread
                     }
                     else
                     {
-                        // A product other than Revit or Robot gets a factory only outside the API
-                        // context, so RnfFactory stays null there; the inner test can only pick
-                        // the non-API branch.
-                        if (!this.ExtensionContext.Control.APIContext)
-                        {
-                            if (this.ExtensionContext.Control.APIContext)
-                                RnfFactory = new ReinfFactoryOtherAPI(this);
-                            else
-                                RnfFactory = new ReinfFactoryOther(this);
-                        }
+                        // A product other than Revit or Robot gets the API factory in the API
+                        // context and the standard factory otherwise.
+                        if (this.ExtensionContext.Control.APIContext)
+                            RnfFactory = new ReinfFactoryOtherAPI(this);
+                        else
+                            RnfFactory = new ReinfFactoryOther(this);
                     }
                 }
-                // RnfFactory.OnCreate dereferences the factory without a check, so a run that left
-                // it null fails here unless the run context is Dispose.
+                // Every product gets a factory above; OnCreate runs in all but the Dispose context.
                 if (this.ExtensionContext.Control.StandardRunContext != REXExtensionContext.REXStandardRunContext.Dispose)
                     RnfFactory.OnCreate();
             }
@@ -344,9 +339,10 @@ namespace REX.DReinfFootingSpread
         /// </summary>
         public override void OnClose()
         {
-            // The factory is dereferenced without a null check; it is closed before Data is
-            // cleared and before the base close runs.
-            this.ReinfFactory.OnClose();
+            // The factory, when one exists, is closed before Data is cleared and before the base
+            // close runs.
+            if (this.ReinfFactory != null)
+                this.ReinfFactory.OnClose();
             this.Data.Clear();
             if (API_ListObjectRef != null)
                 API_ListObjectRef.Clear();
