@@ -645,7 +645,8 @@ namespace REX.DReinfFootingSpread
                 }
             }
 
-            // The shape analyser is left open here, while the other variants close it.
+            // The shape analyser is closed here, as in the other variants.
+            rsa.Close();
             impBar.Close();
             return true;
         }
