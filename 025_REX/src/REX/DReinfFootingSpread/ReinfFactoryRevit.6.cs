@@ -133,6 +133,8 @@ namespace REX.DReinfFootingSpread
                     // The outline starts as an exact copy of the points, so both arrays have
                     // intNumPts * 3 values.
                     bar.dblPoints.CopyTo(bar.dblOutline, 0);
+                    bar.dblNormal = DirToLocal(bar.dblNormal, REXZone);
+                    bar.dblDistributionDir = DirToLocal(bar.dblDistributionDir, REXZone);
 
                     // The start hook points at right angles to both the first segment and the bar
                     // normal. This needs at least two points and a non-null dblNormal.
@@ -247,6 +249,8 @@ namespace REX.DReinfFootingSpread
                         bar.dblPoints[i * 3 + 2] = pt.z;
                     }
                     bar.dblPoints.CopyTo(bar.dblOutline, 0);
+                    bar.dblNormal = DirToLocal(bar.dblNormal, REXZone);
+                    bar.dblDistributionDir = DirToLocal(bar.dblDistributionDir, REXZone);
 
                     double[] seg = REXGeometry.Subtract(REXGeometry.GetXYZ(bar.dblOutline, 1), REXGeometry.GetXYZ(bar.dblOutline, 0));
                     if (bar.dblHookDirStart == null)
@@ -309,6 +313,13 @@ namespace REX.DReinfFootingSpread
             // Exist is set only after every user bar has been converted.
             ArbRnf.Exist = true;
             return true;
+        }
+
+        private static double[] DirToLocal(double[] v, REXElement zone)
+        {
+            if (v == null || zone == null)
+                return v;
+            return REXGeometry.TransformVector2Local(v, zone.rvtTransform.GetTransformDbl());
         }
 
         /// <summary>
