@@ -424,14 +424,13 @@ namespace REX.DReinfFootingSpread
             var startHook = steelelem.HookObjStart as REXHook;
 
             Bar.dblHookStartLen = startHook.LenFactory * steelelem.dblDiam;
-            // This converts the hook angle from degrees to radians before truncating to int, while
-            // the Revit variant stores rounded degrees.
-            Bar.intHookStart = (int)(REXGeometry.DegreesToRadians((int)startHook.Angle));
+            // The hook angle is converted from radians to rounded degrees, as in the Revit variant.
+            Bar.intHookStart = (int)Math.Round(startHook.Angle * 180.0 / Math.PI);
 
             var endHook = steelelem.HookObjEnd as REXHook;
 
             Bar.dblHookEndLen = endHook.LenFactory * steelelem.dblDiam;
-            Bar.intHookEnd = (int)(REXGeometry.DegreesToRadians((int)endHook.Angle));
+            Bar.intHookEnd = (int)Math.Round(endHook.Angle * 180.0 / Math.PI);
 
             return true;
         }
@@ -447,12 +446,12 @@ namespace REX.DReinfFootingSpread
             var startHook = steelelem.HookObjStart as REXHook;
 
             Stir.dblHookStartLen = startHook.LenFactory * steelelem.dblDiam;
-            Stir.intHookStart = (int)(REXGeometry.DegreesToRadians((int)startHook.Angle));
+            Stir.intHookStart = (int)Math.Round(startHook.Angle * 180.0 / Math.PI);
 
             var endHook = steelelem.HookObjEnd as REXHook;
 
             Stir.dblHookEndLen = endHook.LenFactory * steelelem.dblDiam;
-            Stir.intHookEnd = (int)(REXGeometry.DegreesToRadians((int)endHook.Angle));
+            Stir.intHookEnd = (int)Math.Round(endHook.Angle * 180.0 / Math.PI);
 
             return true;
         }
@@ -775,14 +774,13 @@ namespace REX.DReinfFootingSpread
                     typeof(View)
                 });
 
+                int indexRebarParams = 0;
                 for (int i = 0; i < m_REXSectMng.Count; i++)
                 {
                     Element elem = m_REXSectMng.FamilyObj(i);
                     // The rebar id list is cleared for each host, so every element saves only its
                     // own bars.
                     infoData.Clear_RebarInfoId();
-
-                    int indexRebarParams = 0;
                     foreach (Rebar r in drawRebars)
                     {
                         if (elem.Id.IntegerValue == r.GetHostId().IntegerValue)
