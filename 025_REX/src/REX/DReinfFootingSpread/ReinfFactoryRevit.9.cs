@@ -77,12 +77,15 @@ namespace REX.DReinfFootingSpread
                 else
                     RvtType = GetRevitRebar(Stirr.dblDiam, Stirr.strSteel);
 
-                // Unlike the arbitrary stirrups below, this lookup has no null guard; the main
-                // stirrup type is expected to exist in the model.
-                int BarId = RvtType.Id.IntegerValue;
-                RebarBarTypeIds.Add(BarId);
+                // As with the arbitrary stirrups below, a missing bar type adds no entry to
+                // either list, so the two stay aligned.
+                if (null != RvtType)
+                {
+                    int BarId = RvtType.Id.IntegerValue;
+                    RebarBarTypeIds.Add(BarId);
 
-                Description.Add(REX.DReinfFootingSpread.Resources.Strings.Texts.RebarDescStirrup);
+                    Description.Add(REX.DReinfFootingSpread.Resources.Strings.Texts.RebarDescStirrup);
+                }
             }
 
             // Arbitrary stirrups and user-drawn rebar are only added when the source is not RST.
