@@ -570,7 +570,11 @@ namespace REX.DReinfFootingSpread
                   listError.Add(Resources.Strings.Texts.ErrorDraw.Replace("%s", name));
                 }
               }
+              else
+                listError = GetListError(ext);
             }
+            else
+              listError = GetListError(ext);
           }
           else
           {
@@ -706,6 +710,7 @@ namespace REX.DReinfFootingSpread
         // detected supports.
         if (IsOwner(Elements))
         {
+          if (m_REXRebarMng.Initialize())
           {
             for (int i = 0; i < Elements.Count; i++)
             {
@@ -764,6 +769,8 @@ namespace REX.DReinfFootingSpread
               listError.Add(Resources.Strings.Texts.ErrorSendRobot2Revit.Replace("%s", name));
             }
           }
+          else
+            listError = GetListError(ext);
         }
         else
         {
