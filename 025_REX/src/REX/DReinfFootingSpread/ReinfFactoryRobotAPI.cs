@@ -123,6 +123,7 @@ namespace REX.DReinfFootingSpread
 
                 // Only the first selected object that carries a concrete footing is drawn; the
                 // rest are ignored.
+                m_RcFoot = null;
                 foreach(object obj in objElem)
                 {
                     IElement El = obj as IElement;
