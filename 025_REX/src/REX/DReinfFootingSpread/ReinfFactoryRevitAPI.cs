@@ -682,6 +682,8 @@ namespace REX.DReinfFootingSpread
               listError.Add(Resources.Strings.Texts.ErrorSendRevit2Robot.Replace("%s", name));
             }
           }
+          else
+            listError = GetListError(ext);
         }
         else
         {
