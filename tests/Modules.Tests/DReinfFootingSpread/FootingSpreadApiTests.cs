@@ -68,9 +68,10 @@ namespace Modules.Tests.DReinfFootingSpread
 		/// <summary>An element of another tool's model that stands for the footing (by its id).</summary>
 		private class FootingElement : IElement
 		{
+			public FootingElement(int id = Footing) { ElementID = new List<int> { id }; }
 			public REX.API.ElementType Type { get { return REX.API.ElementType.Foundation; } }
 			public string Mark { get { return "F1"; } }
-			public List<int> ElementID { get; } = new List<int> { Footing };
+			public List<int> ElementID { get; }
 			public List<object> Elements { get; } = new List<object>();
 		}
 
@@ -110,6 +111,20 @@ namespace Modules.Tests.DReinfFootingSpread
 			List<object> levels;
 			object material;
 			Assert.NotNull(Api().Draw.GetExtendedElementData(model.Document.GetElement(new ElementId(Footing)), ref mapping, out name, out mark, out volume, out reinforced, out stored, out levels, out material));
+		}
+
+		[Fact]
+		public void DrawOfAFootingWithoutAColumnReportsAnError()
+		{
+			// the module takes a footing only with the column it carries
+			model.Document.Delete(new ElementId(30));
+			int before = Bars().Count;
+			string id = null;
+
+			List<string> errors = Api().Draw.Draw(new List<object> { new FootingElement() }, false, new ReinforcementSettings(), ref id);
+
+			Assert.NotEmpty(errors);
+			Assert.Equal(before, Bars().Count);
 		}
 	}
 }
