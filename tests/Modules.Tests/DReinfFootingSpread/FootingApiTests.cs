@@ -204,5 +204,21 @@ namespace Modules.Tests.DReinfFootingSpread
 			Assert.Equal("12", id);
 			Assert.NotEmpty(robot.Application.CurrentConcreteFooting.Reinforcement.Bars.Items);
 		}
+
+		[Fact]
+		public void DrawInTheAnalysisHostOfNoFootingAfterOneReportsAnError()
+		{
+			RobotModel.Folder = "models";
+			RobotModel robot = RobotModel.Load("models/footing-robot.txt");
+			IDraw draw = ((IExtensionAPI2)StartInAnalysis(robot).GetAPI()).Draw;
+			string id = null;
+			Assert.Empty(draw.Draw(new List<object> { new Drawn(new RobotOM.RobotProjectComponent { Data = robot.Application.CurrentConcreteFooting }) }, false, new REX.API.Reinforcement.ReinforcementSettings(), ref id));
+
+			// a selection that holds no footing: the footing of the call before is not drawn again
+			List<string> errors = draw.Draw(new List<object> { new Drawn(new object()) }, false, new REX.API.Reinforcement.ReinforcementSettings(), ref id);
+
+			Assert.NotEmpty(errors);
+			Assert.Equal("", id);
+		}
 	}
 }
