@@ -479,6 +479,12 @@ namespace REX.DSteelConnColumnB.Resources.Dialogs
                                 // Set tpEditBox.
                                 DFM.SetDataBase(this.tpEditBox, this.ThisData.Plates.Up.thick);
 
+                                this.LengthLabel.Enabled = true;
+                                this.lpIndexLabel.Enabled = true;
+                                this.WidthLabel.Enabled = true;
+                                this.wpIndexLabel.Enabled = true;
+                                this.materialComboBox.Enabled = true;
+
                                 this.lpEditBox.OnDisableAction = EOnDisable.odaMemory;
                                 this.lpEditBox.Enabled = true;
                                 this.wpEditBox.OnDisableAction = EOnDisable.odaMemory;
