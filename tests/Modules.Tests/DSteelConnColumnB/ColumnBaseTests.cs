@@ -206,6 +206,56 @@ namespace Modules.Tests.DSteelConnColumnB
 			Assert.Equal(0.025 / Foot, Height(Bases().Single(), "Material - down plate"), 6);
 		}
 
+		[Fact]
+		public void ClearedSpacingBoxOnTheAnchoragePageGetsItsSpacingsBack()
+		{
+			string before = null, after = null;
+			Exception thrown = null;
+			Run(null, window =>
+			{
+				Control box = Find(window, "Anchorage", "eVEditBox");
+				before = box.Text;
+				box.Text = "";
+				try { typeof(Control).GetMethod("OnLeave", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(box, new object[] { EventArgs.Empty }); }
+				catch (TargetInvocationException e) { thrown = e.InnerException; }
+				after = box.Text;
+				Press(window, "OK");
+			});
+
+			Assert.Null(thrown);
+			Assert.NotEqual("", before);
+			Assert.Equal(before, after);
+			Assert.Single(Bases());
+		}
+
+		[Fact]
+		public void CrossWedgeWithOnlyItsThicknessIsASquareOfThatSide()
+		{
+			Run("ok");
+			object factory = StartForApi();
+			Call(factory, "SetSelection", new object[] { Get(Column) }, true);
+			Assert.True((bool)Call(factory, "CreateConnectionOnSelection"));
+			Data data = (Data)Call(factory, "GetConnectionData");
+			data.Wedge.type = Data.WedgeParams.Types.x;
+			data.Wedge.thick = 0.1;
+			data.Wedge.width = 0;
+			data.Wedge.length = 0.05;
+			Assert.True((bool)Call(factory, "SetConnectionData", data));
+			FamilyInstance made = (FamilyInstance)Call(factory, "Execute");
+
+			// The square is turned by 45 degrees: its plan spans its diagonal.
+			Assert.Equal(0.1 * Math.Sqrt(2) / Foot, Span(made, "Material - wedge"), 6);
+			Assert.Equal(0.05 / Foot, Height(made, "Material - wedge"), 6);
+		}
+
+		/// <summary>The span along x of the base's form of the material parameter.</summary>
+		private static double Span(FamilyInstance made, string material)
+		{
+			Solid solid = made.Symbol.Family.Geometry.OfType<FamilyForm>().First(f => f.MaterialParameter == material).Solid;
+			double[] x = solid.Faces.OfType<PlanarFace>().SelectMany(f => f.Vertices).Select(p => p.X).ToArray();
+			return x.Max() - x.Min();
+		}
+
 		/// <summary>The height of the base's form of the material parameter.</summary>
 		private static double Height(FamilyInstance made, string material)
 		{
