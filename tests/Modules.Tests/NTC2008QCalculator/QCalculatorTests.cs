@@ -136,6 +136,27 @@ namespace Modules.Tests.NTC2008QCalculator
 			}
 		}
 
+		/// <summary>RC, low ductility: a frame regular in plan takes the tabulated au/a1 (1.1); walls, where
+		/// plan regularity does not apply, fall back to au/a1 = 1.0: other walls give q0 = 3 x 1.0 x kw.</summary>
+		[Fact]
+		public void WallsAfterARegularFrameFallBackToAuA1OfOne()
+		{
+			Extension extension = Start();
+			using (Form form = new Form())
+			{
+				form.Controls.Add(extension.CtrlRC);
+				form.Show();
+				Check(extension.CtrlRC, "radioButtonRCGroup1Type2");
+				Check(extension.CtrlRC, "radioButtonRCGroup2Type1");
+				((CheckBox)extension.CtrlRC.Controls.Find("checkBoxRCPlanReg", true)[0]).Checked = true;
+				Assert.Equal(1.1, extension.Data.RCAlfauAlfa1, 6);
+				Check(extension.CtrlRC, "radioButtonRCGroup2Type2");
+				Check(extension.CtrlRC, "radioButtonRCGroup3bType2");
+				Assert.Equal(1.0, extension.Data.RCAlfauAlfa1, 6);
+				Assert.Equal(2.0, extension.Data.RCQ0, 6);
+			}
+		}
+
 		[Fact]
 		public void AQTypedByHandIsTheOneSaved()
 		{
