@@ -124,6 +124,19 @@ namespace Modules.Tests.Elements
 			Assert.Equal(new[] { "Column|||", "|C30|1|30" }, Rows(next).Skip(6).ToArray());
 		}
 
+		/// <summary>A caller that answers only the current-type call (it keeps no retyping) still gets its
+		/// list: the row of an element of two possible types shows the type it reports.</summary>
+		[Fact]
+		public void ACallerWithOnlyTheCurrentTypeCallGetsItsTypeShown()
+		{
+			ElementsPage page = new ElementsPage();
+			page.NamingPage = new NamingPage();
+			page.ElementTypeGetCurrent = element => ElementType.Column;
+			page.CreateControl();
+			page.ElementsCollection.Add(new Element(ElementType.Beam | ElementType.Column, "", 30));
+			Assert.Equal(new[] { "Column|||", "|C30|1|30" }, Rows(page));
+		}
+
 		[Fact]
 		public void NamingPageShowsALabelAndComboPerSettingFromXml()
 		{
