@@ -1215,7 +1215,7 @@ namespace REX.DSteelConnB2CEP
 
         public override object Execute()
         {
-            if (!WriteData(false))
+            if (!WriteData(false) || m_JointInfo == null)
                 return null;
             // Returns the joint number after a check-only write, or null when there is no joint to
             // write.
