@@ -2136,7 +2136,7 @@ namespace REX.DSteelConnColumnB
         public override object Execute()
         {
             // Flushes on structure
-            if (!WriteData(false))
+            if (!WriteData(false) || m_JointInfo == null)
                 return null;
 
             // Returns node number
