@@ -88,5 +88,17 @@ namespace Modules.Tests.DSteelConnB2CEP
 			Assert.Equal(4, copy.Made.Count);
 			Assert.Empty(before.Intersect(copy.Made));
 		}
+
+		[Fact]
+		public void McopyPlacesTheCopyAtItsOwnPair()
+		{
+			StartB2CEP.Detailing("create", e => Enter(e, 0.02));
+			int id;
+			var origin = Joint(out id).Origin;
+			StartB2CEP.Detailing("mcopy");
+			var copied = RbcsModel.Connections.Values.Single(c => c.DefaultKey == null && c.BaseParts.Contains(4)).Origin;
+			// The second pair lies 8 m from the first along Y.
+			Assert.Equal(new[] { origin.x, origin.y + 8000, origin.z }, new[] { copied.x, copied.y, copied.z });
+		}
 	}
 }
