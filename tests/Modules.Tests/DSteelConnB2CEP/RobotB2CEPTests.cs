@@ -118,6 +118,16 @@ namespace Modules.Tests.DSteelConnB2CEP
 		}
 
 		[Fact]
+		public void TheDataHandedToOtherToolsKeepsTheStiffenerDetails()
+		{
+			REX.Common.REXExtension extension;
+			object factory = Factory(RobotModel.Load("models/b2cep-robot.txt"), out extension);
+			((REX.DSteelConnB2CEP.Data)extension.GetData()).StiffenerDetails.ribBeamChamf = 0.015;
+			REX.DSteelConnB2CEP.Data data = (REX.DSteelConnB2CEP.Data)factory.GetType().GetMethod("GetConnectionData").Invoke(factory, null);
+			Assert.Equal(0.015, data.StiffenerDetails.ribBeamChamf, 9);
+		}
+
+		[Fact]
 		public void OtherToolsMakeAKneeOnTwoBarsAndRemoveIt()
 		{
 			RobotModel model = RobotModel.Load("models/b2cep-robot.txt");
