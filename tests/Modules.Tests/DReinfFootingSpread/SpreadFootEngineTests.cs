@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Reflection;
 using Xunit;
 
@@ -31,7 +32,7 @@ namespace Modules.Tests.DReinfFootingSpread
 			return e;
 		}
 
-		static object Run(bool stirrups, bool dowels, int dowelShape)
+		static object Run(bool stirrups, bool dowels, int dowelShape, double[] column = null)
 		{
 			object geom = Make(Ns + "RnfSpreadFootGeomParam");
 			Set(geom, "FootShape", Enum.ToObject(Modules.GetType(Ns + "eSpreadFoot"), 0));
@@ -41,7 +42,7 @@ namespace Modules.Tests.DReinfFootingSpread
 			Set(geom, "blnIsTopOutlineClockwise", true);
 			Set(geom, "dblBottomHeight", 0.5);
 			Set(geom, "ColumnShape", Enum.ToObject(Modules.GetType(Ns + "eSpreadFootColumn"), 0));
-			Set(geom, "dblOutlineColumn", new double[] { 0.8, 0.8, 0.5, 0.8, 1.2, 0.5, 1.2, 1.2, 0.5, 1.2, 0.8, 0.5 });
+			Set(geom, "dblOutlineColumn", column ?? new double[] { 0.8, 0.8, 0.5, 0.8, 1.2, 0.5, 1.2, 1.2, 0.5, 1.2, 0.8, 0.5 });
 			Set(geom, "blnIsColumnOutlineClockwise", true);
 
 			Array elems = Array.CreateInstance(Modules.GetType("REX.Common.Reinforcement.RnfSteelElem"), 3);
@@ -124,6 +125,33 @@ namespace Modules.Tests.DReinfFootingSpread
 			Assert.Equal(0.834 + 0.004 + 0.008, dp[0], 6);
 			Assert.Equal(0.5 + 0.8, dp[2], 6);
 			Assert.Equal(3, (int)Get(dowels.GetValue(0), "intNumPts"));
+		}
+
+		[Fact]
+		public void DowelsOnAColumnLongerAlongItsFirstSideAreEachMadeOnce()
+		{
+			// a 0.4 m x 0.6 m column, its first side 0.6 m long; 3 dowels a side, corners shared: 8 positions
+			double[] column = { 0.8, 0.7, 0.5, 0.8, 1.3, 0.5, 1.2, 1.3, 0.5, 1.2, 0.7, 0.5 };
+			// U-shaped: 4 bars, each joining two of the 8 positions, no position twice
+			object res = Run(true, true, 2, column);
+			Assert.Equal(4, (int)Get(res, "numDowel"));
+			HashSet<string> legs = new HashSet<string>();
+			foreach (object d in (Array)Get(res, "Dowel"))
+			{
+				double[] p = (double[])Get(d, "dblPoints");
+				legs.Add(p[0].ToString("0.###") + " " + p[1].ToString("0.###"));
+				legs.Add(p[9].ToString("0.###") + " " + p[10].ToString("0.###"));
+			}
+			Assert.Equal(8, legs.Count);
+			// inverse L: the dowels in the middle of the long sides face each other and both bend one dowel
+			// diameter (16 mm) higher than the others, so their feet pass over those of the short sides
+			res = Run(true, true, 1, column);
+			Array dowels = (Array)Get(res, "Dowel");
+			double[] mid1 = (double[])Get(dowels.GetValue(1), "dblPoints");
+			double[] mid2 = (double[])Get(dowels.GetValue(5), "dblPoints");
+			Assert.Equal(1.154, mid2[0], 6);
+			Assert.Equal(mid1[5], mid2[5], 6);
+			Assert.Equal(mid1[5] - 0.016, ((double[])Get(dowels.GetValue(3), "dblPoints"))[5], 6);
 		}
 	}
 }
