@@ -140,6 +140,7 @@ namespace REX.DReinfColumn.Resources.Dialogs
 			if (cboDowelType.Items.Count > 0)
 				cboDowelType.SelectedIndex = m_ComboImageIndx1;
 
+			bool bDowelsWereChecked = chkDowelsExist.Checked;
 			chkDowelsExist.Checked = cv.DowelsExist;
 
 			// row, bars
@@ -152,8 +153,8 @@ namespace REX.DReinfColumn.Resources.Dialogs
 				SetDowelType3Only();
 
 			// chkDowelsExist.Checked was set while bStarted was false, so its handler is called
-			// explicitly here.
-			if (!cv.DowelsExist)
+			// explicitly here when no dowels are stored or the box was unticked before loading.
+			if (!cv.DowelsExist || !bDowelsWereChecked)
 				chkDowelsExist_CheckedChanged(this, new EventArgs());
 
 			if (!cv2.DowelStirrupsExist)
