@@ -197,6 +197,27 @@ namespace Modules.Tests.DSteelConnSplice
 		}
 
 		[Fact]
+		public void ASymmetricColumnSpliceKeepsItsWebAndInternalFlangePlates()
+		{
+			// A web plate and the inner plates of both flanges, the same on both sides.
+			RJointSplice edited = Joint(1);
+			edited.SubType = IRJointSpliceType.I_JST_SPLICE_C2C;
+			edited.PlateUpperFlangeInternal.Exist = 1;
+			edited.PlateLowerFlangeInternal.Exist = 1;
+			edited.PlateUpperFlangeExternal.Exist = 0;
+			edited.PlateLowerFlangeExternal.Exist = 0;
+			edited.SetToRobot(model.Application.Project.Connections.GetInfo(1));
+			Start("ok");
+			RJointSplice joint = Joint(1);
+			Assert.Equal(1, joint.Symmetrical);
+			Assert.Equal(1, joint.PlateWeb.Exist);
+			Assert.Equal(1, joint.PlateUpperFlangeInternal.Exist);
+			Assert.Equal(1, joint.PlateLowerFlangeInternal.Exist);
+			Assert.Equal(0, joint.PlateUpperFlangeExternal.Exist);
+			Assert.Equal(0, joint.PlateLowerFlangeExternal.Exist);
+		}
+
+		[Fact]
 		public void EachFlangesWeldBoxesFollowThatFlangesPlates()
 		{
 			// Plates on the web, both faces of the upper flange and the inner face of the lower one.
