@@ -156,6 +156,36 @@ namespace Modules.Tests.DRevitContentGenerator
 			Assert.Contains(Node(Tree((IElementControl)page), "Wood", null).Nodes.Cast<TreeNode>(), n => n.Text.EndsWith(" tapered 1"));
 		}
 
+		/// <summary>Add on a selected section: the dialog opens on that section's material and type,
+		/// so Apply as it opens adds a section like it.</summary>
+		[Fact]
+		public void AddOnASelectedSectionOffersItsType()
+		{
+			Extension extension = Start();
+			extension.Manager.DBManager.GetParamSectionManager().AddSection(false, EMaterial.etConcrete, ESectionType.stCircle);
+			Control page = (Control)Page(extension, ECategoryType.ParametricSection);
+			TreeView tree = Tree((IElementControl)page);
+			using (Form form = new Form())
+			{
+				form.Controls.Add(page);
+				form.Show();
+				tree.SelectedNode = Node(tree, "Concrete", "Circle 1");
+				Timer timer = new Timer { Interval = 50 };
+				timer.Tick += (s, e) =>
+				{
+					Form dialog = System.Windows.Forms.Application.OpenForms.OfType<REX.DRevitContentGenerator.Resources.Dialogs.DialogParametricSections>().FirstOrDefault();
+					if (dialog == null)
+						return;
+					timer.Stop();
+					((Button)dialog.Controls.Find("ButtonApply", true)[0]).PerformClick();
+				};
+				timer.Start();
+				page.GetType().GetMethod("button_add_Click", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(page, new object[] { null, EventArgs.Empty });
+				timer.Dispose();
+				Assert.Equal(new[] { "Circle 1", "Circle 2" }, Node(tree, "Concrete", null).Nodes.Cast<TreeNode>().Select(n => n.Text));
+			}
+		}
+
 		[Fact]
 		public void RebarShapeVariantsFollowTheShapeParameters()
 		{
