@@ -169,6 +169,44 @@ namespace Modules.Tests.DReinfBeam
 		}
 
 		[Fact]
+		public void ASegmentTypedAfterLegAWasChangedStaysWhenTheDivisionPageIsShownAgain()
+		{
+			RobotModel model = RobotModel.Load("models/beam-rc-robot.txt");
+			model.Application.CurrentConcreteBeam.Geometry.Spans[0].Length = 8.0;
+			model.Application.CurrentConcreteBeam.Geometry.Spans[1].Length = 8.0;
+			AnalysisRun.Run(model, new REX.DReinfBeam.Application(), TextWriter.Null, ext =>
+			{
+				const BindingFlags all = BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic;
+				MethodInfo select = typeof(REX.Common.REXExtension).GetMethod("SelectPage", all);
+				object main = ext.GetType().GetField("userControlBarsMain", all).GetValue(ext);
+				TextBox legA = (TextBox)main.GetType().GetField("edBotA", all).GetValue(main);
+				object page = ext.GetType().GetField("userControlBarDivision", all).GetValue(ext);
+				Action<string> typeLegA = text =>
+				{
+					select.Invoke(ext, new object[] { "BarsMain" });
+					legA.Text = text;
+					typeof(Control).GetMethod("OnLeave", all).Invoke(legA, new object[] { EventArgs.Empty });
+					select.Invoke(ext, new object[] { "BarDivision" });
+				};
+				select.Invoke(ext, new object[] { "BarDivision" });
+				((CheckBox)page.GetType().GetField("chkBottomBarDivision", all).GetValue(page)).Checked = true;
+				typeLegA("0.2");
+				// the leg changed once more, then the first segment typed in the grid
+				typeLegA("0.3");
+				DataGridView grid = (DataGridView)page.GetType().GetField("dgvBottomDivision", all).GetValue(page);
+				grid.Rows[0].Cells[0].Value = 10.0;
+				typeof(DataGridView).GetMethod("OnCellEndEdit", all).Invoke(grid, new object[] { new DataGridViewCellEventArgs(0, 0) });
+				// another page and back
+				select.Invoke(ext, new object[] { "BarsMain" });
+				select.Invoke(ext, new object[] { "BarDivision" });
+			});
+			var bottom = model.Application.CurrentConcreteBeam.Reinforcement.Bars.Items.Where(b => b.SubType == butl.IRCBarSubType.BST_LONG_MAIN_INTERNAL).ToList();
+			// each bar's first segment as typed, the second to the bar's end
+			Assert.Equal(6, bottom.Count);
+			Assert.Equal(3, bottom.Count(b => Math.Abs(b.Segments.Sum(g => g[0]) - 10.0) < 1e-6));
+		}
+
+		[Fact]
 		public void AnotherBeamIsReinforcedByItsOwnGeometry()
 		{
 			AnalysisRun.Run(RobotModel.Load("models/beam-rc-robot.txt"), new REX.DReinfBeam.Application(), TextWriter.Null);
