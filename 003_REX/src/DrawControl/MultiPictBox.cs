@@ -620,7 +620,8 @@ namespace DrawControl
               {
                 if (wypD.Selection == true)
                 {
-                  wypD.OnPaint(this.CreateGraphics());
+                  using (Graphics g = this.CreateGraphics())
+                    wypD.OnPaint(g);
                 }
               }
 
@@ -630,7 +631,8 @@ namespace DrawControl
                 if (wypD.Tag == regPBD.Tag)
                 {
                   wypD.Active = true;
-                  wypD.OnPaint(this.CreateGraphics());
+                  using (Graphics g = this.CreateGraphics())
+                    wypD.OnPaint(g);
                 }
               }
               m_ActRegNr = regPBD.Tag;
@@ -644,14 +646,16 @@ namespace DrawControl
           foreach (PictureBoxDraw wypD in m_PBDList)
           {
             wypD.Active = false;
-            wypD.OnPaint(this.CreateGraphics());
+            using (Graphics g = this.CreateGraphics())
+              wypD.OnPaint(g);
           }
 
           foreach (PictureBoxDraw wypD in m_PBDList)
           {
             if (wypD.Selection == true)
             {
-              wypD.OnPaint(this.CreateGraphics());
+              using (Graphics g = this.CreateGraphics())
+                wypD.OnPaint(g);
             }
           }
 
