@@ -313,14 +313,14 @@ namespace DrawControl
         {
           foreach (PictureBoxDraw aPBD in m_PBDList)
           {
-            aPBD.OnPaint(this.CreateGraphics());
+            aPBD.OnPaint(g);
           }
 
           foreach (PictureBoxDraw aPBD in m_PBDList)
           {
             if (aPBD.Active)
             {
-              aPBD.OnPaint(this.CreateGraphics());
+              aPBD.OnPaint(g);
             }
           }
 
@@ -328,7 +328,7 @@ namespace DrawControl
           {
             if (aPBD.Selection)
             {
-              aPBD.OnPaint(this.CreateGraphics());
+              aPBD.OnPaint(g);
             }
           }
         }
@@ -612,14 +612,16 @@ namespace DrawControl
                 {
                   wypD.Active = false;
                 }
-                wypD.OnPaint(this.CreateGraphics());
+                using (Graphics g = this.CreateGraphics())
+                  wypD.OnPaint(g);
               }
 
               foreach (PictureBoxDraw wypD in m_PBDList)
               {
                 if (wypD.Selection == true)
                 {
-                  wypD.OnPaint(this.CreateGraphics());
+                  using (Graphics g = this.CreateGraphics())
+                    wypD.OnPaint(g);
                 }
               }
 
@@ -629,7 +631,8 @@ namespace DrawControl
                 if (wypD.Tag == regPBD.Tag)
                 {
                   wypD.Active = true;
-                  wypD.OnPaint(this.CreateGraphics());
+                  using (Graphics g = this.CreateGraphics())
+                    wypD.OnPaint(g);
                 }
               }
               m_ActRegNr = regPBD.Tag;
@@ -643,14 +646,16 @@ namespace DrawControl
           foreach (PictureBoxDraw wypD in m_PBDList)
           {
             wypD.Active = false;
-            wypD.OnPaint(this.CreateGraphics());
+            using (Graphics g = this.CreateGraphics())
+              wypD.OnPaint(g);
           }
 
           foreach (PictureBoxDraw wypD in m_PBDList)
           {
             if (wypD.Selection == true)
             {
-              wypD.OnPaint(this.CreateGraphics());
+              using (Graphics g = this.CreateGraphics())
+                wypD.OnPaint(g);
             }
           }
 
