@@ -425,12 +425,12 @@ namespace REX.DReinfFootingSpread
 
             Bar.dblHookStartLen = startHook.LenFactory * steelelem.dblDiam;
             // The hook angle is converted from radians to rounded degrees, as in the Revit variant.
-            Bar.intHookStart = (int)Math.Round(startHook.Angle * 180.0 / Math.PI);
+            Bar.intHookStart = REXGeometry.RadiansToDegrees(startHook.Angle);
 
             var endHook = steelelem.HookObjEnd as REXHook;
 
             Bar.dblHookEndLen = endHook.LenFactory * steelelem.dblDiam;
-            Bar.intHookEnd = (int)Math.Round(endHook.Angle * 180.0 / Math.PI);
+            Bar.intHookEnd = REXGeometry.RadiansToDegrees(endHook.Angle);
 
             return true;
         }
@@ -446,12 +446,12 @@ namespace REX.DReinfFootingSpread
             var startHook = steelelem.HookObjStart as REXHook;
 
             Stir.dblHookStartLen = startHook.LenFactory * steelelem.dblDiam;
-            Stir.intHookStart = (int)Math.Round(startHook.Angle * 180.0 / Math.PI);
+            Stir.intHookStart = REXGeometry.RadiansToDegrees(startHook.Angle);
 
             var endHook = steelelem.HookObjEnd as REXHook;
 
             Stir.dblHookEndLen = endHook.LenFactory * steelelem.dblDiam;
-            Stir.intHookEnd = (int)Math.Round(endHook.Angle * 180.0 / Math.PI);
+            Stir.intHookEnd = REXGeometry.RadiansToDegrees(endHook.Angle);
 
             return true;
         }
