@@ -59,18 +59,18 @@ namespace REX.DSteelConnComponents
 
             m_ComboImg.ColorDepth = ColorDepth.Depth24Bit;
             m_ComboImg.ImageSize = new System.Drawing.Size( 55, 55 );
-            System.Drawing.Bitmap comboBmp = new System.Drawing.Bitmap( ( Image )( System.Drawing.Bitmap )m_ResourceManager.GetObject( combos[0] ) );
+            System.Drawing.Bitmap comboBmp = new System.Drawing.Bitmap( ( Image )m_ResourceManager.GetObject( combos[0] ) );
             // Left-side combo images are mirrored horizontally so the sketches face the left side
             // of the joint.
             comboBmp.RotateFlip( m_IsLeft ? RotateFlipType.RotateNoneFlipX : RotateFlipType.RotateNoneFlipNone );
             m_ComboImg.Images.Add( comboBmp );
-            comboBmp = new System.Drawing.Bitmap( ( Image )( System.Drawing.Bitmap )m_ResourceManager.GetObject( combos[1] ) );
+            comboBmp = new System.Drawing.Bitmap( ( Image )m_ResourceManager.GetObject( combos[1] ) );
             comboBmp.RotateFlip( m_IsLeft ? RotateFlipType.RotateNoneFlipX : RotateFlipType.RotateNoneFlipNone );
             m_ComboImg.Images.Add( comboBmp );
-            comboBmp = new System.Drawing.Bitmap( ( Image )( System.Drawing.Bitmap )m_ResourceManager.GetObject( combos[2] ) );
+            comboBmp = new System.Drawing.Bitmap( ( Image )m_ResourceManager.GetObject( combos[2] ) );
             comboBmp.RotateFlip( m_IsLeft ? RotateFlipType.RotateNoneFlipX : RotateFlipType.RotateNoneFlipNone );
             m_ComboImg.Images.Add( comboBmp );
-            comboBmp = new System.Drawing.Bitmap( ( Image )( System.Drawing.Bitmap )m_ResourceManager.GetObject( combos[3] ) );
+            comboBmp = new System.Drawing.Bitmap( ( Image )m_ResourceManager.GetObject( combos[3] ) );
             comboBmp.RotateFlip( m_IsLeft ? RotateFlipType.RotateNoneFlipX : RotateFlipType.RotateNoneFlipNone );
             m_ComboImg.Images.Add( comboBmp );
 
