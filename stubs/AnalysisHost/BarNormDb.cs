@@ -66,8 +66,8 @@ namespace ROBarNormDbLib
 		public string GetSteelDiam_Name(int steel, int diam) { return diams[steel][diam].Name; }
 		public double GetSteelDiam(int steel, int diam) { return diams[steel][diam].Value; }
 		public double GetSteelDiam_MaxLength(int steel, int diam) { return diams[steel][diam].MaxLength; }
-		/// <summary>0 for a plain (smooth) bar, 1 for a ribbed one (as the caller reads it: plain when 0).</summary>
-		public int GetSteelDiam_IsPlain(int steel, int diam) { return plain[steel] ? 0 : 1; }
+		/// <summary>1 for a plain (smooth) bar, 0 for a ribbed one.</summary>
+		public int GetSteelDiam_IsPlain(int steel, int diam) { return plain[steel] ? 1 : 0; }
 		public int HookAngleSize() { return hooks.Count; }
 		public double GetHookAngle(int hook) { return hooks[hook]; }
 	}

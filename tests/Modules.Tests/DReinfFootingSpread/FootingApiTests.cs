@@ -206,6 +206,23 @@ namespace Modules.Tests.DReinfFootingSpread
 		}
 
 		[Fact]
+		public void StirrupsOfARibbedGradeAreBentAsRibbedBars()
+		{
+			RobotModel.Folder = "models";
+			RobotModel robot = RobotModel.Load("models/footing-robot.txt");
+			REXExtension extension = StartInAnalysis(robot);
+			string id = null;
+			Assert.Empty(((IExtensionAPI2)extension.GetAPI()).Draw.Draw(new List<object> { new Drawn(new RobotOM.RobotProjectComponent { Data = robot.Application.CurrentConcreteFooting }) }, false, new REX.API.Reinforcement.ReinforcementSettings(), ref id));
+
+			// B500 is ribbed in the sample's bar database: 4 d round the mandrel for an 8 mm stirrup, not a plain bar's 2.5 d
+			REXData data = extension.GetData();
+			object rnf = data.GetType().GetField("ParamRnf").GetValue(data);
+			var stirrups = (List<REX.Common.Reinforcement.AREXRnfShapeStirrup>)rnf.GetType().GetProperty("Stirrups").GetValue(rnf);
+			REX.Common.Reinforcement.RnfStirrup stirrup = stirrups[0].GetStirrup();
+			Assert.Equal(4 * 0.008, stirrup.dblBend, 6);
+		}
+
+		[Fact]
 		public void DrawInTheAnalysisHostOfNoFootingAfterOneReportsAnError()
 		{
 			RobotModel.Folder = "models";

@@ -28,7 +28,7 @@ namespace REX.Common.Robot.Reinforcement
             for (int i = 0; i < Access.SteelSize(); i++)
             {
                 if (Access.GetSteel(i) == steel)
-                    return Access.GetSteelDiam_IsPlain(i, 0) != 0;
+                    return Access.GetSteelDiam_IsPlain(i, 0) == 0;
             }
             return true;
         }
@@ -36,7 +36,7 @@ namespace REX.Common.Robot.Reinforcement
         /// <summary>Mandrel diameter of a bar's bend: as a stirrup's (ribbed: 4 d up to 16 mm, 7 d above; plain 2.5 d).</summary>
         public double GetBarBendDiam(string steel, bool isRibbed, double diam, int hookAngle)
         {
-            return GetStirrupBendDiam(steel, !isRibbed, diam, hookAngle);
+            return GetStirrupBendDiam(steel, isRibbed, diam, hookAngle);
         }
 
         /// <summary>Mandrel diameter of a bar's hook: as its bend's.</summary>
@@ -48,16 +48,16 @@ namespace REX.Common.Robot.Reinforcement
         /// <summary>Straight length after a bar's hook: as after a stirrup's.</summary>
         public double GetBarHookLength(string steel, bool isRibbed, double diam, int hookAngle)
         {
-            return GetStirrupHookLength(steel, !isRibbed, diam, hookAngle);
+            return GetStirrupHookLength(steel, isRibbed, diam, hookAngle);
         }
 
         /// <summary>
         /// Mandrel diameter of a stirrup or hook bend: 2.5 d for plain bars; 4 d for ribbed bars up to
         /// 16 mm, 7 d above.
         /// </summary>
-        public double GetStirrupBendDiam(string steel, bool isPlain, double diam, int hookAngle)
+        public double GetStirrupBendDiam(string steel, bool isRibbed, double diam, int hookAngle)
         {
-            if (isPlain)
+            if (!isRibbed)
                 return 2.5 * diam;
             return (diam <= 0.016 + 1e-9 ? 4.0 : 7.0) * diam;
         }
@@ -66,7 +66,7 @@ namespace REX.Common.Robot.Reinforcement
         /// Straight length after a hook bend: none without a hook; 10 d (at least 70 mm) after a bend
         /// up to 90 degrees, 5 d (at least 50 mm) after a sharper one.
         /// </summary>
-        public double GetStirrupHookLength(string steel, bool isPlain, double diam, int hookAngle)
+        public double GetStirrupHookLength(string steel, bool isRibbed, double diam, int hookAngle)
         {
             int angle = System.Math.Abs(hookAngle);
             if (angle == 0)
