@@ -235,7 +235,7 @@ namespace REX.DReinfBeam
 
                 // Robot's right-L section is stored as LshapeLeft with only the left flange width,
                 // and Robot's left-L section is stored as LshapeRight with only the right flange
-                // width. The flange height for the left-L case comes from the bw dimension.
+                // width. Both take the flange height from the hh dimension, as the T section does.
                 case RobotOM.IRConcrBeamSectionType.I_RCBSECTION_L_RIGHT:
                     retVal.Section = eBeamSection.LshapeLeft;
 
@@ -249,7 +249,7 @@ namespace REX.DReinfBeam
 
                     l1 = 0;
                     l2 = beamSec.get_Dim(RobotOM.IRConcrBeamSectionDimType.I_RCBDT_br);
-                    h1 = beamSec.get_Dim(RobotOM.IRConcrBeamSectionDimType.I_RCBDT_bw);
+                    h1 = beamSec.get_Dim(RobotOM.IRConcrBeamSectionDimType.I_RCBDT_hh);
                     break;
             }
 

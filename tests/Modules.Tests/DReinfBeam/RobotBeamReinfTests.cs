@@ -220,6 +220,27 @@ namespace Modules.Tests.DReinfBeam
 		}
 
 		[Fact]
+		public void ALeftLSectionTakesItsFlangeHeightFromTheHostsFlangeHeight()
+		{
+			RobotModel model = RobotModel.Load("models/beam-rc-robot.txt");
+			foreach (bbm.RCBeamSpan span in model.Application.CurrentConcreteBeam.Geometry.Spans)
+			{
+				span.Segments[0].SectionType = RobotOM.IRConcrBeamSectionType.I_RCBSECTION_L_LEFT;
+				span.Segments[0].set_Dim(RobotOM.IRConcrBeamSectionDimType.I_RCBDT_br, 0.4);
+				span.Segments[0].set_Dim(RobotOM.IRConcrBeamSectionDimType.I_RCBDT_bw, 0.3);
+				span.Segments[0].set_Dim(RobotOM.IRConcrBeamSectionDimType.I_RCBDT_hh, 0.12);
+			}
+			object geometry = null;
+			AnalysisRun.Run(model, new REX.DReinfBeam.Application(), TextWriter.Null, ext =>
+			{
+				object data = ext.GetType().GetProperty("Data").GetValue(ext);
+				geometry = data.GetType().GetProperty("GeomData").GetValue(data);
+			});
+			Assert.Equal(0.4, (double)geometry.GetType().GetField("GeomL2").GetValue(geometry), 6);
+			Assert.Equal(0.12, (double)geometry.GetType().GetField("GeomH1").GetValue(geometry), 6);
+		}
+
+		[Fact]
 		public void BarsDrawnFreelyOnTheBeamAreListedOnTheArbitraryPage()
 		{
 			RobotModel model = RobotModel.Load("models/beam-rc-robot.txt");
