@@ -781,8 +781,8 @@ namespace REX.DSteelConnB2CEP
             jointKnee.WebColumnStiffenerHLower.Thick = units.Interface(par.HorClmn.downThick, enumUnits, 1, REXInterfaceType.MEASURE);
             // The lower stiffener copies the upper one's size as already stored on the joint, so
             // this step must follow the upper assignments.
-            jointKnee.WebColumnStiffenerHLower.Length = units.Interface(jointKnee.WebColumnStiffenerHUpper.Length, enumUnits, 1, REXInterfaceType.MEASURE);
-            jointKnee.WebColumnStiffenerHLower.Width = units.Interface(jointKnee.WebColumnStiffenerHUpper.Width, enumUnits, 1, REXInterfaceType.MEASURE);
+            jointKnee.WebColumnStiffenerHLower.Length = jointKnee.WebColumnStiffenerHUpper.Length;
+            jointKnee.WebColumnStiffenerHLower.Width = jointKnee.WebColumnStiffenerHUpper.Width;
             jointKnee.set_Material(IRJointKneeMaterials.IRJK_MAT_WebStiffH, par.HorClmn.materialName);
             jointKnee.set_Material(IRJointKneeMaterials.IRJK_MAT_FlangeStiff, par.HorClmn.materialName);
 
@@ -796,8 +796,8 @@ namespace REX.DSteelConnB2CEP
             jointKnee.WebBeamStiffenerVLower.Thick = units.Interface(par.VerBeam.downThick, enumUnits, 1, REXInterfaceType.MEASURE);
             // The lower beam stiffener copies the upper one's stored size, so this step must
             // follow the upper assignments.
-            jointKnee.WebBeamStiffenerVLower.Length = units.Interface(jointKnee.WebBeamStiffenerVUpper.Length, enumUnits, 1, REXInterfaceType.MEASURE);
-            jointKnee.WebBeamStiffenerVLower.Width = units.Interface(jointKnee.WebBeamStiffenerVUpper.Width, enumUnits, 1, REXInterfaceType.MEASURE);
+            jointKnee.WebBeamStiffenerVLower.Length = jointKnee.WebBeamStiffenerVUpper.Length;
+            jointKnee.WebBeamStiffenerVLower.Width = jointKnee.WebBeamStiffenerVUpper.Width;
 
             jointKnee.StiffDiag.Type = (IRJointStiffDiagType)par.AddClmnWeb.Diagonal.type;
             jointKnee.WebStiffType = (IRJointWebStiffType)par.AddClmnWeb.type;
