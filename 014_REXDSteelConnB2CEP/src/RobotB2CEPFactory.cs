@@ -1021,7 +1021,7 @@ namespace REX.DSteelConnB2CEP
                 m_JointKnee.Beam.Material = thisData.Beam.Section.materialName;
                 m_JointKnee.Column.Material = thisData.Column.materialName;
                 // Angle is set in degrees, converted from the radian interface value, and the same
-                // value is also set through the degree-unit setter.
+                // value is also set through the radian-unit setter.
                 m_JointKnee.Beam.Angle = this.ThisExtension.Units.Interface(thisData.Beam.angle, EUnitType.IU_ANGLE, 1, REXInterfaceType.MEASURE) * 180.0 / System.Math.PI;
                 m_JointKnee.Beam.set_AngleExt(IRJointAngleUnit.IRJAU_RAD, this.ThisExtension.Units.Interface(thisData.Beam.angle, EUnitType.IU_ANGLE, 1, REXInterfaceType.MEASURE));
             }
