@@ -45,9 +45,9 @@ namespace DRevitTestDump.Dumpers
 
 
         /// <summary>
-        /// Built-in parameters use their enum name. Internal ones with INVALID use their display
-        /// name with spaces, slashes, '&amp;' and parentheses turned into '_', so the result can
-        /// serve as an XML tag.
+        /// Built-in parameters use their enum name. Internal ones with INVALID, and shared ones, use
+        /// their display name with every character an XML name may not hold there (spaces, slashes,
+        /// '&amp;', parentheses, commas ...) turned into '_', so the result can serve as an XML tag.
         /// </summary>
         protected ParameterNameProvider defaultParameterNameProvider = (parameter) =>
 			{
@@ -55,11 +55,11 @@ namespace DRevitTestDump.Dumpers
 				{
 					var definition = parameter.Definition as DB.InternalDefinition;
 					return definition.BuiltInParameter == DB.BuiltInParameter.INVALID
-						? ((string)definition.Name.Clone()).Replace(" ", "_").Replace("/", "_").Replace("\\", "_").Replace("&", "_").Replace("(", "_").Replace(")", "_")
+						? new string(definition.Name.Select((c, i) => (i == 0 ? XmlConvert.IsStartNCNameChar(c) : XmlConvert.IsNCNameChar(c)) ? c : '_').ToArray())
 						: definition.BuiltInParameter.ToString();
 				}
 				else if(parameter.Definition != null && parameter.Definition.Name != null)
-					return parameter.Definition.Name.Replace(" ", "_").Replace("/", "_").Replace("\\", "_").Replace("&", "_").Replace("(", "_").Replace(")", "_");
+					return new string(parameter.Definition.Name.Select((c, i) => (i == 0 ? XmlConvert.IsStartNCNameChar(c) : XmlConvert.IsNCNameChar(c)) ? c : '_').ToArray());
 
 				return "error!";
 			};

@@ -52,6 +52,14 @@ namespace Modules.Tests.DRevitTestDump
 		}
 
 		[Fact]
+		public void ParameterNamesWithCommasOrSignsAreEscapedToTags()
+		{
+			model.Document.GetElement(new Autodesk.Revit.DB.ElementId(22)).AddParameter(new Autodesk.Revit.DB.Parameter(new Autodesk.Revit.DB.ExternalDefinition { Name = "Load, max %" }, Autodesk.Revit.DB.StorageType.Double, 12.5));
+
+			Assert.Equal("12.5", (string)Dump("<allBeams/>").Elements().Last().Element("Parameters").Element("Load__max__"));
+		}
+
+		[Fact]
 		public void LoadsAreTaggedAsLoads()
 		{
 			XElement load = Dump("<allLoads/>").Elements().Last();
