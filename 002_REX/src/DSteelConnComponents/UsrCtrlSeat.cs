@@ -206,13 +206,12 @@ namespace REX.DSteelConnComponents
             existCheckBox.Enabled = !b;
             if (m_IsUpper)
             {
-                // If the box must change, setting Checked raises CheckedChanged, and that handler
-                // does the enabling. Otherwise the fields are enabled directly.
+                // The fields are enabled here: the CheckedChanged handler that setting Checked
+                // raises is muted while SetDialog runs.
                 bool c = m_Seat.exist | b;
                 if (c != existCheckBox.Checked)
                     existCheckBox.Checked = c;
-                else
-                    EnableAllwithoutExistCheckBox(c);
+                EnableAllwithoutExistCheckBox(c);
             }
         }
 

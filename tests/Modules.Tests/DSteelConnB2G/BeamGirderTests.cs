@@ -198,6 +198,24 @@ namespace Modules.Tests.DSteelConnB2G
 		}
 
 		[Fact]
+		public void AnUpperSeatMadeToExistAgainHasItsFieldsEnabled()
+		{
+			Field<CheckBox>(ComponentType, "SeatsCheckBox").Checked = true;
+			UsrCtrlSeat upper = ((UsrCtrlSeats)Page("Seats").rightControl).seatUpper;
+			extension.OnActivateLayout(extension.Layout.GetItem("Seats"), true);
+			Field<CheckBox>(upper, "existCheckBox").Checked = false;
+			Assert.False(Field<Control>(upper, "lsEditBox").Enabled);
+			extension.OnActivateLayout(extension.Layout.GetItem("Seats"), false);
+
+			// with the angles gone the upper seat must exist
+			Field<CheckBox>(ComponentType, "AngleCheckBox").Checked = false;
+			extension.OnActivateLayout(extension.Layout.GetItem("Seats"), true);
+
+			Assert.True(Field<CheckBox>(upper, "existCheckBox").Checked);
+			Assert.True(Field<Control>(upper, "lsEditBox").Enabled);
+		}
+
+		[Fact]
 		public void OkWritesThePagesIntoTheData()
 		{
 			UsrCtrlAngle right = (UsrCtrlAngle)Page("Angles").rightControl;
