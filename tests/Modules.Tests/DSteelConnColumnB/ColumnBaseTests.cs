@@ -173,6 +173,13 @@ namespace Modules.Tests.DSteelConnColumnB
 		}
 
 		[Fact]
+		public void CancelBuildsNothingAndIsReportedAsCancelled()
+		{
+			Assert.Equal(Result.Cancelled, Run("cancel"));
+			Assert.Empty(Bases());
+		}
+
+		[Fact]
 		public void SecondRunShowsTheValuesTheFirstStored()
 		{
 			Run(null, window =>
