@@ -76,10 +76,10 @@ namespace REX.DReinfBeam
 					RevitMainTransaction.Commit();
 					retval = Result.Succeeded;
 				}
-				else if (context.Extension.Result == REXResultType.ERROR)
+				else if (context.Extension.Result == REXResultType.CANCEL)
 				{
-					// An ERROR result is reported to Revit as Cancelled, not Failed, after rolling
-					// back.
+					// A user cancel is reported to Revit as Cancelled after rolling back; ERROR and
+					// any other result as Failed.
 					RevitMainTransaction.RollBack();
 					retval = Result.Cancelled;
 				}
