@@ -436,10 +436,14 @@ namespace REX.Common
                 }
                 if (c is ContentControl)
                 {
-                    // Goes down one level from a ContentControl child and recurses only into
-                    // grandchildren that are ContentControls.
+                    // Goes down one level from a ContentControl child, registers the unit objects
+                    // there and recurses into grandchildren that are ContentControls.
                     foreach (var t in LogicalTreeHelper.GetChildren(c as ContentControl))
                     {
+                        if (t is IUnitObject)
+                        {
+                            AddUnitObject(t as IUnitObject);
+                        }
                         if (t is ContentControl)
                         {
                             CreateGroupControl(t as ContentControl);
