@@ -103,15 +103,15 @@ namespace REX.NTC2008QCalculator.Resources.Dialogs {
         public void SetDialog()
         {
             Data d = ((Extension)ThisExtension).Data;
-            // The auto flag is set first so that the UpdateQxy calls triggered below only
-            // overwrite SteelQxy when auto mode was on in the stored data.
-            checkBoxSteelAutoQxy.Checked = d.SteelAutoQ;
-
             // Both values are saved before any check box or radio button is set, because each of
             // those setters fires a CheckedChanged handler that runs UpdateQxy. UpdateQxy can
             // overwrite d.SteelQxy and d.SteelAlfauAlfa1, so the values are put back at the end.
             double sSteelAlfauAlfa1 = d.SteelAlfauAlfa1;
             double sSteelQxy = d.SteelQxy;
+
+            // The auto flag is set first so that the UpdateQxy calls triggered below only
+            // overwrite SteelQxy when auto mode was on in the stored data.
+            checkBoxSteelAutoQxy.Checked = d.SteelAutoQ;
 
             checkBoxSteelRegPlan.Checked = d.SteelRegPlan;
             checkBoxSteelRegH.Checked = d.SteelRegH;

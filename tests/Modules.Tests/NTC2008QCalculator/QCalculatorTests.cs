@@ -157,6 +157,32 @@ namespace Modules.Tests.NTC2008QCalculator
 			}
 		}
 
+		/// <summary>Steel data kept with auto q and a typed au/a1 of 1.25 comes back as kept, though the
+		/// page had since turned auto q off and plan regularity on (au/a1 1.1 from the table).</summary>
+		[Fact]
+		public void SteelReloadKeepsTheStoredAuA1()
+		{
+			Extension extension = Start();
+			using (Form form = new Form())
+			{
+				form.Controls.Add(extension.CtrlSteel);
+				form.Show();
+				Check(extension.CtrlSteel, "radioButtonSteelGroup1Type3");
+				Check(extension.CtrlSteel, "radioButtonSteelGroup2Type1");
+				Uncheck(extension.CtrlSteel, "checkBoxSteelRegPlan");
+				extension.CtrlSteel.Controls.Find("rexEditBoxSteelAlfauAlfa1", true)[0].Text = "1.25";
+				extension.OnSetData();
+				extension.OnDataSave();
+
+				Uncheck(extension.CtrlSteel, "checkBoxSteelAutoQxy");
+				((CheckBox)extension.CtrlSteel.Controls.Find("checkBoxSteelRegPlan", true)[0]).Checked = true;
+				extension.OnDataLoad();
+				extension.OnSetDialogs();
+				Assert.Equal(1.25, extension.Data.SteelAlfauAlfa1, 6);
+				Assert.Equal(6.25, extension.Data.SteelQxy, 6);
+			}
+		}
+
 		[Fact]
 		public void AQTypedByHandIsTheOneSaved()
 		{
