@@ -58,15 +58,16 @@ namespace REX.NTC2008SecondaryElements.Main.NTC2008
 			// a level of 1, the ratio is 1/3, or 2/3 when the bar starts at the top.
 			double ratio = 0;
 
-			// Levels outside the bar's height span, and levels on or below a horizontal bar, fall
-			// back to ratio 0.
+			// Levels below the bar's height span, and levels on or below a horizontal bar, fall
+			// back to ratio 0. A level above it (a storey top within the level tolerance) is read
+			// at the upper node.
 			if (storeyLevel <= zStart && storeyLevel <= zEnd) 
 			{
 				ratio = 0;
 			}
 			else if (storeyLevel > zStart && storeyLevel > zEnd)
 			{
-				ratio = 0;
+				ratio = zStart < zEnd ? 1 : 0;
 			}
 			else if (zStart < zEnd) 
 			{
