@@ -47,6 +47,17 @@ namespace Modules.Tests.DReinfFootingSpread
 		}
 
 		[Fact]
+		public void WithNoCurrentFootingTheModuleOpensAndRunAndOkWriteNothing()
+		{
+			RobotModel model = RobotModel.Load("models/footing-robot.txt");
+			var foot = model.Application.CurrentConcreteFooting;
+			model.Application.CurrentConcreteFooting = null;
+
+			Assert.Equal(REXResultType.OK, AnalysisRun.Run(model, new REX.DReinfFootingSpread.Application(), TextWriter.Null));
+			Assert.Empty(foot.Reinforcement.Bars.Items);
+		}
+
+		[Fact]
 		public void AFootingOfTheComplicatedTypeIsRefusedWithTheReason()
 		{
 			RobotModel model = RobotModel.Load("models/footing-robot-complicated.txt");

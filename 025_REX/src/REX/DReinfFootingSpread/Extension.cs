@@ -223,9 +223,9 @@ namespace REX.DReinfFootingSpread
                     obj2.Visible = false;
             }
 
-            // GetItem("L1") is dereferenced without a check, so this throws if OnShowLayout
-            // refused L1, which happens when the footing type is None.
-            base.Layout.GetItem("L1").DisableCommands.Add("ToolStripMenuItemPrint");
+            // OnShowLayout refuses L1 when the footing type is None (no current footing), and
+            // then there is no page to take the command off.
+            base.Layout.GetItem("L1")?.DisableCommands.Add("ToolStripMenuItemPrint");
 
             base.System.SetCaption();
         }

@@ -268,8 +268,8 @@ namespace REX.DReinfFootingSpread
 					m_Settings.ROBOTdiams.Add(bar.Diameter);
 				}
 
-				m_Settings.LongSteelName = d.FormsRnfB.ParamLong.Material.Name;
-				m_Settings.TranSteelName = d.FormsRnfS.ParamMain.Material.Name;
+				m_Settings.LongSteelName = rcFoot != null ? d.FormsRnfB.ParamLong.Material.Name : "";
+				m_Settings.TranSteelName = rcFoot != null ? d.FormsRnfS.ParamMain.Material.Name : "";
 
 				if (rcFoot != null)
 				{
@@ -632,8 +632,9 @@ namespace REX.DReinfFootingSpread
 				rcFoot = import.GetCurrentRnfFoot() as RobotOM.IRConcrFooting;
 			}
 
-			DataGeometry geom = getGeometry(rcFoot);
-			data.SetRefPoint(extRobot, geom.secionBot);
+			DataGeometry geom = rcFoot != null ? getGeometry(rcFoot) : data.GeomData;
+			if (rcFoot != null)
+				data.SetRefPoint(extRobot, geom.secionBot);
 
 			// clear arbitrary reinf
 			data.ArbitRnf.Clear();
@@ -642,7 +643,8 @@ namespace REX.DReinfFootingSpread
 			data.Arbitrary.ArbitraryBars.Clear();
 
 			// if some geometry/user changes made then copy arbitrary rebar from Robot
-			CopyArbitraryRnfFromRobot(extRobot, rcFoot, import, geom, ref data.ArbitRnf);
+			if (rcFoot != null)
+				CopyArbitraryRnfFromRobot(extRobot, rcFoot, import, geom, ref data.ArbitRnf);
 			FillArbitraryInfoFromArbitRnf("", "");
 			extRobot.IsArbitrary = data.Arbitrary.ArbitraryBars.Count > 0;
 			extRobot.ShowArbitraryLayout(extRobot.IsArbitrary);
@@ -687,12 +689,12 @@ namespace REX.DReinfFootingSpread
 
 			data.SetDefaults();
 			data.FormsGeom.SetDefault();
-			// rcFoot is used here outside the null check above, so this part expects a current
-			// footing.
-			data.FormsRnfB.SetDefault(REXInterfaceType.ALL, ThisApplication.Context2.Engine.Units.UnitsSystem, rcFoot.Steel.get_SelectedName(RobotOM.IRConcrSteelType.I_RCBST_LONGMAT));
-			data.FormsRnfT.SetDefault(REXInterfaceType.ALL, ThisApplication.Context2.Engine.Units.UnitsSystem, rcFoot.Steel.get_SelectedName(RobotOM.IRConcrSteelType.I_RCBST_LONGMAT));
-			data.FormsRnfD.SetDefault(REXInterfaceType.ALL, ThisApplication.Context2.Engine.Units.UnitsSystem, rcFoot.Steel.get_SelectedName(RobotOM.IRConcrSteelType.I_RCBST_LONGMAT));
-			data.FormsRnfS.SetDefault(REXInterfaceType.ALL, ThisApplication.Context2.Engine.Units.UnitsSystem, rcFoot.Steel.get_SelectedName(RobotOM.IRConcrSteelType.I_RCBST_TRANSMAT));
+			// With no current footing no default steel is named; this interface type does not use
+			// it.
+			data.FormsRnfB.SetDefault(REXInterfaceType.ALL, ThisApplication.Context2.Engine.Units.UnitsSystem, rcFoot?.Steel.get_SelectedName(RobotOM.IRConcrSteelType.I_RCBST_LONGMAT));
+			data.FormsRnfT.SetDefault(REXInterfaceType.ALL, ThisApplication.Context2.Engine.Units.UnitsSystem, rcFoot?.Steel.get_SelectedName(RobotOM.IRConcrSteelType.I_RCBST_LONGMAT));
+			data.FormsRnfD.SetDefault(REXInterfaceType.ALL, ThisApplication.Context2.Engine.Units.UnitsSystem, rcFoot?.Steel.get_SelectedName(RobotOM.IRConcrSteelType.I_RCBST_LONGMAT));
+			data.FormsRnfS.SetDefault(REXInterfaceType.ALL, ThisApplication.Context2.Engine.Units.UnitsSystem, rcFoot?.Steel.get_SelectedName(RobotOM.IRConcrSteelType.I_RCBST_TRANSMAT));
 			data.UsingContentGenerator = true;
 
 			data.BarDbName = import.GetDbName();
@@ -1343,7 +1345,7 @@ namespace REX.DReinfFootingSpread
 
 				// if data are loaded first then read settings of host
 				// and check if filled combo is same
-				if (d.SourceProgram == eSourceProgram.RST)
+				if (d.SourceProgram == eSourceProgram.RST && rcFoot != null)
 				{
 					d.InfoData.Clear();
 					FillInfoDataFromRobot(rcFoot, ref d.InfoData);
@@ -1351,7 +1353,7 @@ namespace REX.DReinfFootingSpread
 				}
 
 				// if geometry differ then ask for take it from RXD file
-				DataGeometry geom = getGeometry(rcFoot);
+				DataGeometry geom = rcFoot != null ? getGeometry(rcFoot) : d.GeomData;
 				if (d.GeomData.typeColumn == TypeColumn.CIRCLE)
 				{
 					MessageBox.Show(extRobot.GetWindowForParent(), Resources.Strings.Texts.MSG_GeometryIsUnsupported, Resources.Strings.Texts.REX_ModuleDescription, MessageBoxButtons.OK, MessageBoxIcon.Warning);
