@@ -615,17 +615,18 @@ namespace REX.DSteelConnSplice {
 
 			// -1 addresses the host's current connection. The info and the joint are both fetched
 			// with it and must refer to the same connection.
-			m_JointInfo = m_RobotApp.Project.Connections.GetInfo(-1);
-			if (m_JointInfo == null) return false;
+			RJointConnectionInfo jointInfo = m_RobotApp.Project.Connections.GetInfo(-1);
+			if (jointInfo == null) return false;
 
 			IRJointConnection jointConn = m_RobotApp.Project.Connections.Get(-1);
 			if (jointConn == null) return false;
 
 			RJointSplice jointSplice = jointConn as RJointSplice;
-			// A current connection that is not a splice counts as a failed load. m_JointSplice is
-			// then left as it was before the call.
+			// A current connection that is not a splice counts as a failed load. m_JointSplice and
+			// m_JointInfo are then left as they were before the call.
 			if (jointSplice == null) return false;	
 
+			m_JointInfo = jointInfo;
 			m_JointSplice = jointSplice;
 			// Only the two known subtypes update m_SubType; any other value keeps the previous
 			// one. SetData, by contrast, maps unknown subtypes to beam2beam.

@@ -255,6 +255,19 @@ namespace Modules.Tests.DSteelConnSplice
 		}
 
 		[Fact]
+		public void AReloadOnAJointOfAnotherTypeKeepsWritingTheSpliceToItsOwnJoint()
+		{
+			object factory = Factory(Start());
+			// The host opens another joint (a tie, number 2) and asks the splice to reload.
+			RJointConnectionInfo tie = model.Application.Project.Connections.CreateInfo();
+			((RJointConnection)model.Application.Project.Connections.Create(IRJointConnectionType.I_JCT_TIE)).SetToRobot(tie);
+			Assert.False((bool)Call(factory, "Reload"));
+
+			Assert.Equal(1, Call(factory, "Execute"));
+			Assert.IsNotType<RJointSplice>(model.Application.Project.Connections.Get(tie.Number));
+		}
+
+		[Fact]
 		public void AJointOfAnotherTypeStopsTheStartWithTheModulesMessage()
 		{
 			System.Collections.Generic.List<string> messages;
