@@ -618,15 +618,15 @@ namespace REX.DSteelConnTie
         /// <summary>
         /// Reads the active steel-connection code and the current joint, which -1 refers to. It
         /// returns false when there is no joint info, no joint, or the joint is not a tie. In those
-        /// cases the previous m_JointTie is kept.
+        /// cases the previous m_JointTie and m_JointInfo are kept.
         /// </summary>
         private bool Load()
         {
             m_CodeNumber = (JointCodeNumber)m_RobotApp.Project.Preferences.GetActiveCodeNumber(IRobotCodeType.I_CT_STEEL_CONNECTIONS);
             m_CodeName = m_RobotApp.Project.Preferences.GetActiveCode(IRobotCodeType.I_CT_STEEL_CONNECTIONS);
 
-            m_JointInfo = m_RobotApp.Project.Connections.GetInfo(-1);
-            if (m_JointInfo != null)
+            RJointConnectionInfo jointInfo = m_RobotApp.Project.Connections.GetInfo(-1);
+            if (jointInfo != null)
             {
                 IRJointConnection jointTie = m_RobotApp.Project.Connections.Get(-1);
                 if (jointTie != null)
@@ -637,6 +637,7 @@ namespace REX.DSteelConnTie
                         return false;
                     }
 
+                    m_JointInfo = jointInfo;
                     m_JointTie = ThisJointTie;
                 }
                 else

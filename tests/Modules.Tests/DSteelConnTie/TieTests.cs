@@ -188,6 +188,18 @@ namespace Modules.Tests.DSteelConnTie
 		}
 
 		[Fact]
+		public void AReloadOnAJointOfAnotherTypeKeepsWritingTheTieToItsOwnJoint()
+		{
+			// The host opens another joint (a splice, number 2) and asks the tie to reload.
+			RJointConnectionInfo splice = model.Application.Project.Connections.CreateInfo();
+			((RJointConnection)model.Application.Project.Connections.Create(IRJointConnectionType.I_JCT_SPLICE)).SetToRobot(splice);
+			Assert.Equal(false, Call("Reload"));
+
+			Assert.Equal(1, Call("Execute"));
+			Assert.IsNotType<RJointTie>(model.Application.Project.Connections.Get(splice.Number));
+		}
+
+		[Fact]
 		public void GeometryPageShowsEachBarsWidthInItsOwnGroup()
 		{
 			object page = Get(extension, "ControlGeom");
