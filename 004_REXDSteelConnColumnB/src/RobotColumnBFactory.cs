@@ -1508,13 +1508,17 @@ namespace REX.DSteelConnColumnB
             m_CodeNumber = (JointCodeNumber)m_RobotApp.Project.Preferences.GetActiveCodeNumber(RobotOM.IRobotCodeType.I_CDT_JOINT);
             m_CodeName = m_RobotApp.Project.Preferences.GetActiveCode(RobotOM.IRobotCodeType.I_CDT_JOINT);
             // Index -1 asks Robot for the current connection. Null means no joint is open, and
-            // loading fails.
+            // loading fails. SetJoint reads the type from m_JointInfo; when the load fails, the
+            // previous info is put back, so it still names the joint that is kept.
+            RobotOM.RJointConnectionInfo jointInfo = m_JointInfo;
             m_JointInfo = m_RobotApp.Project.Connections.GetInfo(-1);
             if (m_JointInfo != null)
             {
                 RobotOM.IRJointConnection join = m_RobotApp.Project.Connections.Get(-1);
-                return SetJoint(join);
+                if (SetJoint(join))
+                    return true;
             }
+            m_JointInfo = jointInfo;
             return false;
         }
 

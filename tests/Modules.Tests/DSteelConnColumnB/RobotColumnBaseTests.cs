@@ -155,6 +155,23 @@ namespace Modules.Tests.DSteelConnColumnB
 		}
 
 		[Fact]
+		public void AReloadOnAJointOfAnotherTypeKeepsWritingTheColumnBaseToItsOwnJoint()
+		{
+			RobotModel model = RobotModel.Load("models/column-base-robot.txt");
+			REX.DSteelConnColumnB.Application start = new REX.DSteelConnColumnB.Application();
+			REXContext context;
+			Assert.True(AnalysisRun.Start(model, start, REXControlMode.Silent, out context));
+			object factory = Get(start.ApplicationRef.GetExtension(), "CurrentFactory");
+			// The host opens another joint (a tie, number 2) and asks the column base to reload.
+			RJointConnectionInfo tie = model.Application.Project.Connections.CreateInfo();
+			((RJointConnection)model.Application.Project.Connections.Create(IRJointConnectionType.I_JCT_TIE)).SetToRobot(tie);
+			Assert.False((bool)Call(factory, "Reload"));
+
+			Assert.Equal(1, Call(factory, "Execute"));
+			Assert.IsType<RJointTie>(model.Application.Project.Connections.Get(tie.Number));
+		}
+
+		[Fact]
 		public void TheDataAToolStoresWithAJointComesBackWhenTheJointIsOpenedAgain()
 		{
 			RobotModel model = RobotModel.Load("models/column-base-robot.txt");
