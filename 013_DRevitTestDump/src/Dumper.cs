@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Text.RegularExpressions;
 using System.Xml;
 
 using DRevitTestDump.Dumpers;
@@ -123,7 +124,7 @@ namespace DRevitTestDump
 		/// </summary>
 		private static string PrepareFileNameForResult(string xmlQueryPath)
 		{
-			string xmlResultPath = Path.Combine(Path.GetDirectoryName(xmlQueryPath), Path.GetFileName(xmlQueryPath).Replace(queryXmlSuffix, resultXmlSuffix));
+			string xmlResultPath = Path.Combine(Path.GetDirectoryName(xmlQueryPath), Regex.Replace(Path.GetFileName(xmlQueryPath), Regex.Escape(queryXmlSuffix), resultXmlSuffix, RegexOptions.IgnoreCase));
 			if (File.Exists(xmlResultPath))
 				File.Delete(xmlResultPath);
 			return xmlResultPath;

@@ -852,7 +852,7 @@ namespace REX.DSteelConnB2CEP
         /// <param name="jointKnee"></param>
         private void SetData(ref Data.GlobalParams par, RJointKnee jointKnee)
         {
-            par.isBolted = jointKnee.Type == IRJointConnectionType.IRJCT_Typical;
+            par.isBolted = jointKnee.IsBolted == 1;
             par.isDefComponentMaterialSet = jointKnee.IsDefComponentMaterialSet == 1 ? true : false;
             // Any definition type other than Standard is treated as coming from the structure.
             par.isFromStructure = m_JointInfo.DefType == IRJointConnectionDefType.IRJCDT_Standard ? false : true;

@@ -50,8 +50,6 @@ namespace RobotOM
 			get { return IsBolted == 1 ? IRJointConnectionType.I_JCT_KNEE_BOLTED : IRJointConnectionType.I_JCT_KNEE_WELDED; }
 		}
 
-		public IRJointConnectionType Type { get { return ConnectionType; } }
-
 		public IRJointKneeType KneeType { get; set; }
 		public int IsBolted { get; set; }
 		public int IsDefComponentMaterialSet { get; set; }
